@@ -1,0 +1,145 @@
+namespace Regelneef
+{
+    partial class FormCertiUzb
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            WelveVio.FormStartupParameters formStartupParameters1 = new WelveVio.FormStartupParameters();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormCertiUzb));
+            this.grdMain = new WelveVio.OurXtraGrid();
+            this.grvMain = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colOp_naam = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.psbEdit = new WelveVio.OurButton();
+            this.psbNew = new WelveVio.OurButton();
+            this.psbDelete = new WelveVio.OurButton();
+            this.psbClose = new WelveVio.OurButton();
+            this.psbSelect = new WelveVio.OurButton();
+            ((System.ComponentModel.ISupportInitialize)(this.grdMain)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grvMain)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.psbEdit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.psbNew)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.psbDelete)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.psbClose)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.psbSelect)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // grdMain
+            // 
+            resources.ApplyResources(this.grdMain, "grdMain");
+            this.grdMain.CustomSortColumnNames = ((System.Collections.Generic.List<string>)(resources.GetObject("grdMain.CustomSortColumnNames")));
+            this.grdMain.MainView = this.grvMain;
+            this.grdMain.Name = "grdMain";
+            this.grdMain.OurDataRefresh += new WelveVio.OurXtraGrid.OurDataRefreshEventHandler(this.grdMain_OurDataRefresh);
+            this.grdMain.OurChoose += new WelveVio.OurXtraGrid.OurChooseEventHandler(this.psbEdit_Click);
+            this.grdMain.OurSelect += new WelveVio.OurXtraGrid.OurSelectEventHandler(this.psbSelect_Click);
+            this.grdMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.grvMain});
+            // 
+            // grvMain
+            // 
+            this.grvMain.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colOp_naam});
+            this.grvMain.GridControl = this.grdMain;
+            this.grvMain.Name = "grvMain";
+            this.grvMain.OptionsView.ColumnAutoWidth = false;
+            // 
+            // colOp_naam
+            // 
+            resources.ApplyResources(this.colOp_naam, "colOp_naam");
+            this.colOp_naam.FieldName = "cr_oms";
+            this.colOp_naam.Name = "colOp_naam";
+            this.colOp_naam.OptionsFilter.AllowFilter = false;
+            // 
+            // psbEdit
+            // 
+            resources.ApplyResources(this.psbEdit, "psbEdit");
+            this.psbEdit.Name = "psbEdit";
+            this.psbEdit.Click += new System.EventHandler(this.psbEdit_Click);
+            // 
+            // psbNew
+            // 
+            resources.ApplyResources(this.psbNew, "psbNew");
+            this.psbNew.Name = "psbNew";
+            this.psbNew.Click += new System.EventHandler(this.psbNew_Click);
+            // 
+            // psbDelete
+            // 
+            resources.ApplyResources(this.psbDelete, "psbDelete");
+            this.psbDelete.Name = "psbDelete";
+            this.psbDelete.Click += new System.EventHandler(this.psbDelete_Click);
+            // 
+            // psbClose
+            // 
+            resources.ApplyResources(this.psbClose, "psbClose");
+            this.psbClose.Name = "psbClose";
+            this.psbClose.Click += new System.EventHandler(this.psbClose_Click);
+            // 
+            // psbSelect
+            // 
+            resources.ApplyResources(this.psbSelect, "psbSelect");
+            this.psbSelect.Appearance.Font = ((System.Drawing.Font)(resources.GetObject("psbSelect.Appearance.Font")));
+            this.psbSelect.Appearance.Options.UseFont = true;
+            this.psbSelect.Name = "psbSelect";
+            this.psbSelect.Click += new System.EventHandler(this.psbSelect_Click);
+            // 
+            // FormCertiUzb
+            // 
+            resources.ApplyResources(this, "$this");
+            formStartupParameters1.MaxNme = 0;
+            formStartupParameters1.MenuId = 0;
+            formStartupParameters1.TargetName = null;
+            this.Controls.Add(this.psbSelect);
+            this.Controls.Add(this.psbClose);
+            this.Controls.Add(this.psbDelete);
+            this.Controls.Add(this.psbNew);
+            this.Controls.Add(this.psbEdit);
+            this.Controls.Add(this.grdMain);
+            this.Limits = formStartupParameters1;
+            this.Name = "FormCertiUzb";
+            this.OurBeforeShow += new WelveVio.FormBase2.OurBeforeShowEventHandler(this.BeforeShow);
+            ((System.ComponentModel.ISupportInitialize)(this.grdMain)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grvMain)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.psbEdit)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.psbNew)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.psbDelete)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.psbClose)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.psbSelect)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+        private WelveVio.OurXtraGrid grdMain;
+        private DevExpress.XtraGrid.Views.Grid.GridView grvMain;
+        private DevExpress.XtraGrid.Columns.GridColumn colOp_naam;
+        private WelveVio.OurButton psbEdit;
+        private WelveVio.OurButton psbNew;
+        private WelveVio.OurButton psbDelete;
+        private WelveVio.OurButton psbClose;
+        private WelveVio.OurButton psbSelect;
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using RegelneefShared;
+using WelveVio;
+using SoltaZa;
+
+namespace Regelneef
+{
+    /// <summary>
+    /// Builds the merge data for documents about goods on loan for the selected records.
+    /// </summary>
+    public class UzkGoedLayout : Layout
+    {
+        public async Task Start(List<int> idList, int mainId, Screen currentScreen)
+        {
+            screen = currentScreen;
+            using (new HourGlass())
+            {
+                UzkGoedLayoutModel layout = await AppRoot.Get<ILayoutRepo>().GetUzkGoedLayout(
+                    idList, AppClass.Instance.UserId, AppClass.Instance.AppSet.se_isnbbu, AppClass.Instance.LayoutLangCode);
+                var dsReport = new DataSet();
+                // The main table must be added first, because the certificate steps below address
+                // it as Tables[0].
+                dsReport.Tables.Add(layout.MainList.CopyToDataTableSB(new DataTable("maintable")));
+                dsReport.Tables.Add(layout.OpleidList.CopyToDataTableSB(new DataTable("opleid")));
+                dsReport.Tables.Add(layout.ErvaringList.CopyToDataTableSB(new DataTable("ervaring")));
+                dsReport.Tables.Add(layout.TaalList.CopyToDataTableSB(new DataTable("taal")));
+                dsReport.Tables.Add(layout.CertiList.CopyToDataTableSB(new DataTable("certi")));
+                dsReport.Tables.Add(layout.CertificaatList.CopyToDataTableSB(new DataTable("certificaat")));
+
+                // Both certificate lists are converted in place before the certificate steps below
+                // read them.
+                AppFunctions.ConvertJobjectListToExpandoList(layout.UzkCertiList);
+                AppFunctions.ConvertJobjectListToExpandoList(layout.UitleenCertiList);
+                await AddUzkCertData(dsReport.Tables[0], layout.UzkCertiList);
+                // Certificate data is added to the main table before the relations are built, so
+                // the extra columns exist on every main row.
+                await AddUitleenCertData(dsReport.Tables[0], layout.UitleenCertiList, "uitleneruzk");
+
+                // Child rows link through bruikleen_ug_id, so each loan row gets its own training,
+                // experience, language and certificate rows.
+                OF.AddDataRelation(dsReport, "opleid", "maintable", "bruikleen_ug_id", "opleid", "parent_id");
+                OF.AddDataRelation(dsReport, "ervaring", "maintable", "bruikleen_ug_id", "ervaring", "parent_id");
+                OF.AddDataRelation(dsReport, "taal", "maintable", "bruikleen_ug_id", "taal", "parent_id");
+                OF.AddDataRelation(dsReport, "certi", "maintable", "bruikleen_ug_id", "certi", "parent_id");
+                OF.AddDataRelation(dsReport, "certificaat", "maintable", "bruikleen_ug_id", "certificaat", "parent_id");
+
+                var newForm = new FormLayout();
+                newForm.SetTarget(AppClass.Instance.FormAppShellInstance, currentScreen);
+                newForm.IdBaseLayout = 16;
+                newForm.DsReport = dsReport;
+                newForm.Text = RegelneefStrings.Layout_BruikleenDocs;
+                newForm.MainId = mainId;
+                newForm.LayoutContactList.AddRange(TransFormContactList(layout.LayoutContactList));
+                // The sign-request handler is attached only when signature requests are enabled.
+                if (await IsSignRequestEnabled())
+                    newForm.SignRequest += newForm_SignRequest;
+                newForm.FieldMergingCallback = new HandleFieldMergingField_FormLayout("UK", "uzk_uk_id", "uzk_personeelsnr");
+                newForm.AllowExcel = true;
+                // Read-only output follows the inverse of PreventReadOnlyDocuments.
+                newForm.ProduceReadOnlyFiles = !AppClass.Instance.PreventReadOnlyDocuments;
+                await newForm.Show();
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace RegelneefShared
+{
+    /// <summary>
+    /// Order of the placement tabs, with indexes counting on from 0.
+    /// </summary>
+    public enum PlaatsingTab
+    {
+        Algemeen = 0,
+        Tarief,
+        Perc,
+        LoonComp
+    }
+}

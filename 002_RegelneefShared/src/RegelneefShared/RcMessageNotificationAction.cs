@@ -1,0 +1,12 @@
+namespace RegelneefShared
+{
+    /// <summary>
+    /// Kind of message notification sent to the app.
+    /// </summary>
+    public enum RcMessageNotificationAction
+    {
+        NewMessage = 0,
+        MessageRead
+    }
+
+}

@@ -1,0 +1,13 @@
+namespace RegelneefShared
+{
+    /// <summary>
+    /// NotConnected is -1, so it cannot be confused with the positive states.
+    /// </summary>
+    public enum RcStatusEnum
+    {
+        Invited = 9,
+        Connected = 10,
+        NotConnected = -1
+    }
+
+}

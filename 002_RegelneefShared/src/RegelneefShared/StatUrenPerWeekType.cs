@@ -1,0 +1,12 @@
+namespace RegelneefShared
+{
+    /// <summary>
+    /// Selects billable or invoiced hours in the weekly hours statistics.
+    /// </summary>
+    public enum StatUrenPerWeekType
+    {
+        Declarabel = 0,
+        Gefactureerd = 1
+    }
+
+}

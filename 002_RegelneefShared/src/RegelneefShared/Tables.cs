@@ -1,0 +1,16 @@
+namespace RegelneefShared
+{
+    /// <summary>
+    /// Table identifiers, so records can be referred to across tables.
+    /// </summary>
+    public enum Tables
+    {
+        Uzk = 1,
+        Klant = 2,
+        Auto = 3,
+        Accom = 4,
+        Uitleen = 5,
+        Bemiddel = 6,
+        Goed = 7
+    }
+}

@@ -1,0 +1,13 @@
+namespace RegelneefShared {
+  /// <summary>
+  /// Unlike UitleenBlokRedenModel, raises no change notification on edits.
+  /// </summary>
+  public class TermijnModel {
+    public int tm_id { get; set; }
+    public string tm_oms { get; set; }
+    public string tm_omsEv { get; set; }
+    public string tm_omsEn { get; set; }
+    public string tm_omsEvEn { get; set; }
+    public int tm_order { get; set; }
+  }
+}

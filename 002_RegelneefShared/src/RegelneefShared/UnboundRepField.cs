@@ -1,0 +1,11 @@
+namespace RegelneefShared
+{
+    /// <summary>
+    /// Report field names. Every name here starts with the Unb_Prefix value "UNB_".
+    /// </summary>
+    public static class UnboundRepField
+    {
+        public static string Unb_Prefix = "UNB_";
+        public static string UzkKenmerk = "UNB_UZKKENMERK";
+    }
+}

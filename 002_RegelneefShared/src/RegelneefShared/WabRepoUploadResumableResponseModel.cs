@@ -1,0 +1,13 @@
+namespace RegelneefShared
+{
+    public class WabRepoUploadResumableResponseModel
+    {
+        public string Handle { get; set; }
+        public string MimeType { get; set; }
+        /// <summary>
+        /// Every field is a string with no default and starts null.
+        /// </summary>
+        public string ErrorMessage { get; set; }
+        public string FileName { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace WelveVio {
+    public partial class FormFileExists : FormBase {
+    }
+}

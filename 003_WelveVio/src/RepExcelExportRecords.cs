@@ -1,0 +1,12 @@
+namespace WelveVio
+{
+    /// <summary>
+    /// Alles exports every record; Gemarkeerd exports only the marked ones. There is no zero
+    /// member.
+    /// </summary>
+    public enum RepExcelExportRecords
+    {
+        Alles = 1,
+        Gemarkeerd = 2
+    }
+}

@@ -1,0 +1,15 @@
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.Extensions;
+using DevExpress.XtraReports.Serialization;
+using DevExpress.XtraReports.UI;
+using SoltaZa;
+
+namespace WelveVio {
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    public class ReportLayoutHelper {
+
+    }
+}

@@ -1,0 +1,14 @@
+namespace WelveVio
+{
+    using System;
+
+    /// <summary>
+    /// The flags can combine: 3 means changed and virtually appended. 0 means neither is set.
+    /// </summary>
+    [Flags]
+    public enum RowStatusFlag
+    {
+        IsChanged = 1,
+        IsVirtualAppend = 2
+    }
+}
