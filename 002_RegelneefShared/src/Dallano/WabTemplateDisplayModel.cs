@@ -1,7 +1,7 @@
-using JalvaRo;
+using RegelneefShared;
 using SoltaZa;
 
-namespace Dallano
+namespace Regelneef
 {
     /// <summary>
     /// Wraps a template for preview; the merged texts start as the raw template texts and may be

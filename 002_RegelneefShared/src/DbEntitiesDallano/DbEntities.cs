@@ -3,7 +3,7 @@ using System;
 using System.Dynamic;
 using System.ComponentModel.DataAnnotations;
 
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
     /// <summary>
     /// Has no members; the new() constraint only requires T to have a parameterless constructor.

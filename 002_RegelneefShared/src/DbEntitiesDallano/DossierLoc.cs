@@ -1,6 +1,6 @@
 using PetaPoco;
 
-namespace DbEntitiesDallano;
+namespace DbEntitiesRegelneef;
 
 /// <summary>
 /// Maps one row of [dbo].[DossierLoc]; dl_id is the key PetaPoco uses for updates.

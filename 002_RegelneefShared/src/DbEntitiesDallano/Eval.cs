@@ -1,7 +1,7 @@
 using System;
 using PetaPoco;
 
-namespace DbEntitiesDallano;
+namespace DbEntitiesRegelneef;
 
 /// <summary>
 /// With ExplicitColumns, PetaPoco maps only the marked properties; table columns not listed here

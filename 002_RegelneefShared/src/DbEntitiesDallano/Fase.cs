@@ -1,6 +1,6 @@
 using PetaPoco;
 
-namespace DbEntitiesDallano;
+namespace DbEntitiesRegelneef;
 
 /// <summary>
 /// AutoIncrement = false: on insert PetaPoco writes fa_id as set, so the caller must supply a

@@ -1,7 +1,7 @@
 using System;
 using PetaPoco;
 
-namespace DbEntitiesDallano;
+namespace DbEntitiesRegelneef;
 
 /// <summary>
 /// Maps [dbo].[Filiaal]. Column names mix case, such as fi_Adres and fi_code; property names must

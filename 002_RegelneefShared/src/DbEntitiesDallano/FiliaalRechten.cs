@@ -1,6 +1,6 @@
 using PetaPoco;
 
-namespace DbEntitiesDallano;
+namespace DbEntitiesRegelneef;
 
 /// <summary>
 /// AutoIncrement = false: fr_id is written as given on insert and must be supplied by the caller.

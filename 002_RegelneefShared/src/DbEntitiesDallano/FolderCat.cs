@@ -1,6 +1,6 @@
 using PetaPoco;
 
-namespace DbEntitiesDallano;
+namespace DbEntitiesRegelneef;
 
 /// <summary>
 /// AutoIncrement = false: fc_id must be set by the caller before insert.

@@ -1,7 +1,7 @@
 using System;
 using PetaPoco;
 
-namespace DbEntitiesDallano;
+namespace DbEntitiesRegelneef;
 
 /// <summary>
 /// Maps [dbo].[FolderLink]. fl_do_id, fl_dt_id and fl_fo_id are required; every other _id link may

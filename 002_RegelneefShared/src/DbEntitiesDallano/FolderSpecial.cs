@@ -1,6 +1,6 @@
 using PetaPoco;
 
-namespace DbEntitiesDallano;
+namespace DbEntitiesRegelneef;
 
 /// <summary>
 /// AutoIncrement = false: fs_id is supplied by the caller on insert.

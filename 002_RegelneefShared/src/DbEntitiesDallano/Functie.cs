@@ -1,7 +1,7 @@
 using System;
 using PetaPoco;
 
-namespace DbEntitiesDallano;
+namespace DbEntitiesRegelneef;
 
 /// <summary>
 /// Maps [dbo].[Functie]; property casing must match the columns, such as fu_Code and fu_Readcode.

@@ -1,7 +1,7 @@
 using System;
 using PetaPoco;
 
-namespace DbEntitiesDallano;
+namespace DbEntitiesRegelneef;
 
 /// <summary>
 /// Maps [dbo].[Goed]; the key is gd_id. gd_fo_id and gd_gs_id are required ints, while gd_gl_id is

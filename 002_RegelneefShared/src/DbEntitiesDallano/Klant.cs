@@ -1,7 +1,7 @@
 using System;
 using PetaPoco;
 
-namespace DbEntitiesDallano;
+namespace DbEntitiesRegelneef;
 
 /// <summary>
 /// Maps [dbo].[Klant]. Property names must match the column names exactly, including mixed case

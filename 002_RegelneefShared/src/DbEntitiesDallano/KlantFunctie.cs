@@ -1,6 +1,6 @@
 using PetaPoco;
 
-namespace DbEntitiesDallano;
+namespace DbEntitiesRegelneef;
 
 /// <summary>
 /// Maps [dbo].[KlantFunctie]; it links kf_kl_id to kf_fu_id by plain ints.

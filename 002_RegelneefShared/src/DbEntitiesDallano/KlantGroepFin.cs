@@ -1,6 +1,6 @@
 using PetaPoco;
 
-namespace DbEntitiesDallano;
+namespace DbEntitiesRegelneef;
 
 /// <summary>
 /// Maps [dbo].[KlantGroepFin]; it reuses the kf_ prefix of KlantFunctie for a separate table.

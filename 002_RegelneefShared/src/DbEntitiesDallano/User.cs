@@ -1,8 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using PetaPoco;
-using SunBase.DataAccess.Helpers;
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
 	/// <summary>
 	/// Maps dbo.Users although the class is named User; TableName fixes the table, so renaming the

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using PetaPoco;
-using SunBase.DataAccess.Helpers;
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
 	/// <summary>
 	/// Maps one row of dbo.UserLevel; ExplicitColumns means only members marked Column are read or

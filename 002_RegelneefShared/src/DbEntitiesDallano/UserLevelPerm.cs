@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using PetaPoco;
-using SunBase.DataAccess.Helpers;
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
 	/// <summary>
 	/// One row per rights entry; up_ul_id matches UserLevel.ul_Id, and the four bool flags are

@@ -1,8 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using PetaPoco;
-using SunBase.DataAccess.Helpers;
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
 	/// <summary>
 	/// Each row records one change by user ul_us_id; the record and changerecord pairs carry

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using PetaPoco;
-using SunBase.DataAccess.Helpers;
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
 	/// <summary>
 	/// Links one user to one branch; the four uf_fr_id columns are separate ints, non-nullable, so

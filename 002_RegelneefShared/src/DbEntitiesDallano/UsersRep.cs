@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using PetaPoco;
-using SunBase.DataAccess.Helpers;
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
 	/// <summary>
 	/// One assignment row per user; all five ids are non-nullable ints, so a missing link reads as

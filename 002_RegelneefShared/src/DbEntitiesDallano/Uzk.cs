@@ -1,8 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using PetaPoco;
-using SunBase.DataAccess.Helpers;
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
 	/// <summary>
 	/// Maps dbo.Uzk; ExplicitColumns means a new property needs a Column attribute or it is neither

@@ -1,8 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using PetaPoco;
-using SunBase.DataAccess.Helpers;
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
 	/// <summary>
 	/// Every field except the key is nullable, so a row may exist without a worker, type or dates.

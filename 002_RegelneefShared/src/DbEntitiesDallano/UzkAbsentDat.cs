@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using PetaPoco;
-using SunBase.DataAccess.Helpers;
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
 	/// <summary>
 	/// Each row points to its parent absence via ad_ub_id, which is non-nullable, unlike the

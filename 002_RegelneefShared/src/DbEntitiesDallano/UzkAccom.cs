@@ -2,7 +2,7 @@ using System;
 
 using PetaPoco;
 
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
     /// <summary>
     /// Maps one row of [dbo].[UzkAccom]; ExplicitColumns means only properties carrying a Column

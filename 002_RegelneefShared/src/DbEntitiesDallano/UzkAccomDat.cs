@@ -1,6 +1,6 @@
 using PetaPoco;
 
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
     /// <summary>
     /// Maps [dbo].[UzkAccomDat]; ad_id is the primary key, auto-incremented by PetaPoco default.

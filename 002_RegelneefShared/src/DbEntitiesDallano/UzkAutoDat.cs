@@ -1,6 +1,6 @@
 using PetaPoco;
 
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
     /// <summary>
     /// Maps [dbo].[UzkAutoDat]; same shape as UzkAccomDat but linked through ad_ut_id.

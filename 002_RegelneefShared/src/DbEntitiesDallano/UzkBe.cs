@@ -2,7 +2,7 @@ using System;
 
 using PetaPoco;
 
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
     /// <summary>
     /// Class name differs from the table name [dbo].[UzkBes]; the TableName attribute decides the

@@ -2,7 +2,7 @@ using System;
 
 using PetaPoco;
 
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
     /// <summary>
     /// Maps [dbo].[UzkFiets]; every link and date is nullable.

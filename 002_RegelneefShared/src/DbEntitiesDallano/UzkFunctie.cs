@@ -1,6 +1,6 @@
 using PetaPoco;
 
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
     /// <summary>
     /// Maps [dbo].[UzkFunctie]; nothing here stops the same uf_uk_id and uf_fu_id pair appearing

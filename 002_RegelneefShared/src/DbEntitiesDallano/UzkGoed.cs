@@ -2,7 +2,7 @@ using System;
 
 using PetaPoco;
 
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
     /// <summary>
     /// Maps [dbo].[UzkGoed]; ug_start is required while ug_eind is nullable.

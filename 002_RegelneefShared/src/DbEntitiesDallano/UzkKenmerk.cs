@@ -1,6 +1,6 @@
 using PetaPoco;
 
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
     /// <summary>
     /// Maps [dbo].[UzkKenmerk]; um_uk_id is nullable while um_km_id is required.

@@ -1,6 +1,6 @@
 using PetaPoco;
 
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
     /// <summary>
     /// Maps [dbo].[VerloopType]; vt_id is auto-incremented, unlike the VerloopStatus key.

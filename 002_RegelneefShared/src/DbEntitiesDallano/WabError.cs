@@ -2,7 +2,7 @@ using System;
 
 using PetaPoco;
 
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
     /// <summary>
     /// Maps [dbo].[WabError]; we_wm_id is nullable, so an error need not point to a message.

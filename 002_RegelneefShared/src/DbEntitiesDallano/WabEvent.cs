@@ -2,7 +2,7 @@ using System;
 
 using PetaPoco;
 
-namespace DbEntitiesDallano
+namespace DbEntitiesRegelneef
 {
     /// <summary>
     /// No PrimaryKey attribute, so PetaPoco falls back to its default key name, which is not we_id;

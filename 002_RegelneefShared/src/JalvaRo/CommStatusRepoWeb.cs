@@ -2,11 +2,11 @@ using SoltaZa;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
-namespace JalvaRo {
+namespace RegelneefShared {
 
     public class CommStatusRepoWeb : BaseRepoWeb, ICommStatusRepo, IBaseRepoAsync<CommStatusModel> {
 
-        public CommStatusRepoWeb(IDallanoDataWebSettings settings, IDialogService dialogService) : base(settings, dialogService) {
+        public CommStatusRepoWeb(IRegelneefDataWebSettings settings, IDialogService dialogService) : base(settings, dialogService) {
             baseSegment = "commstatus";
         }
 

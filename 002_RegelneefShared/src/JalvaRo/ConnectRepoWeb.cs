@@ -4,11 +4,11 @@ using SoltaZa;
 using Flurl;
 using System.Net.Http;
 
-namespace JalvaRo {
+namespace RegelneefShared {
 
     public class ConnectRepoWeb : BaseRepoWeb, IConnectRepo {
 
-        public ConnectRepoWeb(IDallanoDataWebSettings settings, IDialogService dialogService) : base(settings, dialogService) {
+        public ConnectRepoWeb(IRegelneefDataWebSettings settings, IDialogService dialogService) : base(settings, dialogService) {
             baseSegment = "connect";
         }
 
@@ -57,6 +57,16 @@ namespace JalvaRo {
         public async Task<bool> UpdateUzkMessage(UzkMessageModel model) {
             var req = NewPatch(NewUrl("UpdateUzkMessage"));
             return await ExecRest<bool>(req, model);
+        }
+
+        public async Task<int> InsertDocument(DocumentModel model) {
+            var req = NewPost(NewUrl("InsertDocument"));
+            return await ExecRest<int>(req, model);
+        }
+
+        public async Task<int> InsertMessageDocument(MessageDocumentModel model) {
+            var req = NewPost(NewUrl("InsertMessageDocument"));
+            return await ExecRest<int>(req, model);
         }
 
         public async Task<bool> DeleteUzkBureau(UzkBureauDeleteModel deleteModel) {

@@ -2,11 +2,11 @@ using SoltaZa;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
-namespace JalvaRo {
+namespace RegelneefShared {
 
     public class ContactSoortRepoWeb : BaseRepoWeb, IContactSoortRepo, IBaseRepoAsync<ContactSoortModel> {
 
-        public ContactSoortRepoWeb(IDallanoDataWebSettings settings, IDialogService dialogService) : base(settings, dialogService) {
+        public ContactSoortRepoWeb(IRegelneefDataWebSettings settings, IDialogService dialogService) : base(settings, dialogService) {
             baseSegment = "contactsoort";
         }
 

@@ -1,11 +1,11 @@
 using SoltaZa;
 using System.Threading.Tasks;
 
-namespace JalvaRo {
+namespace RegelneefShared {
 
     public class CounterRepoWeb : BaseRepoWeb, ICounterRepo {
 
-        public CounterRepoWeb(IDallanoDataWebSettings settings, IDialogService dialogService) : base(settings, dialogService) {
+        public CounterRepoWeb(IRegelneefDataWebSettings settings, IDialogService dialogService) : base(settings, dialogService) {
             baseSegment = "counter";
         }
         public async Task<bool> Delete(string key) {

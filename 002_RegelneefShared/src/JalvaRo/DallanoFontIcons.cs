@@ -1,4 +1,4 @@
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// Single-character glyph codes for an icon font, one per screen or feature. The letter is what

@@ -5,13 +5,13 @@ using Newtonsoft.Json.Linq;
 using System.Xml.Serialization;
 using System.Linq;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// Names the worker fields to leave out of the XML. Besides single field names, it accepts the
     /// group keys NaamGroep, AdresGroep and RijbewijsGroep, each of which covers several elements.
     /// </summary>
-    public sealed class DallanoImportFieldPolicy
+    public sealed class RegelneefImportFieldPolicy
     {
         /// <summary>
         /// The HashSet uses the default ordinal comparer, so entries must match the exact casing
@@ -24,17 +24,17 @@ namespace JalvaRo
     /// Root of the import document; each worker becomes a repeated Uitzendkracht element without
     /// any wrapper list element.
     /// </summary>
-    public class DallanoImport
+    public class RegelneefImport
     {
         [XmlElement(ElementName = "Uitzendkracht")]
-        public List<DallanoImportUitzendkracht> UitzendkrachtList { get; set; }
+        public List<RegelneefImportUitzendkracht> UitzendkrachtList { get; set; }
 
         /// <summary>
         /// The list starts empty so that a document with no workers serializes without a null list.
         /// </summary>
-        public DallanoImport()
+        public RegelneefImport()
         {
-            this.UitzendkrachtList = new List<DallanoImportUitzendkracht>();
+            this.UitzendkrachtList = new List<RegelneefImportUitzendkracht>();
         }
     }
 
@@ -42,7 +42,7 @@ namespace JalvaRo
     /// One worker in the import. XmlSerializer calls each ShouldSerializeX method to decide whether
     /// element X is written.
     /// </summary>
-    public class DallanoImportUitzendkracht
+    public class RegelneefImportUitzendkracht
     {
         /// <summary>
         /// The id is written as an attribute on the Uitzendkracht element, not as a child element.
@@ -55,7 +55,7 @@ namespace JalvaRo
         /// null, which means every field is written.
         /// </summary>
         [XmlIgnore]
-        public DallanoImportFieldPolicy Policy { get; set; }
+        public RegelneefImportFieldPolicy Policy { get; set; }
 
         /// <summary>
         /// The three group properties always return null and are ignored by XML. Their names are
@@ -341,7 +341,7 @@ namespace JalvaRo
         /// policy says.
         /// </summary>
         [XmlElement(ElementName = "Bestand")]
-        public List<DallanoImportUitzendkrachtBestand> BestandList { get; set; }
+        public List<RegelneefImportUitzendkrachtBestand> BestandList { get; set; }
 
         /// <summary>
         /// XmlSerializer finds this method by matching its name to CertificaatList, even though it
@@ -353,24 +353,24 @@ namespace JalvaRo
         }
 
         [XmlElement(ElementName = "Certificaat")]
-        public List<DallanoImportUitzendkrachtCertificaat> CertificaatList { get; set; }
+        public List<RegelneefImportUitzendkrachtCertificaat> CertificaatList { get; set; }
         public bool ShouldSerializeFunctieList()
         {
             return Policy == null || !Policy.ExcludedUzkFields.Contains("FunctieList");
         }
 
         [XmlElement(ElementName = "Functie")]
-        public List<DallanoImportUitzendkrachtFunctie> FunctieList { get; set; }
+        public List<RegelneefImportUitzendkrachtFunctie> FunctieList { get; set; }
 
         /// <summary>
         /// Lists and strings start empty so that serialization writes empty elements rather than
         /// leaving them out. Date fields stay null.
         /// </summary>
-        public DallanoImportUitzendkracht()
+        public RegelneefImportUitzendkracht()
         {
-            this.BestandList = new List<DallanoImportUitzendkrachtBestand>();
-            this.CertificaatList = new List<DallanoImportUitzendkrachtCertificaat>();
-            this.FunctieList = new List<DallanoImportUitzendkrachtFunctie>();
+            this.BestandList = new List<RegelneefImportUitzendkrachtBestand>();
+            this.CertificaatList = new List<RegelneefImportUitzendkrachtCertificaat>();
+            this.FunctieList = new List<RegelneefImportUitzendkrachtFunctie>();
 
             this.BSN = "";
             this.Personeelsnummer = "";
@@ -412,7 +412,7 @@ namespace JalvaRo
     /// <summary>
     /// An attached document. Content is a byte array, which XmlSerializer writes as base64 text.
     /// </summary>
-    public class DallanoImportUitzendkrachtBestand
+    public class RegelneefImportUitzendkrachtBestand
     {
         public string Naam { get; set; }
         public byte[] Content { get; set; }
@@ -420,7 +420,7 @@ namespace JalvaRo
         public string DocSubType { get; set; }
     }
 
-    public class DallanoImportUitzendkrachtCertificaat
+    public class RegelneefImportUitzendkrachtCertificaat
     {
         public string Naam { get; set; }
         public string Nr { get; set; }
@@ -431,7 +431,7 @@ namespace JalvaRo
     }
 
 
-    public class DallanoImportUitzendkrachtFunctie
+    public class RegelneefImportUitzendkrachtFunctie
     {
         public string Naam { get; set; }
 

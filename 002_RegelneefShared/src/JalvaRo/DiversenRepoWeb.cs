@@ -5,11 +5,11 @@ using System.Threading.Tasks;
 using Flurl;
 using System.Net.Http;
 
-namespace JalvaRo {
+namespace RegelneefShared {
 
     public class DiversenRepoWeb : BaseRepoWeb, IDiversenRepo {
 
-        public DiversenRepoWeb(IDallanoDataWebSettings settings, IDialogService dialogService) : base(settings, dialogService) {
+        public DiversenRepoWeb(IRegelneefDataWebSettings settings, IDialogService dialogService) : base(settings, dialogService) {
             baseSegment = "diversen";
         }
 
@@ -97,7 +97,7 @@ namespace JalvaRo {
             return await ExecRest<bool>(req, model);
         }
 
-        public async Task<bool> SetDallanoUpdate(UpdateModel model) {
+        public async Task<bool> SetRegelneefUpdate(UpdateModel model) {
             var req = NewPatch(NewUrl("SetDallanoUpdate"));
             return await ExecRest<bool>(req, model);
         }
@@ -209,7 +209,7 @@ namespace JalvaRo {
             var postUrl = Url.Combine(dallanoUrl, "api/extern/dallano/importfiles");
             var client = new SunHttpClient(dallanoUrl);
             client.SetAuth("apikey", apikey);
-            var request = new SunHttpRequest(postUrl, SoltaZa.SunHttpMethod.Post);
+            var request = new SunHttpRequest(postUrl, SoltaZa.SunHttpMethod.POST);
             request.AddBody(model);
             var res = await client.Execute<object>(request);
             if (res.IsSuccessStatusCode) {

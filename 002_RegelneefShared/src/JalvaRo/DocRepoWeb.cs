@@ -5,10 +5,10 @@ using SoltaZa;
 using System.Net.Http;
 using System;
 
-namespace JalvaRo {
+namespace RegelneefShared {
     public class DocRepoWeb : BaseRepoWeb, IDocRepo {
 
-        public DocRepoWeb(IDallanoDataWebSettings settings, IDialogService dialogService) : base(settings, dialogService) {
+        public DocRepoWeb(IRegelneefDataWebSettings settings, IDialogService dialogService) : base(settings, dialogService) {
             baseSegment = "doc";
         }
 

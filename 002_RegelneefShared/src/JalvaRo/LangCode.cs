@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// Simple class to collect tools used in multiple assemblies/projects/solutions for language handling.

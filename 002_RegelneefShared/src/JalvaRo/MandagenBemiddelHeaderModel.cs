@@ -1,6 +1,6 @@
 using System;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
     public class MandagenBemiddelHeaderModel
     {

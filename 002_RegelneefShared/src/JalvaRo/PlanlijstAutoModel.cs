@@ -1,4 +1,4 @@
-namespace JalvaRo
+namespace RegelneefShared
 {
     using System;
     using System.ComponentModel.DataAnnotations;

@@ -1,5 +1,5 @@
 using PropertyChanged;
-namespace JalvaRo
+namespace RegelneefShared
 {
         /// <summary>
         /// Fody weaves INotifyPropertyChanged into this class at build time, so the plain

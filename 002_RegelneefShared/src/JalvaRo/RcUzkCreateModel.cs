@@ -1,6 +1,6 @@
 using System;
 using SoltaZa;
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// View model for creating a worker account; each setter skips OnPropertyChanged when the new

@@ -1,7 +1,7 @@
 using System;
 using SoltaZa;
 using System.ComponentModel.DataAnnotations;
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// Worker account record; uk_uid carries the DataAnnotations [Key] attribute, and the ln_

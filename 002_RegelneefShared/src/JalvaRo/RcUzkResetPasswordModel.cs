@@ -1,6 +1,6 @@
 using System;
 using SoltaZa;
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// Holds the reset code and the new password for a password reset; both setters notify only on

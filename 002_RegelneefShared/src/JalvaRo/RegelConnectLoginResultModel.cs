@@ -1,4 +1,4 @@
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// Result of a login call. When mfaNeeded is true, the mfa fields carry the multi-factor

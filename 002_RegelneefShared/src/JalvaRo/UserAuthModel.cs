@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// Raises PropertyChanged only when a value actually changes, so bound views are not refreshed

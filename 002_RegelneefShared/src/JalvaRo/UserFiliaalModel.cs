@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// One branch link for a user. fi_naam is carried along for display next to the ids.

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
 using SoltaZa;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// Change notification comes from ObservableObject. Each setter passes its own name as a

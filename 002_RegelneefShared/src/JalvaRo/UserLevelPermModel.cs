@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// The af_ flags and up_ flags come in matching pairs, one set beside the other per right.

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
 using SoltaZa;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// One audit entry for a changed record. Each setter raises PropertyChanged only on a real

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
 using SoltaZa;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// Read-only view of a log entry for reports. It adds display fields (*Desc,

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// Holds one hour statement: a header row per client plus the worker rows whose hours are

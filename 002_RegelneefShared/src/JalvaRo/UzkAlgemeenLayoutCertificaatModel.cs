@@ -1,4 +1,4 @@
-namespace JalvaRo
+namespace RegelneefShared
 {
 	public class UzkAlgemeenLayoutCertificaatModel
 	{

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
 	public class UzkAutoLayoutModel
 	{
@@ -20,6 +20,6 @@ namespace JalvaRo
 		public List<UzkAlgemeenLayoutTaalModel> TaalList { get; set; } 
 		public List<UzkAlgemeenLayoutCertiModel> CertiList { get; set; } 
 		public List<UzkAlgemeenLayoutCertificaatModel> CertificaatList { get; set; } 
-		public List<LayoutContactDallanoModel> LayoutContactList { get; set; } 
+		public List<LayoutContactRegelneefModel> LayoutContactList { get; set; } 
 	}
 }

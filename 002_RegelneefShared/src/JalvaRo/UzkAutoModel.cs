@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
 	/// <summary>
 	/// Observable vehicle-assignment row; every setter returns early on an equal value, so

@@ -1,7 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using System;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
 	/// <summary>
 	/// Plain row of one visit date per client, without change notification.

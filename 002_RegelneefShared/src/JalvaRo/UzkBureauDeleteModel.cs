@@ -1,4 +1,4 @@
-namespace JalvaRo
+namespace RegelneefShared
 {
 	/// <summary>
 	/// Request to remove an agency link; the user fields start as 0 and empty so they are never

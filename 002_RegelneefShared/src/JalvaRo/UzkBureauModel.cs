@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
 	/// <summary>
 	/// Agency link keyed by string ids, not ints; every setter compares ordinally and skips equal

@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
 	/// <summary>
 	/// Free-text certificate note per client, limited to 120 characters where annotations are

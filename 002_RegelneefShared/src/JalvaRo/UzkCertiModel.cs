@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
 	/// <summary>
 	/// Certificate held by a client; the cr_ fields describe the certificate type and are read only

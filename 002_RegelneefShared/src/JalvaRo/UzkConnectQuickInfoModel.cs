@@ -1,4 +1,4 @@
-namespace JalvaRo
+namespace RegelneefShared
 {
 	/// <summary>
 	/// Short summary for a client overview; LatestMessage can be null when there is no message.

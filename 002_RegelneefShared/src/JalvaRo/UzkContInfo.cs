@@ -1,4 +1,4 @@
-namespace JalvaRo
+namespace RegelneefShared
 {
 	/// <summary>
 	/// Contract-week figures; byte limits fa_maxweken to 0-255 and short limits uk_contweken to

@@ -1,4 +1,4 @@
-namespace JalvaRo
+namespace RegelneefShared
 {
 	/// <summary>
 	/// Contact details, with an SMS flag for each of the three phone numbers.

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using SoltaZa;
 
-namespace JalvaRo
+namespace RegelneefShared
 {
     /// <summary>
     /// WerkBriefModel is weekdata van WerkBrief

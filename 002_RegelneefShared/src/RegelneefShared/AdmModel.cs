@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 
 using SoltaZa;
-using SoltaZa.Models;
 
 namespace RegelneefShared
 {

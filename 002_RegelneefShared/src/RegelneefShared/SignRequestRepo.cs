@@ -7,7 +7,6 @@ using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using Flurl;
 using SoltaZa;
-using SoltaZa.DbEntities;
 
 namespace RegelneefShared
 {
@@ -26,7 +25,7 @@ namespace RegelneefShared
         {
             if (settings.Token.IsNotNullOrWhiteSpace())
             {
-                baseUrl = Url.GetRoot(settings.Url);
+                baseUrl = new Url(settings.Url).Root;
             }
             this.dialogService = dialogService;
             httpClient = new SunHttpClient(baseUrl);
@@ -83,7 +82,7 @@ namespace RegelneefShared
         {
             var teamList = new List<LicTeamClientModel>();
 
-            var httpRequest = new SunHttpRequest("api/licteams/" + klantCode, SunHttpMethod.Get);
+            var httpRequest = new SunHttpRequest("api/licteams/" + klantCode, SunHttpMethod.GET);
             // Every request also carries the plain token in a "token" header, alongside the auth
             // set on the client.
             httpRequest.HttpRequest.Headers.Add("token", settings.Token);
@@ -106,7 +105,7 @@ namespace RegelneefShared
         public async Task<bool> InsertCreateModel(SignRequestCreateModel model)
         {
             var isSent = false;
-            var httpRequest = new SunHttpRequest("api/signrequests", SunHttpMethod.Post);
+            var httpRequest = new SunHttpRequest("api/signrequests", SunHttpMethod.POST);
             httpRequest.HttpRequest.Headers.Add("token", settings.Token);
             httpRequest.AddBody(model);
 
@@ -179,7 +178,7 @@ namespace RegelneefShared
                 FiliaalIds = filiaalIds
             };
 
-            var httpRequest = new SunHttpRequest($"api/signrequests/GetList", SunHttpMethod.Post);
+            var httpRequest = new SunHttpRequest($"api/signrequests/GetList", SunHttpMethod.POST);
             httpRequest.HttpRequest.Headers.Add("token", settings.Token);
             httpRequest.AddBody(crit);
 
@@ -201,7 +200,7 @@ namespace RegelneefShared
         public async Task<bool> ResentMails(int sr_id)
         {
             var isSent = false;
-            var httpRequest = new SunHttpRequest($"api/signrequests/{sr_id}/resendmails/", SunHttpMethod.Post);
+            var httpRequest = new SunHttpRequest($"api/signrequests/{sr_id}/resendmails/", SunHttpMethod.POST);
             httpRequest.HttpRequest.Headers.Add("token", settings.Token);
 
             var test = await httpClient.ExecuteList<SignRequestClientModel>(httpRequest);
@@ -216,7 +215,7 @@ namespace RegelneefShared
 
         public async Task<byte[]> DownloadFile(string uid)
         {
-            var httpRequest = new SunHttpRequest($"api/documents/{uid}/", SunHttpMethod.Get);
+            var httpRequest = new SunHttpRequest($"api/documents/{uid}/", SunHttpMethod.GET);
             httpRequest.HttpRequest.Headers.Add("token", settings.Token);
 
             var http = await httpClient.ExecuteByteArray(httpRequest);
@@ -227,7 +226,7 @@ namespace RegelneefShared
 
         public async Task<bool> RefreshItem(int sr_id)
         {
-            var httpRequest = new SunHttpRequest($"api/signrequests/{sr_id}/refresh/", SunHttpMethod.Post);
+            var httpRequest = new SunHttpRequest($"api/signrequests/{sr_id}/refresh/", SunHttpMethod.POST);
             httpRequest.HttpRequest.Headers.Add("token", settings.Token);
 
             var test = await httpClient.Execute<object>(httpRequest);
@@ -237,7 +236,7 @@ namespace RegelneefShared
 
         public async Task RefreshAll()
         {
-            var httpRequest = new SunHttpRequest($"api/signrequests/refreshall/", SunHttpMethod.Post);
+            var httpRequest = new SunHttpRequest($"api/signrequests/refreshall/", SunHttpMethod.POST);
             httpRequest.HttpRequest.Headers.Add("token", settings.Token);
 
             var http = await httpClient.Execute<object>(httpRequest);
@@ -249,7 +248,7 @@ namespace RegelneefShared
             var success = false;
             // userName is placed in the query string without escaping, so characters such as & or
             // spaces change the request.
-            var httpRequest = new SunHttpRequest($"api/signrequests/{sr_id}/end/?endedBy={userName}", SunHttpMethod.Post);
+            var httpRequest = new SunHttpRequest($"api/signrequests/{sr_id}/end/?endedBy={userName}", SunHttpMethod.POST);
             httpRequest.HttpRequest.Headers.Add("token", settings.Token);
 
             var http = await httpClient.ExecuteList<SignRequestClientModel>(httpRequest);

@@ -85,7 +85,7 @@ namespace RegelneefShared
 		{
 			List<LicTeamClientModel> teamList = new List<LicTeamClientModel>();
 
-			var request = new SunHttpRequest($"api/licteams/{klantCode}", SunHttpMethod.Get);
+			var request = new SunHttpRequest($"api/licteams/{klantCode}", SunHttpMethod.GET);
 			// Each request carries the token as a header as well as the client-level auth.
 			request.AddTokenHeader(settings.Token);
 
@@ -112,7 +112,7 @@ namespace RegelneefShared
 		{
 			bool isSent = false;
 
-			var request = new SunHttpRequest($"api/signrequests", SunHttpMethod.Post);
+			var request = new SunHttpRequest($"api/signrequests", SunHttpMethod.POST);
 			request.AddTokenHeader(settings.Token);
 			request.AddBody(model);
 			HttpResponseMessage res = await httpClient.Execute<object>(request);
@@ -173,7 +173,7 @@ namespace RegelneefShared
 				FiliaalIds = filiaalIds
 			};
 
-			var request = new SunHttpRequest($"api/signrequests/GetList", SunHttpMethod.Post);
+			var request = new SunHttpRequest($"api/signrequests/GetList", SunHttpMethod.POST);
 			request.AddTokenHeader(settings.Token);
 			request.AddBody(crt);
 
@@ -194,7 +194,7 @@ namespace RegelneefShared
 
 		public async Task<bool> ResentMails(int sr_id)
 		{
-			var request = new SunHttpRequest($"api/signrequests/{sr_id}/resendmails/", SunHttpMethod.Post);
+			var request = new SunHttpRequest($"api/signrequests/{sr_id}/resendmails/", SunHttpMethod.POST);
 			request.AddTokenHeader(settings.Token);
 
 			// Only the status code is used; the response body is ignored.
@@ -205,7 +205,7 @@ namespace RegelneefShared
 
 		public async Task<byte[]> DownloadFile(string uid)
 		{
-			var request = new SunHttpRequest($"api/documents/{uid}/", SunHttpMethod.Get);
+			var request = new SunHttpRequest($"api/documents/{uid}/", SunHttpMethod.GET);
 			request.AddTokenHeader(settings.Token);
 
 			var res = await httpClient.ExecuteByteArray(request);
@@ -216,7 +216,7 @@ namespace RegelneefShared
 
 		public async Task<bool> RefreshItem(int sr_id)
 		{
-			var request = new SunHttpRequest($"api/signrequests/{sr_id}/refresh/", SunHttpMethod.Post);
+			var request = new SunHttpRequest($"api/signrequests/{sr_id}/refresh/", SunHttpMethod.POST);
 			request.AddTokenHeader(settings.Token);
 
 			HttpResponseMessage res = await httpClient.Execute<object>(request);
@@ -229,7 +229,7 @@ namespace RegelneefShared
 		/// </summary>
 		public async Task RefreshAll()
 		{
-			var request = new SunHttpRequest($"api/signrequests/refreshall/", SunHttpMethod.Post);
+			var request = new SunHttpRequest($"api/signrequests/refreshall/", SunHttpMethod.POST);
 			request.AddTokenHeader(settings.Token);
 
 			await httpClient.Execute<object>(request);
@@ -239,7 +239,7 @@ namespace RegelneefShared
 		{
 			bool success = false;
 			// The name of the user ending the request is passed as a query parameter.
-			var request = new SunHttpRequest($"api/signrequests/{sr_id}/end/?endedBy={userName}", SunHttpMethod.Post);
+			var request = new SunHttpRequest($"api/signrequests/{sr_id}/end/?endedBy={userName}", SunHttpMethod.POST);
 			request.AddTokenHeader(settings.Token);
 
 			HttpResponseMessage res = await httpClient.ExecuteList<SignRequestClientModel>(request);

@@ -45,6 +45,12 @@ namespace RegelneefShared
 			return await ExecRest<bool>(request);
 		}
 
+		public async Task<bool> UpdateStatus(SmsModel model)
+		{
+			var request = NewPatch(NewUrl("UpdateStatus"));
+			return await ExecRest<bool>(request, model);
+		}
+
 		/// <summary>
 		/// Uses POST because the filter criteria go in the request body; the parameterless GetList
 		/// uses GET.

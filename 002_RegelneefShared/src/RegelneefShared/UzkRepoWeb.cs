@@ -39,6 +39,12 @@ namespace RegelneefShared
             return await ExecRest<int>(shr);
         }
 
+        public async Task<UzkModel> GetUzkByInvitecode(string inviteCode)
+        {
+            SunHttpRequest shr = NewGet(NewUrl("GetUzkByInvitecode", inviteCode));
+            return await ExecRest<UzkModel>(shr);
+        }
+
         public async Task<List<UzkModel>> GetList()
         {
             SunHttpRequest shr = NewGet(NewUrl());

@@ -1,5 +1,4 @@
 using SoltaZa;
-using SoltaZa.Interfaces;
 using System;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,5 +1,4 @@
 using System;
-using SoltaZa.Models;
 
 namespace RegelneefShared
 {

@@ -65,15 +65,15 @@ namespace SoltaZa
         {
             get
             {
-                string field = this.Field;
+                string @field = this.Field;
                 // Field must not be null here, or IndexOf throws.
                 int pos = this.Field.IndexOf(".");
                 if (pos > 0)
                 {
-                    field = this.Field.SubStringSafe(pos + 1, 100);
+                    @field = this.Field.SubStringSafe(pos + 1, 100);
                 }
 
-                return field;
+                return @field;
             }
         }
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 
 namespace SoltaZa
 {
@@ -11,7 +12,7 @@ namespace SoltaZa
     {
         public HashSet<string> ChangedProperties;
         public event PropertyChangedEventHandler PropertyChanged;
-        protected virtual void OnPropertyChanged(string propName)
+        protected virtual void OnPropertyChanged([CallerMemberName] string propName = null)
         {
             // Reads the handler into a local first so a subscriber removed between the check and
             // the call cannot cause a null call.

@@ -22,10 +22,10 @@ namespace SoltaZa
                 smsPartInfo.SmsCount = 3;
                 smsPartInfo.SmsCurrentMax = 459;
             }
-            else if (msgLength <= 611)
+            else if (msgLength <= 612)
             {
                 smsPartInfo.SmsCount = 4;
-                smsPartInfo.SmsCurrentMax = 611;
+                smsPartInfo.SmsCurrentMax = 612;
             }
             else if (msgLength <= 765)
             {

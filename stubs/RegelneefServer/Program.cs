@@ -1,0 +1,183 @@
+// Stand-in for the Regelneef backend (the REST service under api/regelneef and the SignalR hub hub/regelneef),
+// written from the program's callers (the start chain in 001_Regelneef: LoginHelper, FormLogin24, AppClass,
+// AppSettings, UserSettings, HubHandler; the repositories in 002_RegelneefShared), not from any published server.
+// Start: dotnet run --project stubs/RegelneefServer -- --urls http://127.0.0.1:PORT [--DataFile file.json]
+using System.Text;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.SignalR;
+
+var builder = WebApplication.CreateBuilder(args);
+var urls = builder.Configuration["urls"] ?? "http://127.0.0.1:5080";
+foreach (var u in urls.Split(';', StringSplitOptions.RemoveEmptyEntries))
+	if (new Uri(u).Host != "127.0.0.1")
+		throw new InvalidOperationException($"The Regelneef stand-in binds to 127.0.0.1 only, not {u}");
+builder.WebHost.UseUrls(urls);
+builder.Logging.SetMinimumLevel(LogLevel.Warning);
+builder.Services.AddSignalR().AddJsonProtocol(o => o.PayloadSerializerOptions.PropertyNamingPolicy = null);
+
+var app = builder.Build();
+var store = Store.Load(builder.Configuration["DataFile"], Path.Combine(AppContext.BaseDirectory, "seed.json"));
+var sessions = new Dictionary<string, int>();
+var hub = app.Services.GetRequiredService<IHubContext<RegelneefHub>>();
+var api = app.MapGroup("/api/regelneef");
+
+api.MapGet("session/hello", () => Generic.Json("ok"));
+
+// login24: the user whose e-mail the sign-in's access token carries (a JWT with an email claim; an unknown e-mail is
+// refused), or the first active user when the token carries none. website is this server, so the program's Url becomes {website}/api/regelneef. version stays empty:
+// no client update.
+api.MapGet("session/login24", (HttpContext ctx) =>
+{
+	var email = EmailOf(ctx.Request.Headers.Authorization.ToString());
+	JsonObject user;
+	lock (store.Gate)
+		user = store.Coll("user").FirstOrDefault(r => email != null && string.Equals(Store.Str(Store.Get(r, "us_email")), email, StringComparison.OrdinalIgnoreCase))
+			?? (email == null ? store.Coll("user").FirstOrDefault(r => Store.Str(Store.Get(r, "us_actief")) == "true") : null);
+	var result = new JsonObject { ["us_id"] = -1, ["token"] = "", ["website"] = "", ["version"] = "", ["reason"] = 0, ["mfaNeeded"] = false, ["mfaTriesLeft"] = 0 };
+	if (user == null) return Results.Content(result.ToJsonString(), "application/json", Encoding.UTF8, 401);
+	var token = Guid.NewGuid().ToString("N");
+	var usId = int.Parse(Store.Str(Store.Get(user, "us_id")));
+	lock (sessions) sessions[token] = usId;
+	result["us_id"] = usId;
+	result["token"] = token;
+	result["website"] = $"{ctx.Request.Scheme}://{ctx.Request.Host}";
+	return Generic.Json(result);
+});
+
+api.MapGet("session/check24", (HttpContext ctx) => { lock (sessions) return Generic.Json(sessions.ContainsKey(TokenOf(ctx)) ? 1 : -1); });
+
+api.MapPost("session/LogOff", (HttpContext ctx) => { lock (sessions) return Generic.Json(sessions.Remove(TokenOf(ctx))); });
+
+// The licence server always refuses: expired, no users, no SMS, read-only. The program's own checks decide.
+api.MapGet("diversen/GetLicCheckInfo", () => Generic.Json(new JsonObject
+{
+	["geldigtot"] = "2000-01-01T00:00:00", ["lastchecked"] = DateTime.Now.ToString("s"), ["users"] = 0,
+	["sms"] = false, ["design"] = false, ["read_only"] = true, ["parsecv"] = false,
+}));
+
+api.MapPost("webupdate/GetUpdateAction", () => Generic.Json(null));
+
+api.MapPost("smsgateway/send", () => Generic.Json(new JsonObject { ["Success"] = false, ["Code"] = "LIC", ["Description"] = "No SMS licence" }));
+
+// WhatsApp: a sent message is kept (with its contact) and announced on the hub as WabMessageNotify.
+foreach (var send in new[] { "SendMessage", "SendTemplateMessage", "SendMediaMessage" })
+api.MapPost("whatsapp/" + send, async (HttpContext ctx) =>
+{
+	var m = await Body(ctx) as JsonObject ?? new JsonObject();
+	var to = Store.Str(m["To"]) ?? "";
+	var messageId = "wamid." + Guid.NewGuid().ToString("N");
+	int wmId;
+	lock (store.Gate)
+	{
+		if (Contact(to) == null) store.Insert("WabContact", new JsonObject { ["wc_id"] = 0, ["wc_name"] = to, ["wc_phoneId"] = "", ["wc_phoneNr"] = to });
+		var contact = Contact(to);
+		var now = DateTime.Now.ToString("s");
+		wmId = store.Insert("WabMessage", new JsonObject
+		{
+			["wm_id"] = 0, ["wm_messageId"] = messageId, ["wm_text"] = Store.Str(m["Message"] ?? m["BodyMerged"] ?? m["Text"]) ?? "",
+			["wm_wc_id"] = Store.Get(contact, "wc_id")?.DeepClone(), ["wm_wn_id"] = m["NumberId"]?.DeepClone() ?? 0, ["wm_us_id"] = m["UserId"]?.DeepClone(),
+			["wm_created"] = now, ["wm_sent"] = now, ["wm_basedate"] = now, ["wm_docFilename"] = m["FileName"]?.DeepClone(),
+		});
+	}
+	await hub.Clients.All.SendAsync("WabMessageNotify", new { MessageId = messageId, PhoneNr = to, Action = 0 });
+	return Generic.Json(new JsonObject { ["MessageId"] = messageId, ["WabMessageId"] = wmId, ["ErrorMessage"] = null });
+});
+
+api.MapPost("whatsapp/MessageGetList", async (HttpContext ctx) =>
+{
+	var crit = await Body(ctx) as JsonObject;
+	lock (store.Gate)
+	{
+		var contact = Contact(Store.Str(crit?["PhoneNr"]));
+		var list = contact == null ? new List<JsonObject>() : store.Query("WabMessage", "whatsapp", null, new JsonObject { ["wm_wc_id"] = Store.Get(contact, "wc_id")?.DeepClone() }, []);
+		return Generic.Json(new JsonArray(list.OrderBy(r => Store.Str(r["wm_basedate"])).Select(r => (JsonNode)r.DeepClone()).ToArray()));
+	}
+});
+
+// The inbox: per contact its last message.
+api.MapPost("whatsapp/MessageGetInboxList", () =>
+{
+	lock (store.Gate)
+		return Generic.Json(new JsonArray(store.Coll("WabContact").Select(c =>
+		{
+			var last = store.Coll("WabMessage").Where(r => Store.Str(r["wm_wc_id"]) == Store.Str(c["wc_id"])).MaxBy(r => Store.Str(r["wm_basedate"]));
+			var row = (JsonObject)c.DeepClone();
+			if (last != null) foreach (var p in last) row[p.Key] = p.Value?.DeepClone();
+			return (JsonNode)row;
+		}).ToArray()));
+});
+
+api.MapGet("whatsapp/MessageGetItemByMessageId/{id}", (string id) =>
+{
+	lock (store.Gate) return Generic.Json(store.Coll("WabMessage").FirstOrDefault(r => Store.Str(r["wm_messageId"]) == id)?.DeepClone());
+});
+
+api.MapGet("whatsapp/ContactGetItemByPhoneNr/{phone}", (string phone) => { lock (store.Gate) return Generic.Json(Contact(phone)?.DeepClone()); });
+
+// RegelConnect: a kept app message is announced as MessageNotify, handled messages as MessagesHandledNotify.
+api.MapPost("connect/InsertMessage", async (HttpContext ctx) =>
+{
+	var m = await Body(ctx) as JsonObject ?? new JsonObject();
+	int id;
+	lock (store.Gate) id = store.Insert("UzkMessage", m);
+	await hub.Clients.All.SendAsync("MessageNotify", new { me_uid = Store.Str(m["um_uid"]), ub_uid = Store.Str(m["um_ub_uid"]), Action = 0 });
+	return Generic.Json(id);
+});
+
+api.MapPost("connect/HandleUzkMessages", async (HttpContext ctx) =>
+{
+	var m = await Body(ctx);
+	await hub.Clients.All.SendAsync("MessagesHandledNotify", m);
+	return Generic.Json(0);
+});
+
+api.MapPost("actie/SendActieRefreshNotify", async (HttpContext ctx) =>
+{
+	await hub.Clients.All.SendAsync("ActieRefreshNotify", await Body(ctx));
+	return Generic.Json(0);
+});
+
+// Every other repository call: the generic handler over the kept records.
+api.Map("{**path}", async (HttpContext ctx, string path) => Generic.Handle(store, ctx, path ?? "", await Body(ctx)));
+
+// The e-sign service beside it: no e-sign licence, so no teams and no sign requests.
+app.MapGet("/api/licteams/{klantcode}", () => Generic.Json(new JsonArray()));
+app.MapPost("/api/signrequests/GetList", () => Generic.Json(new JsonArray()));
+app.Map("/api/{**rest}", () => Results.Ok());
+
+app.MapHub<RegelneefHub>("/hub/regelneef");
+
+app.Run();
+
+JsonObject Contact(string phone) => phone == null ? null : store.Coll("WabContact").FirstOrDefault(c => Store.Str(c["wc_phoneNr"]) == phone);
+
+static string TokenOf(HttpContext ctx)
+{
+	var t = ctx.Request.Headers["token"].ToString();
+	var auth = ctx.Request.Headers.Authorization.ToString();
+	return t != "" ? t : auth.StartsWith("Token ") ? auth[6..] : "";
+}
+
+static async Task<JsonNode> Body(HttpContext ctx)
+{
+	if (ctx.Request.ContentLength == 0 || HttpMethods.IsGet(ctx.Request.Method)) return null;
+	var text = await new StreamReader(ctx.Request.Body).ReadToEndAsync();
+	try { return text.Trim() == "" ? null : JsonNode.Parse(text); } catch (JsonException) { return null; }
+}
+
+static string EmailOf(string authorization)
+{
+	var parts = authorization.Replace("Bearer ", "").Split('.');
+	if (parts.Length != 3) return null;
+	try
+	{
+		var p = parts[1].Replace('-', '+').Replace('_', '/');
+		var claims = JsonNode.Parse(Convert.FromBase64String(p.PadRight(p.Length + (4 - p.Length % 4) % 4, '=')));
+		return Store.Str(claims?["email"]);
+	}
+	catch (Exception) { return null; }
+}
+
+/// <summary>The hub HubHandler connects to (header rntoken); it only pushes notifications to the program.</summary>
+class RegelneefHub : Hub { }

@@ -1,0 +1,288 @@
+// Stand-in for the Regelneef backend: the records it keeps and the one generic handler that answers the
+// repositories. Written from the callers (the *RepoWeb classes over BaseRepoWeb in 002_RegelneefShared and
+// SunHttpClient in 004_SoltaZa), not from any published server.
+// A route is {seg}/{name?}/{args...}: seg is the repository's base segment, name the action
+// (Get<Sub>List, Get<Sub>Item, Insert<Sub>, Update<Sub>, Delete<Sub>, Save<Sub>List, ...).
+// Records are kept per collection: the seg for the repository's own records, <Sub> for its child records.
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
+
+sealed class Store
+{
+	readonly Dictionary<string, List<JsonObject>> colls = new(StringComparer.OrdinalIgnoreCase);
+	readonly Dictionary<string, string> keys = new(StringComparer.OrdinalIgnoreCase);
+	readonly string dataFile;
+	public readonly object Gate = new();
+
+	Store(string dataFile) { this.dataFile = dataFile; }
+
+	/// <summary>Reads the data file when it exists, else the seed beside the program.</summary>
+	public static Store Load(string dataFile, string seedFile)
+	{
+		var store = new Store(string.IsNullOrWhiteSpace(dataFile) ? null : Path.GetFullPath(dataFile));
+		var file = store.dataFile != null && File.Exists(store.dataFile) ? store.dataFile : seedFile;
+		if (JsonNode.Parse(File.ReadAllText(file)) is JsonObject root)
+			foreach (var c in root)
+				store.colls[c.Key] = c.Value.AsArray().Select(r => (JsonObject)r.DeepClone()).ToList();
+		return store;
+	}
+
+	void Save()
+	{
+		if (dataFile == null) return;
+		var root = new JsonObject();
+		foreach (var c in colls) root[c.Key] = new JsonArray(c.Value.Select(r => (JsonNode)r.DeepClone()).ToArray());
+		File.WriteAllText(dataFile, root.ToJsonString(new JsonSerializerOptions { WriteIndented = true }));
+	}
+
+	public List<JsonObject> Coll(string name) => colls.TryGetValue(name, out var l) ? l : colls[name] = new List<JsonObject>();
+
+	// The key of a record is its first <prefix>_id property (uk_id, kl_id, ...), the *_id convention of the models.
+	static string KeyOf(JsonObject o) =>
+		o.Select(p => p.Key).FirstOrDefault(k => Regex.IsMatch(k, "^[A-Za-z]+_id$", RegexOptions.IgnoreCase))
+		?? o.Select(p => p.Key).FirstOrDefault(k => k.EndsWith("_id", StringComparison.OrdinalIgnoreCase) || k.Equals("id", StringComparison.OrdinalIgnoreCase));
+
+	public string Key(string coll, JsonObject sample = null)
+	{
+		if (keys.TryGetValue(coll, out var k)) return k;
+		sample ??= Coll(coll).FirstOrDefault();
+		k = sample == null ? null : KeyOf(sample);
+		if (k != null) keys[coll] = k;
+		return k;
+	}
+
+	public static JsonNode Get(JsonObject r, string prop) =>
+		prop == null ? null : r.FirstOrDefault(p => p.Key.Equals(prop, StringComparison.OrdinalIgnoreCase)).Value;
+
+	public static string Str(JsonNode n) => n == null ? null : n is JsonValue v && v.TryGetValue(out string s) ? s : n.ToJsonString();
+
+	static int Int(JsonNode n) => int.TryParse(Str(n), out var i) ? i : 0;
+
+	public JsonObject Find(string coll, string id)
+	{
+		var k = Key(coll);
+		return Coll(coll).FirstOrDefault(r => Str(Get(r, k)) == id);
+	}
+
+	/// <summary>Keeps the record under a new id; with keepId an id of its own that is still free stays.</summary>
+	public int Insert(string coll, JsonObject rec, bool keepId = false)
+	{
+		var k = Key(coll, rec) ?? "id";
+		var list = Coll(coll);
+		var id = Int(Get(rec, k));
+		if (!keepId || id <= 0 || Find(coll, id.ToString()) != null)
+			id = list.Select(r => Int(Get(r, k))).DefaultIfEmpty(0).Max() + 1;
+		var own = rec.FirstOrDefault(p => p.Key.Equals(k, StringComparison.OrdinalIgnoreCase)).Key ?? k;
+		rec[own] = id;
+		list.Add(rec);
+		Save();
+		return id;
+	}
+
+	public bool Update(string coll, JsonObject rec)
+	{
+		var old = Find(coll, Str(Get(rec, Key(coll, rec))));
+		if (old == null) return false;
+		foreach (var p in rec.ToList()) old[p.Key] = p.Value?.DeepClone();
+		Save();
+		return true;
+	}
+
+	public bool Delete(string coll, string id)
+	{
+		var r = Find(coll, id);
+		if (r != null) { Coll(coll).Remove(r); Save(); }
+		return r != null;
+	}
+
+	// The property of a child record that points at its parent: <x>_<parentkey> or the parent key itself. The
+	// parent is the longest kept collection whose name starts the child's name (AanvraagUzk for AanvraagUzkStap),
+	// else the repository's own records.
+	string ParentProp(string coll, string seg, JsonObject sample)
+	{
+		if (sample == null) return null;
+		var own = Key(coll, sample);
+		var parents = colls.Keys.Where(c => coll.StartsWith(c, StringComparison.OrdinalIgnoreCase) && !c.Equals(coll, StringComparison.OrdinalIgnoreCase))
+			.OrderByDescending(c => c.Length).Append(seg);
+		foreach (var p in parents)
+		{
+			var pk = Key(p);
+			if (pk == null) continue;
+			var fk = sample.Select(x => x.Key).FirstOrDefault(n => !n.Equals(own, StringComparison.OrdinalIgnoreCase)
+				&& (n.Equals(pk, StringComparison.OrdinalIgnoreCase) || n.EndsWith("_" + pk, StringComparison.OrdinalIgnoreCase)));
+			if (fk != null) return fk;
+		}
+		return null;
+	}
+
+	static bool Meaningful(JsonNode v) => v switch
+	{
+		null => false,
+		JsonArray a => a.Count > 0,
+		JsonObject => false,
+		_ => Str(v) is string s && s != "" && s != "0" && s != "false" && !s.StartsWith("0001-01-01"),
+	};
+
+	/// <summary>The kept records of a collection that belong to the parent id (when given) and match the
+	/// criteria: a list of ids, or the body's and query's fields that the records also have.</summary>
+	public List<JsonObject> Query(string coll, string seg, string parentId, JsonNode body, IEnumerable<KeyValuePair<string, string>> query)
+	{
+		IEnumerable<JsonObject> recs = Coll(coll).ToList();
+		var key = Key(coll);
+		if (parentId != null)
+		{
+			var fk = ParentProp(coll, seg, Coll(coll).FirstOrDefault());
+			recs = recs.Where(r => fk != null ? Str(Get(r, fk)) == parentId
+				: r.ContainsKey("_parent") ? Str(r["_parent"]) == parentId
+				: r.Any(p => p.Key.EndsWith("_id", StringComparison.OrdinalIgnoreCase) && p.Key != key && Str(p.Value) == parentId));
+		}
+		var crit = new List<(string, JsonNode)>();
+		if (body is JsonArray ids && ids.All(i => i is JsonValue))
+			crit.Add((key, ids));
+		else if (body is JsonObject o)
+			crit.AddRange(o.Select(p => (p.Key, p.Value)));
+		crit.AddRange(query.Select(q => (q.Key, (JsonNode)JsonValue.Create(q.Value))));
+		foreach (var (name, value) in crit.Where(c => Meaningful(c.Item2)))
+		{
+			if (name == null || !Coll(coll).Any(r => Get(r, name) != null || r.Any(p => p.Key.Equals(name, StringComparison.OrdinalIgnoreCase)))) continue;
+			var wanted = value is JsonArray a ? a.Select(Str).ToHashSet(StringComparer.OrdinalIgnoreCase) : new HashSet<string>(StringComparer.OrdinalIgnoreCase) { Str(value) };
+			recs = recs.Where(r => wanted.Contains(Str(Get(r, name)) ?? ""));
+		}
+		return recs.ToList();
+	}
+
+	/// <summary>Save<Sub>List/{parent}: the posted list replaces the parent's child records; without a
+	/// parent each item is updated or added.</summary>
+	public void SaveList(string coll, string seg, string parentId, JsonArray items)
+	{
+		var recs = items.OfType<JsonObject>().Select(i => (JsonObject)i.DeepClone()).ToList();
+		var fk = ParentProp(coll, seg, recs.FirstOrDefault() ?? Coll(coll).FirstOrDefault());
+		if (parentId != null)
+		{
+			Coll(coll).RemoveAll(r => fk != null ? Str(Get(r, fk)) == parentId : Str(Get(r, "_parent")) == parentId);
+			foreach (var r in recs)
+			{
+				if (fk != null) { r[fk] = int.TryParse(parentId, out var p) ? p : parentId; Insert(coll, r, true); }
+				else { r["_parent"] = parentId; Coll(coll).Add(r); }
+			}
+		}
+		else
+			foreach (var r in recs)
+				if (!Update(coll, r)) Insert(coll, r, true);
+		Save();
+	}
+}
+
+static class Generic
+{
+	// Shapes the rules below would get wrong, read off the calling repository methods.
+	static readonly Dictionary<string, string> Shapes = new(StringComparer.OrdinalIgnoreCase)
+	{
+		["uzk/BsnEldersInGebruik"] = "item", ["doc/UpdateDocName"] = "item", ["aanvraag/GetAanvraagExportList"] = "item",
+		["connect/GetInboxSummary"] = "item", ["diversen/RegelTransCheckFile"] = "item", ["sms/SmsReport"] = "item",
+		["counter/Get"] = "int", ["doc/GetFolderId"] = "int", ["rep/GetDefaultRepForUser"] = "int", ["goed/GoedLocInsert"] = "int",
+		["whatsapp/TemplateRefresh"] = "bool", ["whatsapp/TemplateDelete"] = "bool", ["klant/KlantPersoonMakeCorr"] = "bool",
+		["rep/Copy"] = "bool", ["uzk/InsertUzkCertiWithChecks"] = "bool", ["uzk/InsertUzkKenmerk"] = "bool", ["uzk/VerlofVerbruikRefresh"] = "bool",
+		["counter/Set"] = "void", ["diversen/PlanDatExtend"] = "void", ["diversen/PlanDatCheck"] = "void", ["actie/SetActieAlsOnGezien"] = "void",
+		["actie/SetActieGereed"] = "void", ["actie/SetActiesAlsGezien"] = "void", ["liblayout/SaveLayoutBytes"] = "void",
+		["uren/SetWerkbriefNormaleUrenViaDagplanning"] = "void", ["folder/UpdateFolderParent"] = "void", ["smsgateway/AddToStatusQueue"] = "void",
+		["api-keys/"] = "item",
+	};
+
+	// Child collections kept under another name than their list route gives.
+	static readonly Dictionary<string, string> Aliases = new(StringComparer.OrdinalIgnoreCase) { ["connect/Message"] = "UzkMessage" };
+
+	static bool Rx(string s, string p) => Regex.IsMatch(s, p);
+
+	/// <summary>What the calling method deserialises: list, item, int, bool, string or void (empty body).</summary>
+	public static string Shape(string verb, string seg, string name, int nargs)
+	{
+		if (Shapes.TryGetValue($"{seg}/{name}", out var s) && (name != null || verb is "POST" or "PATCH")) return s;
+		if (name == null) return verb switch { "GET" => nargs > 0 ? "item" : "list", "POST" => nargs > 0 ? "bool" : "int", _ => "bool" };
+		if (verb is "DELETE" or "PATCH") return "bool";
+		if (Rx(name, @"Count|IdBy|ObjectId$|^Insert|^Copy|Refresh|^Vul|Notify$|^Fill|^Handle|^ConnectBy|^View$|WithDefault$|IntField$|Inschrijvers")) return "int";
+		if (Rx(name, @"^(Save|Set|Update|Delete|Is|Has|Needs|Make|Reset|InviteCancel|Bepaal|Verlof|RegelTrans\w*File$)|Enabled$|InGebruik$|Bevatten")) return "bool";
+		if (Rx(name, @"Url$|ApiKey$|Naam$|^AIChat$|^Create$|RefInfo$|Iso3166$")) return "string";
+		if (Rx(name, @"List|Summary|Planlijst|Planbord|RepEmail|Overlap|Report$|Rapport$|Ids$|Docs$|Locaties$|Klanten$|Evaluaties$|Datums$|CallerInfo|Simple$|ForDoc$|Overview$|ValidModel$")) return "list";
+		return "item";
+	}
+
+	static readonly Regex NameRx = new(@"^(?<pre>[A-Za-z]*?)(?<op>Get|Insert|Update|Delete|Save)(?<sub>[A-Za-z0-9_]*?)(?<kind>List|Item|Count)?(?<post>(By|_|Met|With|\d)[A-Za-z0-9_]*)?$");
+
+	static bool IsId(string s) => int.TryParse(s, out _);
+
+	public static IResult Handle(Store store, HttpContext ctx, string path, JsonNode body)
+	{
+		var parts = path.Split('/', StringSplitOptions.RemoveEmptyEntries).Select(Uri.UnescapeDataString).ToList();
+		var seg = parts[0];
+		var name = parts.Count > 1 && !IsId(parts[1]) ? parts[1] : null;
+		var args = parts.Skip(name == null ? 1 : 2).ToList();
+		var verb = ctx.Request.Method.ToUpperInvariant();
+		var shape = Shape(verb, seg, name, args.Count);
+		var query = ctx.Request.Query.Select(q => new KeyValuePair<string, string>(q.Key, q.Value.ToString()));
+		var arg = args.FirstOrDefault(IsId);
+		JsonNode result;
+		lock (store.Gate)
+		{
+			var m = name == null ? null : NameRx.Match(name);
+			var op = name == null ? verb : name == "Copy" ? name : m.Success ? m.Groups["op"].Value : "";
+			var sub = m != null && m.Success ? m.Groups["pre"].Value + m.Groups["sub"].Value : null;
+			// The repository's own records answer its plain routes and the lists that are views of them
+			// (GetList, GetListByIdList, GetSimpleList, GetScanManKlantList, GetKlantAndPersoonList, ...).
+			var coll = string.IsNullOrEmpty(sub) || Rx(sub, @"^(\w*Simple|Ext|App|ScanMan\w*|\w+AndPersoon)$") ? seg
+				: Aliases.TryGetValue($"{seg}/{sub}", out var a) ? a : sub;
+			var isOwn = coll.Equals(seg, StringComparison.OrdinalIgnoreCase);
+			result = (op, shape) switch
+			{
+				("GET", "list") => Arr(store.Query(coll, seg, null, null, query)),
+				("GET", _) when args.Count > 0 => store.Find(coll, args[0])?.DeepClone(),
+				("POST", "int") => body is JsonObject o1 ? store.Insert(coll, (JsonObject)o1.DeepClone()) : 0,
+				("PATCH" or "Update" or "Save", _) when body is JsonObject o2 => store.Update(coll, (JsonObject)o2.DeepClone())
+					|| op == "Save" && store.Insert(coll, (JsonObject)o2.DeepClone()) > 0,
+				("Update" or "Save", _) when body is JsonArray items => Do(() => store.SaveList(coll, seg, op == "Save" ? arg : null, items)),
+				("DELETE" or "Delete", _) => args.Count == 1 ? store.Delete(coll, args[0]) : true,
+				("Copy", _) => store.Find(seg, arg ?? Store.Str(body is JsonObject c ? Store.Get(c, store.Key(seg)) : null)) is JsonObject src
+					? store.Insert(seg, (JsonObject)src.DeepClone()) : 0,
+				("Insert", "int") => body is JsonObject o3 ? store.Insert(coll, (JsonObject)o3.DeepClone()) : 0,
+				("Insert", "bool") => body is not JsonObject o4 || store.Insert(coll, (JsonObject)o4.DeepClone()) > 0,
+				("Get", "list") => Arr(store.Query(coll, seg, isOwn ? null : arg, body, query)),
+				("Get", "int") when m.Groups["kind"].Value == "Count" => store.Query(coll, seg, isOwn ? null : arg, body, query).Count,
+				("Get", "item") when m.Groups["kind"].Value == "Item" =>
+					(arg != null ? store.Find(coll, arg) : store.Coll(coll).FirstOrDefault())?.DeepClone(),
+				("Get", "item") when arg != null && store.Find(coll, arg) is JsonObject found => found.DeepClone(),
+				_ => Default(shape, name),
+			};
+		}
+		return shape == "void" ? Results.Ok() : Json(Fit(result, shape, name));
+	}
+
+	// An answer in another shape than the caller reads (say a kept record where it reads a bool) gives way to
+	// the default answer of that shape.
+	static JsonNode Fit(JsonNode n, string shape, string name) => shape switch
+	{
+		"list" when n is JsonArray => n,
+		"int" when n is JsonValue v && v.TryGetValue(out int _) => n,
+		"bool" when n is JsonValue v && v.TryGetValue(out bool _) => n,
+		"item" when n is null or JsonObject => n,
+		_ => Default(shape, name),
+	};
+
+	static JsonNode Do(Action a) { a(); return true; }
+
+	static JsonArray Arr(IEnumerable<JsonObject> recs) => new(recs.Select(r => (JsonNode)r.DeepClone()).ToArray());
+
+	/// <summary>The answer of an action the stand-in does not carry out: it did its work (true), but questions
+	/// (Is.., Has.., ..InGebruik) answer no.</summary>
+	public static JsonNode Default(string shape, string name) => shape switch
+	{
+		"list" => new JsonArray(),
+		"int" => 0,
+		"bool" => !Rx(name ?? "", @"^(Is|Has|Needs|Get|Check)|InGebruik$|Bevatten|Enabled$"),
+		"string" => "",
+		"item" => new JsonObject(),
+		_ => null,
+	};
+
+	public static IResult Json(JsonNode n) => Results.Content(n?.ToJsonString() ?? "null", "application/json");
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using RegelneefShared;
+using Xunit;
+
+namespace Regelneef.Shared.Tests
+{
+	/// <summary>Change notification of the models, which the edit screens' change tracking reads.</summary>
+	public class ModelTests
+	{
+		[Fact]
+		public void A_model_notifies_once_per_real_change_and_not_for_the_same_value()
+		{
+			var model = new UserModel();
+			var seen = new List<string>();
+			model.PropertyChanged += (s, e) => seen.Add(e.PropertyName);
+
+			model.us_naam = "Piet";
+			model.us_naam = "Piet";
+			model.us_naam = "piet";
+			model.us_ul_id = 0;
+
+			Assert.Equal(new[] { "us_naam", "us_naam" }, seen);
+		}
+	}
+}
