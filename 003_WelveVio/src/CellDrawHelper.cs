@@ -81,7 +81,7 @@ namespace WelveVio
     /// <param name="e"></param>
     /// <param name="rectCorner"></param>
     /// <param name="brush"></param>
-    public static void DrawCellCorner(CustomDrawEventArgs e, RectangleCorners rectCorner, Brush brush)
+    public static void DrawCellCorner(this CustomDrawEventArgs e, RectangleCorners rectCorner, Brush brush)
     {
       DrawCellCorner(e, rectCorner, brush, 5);
     }
@@ -139,7 +139,7 @@ namespace WelveVio
     /// <param name="dockStyle"></param>
     /// <param name="brush"></param>
     /// <param name="width"></param>
-    public static void DrawCellLine(CustomDrawEventArgs e, DockStyle dockStyle, Brush brush, int width)
+    public static void DrawCellLine(this CustomDrawEventArgs e, DockStyle dockStyle, Brush brush, int width = 1)
     {
       switch (dockStyle)
       {

@@ -139,7 +139,7 @@ namespace WelveVio
 
     private async void mniFormRep_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-      var frep = new FormRep(rep, this.Rep.BaseRep, RepTypeEnum.Mobile);
+      var frep = new FormRep(rep, this.Rep.BaseRep, RepTypeEnum.Screen);
       frep.SetTarget(LibClass.Instance.FormAppShellInstance, Screen.FromControl(this));
       frep.IsModal = true;
       await frep.Show();

@@ -68,6 +68,12 @@ namespace WelveVio
             }
         }
 
+        // Designer settings of the forms that place this control; the control keeps them.
+        public bool AlwaysShowCurrentWeek { get; set; }
+        public bool ShowCurrentWeek { get; set; }
+        public DateTime MinYear { get; set; }
+        public DateTime MaxYear { get; set; }
+
 
         public void SetWeekByDate(DateTime date1)
         {

@@ -143,7 +143,7 @@ namespace WelveVio
         /// One column per property of T, not of each item's runtime type. A nullable property
         /// becomes a column of its underlying type, and a null value is stored as DBNull.
         /// </summary>
-        public static DataTable ConvertToDataTable<T>(IList<T> data)
+        public static DataTable ConvertToDataTable<T>(this IList<T> data)
         {
             System.ComponentModel.PropertyDescriptorCollection properties =
                         System.ComponentModel.TypeDescriptor.GetProperties(typeof(T));
@@ -165,7 +165,7 @@ namespace WelveVio
             return new ObjectShredder<T>().Shred(source, null, null);
         }
 
-        public static DataTable CopyToDataTableSB<T>(this IEnumerable<T> source, DataTable table, LoadOption? options)
+        public static DataTable CopyToDataTableSB<T>(this IEnumerable<T> source, DataTable table, LoadOption? options = null)
         {
             return new ObjectShredder<T>().Shred(source, table, options);
         }
@@ -283,7 +283,7 @@ namespace WelveVio
                 Syncfusion.XlsIO.IWorksheet worksheet = workbook.Worksheets[j];
                 worksheet.Name = t.TableName;
                 int column_nr = 0;
-                Rep mRep = new Rep(0, RepTypeEnum.Fixed, false);
+                Rep mRep = new Rep(0, RepTypeEnum.Excel, false);
 
                 int Aantal_rat = t.Rows.Count;
                 foreach (RepFieldModel column in mCustomRepFields.List)

@@ -922,6 +922,11 @@ public class FormBase2 : XtraForm, IFormBase
         set { userPermItem = value; }
     }
 
+    /// <summary>
+    /// The start settings stored by the designer.
+    /// </summary>
+    public FormStartupParameters Limits { get; set; }
+
     public int MainId
     {
         get { return mainId; }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.Data;
 using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Helpers;
 
 namespace WelveVio {
 	public class FormInfoBox : FormBase {

@@ -9,7 +9,6 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static WelveVio.DesignerHelper;
 
 namespace WelveVio
 {
@@ -61,7 +60,7 @@ namespace WelveVio
                 }
                 else
                 {
-                    model.la_lt_id = (int)LayoutTypeEnum.Standaard;
+                    model.la_lt_id = (int)LayoutTypeEnum.Report;
                     // Without Word permission a new layout is fixed to a plain report, and the
                     // type cannot be changed.
                     cmbLa_lt_id.ReadOnly = true;
@@ -139,7 +138,7 @@ namespace WelveVio
                 chbLa_singledocument.Visible = false;
                 psbExcelCellEdit.Visible = true;
             }
-            else if (layoutType.Equals(LayoutTypeEnum.Standaard))
+            else if (layoutType.Equals(LayoutTypeEnum.Report))
             {
                 chbLa_singledocument.Visible = false;
                 psbExcelCellEdit.Visible = false;
@@ -198,7 +197,7 @@ namespace WelveVio
             get
             {
                 List<SBListItem> items = new List<SBListItem>();
-                items.Add(new SBListItem() { Value = (int)LayoutTypeEnum.Standaard, Text = "Rapport" });
+                items.Add(new SBListItem() { Value = (int)LayoutTypeEnum.Report, Text = "Rapport" });
                 items.Add(new SBListItem() { Value = (int)LayoutTypeEnum.Word, Text = "Word" });
                 // The Excel choice is offered only when AllowExcel is set.
                 if (AllowExcel)

@@ -130,8 +130,8 @@ namespace WelveVio
         {
             var listActions = new List<LayoutExcelListActionModel>()
             {
-                new LayoutExcelListActionModel() { Id=LayoutExcelListAction.GeenVullijst, ActionDesc ="Geen"},
-                new LayoutExcelListActionModel() { Id=LayoutExcelListAction.VerticaalVullijst, ActionDesc ="Verticaal vullen"}
+                new LayoutExcelListActionModel() { Id=LayoutExcelListAction.Negeer, ActionDesc ="Geen"},
+                new LayoutExcelListActionModel() { Id=LayoutExcelListAction.VerticaalVullen, ActionDesc ="Verticaal vullen"}
             };
 
             RepositoryItemLookUpEdit lookupActionEdit = new RepositoryItemLookUpEdit();

@@ -103,7 +103,7 @@ namespace WelveVio
             if (fo != null)
             {
                 // Deletion runs only after the user confirms the warning.
-                if (this.OF.YesNoWarningBox(this.psbDelete.Text, WelveVioStrings.FormLayoutGroep_LayoutgroepVerwijderdDoorgaan, false))
+                if (OF.YesNoWarningBox(this.psbDelete.Text, WelveVioStrings.FormLayoutGroep_LayoutgroepVerwijderdDoorgaan, false))
                 {
                     if (await _repo.DeleteLayoutGroep(fo.lg_id))
                     {
@@ -113,7 +113,7 @@ namespace WelveVio
                     }
                     else
                     {
-                        this.OF.InfoBox(this.psbDelete.Text, SoltaZaStrings.VerwijderenNietGelukt);
+                        OF.InfoBox(this.psbDelete.Text, SoltaZaStrings.VerwijderenNietGelukt);
                     }
                 }
             }

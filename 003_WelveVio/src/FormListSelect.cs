@@ -1,6 +1,5 @@
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;

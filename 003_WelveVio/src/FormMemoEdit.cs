@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
-using SunWindowsControls;
 using System.Data;
 
 namespace WelveVio

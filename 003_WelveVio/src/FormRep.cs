@@ -166,7 +166,7 @@ namespace WelveVio
             // The suffix is added to the caption on each call, so the caption only stays correct
             // if BeforeShow runs once per form.
             if (repType == RepTypeEnum.Screen) Text = Text + " (" + WelveVioStrings.Alg_scherm + ")";
-            else if (repType == RepTypeEnum.ExcelExport) Text = Text + " (" + WelveVioStrings.Alg_Excel + ")";
+            else if (repType == RepTypeEnum.Excel) Text = Text + " (" + WelveVioStrings.Alg_Excel + ")";
             await GetData();
         }
 

@@ -67,12 +67,11 @@ namespace WelveVio
 			// Either row may be null when the list was empty or the value matched no row.
 			var baseRep = cmbBaseRep.GetSelectedDataRow() as BaseRepModel;
 			var repType = cmbRepType.GetSelectedDataRow() as RepTypeModel;
-			var fh = new FormRepEditScreen();
+			var fh = new FormRepEdit(new Rep(0, RepTypeEnum.Screen, false) { Language = RepLanguage });
 			fh.SetBaseValues(baseRep, repType);
             fh.SetTarget(LibClass.Instance.FormAppShellInstance, CurrentScreen);
 			// MainId -1 makes the editor treat this as a new definition.
 			fh.MainId = -1;
-			fh.RepLanguage = RepLanguage;
 			// Awaited so this dialog stays open until the editor has been shown.
 			await fh.Show();
 			Close();

@@ -5,10 +5,8 @@ using System.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
-using DevExpress.XtraBars.Docking2010.Views.Widget;
 
 namespace WelveVio {
   public class FormShell : DevExpress.XtraEditors.XtraForm {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SunWindowsControls;
 using DevExpress.XtraBars;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;

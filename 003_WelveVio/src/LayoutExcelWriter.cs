@@ -1,6 +1,4 @@
-using Aspose.Words.Drawing;
 using DevExpress.Utils.Drawing;
-using DevExpress.XtraRichEdit.Layout;
 using SoltaZa;
 using Syncfusion.ExcelToPdfConverter;
 using Syncfusion.XlsIO;
@@ -122,9 +120,9 @@ namespace WelveVio
             {
                 var cellSheet = cellList.Where(m => m.Sheet == sheetInfo.Sheet && m.Table == mainTable.TableName); // Rijen voor deze sheet
 
-                if (cellSheet.Any(m => m.ListAction == LayoutExcelListAction.RepeatRow))
+                if (cellSheet.Any(m => m.ListAction == LayoutExcelListAction.Negeer))
                 {
-                    if (cellSheet.Any(m => m.ListAction == LayoutExcelListAction.ProcessSubTable))
+                    if (cellSheet.Any(m => m.ListAction == LayoutExcelListAction.VerticaalVullen))
                     {
                         errList.Add(string.Format(WelveVioStrings.LayoutExcelWriter_Sheet_0_Tabel_1_ActiesKunnenNietGecombineerd, sheetInfo.Sheet, mainTable.TableName));
                     }
@@ -132,7 +130,7 @@ namespace WelveVio
             }
 
             // Controleren dat er geen veldvullingen met acties voorkomen in subtabellen.
-            foreach (LayoutExcelCellModel m in cellList.Where(m => m.Table != mainTable.TableName && m.ListAction != LayoutExcelListAction.ProcessSubTable))
+            foreach (LayoutExcelCellModel m in cellList.Where(m => m.Table != mainTable.TableName && m.ListAction != LayoutExcelListAction.VerticaalVullen))
             {
                 errList.Add(string.Format(WelveVioStrings.LayoutExcelWriter_Sheet_0_Tabel_1_SubtabelHeeftGeenVV, m.Sheet, m.Field));
             }
@@ -147,7 +145,7 @@ namespace WelveVio
                 {
                     sheetInfo.MergeType = MergeType.Form; // Form
                 }
-                else if (cells.Any(m => m.ListAction == LayoutExcelListAction.RepeatRow)) // Repeat row?
+                else if (cells.Any(m => m.ListAction == LayoutExcelListAction.Negeer)) // Geen vullijst?
                 {
                     sheetInfo.MergeType = MergeType.Form; // Form
                 }
@@ -266,7 +264,7 @@ namespace WelveVio
                     DataRow dr = mainTable.Rows[0];
 
                     // Eerst hoofdtabelvelden
-                    foreach (LayoutExcelCellModel cellInfo in cellList.Where(m => m.Sheet == sheetInfo.Sheet && m.ListAction == LayoutExcelListAction.RepeatRow).OrderByDescending(m => m.Row))
+                    foreach (LayoutExcelCellModel cellInfo in cellList.Where(m => m.Sheet == sheetInfo.Sheet && m.ListAction == LayoutExcelListAction.Negeer).OrderByDescending(m => m.Row))
                     {
                         WriteCell(cellInfo, dr, cellInfo.FieldWithoutPrefix, sheet, cellInfo.Cell);
                     }
@@ -335,7 +333,7 @@ namespace WelveVio
                                 tableRowRange.CopyTo(sheet[rowPos, 1, rowPos, lastColumn], Syncfusion.XlsIO.ExcelCopyRangeOptions.All);
 
                                 // Invoegen cellen
-                                foreach (var cellInfo in cellList.Where(m => m.Sheet == sheetInfo.Sheet && m.Table == mainTable.TableName && m.ListAction == LayoutExcelListAction.ProcessSubTable))
+                                foreach (var cellInfo in cellList.Where(m => m.Sheet == sheetInfo.Sheet && m.Table == mainTable.TableName && m.ListAction == LayoutExcelListAction.VerticaalVullen))
                                 {
                                     // Cel
                                     string cel = string.Format("{0}{1}", cellInfo.Column, rowPos);
@@ -358,7 +356,7 @@ namespace WelveVio
                                             subTableRowRange.CopyTo(sheet[rowPos, 1, rowPos, lastColumn], Syncfusion.XlsIO.ExcelCopyRangeOptions.All);
 
                                             // Invoegen cellen
-                                            foreach (var cellInfo in cellList.Where(m => m.Sheet == sheetInfo.Sheet && m.Table == tableInfo.TableName && m.ListAction == LayoutExcelListAction.ProcessSubTable))
+                                            foreach (var cellInfo in cellList.Where(m => m.Sheet == sheetInfo.Sheet && m.Table == tableInfo.TableName && m.ListAction == LayoutExcelListAction.VerticaalVullen))
                                             {
                                                 // Cel
                                                 string cel = string.Format("{0}{1}", cellInfo.Column, rowPos);

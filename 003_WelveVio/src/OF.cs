@@ -93,12 +93,12 @@ namespace WelveVio
             return null;
         }
 
-        public static bool YesNoBox(string caption, string msg, bool yesDefault)
+        public static bool YesNoBox(string caption, string msg, bool yesDefault = true)
         {
             return YesNoMessageBox(caption, msg, yesDefault, SystemIcons.Question);
         }
 
-        public static bool YesNoWarningBox(string caption, string msg, bool yesDefault)
+        public static bool YesNoWarningBox(string caption, string msg, bool yesDefault = false)
         {
             return YesNoMessageBox(caption, msg, yesDefault, SystemIcons.Warning);
         }
@@ -277,7 +277,7 @@ namespace WelveVio
             return reVal.ToString();
         }
 
-        public static string MakeInList(ArrayList items, bool addQuotes, string emptyValue)
+        public static string MakeInList(ArrayList items, bool addQuotes = false, string emptyValue = "")
         {
             var reVal = new StrBuilder("");
             if (items.Count > 0)
@@ -541,14 +541,14 @@ namespace WelveVio
             return txt.Substring(0, count);
         }
 
-        public static DateTime SafeDateTime(object dt, bool NullIsMaxValue)
+        public static DateTime SafeDateTime(object dt, bool betweenAsEnd = false)
         {
             DateTime retValue;
             if (dt is DateTime)
             {
                 retValue = (DateTime)dt;
             }
-            else if (NullIsMaxValue)
+            else if (betweenAsEnd)
             {
                 retValue = DateTime.MaxValue;
             }
@@ -723,7 +723,7 @@ namespace WelveVio
         /// <param name="monthNumber">Het maandnummer.</param>
         /// <param name="longName">Indien TRUE de volledige naam van de maand, indien FALSE de afkorting van de maand.</param>
         /// <returns></returns>
-        public static string MonthName(int monthNumber, bool longName)
+        public static string MonthName(int monthNumber, bool longName = true)
         {
             string retText = "";
             switch (monthNumber)

@@ -51,6 +51,15 @@ namespace WelveVio
       base.Dispose(disposing);
     }
 
+    // Set by a double click, so the mouse-up that ends it does not click again.
+    private bool isDblClick;
+
+    protected override void OnMouseDoubleClick(MouseEventArgs e)
+    {
+      isDblClick = true;
+      base.OnMouseDoubleClick(e);
+    }
+
     protected override void OnMouseUp(MouseEventArgs e)
     {
       if (!isDblClick)

@@ -153,6 +153,11 @@ namespace WelveVio
     {
         private System.ComponentModel.Container components = null;
 
+        public static class Props
+        {
+            public const string EditValue = nameof(OurLookUpEdit.EditValue);
+        }
+
         private bool popupWidthSameAsControlWidth = true;
         public bool PopupWidthSameAsControlWidth
         {
@@ -183,7 +188,7 @@ namespace WelveVio
         /// Adds a column on the current DisplayMember, as wide as the control; call after
         /// DisplayMember is set.
         /// </summary>
-        public LookUpColumnInfo AddLookUpColumnInfo(bool sort)
+        public LookUpColumnInfo AddLookUpColumnInfo(bool sort = true)
         {
             ColumnSortOrder co = ColumnSortOrder.Ascending;
             if ( !sort )

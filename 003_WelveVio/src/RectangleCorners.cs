@@ -9,6 +9,8 @@ namespace WelveVio
         BottomLeft = 4,
         BottomRight = 8,
         TopLeft = 1,
-        TopRight = 2
+        TopRight = 2,
+        Bottom = BottomRight,
+        All = TopLeft | TopRight | BottomLeft | BottomRight
     }
 }

@@ -44,7 +44,7 @@ namespace WelveVio
         public RepExcelExportRecords ExcelExportRecords { get; set; }
         public Func<RepFieldModel, Task<List<(int, string)>>> RequestCustomListAsync { get; set; }
 
-        public Rep(int baseRep, RepTypeEnum repType, bool showSelectDialogWhenMultiple) : this(baseRep, repType, showSelectDialogWhenMultiple, false, true)
+        public Rep(int baseRep, RepTypeEnum repType, bool showSelectDialogWhenMultiple = false) : this(baseRep, repType, showSelectDialogWhenMultiple, false, true)
         {
         }
         public Rep(int baseRep, RepTypeEnum repType, bool showSelectDialogWhenMultiple, bool showExcelExportOptions) : this(baseRep, repType, showSelectDialogWhenMultiple, showExcelExportOptions, true)
@@ -827,7 +827,7 @@ namespace WelveVio
         /// Margins are stored in millimetres and the page setup takes inches, so 25.4 mm becomes
         /// 1.0.
         /// </summary>
-        public void SetPageSettings(IWorksheet oSheet, RepModel repModel, string titleText, string extraText)
+        public void SetPageSettings(IWorksheet oSheet, RepModel repModel, string titleText, string extraText = "")
         {
             if (repModel != null)
             {

@@ -7,6 +7,8 @@ namespace WelveVio
     public enum RepExcelExportRecords
     {
         Alles = 1,
-        Gemarkeerd = 2
+        Gemarkeerd = 2,
+        Selected = Gemarkeerd, SelectedRecords = Gemarkeerd, SELECTED_RECORDS = Gemarkeerd, OnlySelected = Gemarkeerd, OnlySelectedRecords = Gemarkeerd,
+        AllSelected = Gemarkeerd, Geselecteerde = Gemarkeerd, Geselecteerden = Gemarkeerd, GeselecteerdeRecords = Gemarkeerd
     }
 }

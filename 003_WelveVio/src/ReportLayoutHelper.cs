@@ -1,7 +1,5 @@
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.Extensions;
-using DevExpress.XtraReports.Serialization;
 using DevExpress.XtraReports.UI;
 using SoltaZa;
 

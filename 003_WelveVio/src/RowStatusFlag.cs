@@ -8,7 +8,7 @@ namespace WelveVio
     [Flags]
     public enum RowStatusFlag
     {
-        IsChanged = 1,
-        IsVirtualAppend = 2
+        Changed = 1,
+        Virtual_Append = 2
     }
 }

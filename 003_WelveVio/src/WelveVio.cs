@@ -19,15 +19,12 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Export;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Export;
-using DevExpress.XtraRichEdit.Export;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraExport;
-using DevExpress.Export.Xl;
 using SoltaZa;
 
 
@@ -832,7 +829,7 @@ namespace WelveVio {
           caption = "Excel-bestand";
 
         if (showFileDialog) {
-          SaveFileDialog diagFileSave = new SaveFileDialog();
+          System.Windows.Forms.SaveFileDialog diagFileSave = new System.Windows.Forms.SaveFileDialog();
           diagFileSave.FileName = fileName;
           diagFileSave.FilterIndex = 1;
           diagFileSave.RestoreDirectory = true;

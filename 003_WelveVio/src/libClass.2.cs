@@ -6,19 +6,11 @@ namespace WelveVio
     using System.Management;
     using System.Windows.Forms;
     using PetaPoco;
-    using SysaLinData;
-    using SysaLinDataBaseDef;
-    using SysaLinBigControlsShared;
     using WelveVio.Properties;
     using System.Net.NetworkInformation;
-    using SysaLinInterfaces;
     using System.Data.SqlClient;
     using System.Runtime.CompilerServices;
     using SoltaZa;
-    using SysaLinSettings;
-    using SysaLinWinApi;
-    using SysaLinAttributes;
-    using SysaLinEnumDesc;
     using System.Media;
     using System.Drawing.Imaging;
 
@@ -231,19 +223,19 @@ namespace WelveVio
                 string filterExpr = "af_code = '{0}' and {1} = True";
                 switch (upv)
                 {
-                    case UserPermValue.enabled:
+                    case UserPermValue.Enabled:
                         filterExpr = string.Format(filterExpr, appFunc, "up_enabled");
                         break;
-                    case UserPermValue.delete:
+                    case UserPermValue.Delete:
                         filterExpr = string.Format(filterExpr, appFunc, "up_delete");
                         break;
-                    case UserPermValue.edit:
+                    case UserPermValue.Edit:
                         filterExpr = string.Format(filterExpr, appFunc, "up_edit");
                         break;
-                    case UserPermValue.insert:
+                    case UserPermValue.Insert:
                         filterExpr = string.Format(filterExpr, appFunc, "up_insert");
                         break;
-                    case UserPermValue.view:
+                    case UserPermValue.View:
                         filterExpr = string.Format(filterExpr, appFunc, "up_view");
                         break;
                 }

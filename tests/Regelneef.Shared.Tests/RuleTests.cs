@@ -56,6 +56,16 @@ namespace Regelneef.Shared.Tests
 		}
 
 		[Fact]
+		public void The_action_types_of_the_screens_store_their_reference_in_the_matching_column()
+		{
+			Assert.Equal("ac_rf_idalg", ActieHelper.GetActieRefField(ActieTypeEnum.ALGEMEEN));
+			Assert.Equal("ac_rf_iduzk", ActieHelper.GetActieRefField(ActieTypeEnum.Uitzendkr));
+			Assert.Equal("ac_rf_idklant", ActieHelper.GetActieRefField(ActieTypeEnum.KLANT));
+			Assert.Equal("ac_rf_idklantcontact", ActieHelper.GetActieRefField(ActieTypeEnum.ALGEMEEN_KLANT));
+			Assert.NotEqual(ActieTypeEnum.KLANT, ActieTypeEnum.ALGEMEEN_KLANT);
+		}
+
+		[Fact]
 		public void Language_codes_map_by_their_first_two_lower_case_letters()
 		{
 			Assert.Equal(1, RcLanguageHelper.GetIdFromLanguageCode("nl-BE", 0));

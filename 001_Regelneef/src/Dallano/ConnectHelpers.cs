@@ -1,13 +1,11 @@
 using DevExpress.Drawing;
-using DevExpress.Pdf;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using Humanizer;
-using Dallano.Messaging;
-using Dallano.Properties;
-using DallanoShared;
+using Resources = Regelneef.Properties.Resources;
+using RegelneefShared;
 using WelveVio;
 using SoltaZa;
 using System;
@@ -19,9 +17,8 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using static SoltaZa.ApiModels;
 
-namespace Dallano
+namespace Regelneef
 {
     /// <summary>
     /// Static helpers that open chat windows and draw connection status in grid row indicators and

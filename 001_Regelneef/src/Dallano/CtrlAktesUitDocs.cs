@@ -1,5 +1,5 @@
 using DevExpress.XtraTreeList.Nodes;
-using DallanoShared;
+using RegelneefShared;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -7,7 +7,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace Dallano
+namespace Regelneef
 {
     using Newtonsoft.Json;
     using DallanoReferences;

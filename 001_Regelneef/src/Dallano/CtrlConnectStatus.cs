@@ -1,8 +1,7 @@
-using DallanoShared;
+using RegelneefShared;
 using System.Windows.Forms;
-using static SoltaZa.ApiModels;
 
-namespace Dallano
+namespace Regelneef
 {
     public partial class CtrlConnectStatus : UserControl
     {

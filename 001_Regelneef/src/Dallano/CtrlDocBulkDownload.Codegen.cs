@@ -1,4 +1,4 @@
-namespace Dallano
+namespace Regelneef
 {
     partial class CtrlDocBulkDownload
     {

@@ -7,10 +7,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using Newtonsoft.Json;
-using DallanoReferences.Helpers;
-using DallanoShared;
+using RegelneefShared;
+using DallanoStrings = Regelneef.RegelneefStrings;
 using WelveVio;
 using SoltaZa;
 using System;
@@ -23,7 +22,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Printing;
 
-namespace Dallano
+namespace Regelneef
 {
     public partial class CtrlDocBulkDownload : UserControl
     {

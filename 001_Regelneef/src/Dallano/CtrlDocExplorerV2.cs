@@ -7,7 +7,8 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using iwantedue.Windows.Forms;
-using DallanoShared;
+using RegelneefShared;
+using DallanoStrings = Regelneef.RegelneefStrings;
 using WelveVio;
 using SoltaZa;
 using System;
@@ -22,7 +23,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Dallano
+namespace Regelneef
 {
     public partial class CtrlDocExplorerV2 : UserControl
     {

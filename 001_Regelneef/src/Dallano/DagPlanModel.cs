@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Threading;
-using DallanoShared;
+using RegelneefShared;
 
-namespace Dallano
+namespace Regelneef
 {
 	/// <summary>
 	/// Week plan of one placement: per weekday an info object, a times string and an hours value,

@@ -1,7 +1,7 @@
 using System.Diagnostics;
 using System.Windows.Forms;
 
-namespace Dallano
+namespace Regelneef
 {
     public static class Telephony
     {

@@ -1,4 +1,4 @@
-namespace Dallano
+namespace Regelneef
 {
     /// <summary>
     /// Values start at 1, so a default 0 is not a defined status.

@@ -1,4 +1,4 @@
-namespace Dallano
+namespace Regelneef
 {
 	using WelveVio;
 	using System;
@@ -38,13 +38,13 @@ namespace Dallano
             this.groupBox1 = new DevExpress.XtraEditors.GroupControl();
             this.sleOrdernr = new WelveVio.OurTextEdit();
             this.label7 = new DevExpress.XtraEditors.LabelControl();
-            this.CtrlFiliaal = new Dallano.CtrlFiliaal();
+            this.CtrlFiliaal = new Regelneef.CtrlFiliaal();
             this.sleAanvraagOms = new WelveVio.OurTextEdit();
             this.label6 = new DevExpress.XtraEditors.LabelControl();
             this.sleKlantnaam = new WelveVio.OurTextEdit();
             this.label5 = new DevExpress.XtraEditors.LabelControl();
             this.ctrlRepController = new WelveVio.ctrlRepController();
-            this.ctrlPeriodController = new Dallano.Controls.CtrlPeriodController();
+            this.ctrlPeriodController = new Regelneef.Controls.CtrlPeriodController();
             this.sleEindDatum = new WelveVio.OurDateEdit();
             this.sleStartDatum = new WelveVio.OurDateEdit();
             this.slbAanvraagStatus = new WelveVio.OurButtonEdit();
@@ -254,7 +254,7 @@ namespace Dallano
             this.ctrlPeriodController.PreviousNextVisible = true;
             this.ctrlPeriodController.SleEndDate = this.sleEindDatum;
             this.ctrlPeriodController.SleStartDate = this.sleStartDatum;
-            this.ctrlPeriodController.OurPeriodButtonPressed += new Dallano.Controls.CtrlPeriodController.OurPeriodButtonPressedEventHandler(this.psbSearch_Click);
+            this.ctrlPeriodController.OurPeriodButtonPressed += new Regelneef.Controls.CtrlPeriodController.OurPeriodButtonPressedEventHandler(this.psbSearch_Click);
             //
             // sleEindDatum
             //

@@ -1,8 +1,9 @@
 using DevExpress.XtraExport;
 using DevExpress.XtraGrid.Views.Grid;
-using DallanoReference;
 using Newtonsoft.Json;
-using DallanoShared;
+using RegelneefShared;
+using DallanoStrings = Regelneef.RegelneefStrings;
+using DallanoShared = RegelneefShared;
 using WelveVio;
 using SoltaZa;
 using Syncfusion.XlsIO;
@@ -11,22 +12,17 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Linq.Dynamic;
 using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
-using static DallanoShared.JsonSerialization;
 using System.Net.Http;
 using Microsoft.AspNetCore.SignalR.Client;
-using DallanoShared.DTOs;
-using DallanoShared.DTOs.Reporting;
 using static System.Net.Mime.MediaTypeNames;
-using DevExpress.XtraCharts.Printing;
-using Dallano.Controls;
-using DevExpress.Data.Helpers;
-using static DallanoShared.AanvraagRepo;
+using Regelneef.Controls;
 using System.Dynamic;
 
-namespace Dallano
+namespace Regelneef
 {
 	public partial class FormAanvraag : FormAppBase2
 	{

@@ -1,9 +1,9 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraLayout.Helpers;
 using Newtonsoft.Json;
-using DallanoShared;
+using RegelneefShared;
+using DallanoStrings = Regelneef.RegelneefStrings;
 using WelveVio;
 using SoltaZa;
 using System;
@@ -15,7 +15,7 @@ using System.Linq.Dynamic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Dallano
+namespace Regelneef
 {
   public class FormActie : FormAppBase2
   {
@@ -640,7 +640,7 @@ namespace Dallano
         }
         int us_idFrom = (int)cmbUsersFrom.EditValue;
         var newList = await repo.GetActieSummaryList(us_id: us_id, us_idFrom: us_idFrom,
-          openstaand: !chbAlleenOpenstaand.Checked, showKlant: chbShowKlant.Checked, showUzk: chbShowUzk.Checked, showAccom: chbShowAccom.Checked, showAuto: chbShowAuto.Checked, showAanvraag: chbShowAanvraag.Checked, showBemiddel: chbShowBemiddel.Checked, objectFilterType, objectFilterId);
+          inclGereed: !chbAlleenOpenstaand.Checked, inclKlant: chbShowKlant.Checked, inclUzk: chbShowUzk.Checked, inclAccom: chbShowAccom.Checked, inclAuto: chbShowAuto.Checked, inclAanvraag: chbShowAanvraag.Checked, inclBemiddel: chbShowBemiddel.Checked, objectFilterType, objectFilterId);
 
         // mainList is updated in place so the grid binding set in BeforeShow remains valid.
         grdMain.RefreshFromNewList(grvMain, mainList, newList);
@@ -801,7 +801,7 @@ namespace Dallano
       int us_id = (int)cmbUsers.EditValue;
       int us_idFrom = (int)cmbUsersFrom.EditValue;
       var newList = await repo.GetActieDetailList(us_id: us_id, us_idFrom: us_idFrom,
-        openstaand: !chbAlleenOpenstaand.Checked, showKlant: chbShowKlant.Checked, showUzk: chbShowUzk.Checked, showAccom: chbShowAccom.Checked, showAuto: chbShowAuto.Checked, showAanvraag: chbShowAanvraag.Checked, showBemiddel: chbShowBemiddel.Checked);
+        inclGereed: !chbAlleenOpenstaand.Checked, inclKlant: chbShowKlant.Checked, inclUzk: chbShowUzk.Checked, inclAccom: chbShowAccom.Checked, inclAuto: chbShowAuto.Checked, inclAanvraag: chbShowAanvraag.Checked, inclBemiddel: chbShowBemiddel.Checked);
       var dsReport = new DataSet();
       dsReport.Tables.Add(newList.CopyToDataTableSB());
 

@@ -1,4 +1,5 @@
-using DallanoShared;
+using RegelneefShared;
+using DallanoStrings = Regelneef.RegelneefStrings;
 using WelveVio;
 using SoltaZa;
 using System;
@@ -8,7 +9,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Dallano
+namespace Regelneef
 {
     public partial class FormAutoSchadeEdit : FormAppBase2
     {
@@ -87,7 +88,7 @@ namespace Dallano
 
             // Document links need an existing record id, so they are hidden while adding and when
             // the archive or its document permission is off.
-            if (AppClass.Instance.DallanoArchief && AppClass.Instance.RegelArchiefPerms_Auto.PermDoc.Enabled && !this.IsAppend)
+            if (AppClass.Instance.RegelneefArchief && AppClass.Instance.RegelArchiefPerms_Auto.PermDoc.Enabled && !this.IsAppend)
             {
                 psbDocLink_Cert.Setup(this.au_fo_id, this.au_kenteken, "AUTOSCHADE_ALG", this.MainId, AppClass.Instance.RegelArchiefPerms_Auto, this.filRecht, model.as_docs_alg);
             }

@@ -9,12 +9,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
-using DallanoShared;
+using RegelneefShared;
+using DallanoStrings = Regelneef.RegelneefStrings;
+using DallanoShared = RegelneefShared;
 using WelveVio;
 using SoltaZa;
 using OF = WelveVio.OF;
 
-namespace Dallano
+namespace Regelneef
 {
 
 public class FormCao : FormAppBase2

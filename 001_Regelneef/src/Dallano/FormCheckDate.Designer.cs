@@ -1,7 +1,8 @@
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DallanoShared;
+using RegelneefShared;
+using DallanoStrings = Regelneef.RegelneefStrings;
 using WelveVio;
 using SoltaZa;
 using System;
@@ -11,7 +12,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Dallano
+namespace Regelneef
 {
     public class FormCheckDate : FormAppBase2
     {
@@ -59,7 +60,7 @@ namespace Dallano
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Dallano.FormCheckDate));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Regelneef.FormCheckDate));
             this.grdMain = new WelveVio.OurXtraGrid();
             this.grvMain = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colCt_oms = new DevExpress.XtraGrid.Columns.GridColumn();

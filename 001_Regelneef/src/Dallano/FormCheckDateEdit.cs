@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DallanoShared;
+using RegelneefShared;
 using WelveVio;
 using SoltaZa;
 using System;
@@ -9,7 +9,7 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Dallano
+namespace Regelneef
 {
     public class FormCheckDateEdit : FormAppBase2
     {
@@ -50,7 +50,7 @@ namespace Dallano
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Dallano.FormCheckDateEdit));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Regelneef.FormCheckDateEdit));
             this.psbOk = new WelveVio.OurButton();
             this.psbCancel = new WelveVio.OurButton();
             this.lblCt_oms = new DevExpress.XtraEditors.LabelControl();

@@ -1,4 +1,4 @@
-namespace Dallano {
+namespace Regelneef {
     partial class FormEnter2FaKey {
         private System.ComponentModel.IContainer components = null;
 
@@ -54,7 +54,7 @@ namespace Dallano {
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::Dallano.Properties.Resources.GoogleAuthLogo;
+            this.pictureBox1.Image = global::Regelneef.Properties.Resources.GoogleAuthLogo;
             resources.ApplyResources(this.pictureBox1, "pictureBox1");
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.TabStop = false;

@@ -1,10 +1,10 @@
 using WelveVio;
 using System;
 using System.Windows.Forms;
-using DallanoShared;
+using RegelneefShared;
 using SoltaZa;
 
-namespace Dallano {
+namespace Regelneef {
     public partial class FormEnter2FaKey : Form {
 
         public string EnteredKey { get; set; }

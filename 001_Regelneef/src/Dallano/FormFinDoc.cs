@@ -1,5 +1,6 @@
-using Dallano;
-using DallanoShared;
+using Regelneef;
+using RegelneefShared;
+using DallanoStrings = Regelneef.RegelneefStrings;
 using WelveVio;
 using SoltaZa;
 using System;
@@ -9,7 +10,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Dallano
+namespace Regelneef
 {
     public partial class FormFinDoc : FormAppBase2
     {

@@ -5,7 +5,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DallanoShared;
+using RegelneefShared;
+using DallanoStrings = Regelneef.RegelneefStrings;
+using DallanoShared = RegelneefShared;
 using WelveVio;
 using SoltaZa;
 using Syncfusion.XlsIO;
@@ -16,7 +18,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Dallano {
+namespace Regelneef {
 
   public partial class FormImportPlaatsingChange : FormAppBase2 {
     const string colname_Debnr = "Debiteurnr";

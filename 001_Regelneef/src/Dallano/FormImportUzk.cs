@@ -14,12 +14,14 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
 using System.Globalization;
 using CsvHelper;
-using DallanoShared;
+using RegelneefShared;
+using DallanoStrings = Regelneef.RegelneefStrings;
+using DallanoShared = RegelneefShared;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraReports.UI;
 
-namespace Dallano
+namespace Regelneef
 {
     public partial class FormImportUzk : FormAppBase2
     {
@@ -67,7 +69,7 @@ namespace Dallano
         private WelveVio.OurComboBoxEdit cmbUzkImportKey;
         private BandedGridColumn colim_inschrijfdat;
         private DevExpress.XtraEditors.LabelControl lblEmptyColumnWarning;
-        private System.Windows.Forms.MenuItem mnuDallanoXmlv2;
+        private System.Windows.Forms.MenuItem mnuRegelneefXmlv2;
         private BandedGridColumn colim_filecount;
         private DevExpress.XtraEditors.LabelControl label2;
         private WelveVio.OurCheckBox chbImportUzkDeleteFile;

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using DevExpress.XtraEditors;
 using WelveVio;
 
-namespace Dallano
+namespace Regelneef
 {
     partial class FormKlantCertiEdit
     {

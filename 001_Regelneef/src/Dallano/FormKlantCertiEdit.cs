@@ -1,12 +1,12 @@
 using System;
-using DallanoShared;
+using RegelneefShared;
 using WelveVio;
 using SoltaZa;
 using System.Threading.Tasks;
 using System.Linq;
 using DevExpress.XtraEditors.Controls;
 
-namespace Dallano
+namespace Regelneef
 {
     public partial class FormKlantCertiEdit : FormAppBase2
     {

@@ -3,8 +3,9 @@ using WelveVio;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using DallanoStrings = Regelneef.RegelneefStrings;
 
-namespace Dallano
+namespace Regelneef
 {
     public partial class FormPdfSplitter : FormAppBase2
     {

@@ -1,6 +1,6 @@
 using WelveVio;
 
-namespace Dallano;
+namespace Regelneef;
 
 partial class FormPlaatsingSchemaSelect
 {

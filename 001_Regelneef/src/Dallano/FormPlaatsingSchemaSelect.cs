@@ -2,8 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SoltaZa;
+using DallanoShared = RegelneefShared;
 
-namespace Dallano;
+namespace Regelneef;
 
 public partial class FormPlaatsingSchemaSelect : FormAppBase2
 {

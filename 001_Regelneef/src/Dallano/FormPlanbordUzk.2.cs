@@ -14,10 +14,10 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting;
 using WelveVio;
-using DallanoShared;
-using Dallano.Controls;
+using RegelneefShared;
+using Regelneef.Controls;
 
-namespace Dallano
+namespace Regelneef
 {
     public partial class FormPlanbordUzk : FormAppBase2
     {

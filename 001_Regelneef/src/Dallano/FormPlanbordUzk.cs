@@ -4,7 +4,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Newtonsoft.Json.Linq;
-using DallanoShared;
+using RegelneefShared;
 using WelveVio;
 using SoltaZa;
 using System;
@@ -14,7 +14,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Dallano
+namespace Regelneef
 {
   public partial class FormPlanbordUzk : FormAppBase2
   {
@@ -108,7 +108,7 @@ namespace Dallano
       this.menuItem7 = new System.Windows.Forms.MenuItem();
       this.mniUzkAbsentMultiEdit_delete = new System.Windows.Forms.MenuItem();
       this.pnlFoto = new System.Windows.Forms.Panel();
-      this.ctrlFoto = new Dallano.Controls.CtrlFoto();
+      this.ctrlFoto = new Regelneef.Controls.CtrlFoto();
       this.mnuPsbUzk = new System.Windows.Forms.ContextMenu();
       this.mniUzkActieInsert = new System.Windows.Forms.MenuItem();
       this.mniUzkOpmerkInsert = new System.Windows.Forms.MenuItem();
@@ -820,7 +820,7 @@ namespace Dallano
       // 
       resources.ApplyResources(this.psbConnect, "psbConnect");
       this.psbConnect.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-      this.psbConnect.ImageOptions.SvgImage = Dallano.Properties.Resources.VALNOMEX_rc_small;
+      this.psbConnect.ImageOptions.SvgImage = Regelneef.Properties.Resources.VALNOMEX_rc_small;
       this.psbConnect.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
       this.psbConnect.Name = "psbConnect";
       this.psbConnect.Click += new System.EventHandler(this.grdPlaatsing_OurIndicatorClick);
@@ -867,7 +867,7 @@ namespace Dallano
       // psbUzkMultiFiles
       // 
       resources.ApplyResources(this.psbUzkMultiFiles, "psbUzkMultiFiles");
-      this.psbUzkMultiFiles.ImageOptions.Image = global::Dallano.Properties.Resources.folder20x14;
+      this.psbUzkMultiFiles.ImageOptions.Image = global::Regelneef.Properties.Resources.folder20x14;
       this.psbUzkMultiFiles.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
       this.psbUzkMultiFiles.Name = "psbUzkMultiFiles";
       this.psbUzkMultiFiles.Click += new System.EventHandler(this.psbUzkMultiFiles_Click);

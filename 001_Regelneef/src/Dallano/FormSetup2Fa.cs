@@ -1,10 +1,10 @@
-using DallanoShared;
+using RegelneefShared;
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-namespace Dallano {
+namespace Regelneef {
     public partial class FormSetup2Fa : Form {
         /// <summary>
         /// Set only by OK; Cancel or closing the window leaves it false, so callers read false as

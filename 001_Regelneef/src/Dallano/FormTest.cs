@@ -8,10 +8,10 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using DallanoShared;
+using RegelneefShared;
 using WelveVio;
 using SoltaZa;
-namespace Dallano
+namespace Regelneef
 {
     public class FormTest : FormAppBase2
     {

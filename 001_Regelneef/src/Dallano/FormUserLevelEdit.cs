@@ -4,7 +4,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DallanoShared;
+using RegelneefShared;
 using WelveVio;
 using SoltaZa;
 using System;
@@ -13,7 +13,7 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Dallano
+namespace Regelneef
 {
     public class FormUserLevelEdit : FormAppBase2
     {
@@ -327,7 +327,7 @@ namespace Dallano
             // psbUserLog
             // 
             resources.ApplyResources(psbUserLog, "psbUserLog");
-            psbUserLog.ImageOptions.SvgImage = global::Dallano.Properties.Resources.ManageLog;
+            psbUserLog.ImageOptions.SvgImage = global::Regelneef.Properties.Resources.ManageLog;
             psbUserLog.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
             psbUserLog.Name = "psbUserLog";
             psbUserLog.Click += psbUserLog_Click;

@@ -1,4 +1,4 @@
-namespace Dallano {
+namespace Regelneef {
     using System;
     using System.Collections.Generic;
 	using System.Linq;
@@ -7,7 +7,8 @@ namespace Dallano {
 	using System.ComponentModel;
     using DevExpress.XtraEditors;
     using WelveVio;
-    using DallanoShared;
+    using RegelneefShared;
+    using DallanoStrings = Regelneef.RegelneefStrings;
 	using SoltaZa;
 
     /// <summary>

@@ -4,7 +4,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DallanoShared;
+using RegelneefShared;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -15,7 +15,7 @@ using SoltaZa;
 using ListExtensions = SoltaZa.ListExtensions;
 using StringExtensions = SoltaZa.StringExtensions;
 
-namespace Dallano;
+namespace Regelneef;
 
 public class FormWabInbox : FormAppBase2
 {

@@ -2,9 +2,9 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Auth0.OidcClient;
-using DallanoShared;
+using RegelneefShared;
 
-namespace Dallano
+namespace Regelneef
 {
     public interface IAuthService
     {

@@ -8,10 +8,11 @@ using Syncfusion.XlsIO;
 using WelveVio;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DallanoShared;
+using RegelneefShared;
+using DallanoStrings = Regelneef.RegelneefStrings;
 using SoltaZa;
 
-namespace Dallano
+namespace Regelneef
 {
     public class PlanlijstAccomActions
     {
@@ -19,7 +20,7 @@ namespace Dallano
         /// Edit works on booking ids (ua_id); nothing happens with no selection or when the branch
         /// check fails.
         /// </summary>
-        public static async Task UzkAccomEdit(OurXtraGrid grdMain, GridView grvMain, string caption, DateTime? eindDatum)
+        public static async Task UzkAccomEdit(OurXtraGrid grdMain, GridView grvMain, string caption, DateTime? eindDatum = null)
         {
             List<PlanlijstAccomModel> modelList = grdMain.GetSelectedObjects<PlanlijstAccomModel>(grvMain);
             if (modelList.Count > 0)

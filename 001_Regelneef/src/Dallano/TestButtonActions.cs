@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace Dallano
+namespace Regelneef
 {
     public class TestButtonActions // Test Buttons in AppShell
     {

@@ -2,11 +2,11 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Humanizer;
 using Newtonsoft.Json;
-using DallanoShared;
+using RegelneefShared;
 using System.Collections.Generic;
 using System.Security.Policy;
 
-namespace Dallano
+namespace Regelneef
 {
     public static class WabHelper
     {

@@ -1,8 +1,8 @@
-using DallanoShared;
+using RegelneefShared;
 using SoltaZa;
 using System;
 
-namespace Dallano
+namespace Regelneef
 { 
     public class WabMessageReceiverModel
     {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
-namespace Dallano
+namespace Regelneef
 {
     public static class WabTemplateParser
     {

@@ -1,4 +1,3 @@
-using Regelneef.Documentcenter;
 using WelveVio;
 using SoltaZa;
 using System;

@@ -27,10 +27,9 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using RegelneefShared;
 using WelveVio;
-using WelveVio.CtrlFiles;
+using static WelveVio.CtrlFiles;
 using SoltaZa;
 using GridColumn = DevExpress.XtraGrid.Columns.GridColumn;
-using GridCheckBox = Regelneef.UserControls.GridCheckBox;
 
 namespace Regelneef
 {

@@ -1,14 +1,11 @@
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
-using DevExpress.XtraCharts.Wizard.UserControls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraSplashScreen;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using RegelneefShared;
-using RE_core.Documents;
-using RE_core.Klanten;
 using WelveVio;
 using SoltaZa;
 using System;
@@ -21,7 +18,6 @@ using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static DevExpress.Data.Helpers.ExpressiveSortInfo;
 using Document = Aspose.Words.Document;
 
 namespace Regelneef

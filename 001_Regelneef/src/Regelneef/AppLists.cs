@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using RegelneefShared;
 using SoltaZa;
+using TermijnModel = RegelneefShared.TermijnModel;
 using static RegelneefShared.ActieRepoGetActieCatListCriteria;
 
 namespace Regelneef {

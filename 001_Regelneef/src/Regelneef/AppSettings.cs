@@ -1,5 +1,6 @@
 using RegelneefShared;
 using SoltaZa;
+using WelveVio;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -18,8 +18,6 @@ using System.Windows.Forms;
 using WelveVio;
 using SoltaZa;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.Utils.Extensions;
-using DevExpress.XtraGrid.Views.Grid.Drawing;
 using DevExpress.XtraGrid.Scrolling;
 
 namespace Regelneef {

@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using RegelneefShared;
+using SoltaZa;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

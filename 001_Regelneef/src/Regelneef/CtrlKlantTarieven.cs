@@ -31,12 +31,11 @@ using DevExpress.XtraGrid.Dragging;
 using System.Drawing;
 using RegelneefShared;
 using Regelneef;
-using DevExpress.Accessibility;
 using DevExpress.XtraLayout;
 
 #endregion
 
-namespace RegelneeF
+namespace Regelneef
 {
     public class CtrlKlantTarieven : UserControl
     {

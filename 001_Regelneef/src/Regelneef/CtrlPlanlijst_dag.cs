@@ -194,7 +194,7 @@ namespace Regelneef
 
                     // rep must exist before CreateColumns and GetData, which read its field list
                     // and field names.
-                    rep = new Rep(25, RepTypeEnum.Columns, showCancelRepForm: false);
+                    rep = new Rep(25, RepTypeEnum.Columns, false);
                     rep.SetControl(this.ctrlRepController, this.ctrlRepExcel);
                     AppFunctions.SetRepLanguage(rep);
                     rep.RequestCustomListAsync = RepHelper.RequestCustomListAsync;
@@ -290,7 +290,7 @@ namespace Regelneef
                 // The new rows are merged into mainList rather than rebinding, so mainList stays
                 // the live row source that the refresh handlers and unbound column lookups index
                 // into.
-                grdMain.RefreshFromNewList(grvMain, mainList, newList);
+                grdMain.RefreshFromNewList<object>(grvMain, mainList, newList);
             }
         }
 
@@ -359,7 +359,7 @@ namespace Regelneef
         private async void ctrlRepExcel_OurClick(object sender, EventArgs e)
         {
             // excel
-            Rep repExcel = new Rep(25, RepTypeEnum.List, showLoadRepForm: true, showCancelRepForm: true);
+            Rep repExcel = new Rep(25, RepTypeEnum.Excel, true, true);
             AppFunctions.SetRepLanguage(repExcel);
 
             if (!repExcel.CancelledByUser)

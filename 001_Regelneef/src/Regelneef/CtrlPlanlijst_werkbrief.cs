@@ -362,7 +362,7 @@ namespace Regelneef
                 // The new rows are merged into mainList rather than replacing the data source.
                 // Other code, such as the action-count refresh and the unbound kenmerk column,
                 // indexes mainList directly, so it must stay the list the grid is bound to.
-                grdMain.RefreshFromNewList(grvMain, mainList, newList);
+                grdMain.RefreshFromNewList<object>(grvMain, mainList, newList);
             }
         }
 

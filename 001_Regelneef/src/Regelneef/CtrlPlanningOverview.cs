@@ -21,7 +21,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static WelveVio.LibRegistry;
 using DevExpress.XtraLayout;
 using DevExpress.LookAndFeel;
 
@@ -378,7 +377,7 @@ namespace Regelneef {
           grdMain.DataSource = mainList;
         }
 
-        grdMain.RefreshFromNewList(grvMain, mainList, newList);
+        grdMain.RefreshFromNewList<object>(grvMain, mainList, newList);
         await RefreshPlanning(mainList, true);
 
         grdMain.RefreshDataSource();

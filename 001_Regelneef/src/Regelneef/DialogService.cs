@@ -82,7 +82,7 @@ namespace Regelneef
                                 FormAppShell.Instance.barButtonItemConnection.ItemAppearance.Normal.BackColor = System.Drawing.Color.Red;
                                 FormRelogin24 relogin = new FormRelogin24();
                                 relogin.SetTarget(AppClass.Instance.FormAppShellInstance, Screen.FromControl(AppClass.Instance.FormAppShellInstance));
-                                ((System.Windows.Forms.Form)relogin).Center();
+                                relogin.Center();
                                 ((System.Windows.Forms.Form)relogin).Show();
                             }
                         }

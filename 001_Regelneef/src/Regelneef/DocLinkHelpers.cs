@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraScheduler.Native;
 using RegelneefShared;
 using WelveVio;
@@ -9,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static DevExpress.Utils.Svg.CommonSvgImages;
 
 namespace Regelneef
 {

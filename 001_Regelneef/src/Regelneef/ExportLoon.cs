@@ -10,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 
-using static RegelneefShared.RepoFilter;
 using WelveVio;
 
 namespace Regelneef;

@@ -1,4 +1,3 @@
-using DevExpress.Data.Linq.Helpers;
 using Newtonsoft.Json.Linq;
 using RegelneefShared;
 using System;

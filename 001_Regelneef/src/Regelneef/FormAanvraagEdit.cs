@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using RegelneefShared;
 using WelveVio;
 using SoltaZa;
-using RegelneefReferences;
 
 namespace Regelneef
 {

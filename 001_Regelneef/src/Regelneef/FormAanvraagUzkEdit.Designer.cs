@@ -1,4 +1,3 @@
-using Regelneef.Resources;
 using WelveVio;
 using SoltaZa;
 

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using Regelneef.Resources;
 using RegelneefShared;
 using WelveVio;
 using SoltaZa;

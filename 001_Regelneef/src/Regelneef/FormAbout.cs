@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using WelveVio;
+using SoltaZa;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

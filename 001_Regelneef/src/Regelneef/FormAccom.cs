@@ -18,10 +18,6 @@ using System.Linq;
 using System.Linq.Dynamic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static RegelneefShared.AppConst;
-using static RegelneefShared.FuncTerm;
-using static SoltaZa.AppConst;
-using static SoltaZa.FuncTerm;
 
 namespace Regelneef
 {

@@ -5,14 +5,11 @@ using System.Text;
 using System.Windows.Forms;
 using WelveVio;
 using RegelneefShared;
-using Db;
 using SoltaZa;
 using Regelneef.Controls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using IxmezoRegelneef;
-using SunBaseExcelReader;
 
 namespace Regelneef
 {

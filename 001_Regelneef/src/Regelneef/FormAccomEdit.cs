@@ -9,13 +9,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using IxmezoRegelneef;
 using Regelneef.Controls;
-using SunBaseExcelReader;
 using WelveVio;
 using SoltaZa;
 using RegelneefShared;
-using Db;
 
 namespace Regelneef
 {

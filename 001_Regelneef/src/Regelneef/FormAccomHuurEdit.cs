@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Regelneef.HelperClasses;
 using WelveVio;
 using SoltaZa;
 using RegelneefShared;
@@ -97,14 +96,12 @@ namespace Regelneef
             resources.ApplyResources(this.psbOk, "psbOk");
             this.psbOk.ImageOptions.ImageResourceName = "WelveVio.ok.gif";
             this.psbOk.Name = "psbOk";
-            this.psbOk.ParentFormBase = null;
             this.psbOk.Click += new System.EventHandler(this.psbOk_Click);
             // 
             // psbCancel
             // 
             resources.ApplyResources(this.psbCancel, "psbCancel");
             this.psbCancel.Name = "psbCancel";
-            this.psbCancel.ParentFormBase = null;
             this.psbCancel.Click += new System.EventHandler(this.psbCancel_Click);
             // 
             // lblAh_start

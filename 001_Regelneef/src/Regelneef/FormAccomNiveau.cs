@@ -1,4 +1,3 @@
-using Regelneef.ExtraClasses;
 using RegelneefShared;
 using WelveVio;
 using SoltaZa;

@@ -1,5 +1,4 @@
 using DevExpress.Drawing;
-using DevExpress.XtraPdfViewer;
 using RegelneefShared;
 using WelveVio;
 using SoltaZa;

@@ -5,7 +5,6 @@ using RegelneefShared;
 using SoltaZa;
 using DevExpress.XtraBars;
 using DevExpress.XtraReports.UI;
-using SunBaseRegelneefShared;
 
 namespace Regelneef
 {

@@ -30,7 +30,7 @@ namespace Regelneef {
 			repo = AppRoot.Get<IBankGiroRepo>();
 			this.BroadcastString = "BANKGIRO";
 			// Access to this form is governed by the FORMCAO permission string.
-			this.UserPermString = nameof(UserPermStrings.FORMCAO);
+			this.UserPermString = nameof(PermString.FORMCAO);
 		}
 
 		protected override void Dispose( bool disposing ) {

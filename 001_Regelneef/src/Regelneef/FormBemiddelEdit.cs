@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraTab;
 using RegelneefShared;
 using WelveVio;

@@ -34,7 +34,7 @@ namespace Regelneef {
 			InitializeComponent();
 			repo = AppRoot.Get<IBemiddelRepo>();
 			this.BroadcastString = "BEMIDDELOPMERK";
-			this.UserPermString = nameof(UserPermStrings.FORMBEMIDDEL);
+			this.UserPermString = nameof(PermString.FORMBEMIDDEL);
 		}
 
 		protected override void Dispose( bool disposing ) {
@@ -159,7 +159,7 @@ namespace Regelneef {
 			// 
 			// ctrlActie
 			// 
-			ctrlActie.ActieType = RegelneefShared.ActieTypeEnum.Opmerking;
+			ctrlActie.ActieType = RegelneefShared.ActieTypeEnum.BemiddelOpmerk;
 			resources.ApplyResources(ctrlActie, "ctrlActie");
 			ctrlActie.Name = "ctrlActie";
 			ctrlActie.RefId = 0;

@@ -8,7 +8,6 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraExport.Helpers;
 using RegelneefReferences.CheckVatService;
 
 namespace Regelneef

@@ -111,7 +111,6 @@ namespace Regelneef
             // sleCa_oms
             // 
             this.sleCa_oms.BindByName = true;
-            this.sleCa_oms.DesignTimeBindDataSource = null;
             resources.ApplyResources(this.sleCa_oms, "sleCa_oms");
             this.sleCa_oms.Name = "sleCa_oms";
             this.sleCa_oms.Properties.AutoHeight = ((bool)(resources.GetObject("sleCa_oms.Properties.AutoHeight")));
@@ -131,7 +130,6 @@ namespace Regelneef
             // sleCa_geldigtot
             // 
             this.sleCa_geldigtot.BindByName = true;
-            this.sleCa_geldigtot.DesignTimeBindDataSource = null;
             resources.ApplyResources(this.sleCa_geldigtot, "sleCa_geldigtot");
             this.sleCa_geldigtot.Name = "sleCa_geldigtot";
             this.sleCa_geldigtot.OurReadOnly = false;
@@ -161,7 +159,6 @@ namespace Regelneef
             // chbCa_slapend
             // 
             this.chbCa_slapend.BindByName = true;
-            this.chbCa_slapend.DesignTimeBindDataSource = null;
             resources.ApplyResources(this.chbCa_slapend, "chbCa_slapend");
             this.chbCa_slapend.Name = "chbCa_slapend";
             this.chbCa_slapend.Properties.Caption = resources.GetString("chbCa_slapend.Properties.Caption");
@@ -169,7 +166,6 @@ namespace Regelneef
             // sleCa_uren
             // 
             this.sleCa_uren.BindByName = true;
-            this.sleCa_uren.DesignTimeBindDataSource = null;
             resources.ApplyResources(this.sleCa_uren, "sleCa_uren");
             this.sleCa_uren.EmptyIsNull = false;
             this.sleCa_uren.Name = "sleCa_uren";

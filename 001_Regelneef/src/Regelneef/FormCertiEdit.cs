@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using WelveVio;
 using DevExpress.XtraEditors;
 using SoltaZa;
-using SoltaZa.LocalComponents;
 using RegelneefShared;
 using System.Threading.Tasks;
 

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Regelneef.Controls;
-using RegelneefReferences;
 using RegelneefShared;
 using WelveVio;
 using SoltaZa;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using SoltaZa;
 using RegelneefShared;
 using System.ServiceModel;
-using SunBaseRegelneefShared;
 
 namespace Regelneef
 {

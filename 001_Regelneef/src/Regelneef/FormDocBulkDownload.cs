@@ -1,4 +1,3 @@
-using DevExpress.Utils.Internal;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;

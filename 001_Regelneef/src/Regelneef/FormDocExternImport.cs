@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.Registrator;
 using System;
 using System.Collections.Generic;
 using System.Linq;

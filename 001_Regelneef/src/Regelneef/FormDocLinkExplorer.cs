@@ -1,4 +1,3 @@
-using DevExpress.XtraDataLayout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using RegelneefShared;

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.Registrator;
 using Regelneef;
 using RegelneefShared;
 using WelveVio;
@@ -35,7 +34,7 @@ namespace Regelneef
 
     private void FormFileExists_Load(object sender, EventArgs e)
     {
-      Icon = ((FormAppBase) LibClass.Instance.FormAppShellInstance).Icon;
+      Icon = LibClass.Instance.FormAppShellInstance.Icon;
       sleNewName.Text = fileNameBase;
       if (fileExt.Length > 0)
         lblExt.Text = fileExt;

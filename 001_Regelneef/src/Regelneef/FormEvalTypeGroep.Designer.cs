@@ -10,7 +10,6 @@ using RegelneefShared;
 using System.Resources;
 using System.Collections.Generic;
 using SoltaZa;
-using SoltaZa.Functions.Ext;
 
 namespace Regelneef
 {

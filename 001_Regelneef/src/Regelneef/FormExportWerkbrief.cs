@@ -309,7 +309,7 @@ public partial class FormExportWerkbrief : FormAppBase2
 					sb += loonComp.lc_code + ";";
 					
 					var aantal = new decimal();
-					if (loonComp.lp_id == (int)RegelneefLoonpostTypesEnum.Loonkosten) aantal = loonComp.wc_aantal;
+					if (loonComp.lp_id == (int)LooncompPer.Eenheid) aantal = loonComp.wc_aantal;
 					
 					// A quantity is written only for wage-cost components; every other type gets
 					// 000. The sign is stripped here because it goes in the next field.

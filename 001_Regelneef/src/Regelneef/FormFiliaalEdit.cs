@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using RegelneefReferences;
 using RegelneefShared;
 using SoltaZa;
 using WelveVio;

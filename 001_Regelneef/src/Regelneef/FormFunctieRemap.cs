@@ -1,3 +1,5 @@
+using System;
+using System.Threading.Tasks;
 using DevExpress.XtraEditors.Controls;
 using RegelneefShared;
 using WelveVio;

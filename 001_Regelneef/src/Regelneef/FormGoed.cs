@@ -106,7 +106,6 @@ namespace Regelneef
             this.grdMain.CustomSortColumnNames = null;
             this.grdMain.MainView = this.grvMain;
             this.grdMain.Name = "grdMain";
-            this.grdMain.UsingErrorProvider = false;
             this.grdMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.grvMain});
             this.grdMain.OurChoose += new WelveVio.OurXtraGrid.OurChooseEventHandler(this.psbEdit_Click);
@@ -203,28 +202,24 @@ namespace Regelneef
             // 
             resources.ApplyResources(this.psbEdit, "psbEdit");
             this.psbEdit.Name = "psbEdit";
-            this.psbEdit.UsingErrorProvider = false;
             this.psbEdit.Click += new System.EventHandler(this.psbEdit_Click);
             // 
             // psbNew
             // 
             resources.ApplyResources(this.psbNew, "psbNew");
             this.psbNew.Name = "psbNew";
-            this.psbNew.UsingErrorProvider = false;
             this.psbNew.Click += new System.EventHandler(this.psbNew_Click);
             // 
             // psbDelete
             // 
             resources.ApplyResources(this.psbDelete, "psbDelete");
             this.psbDelete.Name = "psbDelete";
-            this.psbDelete.UsingErrorProvider = false;
             this.psbDelete.Click += new System.EventHandler(this.psbDelete_Click);
             // 
             // psbClose
             // 
             resources.ApplyResources(this.psbClose, "psbClose");
             this.psbClose.Name = "psbClose";
-            this.psbClose.UsingErrorProvider = false;
             this.psbClose.Click += new System.EventHandler(this.psbClose_Click);
             // 
             // psbSelect
@@ -233,7 +228,6 @@ namespace Regelneef
             this.psbSelect.Appearance.Font = ((System.Drawing.Font)(resources.GetObject("psbSelect.Appearance.Font")));
             this.psbSelect.Appearance.Options.UseFont = true;
             this.psbSelect.Name = "psbSelect";
-            this.psbSelect.UsingErrorProvider = false;
             this.psbSelect.Click += new System.EventHandler(this.psbSelect_Click);
             // 
             // cmbGoedSoort
@@ -249,7 +243,6 @@ namespace Regelneef
             this.cmbGoedSoort.Properties.PopupFormMinSize = new System.Drawing.Size(10, 0);
             this.cmbGoedSoort.Properties.PopupWidth = 100;
             this.cmbGoedSoort.Properties.ShowHeader = false;
-            this.cmbGoedSoort.UsingErrorProvider = false;
             this.cmbGoedSoort.EditValueChanged += new System.EventHandler(this.cmbGoedSoort_EditValueChanged);
             // 
             // label1
@@ -263,7 +256,6 @@ namespace Regelneef
             resources.ApplyResources(this.chbInclusiefSlapend, "chbInclusiefSlapend");
             this.chbInclusiefSlapend.Name = "chbInclusiefSlapend";
             this.chbInclusiefSlapend.Properties.Caption = resources.GetString("chbInclusiefSlapend.Properties.Caption");
-            this.chbInclusiefSlapend.UsingErrorProvider = false;
             // 
             // sleGebruikDatum
             // 
@@ -286,7 +278,6 @@ namespace Regelneef
             this.sleGebruikDatum.Properties.MaxDate = new System.DateTime(2079, 1, 1, 0, 0, 0, 0);
             this.sleGebruikDatum.Properties.MinDate = new System.DateTime(1900, 1, 1, 0, 0, 0, 0);
             this.sleGebruikDatum.Properties.ShowWeekNumbers = true;
-            this.sleGebruikDatum.UsingErrorProvider = false;
             // 
             // label5
             // 
@@ -304,7 +295,6 @@ namespace Regelneef
             this.groupBox1.Controls.Add(this.sleGebruikDatum);
             this.groupBox1.Controls.Add(this.label5);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.UsingErrorProvider = false;
             // 
             // psbSearch
             // 
@@ -313,7 +303,6 @@ namespace Regelneef
             this.psbSearch.ImageOptions.SvgImageColorizationMode = DevExpress.Utils.SvgImageColorizationMode.CurrentColor;
             this.psbSearch.ImageOptions.SvgImageSize = new System.Drawing.Size(18, 18);
             this.psbSearch.Name = "psbSearch";
-            this.psbSearch.UsingErrorProvider = false;
             this.psbSearch.Click += new System.EventHandler(this.psbSearch_Click);
             // 
             // FormGoed

@@ -222,7 +222,7 @@ namespace Regelneef
         {
             DocRepoGetDocsCriteria crit = new DocRepoGetDocsCriteria
             {
-                FolderSpecialId = (int)DocRepoSpecialId.Import,
+                FolderSpecialId = (int)FolderSpecialEnum.ImportFilesUzk,
                 IncludeBin = false
             };
             var newList = await this.repo.GetDocs(crit);

@@ -15,12 +15,8 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraReports.UI;
 using Syncfusion.XlsIO;
-using Syncfusion.XlsIO.Implementation;
 using Syncfusion.Pdf;
-using Syncfusion.Pdf.Graphics;
-using Syncfusion.XlsIO.Implementation.Collections;
 using DevExpress.XtraCharts;
-using DevExpress.XtraPdfViewer;
 using System.IO;
 using CsvHelper;
 

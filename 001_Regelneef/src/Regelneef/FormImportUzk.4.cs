@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using WelveVio;
 using SoltaZa;
 using Regelneef;
-using SoltaZa.Data;
 using RegelneefShared;
 
 namespace Regelneef

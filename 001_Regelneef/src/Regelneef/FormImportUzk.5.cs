@@ -1,7 +1,6 @@
 using DevExpress.Data;
 using Newtonsoft.Json;
 using RegelneefShared;
-using SysaLinDataLib;
 using WelveVio;
 using SoltaZa;
 using System;

@@ -6,7 +6,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
-using DevExpress.XtraDialogs;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Syncfusion.XlsIO;
 using RegelneefShared;

@@ -1,5 +1,5 @@
 namespace Regelneef {
-	public partial class FormImportUzkEdit : WelveVio.FormAppBase2 {
+	public partial class FormImportUzkEdit : FormAppBase2 {
 		private void InitializeComponent() {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormImportUzkEdit));
 			DevExpress.XtraEditors.Controls.EditorButtonImageOptions editorButtonImageOptions1 = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();

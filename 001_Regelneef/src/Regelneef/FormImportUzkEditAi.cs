@@ -26,7 +26,7 @@ public partial class FormImportUzkEdit : FormAppBase2
         {
             FormLand newForm = new FormLand();
             newForm.SetTarget(AppClass.Instance.FormAppShellInstance, base.CurrentScreen);
-            newForm.EnableSelection(value: false);
+            newForm.EnableSelection(false);
             newForm.Center();
             newForm.IsModal = true;
             await newForm.Show();
@@ -75,7 +75,7 @@ public partial class FormImportUzkEdit : FormAppBase2
         {
             FormZorgVerz newForm = new FormZorgVerz();
             newForm.SetTarget(AppClass.Instance.FormAppShellInstance, base.CurrentScreen);
-            newForm.EnableSelection(value: false);
+            newForm.EnableSelection(false);
             newForm.Center();
             newForm.IsModal = true;
             await newForm.Show();
@@ -93,7 +93,7 @@ public partial class FormImportUzkEdit : FormAppBase2
         {
             FormBemiddel newForm = new FormBemiddel();
             newForm.SetTarget(AppClass.Instance.FormAppShellInstance, base.CurrentScreen);
-            newForm.EnableSelection(value: false);
+            newForm.EnableSelection(false);
             newForm.Center();
             newForm.IsModal = true;
             await newForm.Show();
@@ -280,7 +280,7 @@ public partial class FormImportUzkEdit : FormAppBase2
         }
         FormOpleid newForm = new FormOpleid();
         newForm.SetTarget(AppClass.Instance.FormAppShellInstance, base.CurrentScreen);
-        newForm.EnableSelection(value: false);
+        newForm.EnableSelection(false);
         newForm.Center();
         newForm.IsModal = true;
         await newForm.Show();

@@ -11,22 +11,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using SunBaseDataAccess;
 using System.Data;
 using System.Threading.Tasks;
 using DevExpress.Data;
 using DevExpress.Utils;
-using DevExpress.Utils.MVVM;
 using DevExpress.XtraPrinting;
-using RegelneefModel;
 using RegelneefShared;
-using SunBaseDataAccess.SqlRepository;
-using SunBaseModel.XtraGridInspector;
 using SoltaZa;
-using SoltaZa.ApiIdent;
-using SoltaZa.XtraGrid;
-using SoltaZa.XtraGridFake;
-using SoltaZa.XtraGridInspector;
 using StringBuilder = System.Text.StringBuilder;
 
 namespace Regelneef

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using System.Threading.Tasks;
 using Syncfusion.XlsIO;
-using SoltaZa.Helper;
 
 namespace Regelneef
 {

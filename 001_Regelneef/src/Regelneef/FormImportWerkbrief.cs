@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using WelveVio;
 using SoltaZa;
-using SoltaZa.Helper;
-using SoltaZa.Interfaces;
 using RegelneefShared;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;

@@ -1,11 +1,9 @@
 using DevExpress.Data;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Editor;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraScheduler;
 using RegelneefShared;
@@ -1688,7 +1686,7 @@ namespace Regelneef
                 }
 
                 foreach (var persoon in list) {
-                    formSMS.AddUzkReceiver(persoon.kp_naam, persoon.kp_telmobiel);
+                    formSMS.AddReceiver(persoon.kp_naam, persoon.kp_telmobiel);
                 }
             }
         }

@@ -4,7 +4,6 @@ using System.ServiceModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 using RegelneefShared;
 using WelveVio;
 using SoltaZa;
@@ -149,7 +148,7 @@ namespace Regelneef
 				// MainId -1 opens the action form for a new record.
 				newForm.MainId = -1;
 				newForm.IsModal = true;
-				await newForm.SetActieType(ActieTypeEnum.OVERIG);
+				await newForm.SetActieType(ActieTypeEnum.KLANT);
 				// AddRef runs after SetActieType and before Show, so the new action already refers
 				// to this customer when it opens.
 				newForm.AddRef(this.MainId, this.model.kl_naam);

@@ -5,9 +5,6 @@ using RegelneefShared;
 using WelveVio;
 using SoltaZa;
 
-using SbWinDate = WelveVio.WinformFuncs.SbWinDate;
-using SbDate = SoltaZa.SbDate;
-using Ifac = SoltaZa.Interfaces;
 
 namespace Regelneef
 {

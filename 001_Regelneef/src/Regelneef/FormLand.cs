@@ -11,7 +11,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraBars;
 
-using DevExpress.XtraBars.Navigation;
 
 using DevExpress.XtraEditors;
 

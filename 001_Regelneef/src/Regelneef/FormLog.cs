@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static DevExpress.XtraTreeList.TreeListNode;
 using Humanizer;
 using RegelneefShared;
 using StringExtensions = SoltaZa.StringExtensions;

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using SoltaZa;
-using ServiceReference;
-using DevExpress.Utils.Text.Internal;
-using DevExpress.Data.Linq;
 using DevExpress.XtraEditors;
 using WelveVio;
 using RegelneefShared;

@@ -6,14 +6,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraCharts;
 using SoltaZa;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Controls;
-using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraGrid.Views;
 using System.Linq.Expressions;
 using RegelneefShared;
 using WelveVio;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraCharts.Wizard;
 
 namespace Regelneef
 {

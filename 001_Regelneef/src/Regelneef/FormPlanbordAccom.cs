@@ -10,7 +10,6 @@ using SoltaZa;
 using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
@@ -1185,11 +1184,11 @@ namespace Regelneef
 
 			this.Text = StringFactory.Planbord(SoltaZaStrings.Accommodaties);
 
-			rep = new Rep(RegelneefShared.ReportId.Accommodatie, RepTypeEnum.Grid);
+			rep = new Rep((int)AppBaseRep.PlanbordAccom, RepTypeEnum.Grid);
 			rep.SetControl(ctrlRepController);
 			AppFunctions.SetRepLanguage(rep);
 
-			repUzkAccom = new Rep(ReportId.UzkAccom, RepTypeEnum.Grid);
+			repUzkAccom = new Rep((int)AppBaseRep.PlanbordAccomUzk, RepTypeEnum.Grid);
 			repUzkAccom.SetControl(ctrlRepControllerUzkAccom, ctrlRepExcelAccomUzk);
 			AppFunctions.SetRepLanguage(repUzkAccom);
 			this.repUzkAccom.RequestCustomListAsync = RepHelper.RequestCustomListAsync;
@@ -1708,7 +1707,7 @@ namespace Regelneef
 		/// </summary>
 		private void grvMain_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e)
 		{
-			string fieldName = e.Item.FieldName.ToLower();
+			string fieldName = ((GridSummaryItem)e.Item).FieldName.ToLower();
 			if (fieldName.StartsWith("coldag")) {
 				fieldName = fieldName.Replace("col", "");
 
@@ -1984,7 +1983,7 @@ namespace Regelneef
 
 		private void ctrlRepExcelAccomUzk_OurClick(object sender, EventArgs e)
 		{
-			var repExcel = new Rep(RegelneefShared.ReportId.UzkAccom, RepTypeEnum.Excel, true);
+			var repExcel = new Rep((int)AppBaseRep.PlanbordAccomUzk, RepTypeEnum.Excel, true);
 			AppFunctions.SetRepLanguage(repExcel);
 			if (!repExcel.CancelledByUser) PlanlijstExcel(repExcel);
 		}

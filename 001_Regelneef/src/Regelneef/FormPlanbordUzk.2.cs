@@ -14,7 +14,6 @@ using Microsoft.AspNetCore.SignalR.Client;
 using Newtonsoft.Json;
 using RegelneefShared;
 using WelveVio;
-using WelveVio.Views;
 using SoltaZa;
 using Application = System.Windows.Forms.Application;
 using DataFormats = System.Windows.Forms.DataFormats;
@@ -424,7 +423,7 @@ namespace Regelneef
 
                 await AddDagInfoToPlaatsingList(newList);
 
-                grdMain.RefreshFromNewList(grvPlaatsing, plaatsingList, newList);
+                grdMain.RefreshFromNewList<object>(grvPlaatsing, plaatsingList, newList);
             }
 
             // Tooltip tracking is reset because row handles from before the refresh no longer

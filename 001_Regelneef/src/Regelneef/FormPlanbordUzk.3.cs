@@ -1,6 +1,4 @@
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Card;
-using RegelneefReferences;
 using RegelneefShared;
 using System;
 using System.Collections.Generic;

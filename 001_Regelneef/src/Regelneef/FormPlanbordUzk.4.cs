@@ -8,8 +8,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Flurl.Http;
-using Regelneef.Plaatsingen;
-using Regelneef.Planbord;
 using RegelneefShared;
 using WelveVio;
 using SoltaZa;

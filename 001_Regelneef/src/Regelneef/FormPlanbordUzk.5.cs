@@ -8,7 +8,6 @@ using WelveVio;
 using SoltaZa;
 using DevExpress.Data;
 using DevExpress.XtraBars;
-using DevExpress.XtraLayout.HitInfo;
 using RegelneefShared;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;

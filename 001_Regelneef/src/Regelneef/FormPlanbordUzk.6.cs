@@ -13,7 +13,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 
 
 namespace Regelneef
@@ -191,7 +190,7 @@ namespace Regelneef
         }
         private async void ctrlRepExcelPlaatsing_OurClick(object sender, System.EventArgs e)
         {
-            WelveVio.Rep repExcel = new Rep(kw_id: 19, repTypeEnum: SoltaZa.RepTypeEnum.Excel, isConcept: true, isPortret: true);
+            WelveVio.Rep repExcel = new Rep(19, SoltaZa.RepTypeEnum.Excel, true);
             AppFunctions.SetRepLanguage(repExcel);
             // The export runs only when the language step was not cancelled by the user.
             if (!repExcel.CancelledByUser)
@@ -206,8 +205,8 @@ namespace Regelneef
             if (latestPlanlijstCriteria != null)
             {
                 await PlanlijstActions.PlanlijstUzkExcel(grdPlaatsing, grvPlaatsing, 
-                    addTitle: "", repExcel: repExcel, planlijstCriteria: latestPlanlijstCriteria,
-                    repo: repo, addWeek: true);
+                    selDesc: "", repExcel: repExcel, latestCriteria: latestPlanlijstCriteria,
+                    repo: repo);
             }
         }
 

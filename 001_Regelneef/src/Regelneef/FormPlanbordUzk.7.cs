@@ -5,7 +5,7 @@ using SoltaZa;
 using System;
 namespace Regelneef
 {
-    public partial class FormPlanbordUzk : WelveVio.FormAppBase2
+    public partial class FormPlanbordUzk : FormAppBase2
 	{
 		private async void toolTipController_GetActiveObjectInfo(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e)
 		{

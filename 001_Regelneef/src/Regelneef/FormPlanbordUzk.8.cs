@@ -5,6 +5,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using RegelneefShared;
 using SoltaZa;
+using Plaatsing = RegelneefShared.PlaatsingModel;
+using CrDag = DbEntitiesRegelneef.Dat;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,13 +14,11 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Timer = WelveVio.Timer;
 
 namespace Regelneef
 {
     public partial class FormPlanbordUzk : FormAppBase2
     {
-        RegelneefShared.IUzkPlaatsingRepo repo;
 
         private async Task<RegelneefShared.ToolTipInfo> PlaatsingToolTip (int pl_id, int uk_id, DateTime baseMonday)
         {

@@ -2,7 +2,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using RegelneefReferences;
 using RegelneefShared;
 using SoltaZa;
 using WelveVio;

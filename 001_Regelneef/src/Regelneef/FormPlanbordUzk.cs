@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 using RegelneefShared;
 using WelveVio;
 using SoltaZa;
@@ -24,7 +23,7 @@ namespace Regelneef
         /// search runs.
         /// </summary>
         List<PlanbordUzkModel> mainList;
-        List<object> plaatsingList; 
+        List<dynamic> plaatsingList; 
         IUzkPlaatsingRepo repo;
         IAanvraagRepo aanvraagRepo;
         DagSummary dagSummary;

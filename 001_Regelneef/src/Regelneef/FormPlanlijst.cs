@@ -20,7 +20,6 @@ using SoltaZa;
 
 
 using System.Linq.Dynamic;
-using DevExpress.Data.Filtering.Helpers;
 
 using Microsoft.AspNetCore.SignalR.Client;
 using Regelneef.Controls;
@@ -1252,7 +1251,7 @@ namespace Regelneef
 
             // The report definition must exist before CreateColumns and GetData, which read its
             // fields and sort order.
-            rep = new Rep((int)RepTypeEnum.Planlijst, RepTypeEnum.ScreenList, false);
+            rep = new Rep((int)AppBaseRep.PlanlijstUzk, RepTypeEnum.ScreenList, false);
             rep.SetControl(ctrlRepController, ctrlRepExcel);
 
             AppFunctions.SetRepLanguage(rep);
@@ -1332,7 +1331,7 @@ namespace Regelneef
                     grdMain.DataSource = mainList;
                 }
 
-                grdMain.RefreshFromNewList(grvMain, mainList, newList);
+                grdMain.RefreshFromNewList<object>(grvMain, mainList, newList);
             }
         }
         private async void psbNew_Click(object sender, System.EventArgs e)
@@ -1351,7 +1350,7 @@ namespace Regelneef
 
         private async void ctrlRepExcel_OurClick(object sender, System.EventArgs e)
         {
-            Rep repExcel = new WelveVio.Rep((int)RepTypeEnum.Planlijst, RepTypeEnum.ExcelFile, true, true);
+            Rep repExcel = new WelveVio.Rep((int)AppBaseRep.PlanlijstUzk, RepTypeEnum.ExcelFile, true, true);
 
             AppFunctions.SetRepLanguage(repExcel);
 

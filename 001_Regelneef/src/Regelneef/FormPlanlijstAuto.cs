@@ -6,11 +6,9 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using WelveVio;
 using RegelneefShared;
-using RegelneefReferences;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using SoltaZa;
-using SoltaZa.RepPivotReporting;
 using System.Threading.Tasks;
 using DevExpress.XtraSplashScreen;
 

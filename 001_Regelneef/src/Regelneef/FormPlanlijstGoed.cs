@@ -611,7 +611,7 @@ namespace Regelneef
 
             // rep must exist before CreateColumns and GetData run, because both read its field
             // list and sort order.
-            rep = new Rep((int)RepList.PlanlijstUzkGoed, RepTypeEnum.Plan, false);
+            rep = new Rep((int)AppBaseRep.PlanlijstGoed, RepTypeEnum.Plan, false);
             rep.SetControl(ctrlRepController, ctrlRepExcel);
             AppFunctions.SetRepLanguage(rep);
 
@@ -717,7 +717,7 @@ namespace Regelneef
 
         void ctrlRepExcel_OurClick(object sender, EventArgs e)
         {
-            Rep repExcel = new Rep((int)RepList.PlanlijstUzkGoed, RepTypeEnum.Excel, true, true);
+            Rep repExcel = new Rep((int)AppBaseRep.PlanlijstGoed, RepTypeEnum.Excel, true, true);
             AppFunctions.SetRepLanguage(repExcel);
             if (!repExcel.CancelledByUser)
             {

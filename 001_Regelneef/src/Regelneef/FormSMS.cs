@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using RE_mobile;
 using RegelneefShared;
 using WelveVio;
 using SoltaZa;
@@ -79,7 +78,7 @@ namespace Regelneef
             smsToModel.Uk_id = uk_id;
             // Rows added this way carry a type and a Uk_id, and the Uk_id is passed on to the log
             // entry.
-            smsToModel.Sm_type = (int)SmTypeEnum.Uzk_standaard_sms;
+            smsToModel.Sm_type = (int)ActieTypeEnum.Uzk;
             mainList.Add(smsToModel);
         }
 

@@ -6,7 +6,7 @@ using WelveVio;
 
 namespace Regelneef
 {
-    public class FormSMSReport : WelveVio.FormAppBase2
+    public class FormSMSReport : FormAppBase2
     {
         private WelveVio.OurButton psbCancel;
         private WelveVio.OurButton psbOk;

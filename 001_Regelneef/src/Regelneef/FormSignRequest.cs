@@ -1,6 +1,4 @@
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using RegelneefExternTm;
-using RegelneefResource;
 using RegelneefShared;
 using WelveVio;
 using SoltaZa;
@@ -14,6 +12,8 @@ using System.IO;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
 using System.Drawing;
 using SignType = Regelneef.FormSignRequestNew.SignType;
 

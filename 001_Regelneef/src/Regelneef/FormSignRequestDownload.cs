@@ -13,7 +13,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace Regelneef {
-    public partial class FormSignRequestDownload : WelveVio.FormAppBase2 {
+    public partial class FormSignRequestDownload : FormAppBase2 {
         private class DownloadFileModel {
             public string uid { get; set; }
             public string filename { get; set; }

@@ -14,6 +14,7 @@ namespace Regelneef
 {
     public class FormSignRequestNew : FormAppBase2
     {
+        public enum SignType { SignType_DoesNotNeedSign = 0, SignType_SignInScreen = 1, SignType_YesNo = 2, SignType_SmsCode = 11, SignType_YesNoSms = 12 }
 
         private IContainer components;
 
@@ -546,7 +547,7 @@ namespace Regelneef
 
         private void psbCancel_Click(object sender, EventArgs e)
         {
-            if (OF.YesNoBox(Text, SoltaZaStrings.WiltUInvoerAnnuleren, defaultNo: true))
+            if (OF.YesNoBox(Text, SoltaZaStrings.WiltUInvoerAnnuleren, false))
             {
                 Close();
             }

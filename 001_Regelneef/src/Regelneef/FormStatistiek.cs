@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using Regelneef.Controls;
-using RegelneefReferences;
 using RegelneefShared;
 using WelveVio;
 using SoltaZa;

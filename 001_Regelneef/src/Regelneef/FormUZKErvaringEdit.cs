@@ -23,8 +23,8 @@ namespace Regelneef
 
       repo = AppRoot.Get<IUzkRepo>();
 
-      BroadcastString = SharedBroadcastStrings.UZKERVARING;
-      UserPermString = SoltaZa.UserPermissionValues.FORMUZK;
+      BroadcastString = RefreshString.UzkErvaring;
+      UserPermString = PermString.FORMUZK;
     }
 
     private async void psbOk_Click(object sender, EventArgs e)

@@ -46,7 +46,7 @@ namespace Regelneef
             CtrlFiliaal.Fill(await AppClass.Instance.FilRechten.GetListFiliaalUzk_LezenSchrijven());
             grdMain.RegisterForRefreshMessage("UITLEEN");
             grdMain.DataSource = mainList;
-            rep = new Rep((int)ReportSetups.Uitleen, RepTypeEnum.Grid);
+            rep = new Rep((int)AppBaseRep.Uitleen, RepTypeEnum.Grid);
             rep.SetControl(ctrlRepController, ctrlRepExcel);
             AppFunctions.SetRepLanguage(rep);
             if (!AppClass.Instance.ExcelEnabled)
@@ -226,7 +226,7 @@ namespace Regelneef
 
         private void ctrlRepExcel_OurClick(object sender, EventArgs e)
         {
-            var repExcel = new WelveVio.Rep((int)ReportSetups.Uitleen, RepTypeEnum.Excel, true);
+            var repExcel = new WelveVio.Rep((int)AppBaseRep.Uitleen, RepTypeEnum.Excel, true);
             AppFunctions.SetRepLanguage(repExcel);
             if (!repExcel.CancelledByUser)
             {

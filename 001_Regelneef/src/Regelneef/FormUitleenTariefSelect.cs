@@ -9,9 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 
-using SbWinDate = WelveVio.WinformFuncs.SbWinDate;
-using SbDate = SoltaZa.SbDate;
-using Ifac = SoltaZa.Interfaces;
 
 namespace Regelneef
 {

@@ -133,7 +133,7 @@ namespace Regelneef
 					newForm.AllowWord = true;
 					newForm.AllowExcel = true;
 					newForm.ProduceReadOnlyFiles = !AppClass.Instance.PreventReadOnlyDocuments;
-					newForm.LayoutContactList.AddRange(Layout.TransFormContactList(contactList));
+					newForm.LayoutContactList.AddRange(Regelneef.Layout.TransFormContactList(contactList));
 					await newForm.Show();
 				}
 			}

@@ -1,7 +1,5 @@
 using RegelneefShared;
-using Regelneef.Helpers;
 using DevExpress.XtraEditors;
-using FormHelperClasses;
 using WelveVio;
 using SoltaZa;
 using System;

@@ -109,14 +109,14 @@ namespace Regelneef
             // psbOk
             // 
             resources.ApplyResources(psbOk, "psbOk");
-            psbOk.ButtonText = "&Ok";
+            psbOk.Text = "&Ok";
             psbOk.Name = "psbOk";
             psbOk.Click += psbOk_Click;
             // 
             // psbCancel
             // 
             resources.ApplyResources(psbCancel, "psbCancel");
-            psbCancel.ButtonText = "&Annuleren";
+            psbCancel.Text = "&Annuleren";
             psbCancel.Name = "psbCancel";
             psbCancel.Click += psbCancel_Click;
             // 
@@ -216,14 +216,14 @@ namespace Regelneef
             // psbEindPlus
             // 
             resources.ApplyResources(psbEindPlus, "psbEindPlus");
-            psbEindPlus.ButtonText = "&+";
+            psbEindPlus.Text = "&+";
             psbEindPlus.Name = "psbEindPlus";
             psbEindPlus.Click += psbEindPlus_Click;
             // 
             // psbUserLog
             // 
             resources.ApplyResources(psbUserLog, "psbUserLog");
-            psbUserLog.ButtonText = "&Mutaties";
+            psbUserLog.Text = "&Mutaties";
             psbUserLog.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("psbUserLog.ImageOptions.SvgImage");
             psbUserLog.ImageOptions.SvgImageSize = new Size(16, 16);
             psbUserLog.Name = "psbUserLog";

@@ -61,7 +61,7 @@ namespace Regelneef
             if (MainId > 0) model = await repo.GetItem(MainId);
             else model = new UzkAutoModel();
 
-            EditController = new EditController(ObservableObject: model);
+            EditController = new EditController(model);
 
             EditController.SaveAsync += async (object saveSender, EditController.OperationEventArgs saveEvents) =>
             {

@@ -15,11 +15,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraLayout;
-using WelveVio.Dms;
 using DevExpress.XtraEditors.Repository;
-using WelveVio.Cva.UserControls;
 using Regelneef.Controls;
-using RegelneefReferences;
 
 namespace Regelneef
 {

@@ -5,7 +5,7 @@ using System;
 using System.Linq;
 using System.Collections.Specialized;
 using System.Threading.Tasks;
-using System.Windows;
+using System.Windows.Forms;
 using SoltaZa;
 using WelveVio;
 using System.IO;

@@ -13,7 +13,6 @@ using System.Threading.Tasks;
 using SoltaZa;
 using System.Linq;
 using DevExpress.Utils;
-using RegelneefShared.Functions;
 
 
 namespace Regelneef

@@ -42,7 +42,7 @@ namespace Regelneef
         private async void psbLooncompSelect_ClickAsync(object sender, EventArgs e)
         {
             FormLoonComp newForm = new FormLoonComp();
-            newForm.EnableSelection(doEnable: false);
+            newForm.EnableSelection(false);
             newForm.SetTarget(AppClass.Instance.FormAppShellInstance, this.CurrentScreen);
             newForm.Center();
             newForm.IsModal = true;
@@ -70,7 +70,7 @@ namespace Regelneef
             if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)
             {
                 var newForm = new FormLoonCompPer();
-                newForm.EnableSelection(doEnable: false);
+                newForm.EnableSelection(false);
                 newForm.SetTarget(AppClass.Instance.FormAppShellInstance, this.CurrentScreen);
                 newForm.Center();
                 newForm.IsModal = true;

@@ -9,12 +9,6 @@ namespace Regelneef
 {
     public partial class FormUzkPlaatsingMultiEdit : FormAppBase
     {
-        public enum FormUzkPlaatsingMultiEdit_MutMode
-        {
-            Insert,
-            Edit
-        }
-
         #region Methoden
 
         /// <summary>
@@ -73,7 +67,7 @@ namespace Regelneef
                     msg = string.Format(msg, this.WarningCount);
                     // Answering No cancels the save and leaves the form open so the warnings can
                     // be resolved.
-                    doSave = OF.YesNoWarningBox(Text, msg, defNo: false);
+                    doSave = OF.YesNoWarningBox(Text, msg, true);
                     if (!doSave) doClose = false;
                 }
             }

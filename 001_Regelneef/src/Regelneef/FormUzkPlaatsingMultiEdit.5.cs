@@ -1,8 +1,6 @@
 using DevExpress.Skins;
 using DevExpress.Utils;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraBars;
-using DevExpress.XtraDataLayout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraEditors.Controls;
@@ -12,7 +10,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Microsoft.AspNetCore.SignalR.Client;
 using Newtonsoft.Json;
 using RegelneefShared;
-using RPT;
 using WelveVio;
 using SoltaZa;
 using System;

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using RegelneefReferences;
 using RegelneefShared;
 using WelveVio;
 using SoltaZa;

@@ -1,6 +1,5 @@
 using SoltaZa;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer.Native;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -18,7 +17,6 @@ using Microsoft.Web.WebView2.Core;
 using System.Net.Http.Headers;
 using Microsoft.AspNetCore.SignalR.Client;
 using Regelneef.Properties;
-using RegelneefStringBase;
 
 namespace Regelneef
 {

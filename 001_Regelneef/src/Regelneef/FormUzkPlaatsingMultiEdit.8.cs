@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout;
 using Newtonsoft.Json;
 using RegelneefShared;
@@ -71,17 +70,12 @@ namespace Regelneef
 			}
 		}
 
-		public enum FormUzkPlaatsingMultiEdit_MutMode
-		{
-			Insert = 1,
-			Edit = 2,
-			Unknown = 3
-		}
 		enum MsgLevel
 		{
 			Error = 1,
 			Warning = 2
 		}
+		static class C { public const int Error = (int)MsgLevel.Error, Warning = (int)MsgLevel.Warning; }
 
 		async void lnkEditAanvraag_LinkClicked(object sender, EventArgs e)
 		{

@@ -13,7 +13,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraTab;
-using Regelneef.Localization;
 using RegelneefShared;
 using WelveVio;
 using SoltaZa;
@@ -25,12 +24,8 @@ using Formatting = Newtonsoft.Json.Formatting;
 using System.Net.Http;
 using System.Security.Authentication;
 using Newtonsoft.Json.Linq;
-using DevExpress.Utils.Extensions;
 using Newtonsoft.Json;
-using WelveVio.Mapper;
-using DevExpress.XtraCharts.Designer.Native;
 using System.Linq;
-using RegelneefReferences;
 
 #endregion using
 
@@ -272,7 +267,7 @@ namespace Regelneef
 		/// Closed comes after Edit and Insert, so the form can record that it is finished and
 		/// refuse further edits.
 		/// </summary>
-		private enum FormUzkPlaatsingMultiEdit_MutMode
+		public enum FormUzkPlaatsingMultiEdit_MutMode
 		{
 			Unknown = 0,
 			Edit,

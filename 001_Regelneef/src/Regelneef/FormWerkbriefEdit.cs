@@ -917,7 +917,7 @@ namespace Regelneef
 							{
 								// A tooltip is only loaded for absent day headers. Any other
 								// header clears the cached tooltip.
-								var toolTipInfoTemp = await PlanningHelper.DagPlanningToolTip2(data.Date, model.naaminit, data.IsAbsent, false, model.uk_id, -1);
+								var toolTipInfoTemp = await PlanningHelper.DagPlanningToolTip2(data.Date, model.naaminit, data.IsAbsent, false, model.uk_id, -1, new List<PlanningHelper.DagPlanningEdited>());
 								toolTipInfo = new DevExpress.Utils.ToolTipControlInfo((new GridToolTipInfo(view, new CellToolTipInfo(info.RowHandle, info.Column, "Text"))), toolTipInfoTemp.Text);
 								toolTipInfo.Title = toolTipInfoTemp.Title;
 							}

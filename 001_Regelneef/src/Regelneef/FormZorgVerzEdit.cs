@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using WelveVio;
-using WelveVio.Ret;
 using SoltaZa;
 
 using RegelneefShared;

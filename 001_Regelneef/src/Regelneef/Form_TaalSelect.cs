@@ -1,5 +1,4 @@
 using DevExpress.Data.Filtering;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Native;

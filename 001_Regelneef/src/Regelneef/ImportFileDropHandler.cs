@@ -1,5 +1,4 @@
 using iwantedue.Windows.Forms;
-using Regelneef.Import;
 using WelveVio;
 using SoltaZa;
 using System.Collections.Generic;

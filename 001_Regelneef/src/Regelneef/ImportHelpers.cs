@@ -5,7 +5,7 @@ namespace Regelneef
         /// <summary>
         /// Only "J" or "Y" in any case count as true; null, empty and any other text give false.
         /// </summary>
-        public static bool StringToBool (string str)
+        public static bool StringToBool (this string str)
         {
             bool bResult = false;
 

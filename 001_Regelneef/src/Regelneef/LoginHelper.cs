@@ -5,7 +5,6 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using SoltaZa;
-using SunForms;
 using Flurl.Http;
 using System.Net;
 using System.Net.Http;
@@ -119,7 +118,7 @@ namespace Regelneef
             restClient.ResponseIsSameForAllStatusCodes = true;
             restClient.SetBearerAuth(accessToken);
 
-            var request = new SunHttpRequest(Flurl.Url.Combine(baseUrl, "session", "login24"), SunHttpMethod.Get);
+            var request = new SunHttpRequest(Flurl.Url.Combine(baseUrl, "session", "login24"), SunHttpMethod.GET);
             request.HttpRequest.Headers.Add("klantcode", klantCode);
             request.HttpRequest.Headers.Add("machinename", EnvironmentUtils.MachineName);
             request.HttpRequest.Headers.Add("sessionid", EnvironmentUtils.ProcessSessionId);
@@ -182,7 +181,7 @@ namespace Regelneef
                 var baseUrl = Flurl.Url.Combine(serviceUrl, "api", "regelneef");
                 var restClient = new SunHttpClient(baseUrl);
                 restClient.AllowedHosts = RegelneefShared.SharedTools.ServiceHosts;
-                var request = new SunHttpRequest(Flurl.Url.Combine(baseUrl, "session", "hello"), SunHttpMethod.Get);
+                var request = new SunHttpRequest(Flurl.Url.Combine(baseUrl, "session", "hello"), SunHttpMethod.GET);
                 request.TimeoutSeconds = 15;
                 var response = await restClient.Execute<string>(request);
                 string result = response.Data;
@@ -237,7 +236,7 @@ namespace Regelneef
                         var baseUrl = Flurl.Url.Combine(serviceUrl, "api", "regelneef");
                         var restClient = new SunHttpClient(baseUrl);
                         restClient.AllowedHosts = RegelneefShared.SharedTools.ServiceHosts;
-                        var request = new SunHttpRequest(Flurl.Url.Combine(baseUrl, "webupdate", "GetUpdateAction"), SunHttpMethod.Post);
+                        var request = new SunHttpRequest(Flurl.Url.Combine(baseUrl, "webupdate", "GetUpdateAction"), SunHttpMethod.POST);
                         request.AddBody(localInfo);
                         restClient.SetBearerAuth(accessToken);
                         request.HttpRequest.Headers.Add("token", sessionToken);

@@ -9,7 +9,6 @@ using Syncfusion.Pdf.Exporting;
 using Syncfusion.Pdf.Parsing;
 using WelveVio;
 using SoltaZa;
-using SunForms;
 
 namespace Regelneef
 {

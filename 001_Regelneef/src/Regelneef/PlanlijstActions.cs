@@ -343,7 +343,7 @@ namespace Regelneef
             }
         }
 
-        public async static Task PlaatsingEdit(OurXtraGrid grdMain, GridView grvMain, string caption, DateTime? eindDatum)
+        public async static Task PlaatsingEdit(OurXtraGrid grdMain, GridView grvMain, string caption, DateTime? eindDatum = null)
         {
             List<dynamic> list = grdMain.GetSelectedObjects<dynamic>(grvMain);
             if (list.Count > 0)
@@ -569,7 +569,7 @@ namespace Regelneef
             Rep repExcel,
             PlaatsingRepoGetPlanlijstCriteria latestCriteria,
             IUzkPlaatsingRepo repo,
-            bool perDag)
+            bool perDag = false)
         {
             // curCol is incremented before each header is written, so the first column is 1. Every
             // branch below must advance it once per column it adds.

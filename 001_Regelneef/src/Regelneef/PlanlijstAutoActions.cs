@@ -22,7 +22,7 @@ public class PlanlijstAutoActions
     /// the driver form. One or more passengers open the shared multi-edit form. Several drivers, or
     /// drivers mixed with passengers, only show a message.
     /// </summary>
-    public static async Task Edit(OurXtraGrid grdMain, GridView grvMain, string caption, DateTime? eindDatum)
+    public static async Task Edit(OurXtraGrid grdMain, GridView grvMain, string caption, DateTime? eindDatum = null)
     {
         var list = grdMain.GetSelectedObjects<PlanlijstAutoModel>(grvMain);
         if (list.Count > 0)

@@ -15,18 +15,12 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.LookAndFeel;
-using DevExpress.XtraDialogs;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraCharts;
 using DevExpress.Utils.Drawing;
-using DevExpress.XtraWaitForm;
 
 using WelveVio;
 using SoltaZa;
-using SysaLinDataGridView;
 using RegelneefShared;
-using RegelneefReferences;
-using SysaLinLoginLib;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
 

@@ -5236,5 +5236,143 @@ namespace Regelneef {
                 return ResourceManager.GetString("SmsButtonEdit_SmsVerzenden", resourceCulture);
             }
         }
+
+        internal static string ACTIE {
+            get {
+                return ResourceManager.GetString("ACTIE", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_CreateFailed {
+            get {
+                return ResourceManager.GetString("ApiKey_CreateFailed", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_CreateInfo {
+            get {
+                return ResourceManager.GetString("ApiKey_CreateInfo", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_CreateTitle {
+            get {
+                return ResourceManager.GetString("ApiKey_CreateTitle", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_Disabled {
+            get {
+                return ResourceManager.GetString("ApiKey_Disabled", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_EditTitle {
+            get {
+                return ResourceManager.GetString("ApiKey_EditTitle", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_Enabled {
+            get {
+                return ResourceManager.GetString("ApiKey_Enabled", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_ImportInbox {
+            get {
+                return ResourceManager.GetString("ApiKey_ImportInbox", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_KeyUnavailable {
+            get {
+                return ResourceManager.GetString("ApiKey_KeyUnavailable", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_LoadFailed {
+            get {
+                return ResourceManager.GetString("ApiKey_LoadFailed", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_NameRequired {
+            get {
+                return ResourceManager.GetString("ApiKey_NameRequired", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_Read {
+            get {
+                return ResourceManager.GetString("ApiKey_Read", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_Revoke {
+            get {
+                return ResourceManager.GetString("ApiKey_Revoke", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_RevokeConfirm {
+            get {
+                return ResourceManager.GetString("ApiKey_RevokeConfirm", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_RevokeReason {
+            get {
+                return ResourceManager.GetString("ApiKey_RevokeReason", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_Revoked {
+            get {
+                return ResourceManager.GetString("ApiKey_Revoked", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_RevokedInfo {
+            get {
+                return ResourceManager.GetString("ApiKey_RevokedInfo", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_SaveFailed {
+            get {
+                return ResourceManager.GetString("ApiKey_SaveFailed", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_SecretUnavailable {
+            get {
+                return ResourceManager.GetString("ApiKey_SecretUnavailable", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_ViewTitle {
+            get {
+                return ResourceManager.GetString("ApiKey_ViewTitle", resourceCulture);
+            }
+        }
+
+        internal static string ApiKey_Write {
+            get {
+                return ResourceManager.GetString("ApiKey_Write", resourceCulture);
+            }
+        }
+
+        internal static string FormSMS_FoutSunBaseSms {
+            get {
+                return ResourceManager.GetString("FormSMS_FoutSunBaseSms", resourceCulture);
+            }
+        }
+
+        internal static string kl_acties {
+            get {
+                return ResourceManager.GetString("kl_acties", resourceCulture);
+            }
+        }
     }
 }

@@ -1,9 +1,6 @@
 using RegelneefShared;
-using Regelneef.Dll;
 using WelveVio;
 using SoltaZa;
-using SoltaZa.Screens;
-using SunForms;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

@@ -1,4 +1,3 @@
-using DevExpress.UserSkins;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;

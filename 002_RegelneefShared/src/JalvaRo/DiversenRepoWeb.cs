@@ -224,5 +224,10 @@ namespace RegelneefShared {
             req.AddBody(model);
             return await ExecRest<string>(req);
         }
+
+        public async Task<ParseCvResultModel> ParseCv(ParseCvRequestModel model) {
+            var req = NewPost(NewUrl("ParseCv"));
+            return await ExecRest<ParseCvResultModel>(req, model);
+        }
     }
 }

@@ -13,7 +13,8 @@ namespace RegelneefShared
     {
         Rename = 0,
         Overwrite = 1,
-        Cancel = 2
+        Cancel = 2,
+        Cancel_OtherName = Rename, ReplaceExisting = Overwrite, Ignore = Cancel
     }
 
     #endregion

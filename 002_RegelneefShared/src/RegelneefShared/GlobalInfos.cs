@@ -73,7 +73,9 @@ namespace RegelneefShared
     {
         NotLoggedIn,
         LoggingIn,
-        LoggedIn
+        LoggedIn,
+        NotAuthenticated = NotLoggedIn, SecretAuthenticating = LoggingIn, SecretAuthenticated = LoggedIn,
+        Geen = NotLoggedIn, Bezig = LoggingIn, Actief = LoggedIn
     }
 
     /// <summary>
@@ -94,6 +96,19 @@ namespace RegelneefShared
         Auto = 11,
         Aanvraag = 12,
         Bemiddel = 13,
+        ALGEMEEN = Alg, Overig = Alg,
+        ALGEMEEN_KLANT = KlantContact, KlantActies = KlantContact,
+        ALGEMEEN_ZZP = UzkOpmerk, UitzendKrActies = UzkOpmerk,
+        ALGEMEEN_ACCOM = AccomOpmerk, AccomActies = AccomOpmerk,
+        ALGEMEEN_AUTO = AutoOpmerk, AutosActies = AutoOpmerk,
+        ALGEMEEN_AANVRAAG = AanvraagOpmerk, AanvraagOpmerking = AanvraagOpmerk, AanvrActies = AanvraagOpmerk,
+        ALGEMEEN_BEMIDDEL = BemiddelOpmerk, BemiddelActies = BemiddelOpmerk,
+        ZZP = Uzk, Uitzendkr = Uzk,
+        KLANT = Klant, Klanten = Klant,
+        ACCOM = Accom, Accommodatie = Accom, Accommodaties = Accom,
+        AUTO = Auto, Autos = Auto,
+        AANVRAAG = Aanvraag, Aanvragen = Aanvraag,
+        BEMIDDEL = Bemiddel, Bemiddelaar = Bemiddel, Bemiddelingen = Bemiddel,
     }
 
     /// <summary>
@@ -104,5 +119,6 @@ namespace RegelneefShared
         Onbekend = 0,
         EigenFiliaalPlus = 3,
         Alles = 4,
+        Bedrijf = Alles, Filiaal = EigenFiliaalPlus, EigenFiliaal = EigenFiliaalPlus,
     }
 }

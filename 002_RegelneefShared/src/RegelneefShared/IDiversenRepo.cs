@@ -91,5 +91,6 @@ namespace RegelneefShared
         Task<int> PostImportFile(ImportFileModel model, string apikey);
 
         Task<string> AIChat(AIChatModel model);
+        Task<ParseCvResultModel> ParseCv(ParseCvRequestModel model);
     }
 }

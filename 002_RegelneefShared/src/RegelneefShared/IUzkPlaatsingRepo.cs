@@ -42,7 +42,7 @@ namespace RegelneefShared
         /// Returns untyped objects, so callers must know the row shape, and orderBy is passed in as
         /// a raw string.
         /// </summary>
-        Task<List<object>> GetPlanlijst(PlaatsingRepoGetPlanlijstCriteria crit, string orderBy);
+        Task<List<dynamic>> GetPlanlijst(PlaatsingRepoGetPlanlijstCriteria crit, string orderBy);
         Task<List<PlanlijstUzk2Model>> GetPlanlijst2(PlaatsingRepoGetPlanlijst2Criteria crit);
         Task<List<RepEmailModel>> GetRepEmail(IList<int> plaatsingIds);
 
@@ -51,6 +51,7 @@ namespace RegelneefShared
         Task<List<PlaatsingSummaryModel>> GetPlaatsingSummary(int uk_id);
         Task<List<UzkPlaatsingValidModel>> GetUzkPlaatsingValidModel(List<int> uzkIds, bool checkAutoGebruik, bool checkAccomGebruik);
         Task<List<DagPlanningModel>> GetDagPlanningList(DateTime startDate, List<int> plaatsingIds);
+        Task<List<PlaatsingSchemaModel>> GetPlaatsingSchemaList();
         #endregion
 
         #region PlaatsingDat

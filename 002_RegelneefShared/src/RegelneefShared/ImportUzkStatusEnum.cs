@@ -10,7 +10,16 @@ namespace RegelneefShared
         SleutelNietAutomatischGevonden_GeenMatch = 2,
         SleutelNietAutomatischGevonden_WelMatch = 3,
         SleutelNietAutomatischGevonden_NegeerMatch = 4,
-        SleutelHandmatigGekozen = 5
+        SleutelHandmatigGekozen = 5,
+        Succes = 6,
+        ObvBijgewerkt = 7,
+        ObvToegevoegd = 8,
+        Undefined = Onbepaald,
+        AutomatischGekoppeld = SleutelAutomatischGevonden, BSNKomtOvMetBestaande = SleutelAutomatischGevonden,
+        NietAutomatischGevonden_GeenMatch = SleutelNietAutomatischGevonden_GeenMatch, BetaamNieuw = SleutelNietAutomatischGevonden_GeenMatch,
+        NietAutomatischGevonden_WelMatch = SleutelNietAutomatischGevonden_WelMatch, BetaamMaarNaamIs = SleutelNietAutomatischGevonden_WelMatch,
+        NietAutomatischGevonden_NegeerMatch = SleutelNietAutomatischGevonden_NegeerMatch,
+        HandmatigKoppeld = SleutelHandmatigGekozen
     }
 
 }

@@ -9,6 +9,7 @@ namespace RegelneefShared
         ContactPersoon = 2,
         AlgemeenEnContactPersoon = 3,
         ContactPersoonCorrespondentie = 4,
+        Beide = AlgemeenEnContactPersoon, CorrPersoon = ContactPersoonCorrespondentie,
     }
 
 }

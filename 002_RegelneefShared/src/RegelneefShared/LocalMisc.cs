@@ -36,7 +36,8 @@ namespace RegelneefShared // Shared
     public enum BrancheOrgEnum
     {
         NBBU = 1,
-        ABU = 2
+        ABU = 2,
+        Flexicoach = ABU
     }
 
     #endregion

@@ -7,7 +7,8 @@ namespace RegelneefShared
     {
         Bureau = 1,
         RcUzk = 2,
-        System = 25
+        System = 25,
+        Dallano = RcUzk
     }
 
 }

@@ -8,12 +8,15 @@ namespace RegelneefShared
         Text = 1,
         File = 2,
         Url = 3,
+        DallanoOpmerk = 4,
+        Standard = Text,
 
         Invited = 100,
         InviteCancelled = 101,
         Connected = 110,
         ConnectedById = 111,
-        Disconnected = 120
+        Disconnected = 120,
+        InviteSent = Invited, InviteCanceled = InviteCancelled, InviteAccepted = Connected, ManualConnect = ConnectedById, ConnectionDeleted = Disconnected
     }
 
 }

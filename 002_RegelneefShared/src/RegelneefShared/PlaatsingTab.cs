@@ -8,6 +8,7 @@ namespace RegelneefShared
         Algemeen = 0,
         Tarief,
         Perc,
-        LoonComp
+        LoonComp,
+        Dag = Algemeen, Loon = Tarief, Tariefgroep = Tarief, OverWerk = Perc, F_Percentage = Perc, Looncomp = LoonComp, LoonCompensatie = LoonComp
     }
 }

@@ -6,7 +6,8 @@ namespace RegelneefShared
     public enum RcMessageNotificationAction
     {
         NewMessage = 0,
-        MessageRead
+        MessageRead,
+        Nieuw = NewMessage, INSERT = NewMessage, UPDATE = MessageRead
     }
 
 }

@@ -7,7 +7,8 @@ namespace RegelneefShared
     {
         Invited = 9,
         Connected = 10,
-        NotConnected = -1
+        NotConnected = -1,
+        INVITED = Invited, InvitedFromBureauClosed = Invited, CONNECTED = Connected, RcConnected = Connected, NOTCONNECTED = NotConnected
     }
 
 }

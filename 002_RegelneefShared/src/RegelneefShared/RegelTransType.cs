@@ -11,6 +11,7 @@ namespace RegelneefShared
         FpImportWerkbrief = 03,
         FpExportUitzendkracht_161v2 = 04,
         FpExportDebiteur_163v3 = 05,
+        AangelevereKlantenBestand = FpImportDebiteur, UrenFreepack = FpImportUitzending, FreepackDeclaratie = FpImportWerkbrief, Freepack11 = FpExportUitzendkracht_161v2,
     }
 
 }

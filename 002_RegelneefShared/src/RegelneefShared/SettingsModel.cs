@@ -155,6 +155,7 @@ namespace RegelneefShared
         private int _se_LayoutLang;
         private bool _se_ApiAanvragen;
         private bool _se_ApiImportFiles;
+        private bool _se_ApiEnabled;
         private bool _se_parseCv;
         private bool _se_fpLoonSpecEmail;
         private int? _se_uzkResBetaling;
@@ -397,6 +398,7 @@ namespace RegelneefShared
     public int se_LayoutLang { get => _se_LayoutLang; set { if (_se_LayoutLang != value) { _se_LayoutLang = value; OnPropertyChanged(); } } }
     public bool se_ApiAanvragen { get => _se_ApiAanvragen; set { if (_se_ApiAanvragen != value) {_se_ApiAanvragen=value; OnPropertyChanged(); } } }
     public bool se_ApiImportFiles { get => _se_ApiImportFiles; set { if (_se_ApiImportFiles != value) { _se_ApiImportFiles = value; OnPropertyChanged(); } } }
+    public bool se_ApiEnabled { get => _se_ApiEnabled; set { if (_se_ApiEnabled != value) { _se_ApiEnabled = value; OnPropertyChanged(); } } }
     public bool se_parseCv { get => _se_parseCv; set { if (_se_parseCv != value) { _se_parseCv = value; OnPropertyChanged(); } } }
     public bool se_fpLoonSpecEmail { get => _se_fpLoonSpecEmail; set { if (_se_fpLoonSpecEmail != value) { _se_fpLoonSpecEmail = value; OnPropertyChanged(); } } }
     /// <summary>

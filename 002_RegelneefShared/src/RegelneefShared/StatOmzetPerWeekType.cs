@@ -6,7 +6,8 @@ namespace RegelneefShared
     public enum StatOmzetPerWeekType
     {
         Gecalculeerd = 0,
-        Gefactureerd = 1
+        Gefactureerd = 1,
+        Calc_Omzet = Gecalculeerd, Fact_Omzet = Gefactureerd
     }
 
 }

@@ -6,7 +6,8 @@ namespace RegelneefShared
     public enum StatUrenPerWeekType
     {
         Declarabel = 0,
-        Gefactureerd = 1
+        Gefactureerd = 1,
+        Decl_Uren = Declarabel, Fact_Uren = Gefactureerd
     }
 
 }

@@ -11,6 +11,8 @@ namespace RegelneefShared
         Accom = 4,
         Uitleen = 5,
         Bemiddel = 6,
-        Goed = 7
+        Goed = 7,
+        uzk_aanvr = Uzk, klant = Klant, AUTO = Auto, wagen = Auto, accom = Accom, Accomodation = Accom,
+        uitlnr = Uitleen, Lending = Uitleen, bemidd = Bemiddel, Mediation = Bemiddel, goed = Goed
     }
 }

@@ -7,5 +7,7 @@ namespace RegelneefShared
     {
         public static string Unb_Prefix = "UNB_";
         public static string UzkKenmerk = "UNB_UZKKENMERK";
+        public const string Opmerkingen = "UNB_OPMERKINGEN";
+        public const string Dagenlijst = "UNB_DAGENLIJST";
     }
 }

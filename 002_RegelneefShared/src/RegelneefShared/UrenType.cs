@@ -13,7 +13,8 @@ namespace RegelneefShared
         KortVerzuim = 6,
         TijdVoorTijd = 7,
         DoorbetaaldeUren = 8,
-        ZiekteUren = 9
+        ZiekteUren = 9,
+        Normale = NormaleUren, Overuren = OverUren, Toeslaguren = ToeslagUren
     }
 
 }

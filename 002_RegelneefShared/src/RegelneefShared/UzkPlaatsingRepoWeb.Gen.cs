@@ -460,5 +460,12 @@ namespace RegelneefShared
             return await ExecRestList<DagPlanningOverviewModel>(request, crit);
         }
 
+        public async Task<List<PlaatsingSchemaModel>> GetPlaatsingSchemaList()
+        {
+            var request = NewGet(NewUrl("GetPlaatsingSchemaList"));
+
+            return await ExecRestList<PlaatsingSchemaModel>(request);
+        }
+
     } // class
 } // ns

@@ -44,6 +44,11 @@ namespace RegelneefShared
             us_naam = "";
         }
 
+        public static class PropertyNames
+        {
+            public const string ve_vs_id = nameof(VerloopModel.ve_vs_id);
+        }
+
         /// <summary>
         /// Key column, not editable; all setters below return early on an equal value, so bound
         /// views get one notice per real change.

@@ -7,5 +7,10 @@ namespace RegelneefShared
     {
         public int vs_id { get; set; }
         public string vs_oms { get; set; }
+
+        public static class PropertyNames
+        {
+            public const string vs_id = nameof(VerloopStatusModel.vs_id);
+        }
     }
 }

@@ -6,7 +6,8 @@ namespace RegelneefShared
     public enum WabMessageNotificationAction
     {
         NewMessage = 0,
-        MessageStatusChanged
+        MessageStatusChanged,
+        Created = NewMessage, Updated = MessageStatusChanged, ExistingMessage = MessageStatusChanged
     }
 
 }

@@ -9,7 +9,8 @@ namespace RegelneefShared
         Doc = 1,
         Image = 2,
         Text = 3,
-        Video = 4
+        Video = 4,
+        MessageText = Text, MessageImage = Image, MessageDocument = Doc
     }
 
 }

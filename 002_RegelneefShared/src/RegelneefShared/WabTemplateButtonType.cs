@@ -8,7 +8,8 @@ namespace RegelneefShared
         None = 0,
         QuickReply = 1,
         PhoneNumber = 2,
-        Url = 3
+        Url = 3,
+        SnelAntwoord = QuickReply, QUICK_REPLY = QuickReply, BelNummer = PhoneNumber, PHONE_NUMBER = PhoneNumber, OpenWebsite = Url, URL = Url
     }
 
 }

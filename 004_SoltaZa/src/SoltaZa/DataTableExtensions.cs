@@ -30,5 +30,13 @@ namespace SoltaZa
             // A non-null value that is not a string also gives an empty string.
             return row[columnName] as string ?? string.Empty;
         }
+
+        public static T? GetValue<T>(this DataRow row, string columnName) where T : struct
+        {
+            if (row.IsNull(columnName))
+                return null;
+
+            return (T)row[columnName];
+        }
     }
 }

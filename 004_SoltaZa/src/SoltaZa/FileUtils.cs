@@ -77,7 +77,7 @@ namespace SoltaZa
             return fileContents;
         }
 
-        public static string GetMinimalDisplayVersion(string fullVersion)
+        public static string GetMinimalDisplayVersion(this string fullVersion)
         {
             var ver = new Version(fullVersion);
             var outVer = new StringBuilder(string.Format("{0}.{1}", ver.Major, ver.Minor));
@@ -146,7 +146,7 @@ namespace SoltaZa
         /// <summary>
         /// Returns null on any error and writes the exception to the console.
         /// </summary>
-        public static byte[] FileToByteArray(string fileName)
+        public static byte[] FileToByteArray(this string fileName)
         {
             byte[] fileData = null;
 

@@ -76,7 +76,11 @@ namespace SoltaZa
     public enum RepTypeEnum
     {
         Screen = 1,
-        Excel = 2
+        Excel = 2,
+        Grid = Screen, GRID = Screen, GridView = Screen, ForGrid = Screen, List = Screen, ScreenList = Screen, Scherm = Screen,
+        Overzicht = Screen, Regular = Screen, Report = Screen, Print = Screen, Html = Screen, Zoeken = Screen, Columns = Screen,
+        Aantallen = Screen, RepRec = Screen, RepFields = Screen, SORT_FILTER = Screen, Plan = Screen, WabInbox = Screen, Duitslijst = Screen,
+        EXCEL = Excel, ExcelText = Excel, ExcelFile = Excel, ExcelRecords = Excel, ForExcel = Excel, RepExcel = Excel, Export_Excel_Bieb = Excel
     }
 
 }

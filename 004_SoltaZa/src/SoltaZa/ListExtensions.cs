@@ -71,6 +71,11 @@ namespace SoltaZa
             return !enumerable.Any();
         }
 
+        public static bool IsNotNullOrEmpty<T>(this IEnumerable<T> enumerable)
+        {
+            return !enumerable.IsNullOrEmpty();
+        }
+
         public static List<int> ToIntList(this ArrayList arrayList)
         {
             List<int> list = new List<int>();

@@ -61,7 +61,7 @@ namespace SoltaZa
         /// char.IsDigit also accepts non-ASCII decimal digits. A null telNr throws when foreach
         /// starts.
         /// </summary>
-        public static string CleanTelNumber(string telNr)
+        public static string CleanTelNumber(this string telNr)
         {
 
             string telNrNew = "";

@@ -62,7 +62,7 @@ public static class StringFactory
             return SoltaZaStrings.Zoeken + " " + ent;
         }
 
-        public static string Invoeren(string ent)
+        public static string Invoeren(this string ent)
         {
             return Invoeren(ent, false);
         }
@@ -75,7 +75,7 @@ public static class StringFactory
             return SoltaZaStrings.Invoeren + " " + ent;
         }
 
-        public static string Wijzigen(string ent)
+        public static string Wijzigen(this string ent)
         {
             return Wijzigen(ent, false);
         }
@@ -87,7 +87,7 @@ public static class StringFactory
             return SoltaZaStrings.Wijzigen + " " + ent;
         }
 
-        public static string Raadplegen(string ent)
+        public static string Raadplegen(this string ent)
         {
             return Raadplegen(ent, false);
         }
@@ -113,7 +113,7 @@ public static class StringFactory
             return SoltaZaStrings.Open + " " + ent;
         }
 
-        public static string Verwijderen(string ent)
+        public static string Verwijderen(this string ent)
         {
             return Verwijderen(ent, false);
         }
@@ -126,7 +126,7 @@ public static class StringFactory
             return SoltaZaStrings.Verwijderen + " " + ent;
         }
 
-        public static string Planlijst(string ent)
+        public static string Planlijst(this string ent)
         {
             return Planlijst(ent, false);
         }
@@ -139,7 +139,7 @@ public static class StringFactory
             return SoltaZaStrings.Planlijst + " " + ent;
         }
 
-        public static string PlanlijstExcel(string ent)
+        public static string PlanlijstExcel(this string ent)
         {
             return PlanlijstExcel(ent, false);
         }

@@ -16,12 +16,13 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
-using DallanoShared;
+using RegelneefShared;
+using DallanoStrings = Regelneef.RegelneefStrings;
 
 using WelveVio;
 using SoltaZa;
 
-namespace Dallano.Messaging
+namespace Regelneef
 {
 	public class FormConnect : FormAppBase2
 	{
@@ -44,7 +45,7 @@ namespace Dallano.Messaging
 		private int minimalBubbleWidthBureau = 300;
 		private int minimalBubbleWidthUzk = 120;
 
-		private Brush DallanoBlueBrush = new SolidBrush(RegelColors.DallanoBlue);
+		private Brush DallanoBlueBrush = new SolidBrush(RegelColors.RegelneefBlue);
 		List<string> messagesSentFromHereList = new List<string>();
 
 		List<RcLanguageModel> languageList = null;
@@ -67,7 +68,7 @@ namespace Dallano.Messaging
 			Messenger.Default.Register<MessagesHandledModel>(this, HandleMessagesHandledModel);
 
 			AppFunctions.SetSolidFontIcon(this.psbHandle, FontAwesomeIcons.CHECK, 11, Color.Green);
-			AppFunctions.SetSolidFontIcon(this.psbUnhandle, FontAwesomeIcons.CIRCLE, 11, RegelColors.DallanoBlue);
+			AppFunctions.SetSolidFontIcon(this.psbUnhandle, FontAwesomeIcons.CIRCLE, 11, RegelColors.RegelneefBlue);
 		}
 
 		private async void FormChat_Load(object sender, EventArgs e)

@@ -1,4 +1,4 @@
-namespace Dallano.Properties {
+namespace Regelneef.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -26,7 +26,7 @@ namespace Dallano.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Dallano.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Regelneef.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
@@ -490,6 +490,20 @@ namespace Dallano.Properties {
             get {
                 object obj = ResourceManager.GetObject("wab_chat_background", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static DevExpress.Utils.Svg.SvgImage ManageLog {
+            get {
+                object obj = ResourceManager.GetObject("ManageLog", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        internal static DevExpress.Utils.Svg.SvgImage VALNOMEX_rc_small {
+            get {
+                object obj = ResourceManager.GetObject("VALNOMEX_rc_small", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
             }
         }
   }

@@ -1,4 +1,4 @@
-namespace Dallano.Properties {
+namespace Regelneef.Properties {
     
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]

@@ -1,4 +1,4 @@
-namespace Dallano.WhatsApp
+namespace Regelneef.WhatsApp
 {
     partial class FormWabNewMessage
     {

@@ -3,8 +3,9 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using Humanizer;
-using Dallano.WhatsApp;
-using DallanoShared;
+using Regelneef.WhatsApp;
+using RegelneefShared;
+using DallanoStrings = Regelneef.RegelneefStrings;
 using WelveVio;
 using SoltaZa;
 using System;
@@ -15,7 +16,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
 
-namespace Dallano.WhatsApp
+namespace Regelneef.WhatsApp
 {
     public partial class FormWabNewMessage : FormAppBase2
     {

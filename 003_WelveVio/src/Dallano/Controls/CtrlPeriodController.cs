@@ -3,9 +3,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Dallano;
+using Regelneef;
 
-namespace Dallano.Controls {
+namespace Regelneef.Controls {
     /// <summary>
     /// Lets the user shift a start/end date pair by one period length or pick it from a calendar,
     /// raising OurPeriodButtonPressed after each change.
