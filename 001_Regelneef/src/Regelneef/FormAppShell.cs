@@ -159,7 +159,7 @@ namespace Regelneef
             Add(import, "Import uitzendkrachten", PermString.FORMIMPORTUZK, () => new FormImportUzk());
             Add(import, "Import plaatsingwijzigingen", PermString.FORMIMPORTPLAATSINGCHANGE, () => new FormImportPlaatsingChange());
             Add(import, "Import werkbrieven", PermString.FORMIMPORTUREN, () => new FormImportWerkbrief());
-            Add(import, "CV inlezen", null, () => new FormParseCv2());
+            Add(import, "CV inlezen", null, () => new Diversen.FormParseCv2());
             Add(import, "Mandagen bemiddelaars", PermString.FORMMANDAGENBEMIDDEL, () => new FormMandagenBemiddel());
             Add(import, "Mandagen uitleners", PermString.FORMMANDAGENUITLEEN, () => new FormMandagenUitleen());
             Add(import, "Statistiek", PermString.FORMSTAT, () => new FormStat());
@@ -184,7 +184,8 @@ namespace Regelneef
             Add(tabellen, "Certi", PermString.FORMCERTI, () => new FormCerti());
             Add(tabellen, "CertiKlant", PermString.FORMCERTIKLANT, () => new FormCertiKlant());
             Add(tabellen, "CertiUzb", PermString.FORMCERTIUZB, () => new FormCertiUzb());
-            Add(tabellen, "CheckDateType", PermString.FORMCHECKDATETYPE, () => new FormCheckDateType());
+            Add(tabellen, "CheckDateType auto", PermString.FORMCHECKDATETYPEAUTO, () => new FormCheckDateType(Tables.Auto));
+            Add(tabellen, "CheckDateType huisvesting", PermString.FORMCHECKDATETYPEACCOM, () => new FormCheckDateType(Tables.Accom));
             Add(tabellen, "CommStatus", PermString.FORMCOMMSTATUS, () => new FormCommStatus());
             Add(tabellen, "ContactSoort", PermString.FORMCONTACTSOORT, () => new FormContactSoort());
             Add(tabellen, "DossierLoc", PermString.FORMDOSSIERLOC, () => new FormDossierLoc());

@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using System.Linq;
 using DevExpress.XtraEditors.Controls;
 using RegelneefShared;
 using WelveVio;

@@ -14,6 +14,60 @@ namespace Regelneef;
 
 public partial class FormKlantEdit : FormAppBase2, IMapSupport
 {
+	private IKlantRepo repo;
+	private KlantModel model;
+	private string mapBasePath = "";
+	private CtrlFiles ctrlFiles;
+	private CtrlDocExplorerV2 ctrlDocExplorer;
+	private List<KlantPersoonModel> klantPersoonList = new List<KlantPersoonModel>();
+	private List<KlantContactModel> klantContactList = new List<KlantContactModel>();
+	private List<KlantFunctieModel> klantFunctieList = new List<KlantFunctieModel>();
+	private List<KlantCertiModel> klantCertiList = new List<KlantCertiModel>();
+	private List<KlantCaoModel> klantCaoList = new List<KlantCaoModel>();
+	private List<AanvraagExtModel> aanvraagList = new List<AanvraagExtModel>();
+
+	/// <summary>
+	/// Opens the client form only when the FORMKLANT permission, narrowed to the client's branch,
+	/// allows viewing or editing. The branch right is passed on so BeforeShow does not look it up
+	/// again.
+	/// </summary>
+	public static async Task StartForm(int kl_id, Screen currentScreen)
+	{
+		FiliaalRecht filRecht = await AppClass.Instance.FilRechten.KlantViaKlant(kl_id);
+		UserPermItem upi = new UserPerm().GetItem("FORMKLANT").ForFiliaal(filRecht);
+
+		if (upi.Enabled && upi.ViewOrEdit)
+		{
+			using (new HourGlass())
+			{
+				var newForm = new FormKlantEdit();
+				newForm.SetTarget(AppClass.Instance.FormAppShellInstance, currentScreen);
+				newForm.MainId = kl_id;
+				newForm.UserPermItem = upi;
+				newForm.FilRecht = filRecht;
+				await newForm.Show();
+			}
+		}
+		else
+		{
+			OF.InfoBox(SoltaZaStrings.Autorisatie, StringFactory.GeenRechtenOmTeOpenen(SoltaZaStrings.Klant));
+		}
+	}
+
+	public FormKlantEdit()
+	{
+		InitializeComponent();
+		repo = AppRoot.Get<IKlantRepo>();
+		BroadcastString = "KLANT";
+		UserPermString = "FORMKLANT";
+
+		AppClass.Instance.SetGridDefaults(grvKlantPersoon);
+		AppClass.Instance.SetGridDefaults(grvKlantContact);
+		AppClass.Instance.SetGridDefaults(grvKlantFunctie);
+		AppClass.Instance.SetGridDefaults(grvKlantCao);
+		AppClass.Instance.SetGridDefaults(grvKlantCerti);
+		AppClass.Instance.SetGridDefaults(grvAanvraag);
+	}
 
 	#region OK CANCEL
 
@@ -107,7 +161,7 @@ public partial class FormKlantEdit : FormAppBase2, IMapSupport
 			grdKlantCao.RegisterForRefreshMessage("CAO");
 			grdKlantCao.DataSource = klantCaoList;
 
-			AppFunctions.SetUserLogButtonProps(psbUserLog, !IsAppend);
+			AppFunctions.SetUserLogButtonProps(psbUserLog, !IsAppend, true);
 
 			if (IsAppend)
 			{

@@ -18,6 +18,17 @@ namespace Regelneef
 {
     public partial class FormSettings : FormAppBase2
     {
+        // The level filter being edited; BeforeShow takes AppClass.Instance.IdListUzkNiveau and OK writes it back.
+        private IdListInfo IdListUzkNiveau;
+        // Loaded on the first click of the signal types button; OK saves the changed ones.
+        private List<VerloopTypeModel> verloopTypeList;
+
+        public FormSettings()
+        {
+            InitializeComponent();
+            UserPermString = "FORMSETTINGS";
+        }
+
         /// <summary>
         /// Fills every settings control from AppClass.Instance and its AppSet when the form opens.
         /// The two awaits (klanttypes and res-betaling) yield partway through, so controls further

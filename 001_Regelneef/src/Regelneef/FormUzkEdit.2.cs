@@ -664,12 +664,34 @@ namespace Regelneef
             var repoList = await AppRoot.Get<IUzkGoedRepo>().GetUzkGoedSummaryModel(MainId);
             grdUzkGoed.RefreshFromNewList(grvUzkGoed, uzkGoedList, repoList);
         }
+        private async void grdUzkGoed_OurDataRefresh(object? sender, EventArgs e)
+        {
+            await FillGrdUzkGoed();
+        }
         #endregion
         #region UzkMisc
         #endregion
         #region UzkOpl
+        private async Task FillGrdUzkOpleid()
+        {
+            var repoList = await repo.GetUzkOpleidList(MainId);
+            grdUzkOpleid.RefreshFromNewList(grvUzkOpleid, uzkOpleidList, repoList);
+        }
+        private async void grdUzkOpleid_OurDataRefresh(object? sender, EventArgs e)
+        {
+            await FillGrdUzkOpleid();
+        }
         #endregion
         #region UzkOpm
+        private async Task FillGrdUzkOpmerk()
+        {
+            var repoList = await repo.GetUzkOpmerkSummaryModel(MainId);
+            grdUzkOpmerk.RefreshFromNewList(grvUzkOpmerk, uzkOpmerkList, repoList);
+        }
+        private async void grdUzkOpmerk_OurDataRefresh(object? sender, EventArgs e)
+        {
+            await FillGrdUzkOpmerk();
+        }
         #endregion
         #region UzkPer
         #endregion

@@ -22,6 +22,242 @@ namespace Regelneef
 {
     public partial class FormUzkEdit : FormAppBase2, IMapSupport
     {      
+        /// <summary>
+        /// Opens the worker dossier only when the FORMUZK permission, narrowed to the worker's
+        /// branch, allows viewing or editing. The branch right is passed on so BeforeShow does not
+        /// look it up again.
+        /// </summary>
+        public static async Task StartForm(int uk_id, Screen currentScreen)
+        {
+            FiliaalRecht filRecht = await AppClass.Instance.FilRechten.UzkViaUzk(uk_id);
+            UserPermItem upi = new UserPerm().GetItem("FORMUZK").ForFiliaal(filRecht);
+
+            if (upi.Enabled && upi.ViewOrEdit)
+            {
+                using (new HourGlass())
+                {
+                    FormUzkEdit newForm = new FormUzkEdit();
+                    newForm.SetTarget(AppClass.Instance.FormAppShellInstance, currentScreen);
+                    newForm.MainId = uk_id;
+                    newForm.UserPermItem = upi;
+                    newForm.filRecht = filRecht;
+                    await newForm.Show();
+                }
+            }
+            else
+            {
+                OF.InfoBox(SoltaZaStrings.Autorisatie, StringFactory.GeenRechtenOmTeOpenen(SoltaZaStrings.Uzk));
+            }
+        }
+
+        private IUzkRepo repo;
+        private UzkModel model;
+        private FiliaalRecht filRecht = FiliaalRecht.Onbekend;
+        private string mapBasePath = "";
+        private string lastCheckedSofi = "";
+        private CtrlFiles ctrlFiles;
+        private TaalInfo taalInfo = new TaalInfo();
+        private List<AanvraagUzkSummaryModel> aanvraagUzkList = new List<AanvraagUzkSummaryModel>();
+        private List<UzkAutoSummaryModel> uzkAutoList = new List<UzkAutoSummaryModel>();
+        private List<UzkAbsentSummaryModel> uzkAbsentList = new List<UzkAbsentSummaryModel>();
+        private List<UzkAccomSummaryModel> uzkAccomList = new List<UzkAccomSummaryModel>();
+        private List<UzkCertModel> uzkCertList = new List<UzkCertModel>();
+        private List<UzkCertiModel> uzkCertiList = new List<UzkCertiModel>();
+        private List<UzkErvaringModel> uzkErvaringList = new List<UzkErvaringModel>();
+        private List<UzkFietsSummaryModel> uzkFietsList = new List<UzkFietsSummaryModel>();
+        private List<UzkFunctieModel> uzkFunctieList = new List<UzkFunctieModel>();
+        private List<UzkGoedSummaryModel> uzkGoedList = new List<UzkGoedSummaryModel>();
+        private List<UzkOpleidModel> uzkOpleidList = new List<UzkOpleidModel>();
+        private List<UzkOpmerkSummaryModel> uzkOpmerkList = new List<UzkOpmerkSummaryModel>();
+        private List<PlaatsingSummaryModel> plaatsingList = new List<PlaatsingSummaryModel>();
+
+        public FormUzkEdit()
+        {
+            InitializeComponent();
+
+            repo = AppRoot.Get<IUzkRepo>();
+            BroadcastString = "UZK";
+            foreach (var grv in new[] { grvUzkFunctie, grvAanvraagUzk, grvPlaatsing, grvUzkAbsent, grvUzkAccom, grvUzkAuto, grvUzkFiets,
+                grvUzkGoed, grvUzkCert, grvUzkCerti, grvUzkErvaring, grvUzkOpleid, grvUzkOpmerk })
+                AppClass.Instance.SetGridDefaults(grv);
+            UserPermString = "FORMUZK";
+            OurBeforeShow += BeforeShow;
+        }
+
+        /// <summary>
+        /// Loads the worker or, when MainId is not positive, inserts a blank worker first so the
+        /// grids and the files have a real uk_id; that insert is marked as a virtual append.
+        /// </summary>
+        private async Task BeforeShow(object sender, EventArgs e)
+        {
+            bool isVirtual = false;
+            if (MainId > 0)
+            {
+                model = await repo.GetItem(MainId);
+                if (model == null)
+                    CancelTheShow = true;
+            }
+            else
+            {
+                model = new UzkModel();
+                if (AppClass.Instance.AppSet.se_autofiliaal)
+                    model.uk_fi_id = AppClass.Instance.EigenFiliaal;
+                MainId = await repo.Insert(model);
+                model.uk_id = MainId;
+                model = await repo.GetItem(MainId);
+                isVirtual = true;
+            }
+            if (CancelTheShow)
+                return;
+
+            EditController = new EditController(model);
+            EditController.SaveAsync += async (saveSender, saveEvents) => { await EditController.GenericSaveToRepoAsync(model, repo, saveEvents); };
+            EditController.ValidateAsync += EditControllerValidate;
+            EditController.DeleteAsync += EditControllerDelete;
+            EditController.IsVirtualAppend = isVirtual;
+            model.PropertyChanged += Model_PropertyChanged;
+
+            cmbUk_fi_id.Properties.DataSource = await AppClass.Instance.FilRechten.GetListFiliaalUzk_LezenSchrijven();
+            cmbUk_fi_id.Properties.ValueMember = "fi_id";
+            cmbUk_fi_id.Properties.DisplayMember = "fi_naam";
+            cmbUk_fi_id.DataBindings.Add("EditValue", model, "uk_fi_id", true, DataSourceUpdateMode.OnPropertyChanged);
+            cmbUk_fi_id.AddLookUpColumnInfo();
+            cmbUk_bb_id.Properties.DataSource = await AppClass.Instance.AppLists.GetBeschikbaarList();
+            cmbUk_bb_id.Properties.ValueMember = "bb_id";
+            cmbUk_bb_id.Properties.DisplayMember = "bb_oms";
+            cmbUk_bb_id.DataBindings.Add("EditValue", model, "uk_bb_id", true, DataSourceUpdateMode.OnPropertyChanged);
+            cmbUk_bb_id.AddLookUpColumnInfo();
+            cmbUk_ft_id.Properties.DataSource = await AppClass.Instance.AppLists.GetFunctieTabelList();
+            cmbUk_ft_id.Properties.ValueMember = "ft_id";
+            cmbUk_ft_id.Properties.DisplayMember = "ft_oms";
+            cmbUk_ft_id.DataBindings.Add("EditValue", model, "uk_ft_id", true, DataSourceUpdateMode.OnPropertyChanged);
+            cmbUk_ft_id.AddLookUpColumnInfo();
+
+            // Every characteristic is offered; the worker's own ones are ticked. The change handler
+            // is attached after filling, so only the user's ticks mark the list as changed.
+            var uzkKenmerkList = await repo.GetUzkKenmerkList(MainId);
+            foreach (var km in await AppClass.Instance.AppLists.GetKenmerkList())
+                chbUzkKenmerk.Properties.Items.Add(new CheckedListBoxItem(km.km_id, km.km_oms,
+                    uzkKenmerkList.Any(m => m.km_id == km.km_id && m.used) ? CheckState.Checked : CheckState.Unchecked));
+            chbUzkKenmerk.EditValueChanged += chbUzkKenmerk_EditValueChanged;
+            taalInfo.Items.AddRange(await repo.GetUzkTaalInfoList(MainId));
+
+            await GridSetup();
+            Messenger.Default.Register<FolderLinkRefreshMessage>(this, "UZKCERTI_CERT", HandleFolderLinkRefreshMessage);
+            Messenger.Default.Register<FolderLinkRefreshMessage>(this, "PLAATSING_ALG", HandleFolderLinkRefreshMessage);
+            await FillGrdAanvraagUzk();
+            await FillGrdPlaatsing();
+            await FillGrdUzkAbsent();
+            await FillGrdUzkAccom();
+            await FillGrdUzkAuto();
+            await FillGrdUzkFiets();
+            await FillGrdUzkGoed();
+            await FillGrdUzkCert();
+            await FillGrdUzkCerti();
+            await FillGrdUzkErvaring();
+            await FillGrdUzkOpleid();
+            await FillGrdUzkOpmerk();
+
+            if (IsAppend)
+                Text = StringFactory.Invoeren(SoltaZaStrings.Uzk);
+            else
+                Text = StringFactory.Wijzigen(SoltaZaStrings.Uzk);
+
+            // The branch right is worked out here only when StartForm did not pass it; a new worker
+            // gets write rights.
+            if (filRecht == FiliaalRecht.Onbekend)
+            {
+                if (IsAppend)
+                    filRecht = FiliaalRecht.Schrijven;
+                else if (model.uk_fi_id.HasValue)
+                {
+                    filRecht = AppClass.Instance.FilRechten.UzkViaFiliaal(model.uk_fi_id.Value);
+                    UserPermItem = UserPermItem.ForFiliaal(filRecht);
+                }
+            }
+
+            if (!IsAppend && UserPermItem.View)
+            {
+                DisableControls(this);
+                psbOk.Visible = false;
+                psbCancel.Text = SoltaZaStrings.Sluiten;
+                Text = StringFactory.Raadplegen(SoltaZaStrings.Uzk);
+            }
+
+            UserPermItem upiArchief = new UserPerm().GetItem("UZKMAP").ForFiliaal(filRecht);
+            if (AppClass.Instance.AppSet.se_useuzkmap && upiArchief.Enabled)
+            {
+                ctrlFiles = AppFunctions.GetCtrlFiles();
+                tabFiles.Controls.Add(ctrlFiles);
+                ctrlFiles.Dock = DockStyle.Fill;
+                await SetMapBasePath();
+                if (UserPermItem.View)
+                {
+                    ctrlFiles.psbDelete.Visible = false;
+                    ctrlFiles.psbRename.Visible = false;
+                }
+                if (upiArchief.Edit)
+                    ctrlFiles.psbMapEdit.Enabled = true;
+            }
+            else
+            {
+                tabControl.TabPages.Remove(tabFiles);
+            }
+
+            lastCheckedSofi = model.uk_sofinr;
+            chbAdresAfw.Checked = !model.uk_adresafw.IsNullOrWhiteSpace();
+            CheckAdresAfw();
+            CheckBesControls();
+            CheckBlokkering(true);
+            CheckBic();
+            CheckInkoopControls();
+            ToonLeeftijd(sleUk_geboorte.DateTime.SafeDateTime());
+            ToonGewerkteWeken();
+            tabControl.SelectedTabPage = tabAlg;
+        }
+
+        private void tabControl_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
+        {
+            // Files are read on the first visit of their tab only.
+            if (tabControl.SelectedTabPage == tabFiles && ctrlFiles.DataSet.Tables["files"].Rows.Count == 0)
+                ctrlFiles.Fill();
+        }
+
+        /// <summary>
+        /// The BIC is shown only for account types 3, 4 and 5, the types that keep a BIC on save.
+        /// </summary>
+        private void CheckBic()
+        {
+            bool bicVisible = model.uk_bg_id == 3 || model.uk_bg_id == 4 || model.uk_bg_id == 5;
+            lblUk_bic.Visible = bicVisible;
+            sleUk_bic.Visible = bicVisible;
+        }
+
+        /// <summary>
+        /// With a lender linked, the hourly wage is the purchase tariff paid to that lender.
+        /// </summary>
+        private void CheckInkoopControls()
+        {
+            lblUk_uurloon.Text = model.uk_ui_id.HasValue ? SoltaZaStrings.Inkooptarief : SoltaZaStrings.Brutoloon;
+        }
+
+        private void chbUzkKenmerk_EditValueChanged(object sender, EventArgs e)
+        {
+            chbUzkKenmerk.IsChanged = true;
+            CurrentRowIsChangedCustom = true;
+        }
+
+        private async Task FillGrdPlaatsing()
+        {
+            var repoList = await AppRoot.Get<IUzkPlaatsingRepo>().GetPlaatsingSummary(MainId);
+            grdPlaatsing.RefreshFromNewList(grvPlaatsing, plaatsingList, repoList);
+        }
+
+        private async void grdPlaatsing_OurDataRefresh(object sender, EventArgs e)
+        {
+            await FillGrdPlaatsing();
+        }
+
         private void HandleFolderLinkRefreshMessage(FolderLinkRefreshMessage msg)
         {
             // A LinkCount of -1 or below leaves the grids untouched; only non-negative counts are
@@ -56,6 +292,38 @@ namespace Regelneef
             // async void means errors here are not seen by the caller.
             if (e.PropertyName == nameof(model.uk_fi_id))
                 await SetMapBasePath();
+        }
+
+        public string Map_ObjectName
+        {
+            get { return model.uk_naam; }
+        }
+
+        public string Map_BasePath
+        {
+            get { return mapBasePath; }
+        }
+
+        /// <summary>
+        /// Resolves the worker folder root for the branch; -1 when the worker has no branch yet.
+        /// </summary>
+        public async Task SetMapBasePath()
+        {
+            int fi_id = -1;
+            if (model.uk_fi_id.HasValue)
+                fi_id = model.uk_fi_id.Value;
+            mapBasePath = OF.AddSlash(await AppClass.Instance.UzkBasePath(fi_id));
+        }
+
+        public string Map_Name
+        {
+            get { return model.uk_map.Trim(); }
+            set { model.uk_map = value; }
+        }
+
+        public string Map_SuggestedName
+        {
+            get { return model.uk_naam.Trim(); }
         }
 
         /// <summary>

@@ -516,7 +516,7 @@ namespace Regelneef
                 }
                 // This runs even when nothing was added, so the planning always matches the rows
                 // that are currently shown.
-                await ctrlDagPlanning.Fill(lockTable: true, showError: true);
+                await ctrlDagPlanning.Fill(true, true);
             }
             else
             {
@@ -673,7 +673,7 @@ namespace Regelneef
                     //
                     // Dagplanning update
                     //
-                    await ctrlDagPlanning.Fill(lockTable: true, showError: true);
+                    await ctrlDagPlanning.Fill(true, true);
 
                 }
             }

@@ -116,7 +116,9 @@ namespace DevExpress.XtraGrid
 			}
 		}
 		public BaseView DefaultView => mainView;
-		public BaseView FocusedView { get => mainView; set { } }
+		BaseView focusedView;
+		public BaseView FocusedView { get => focusedView ?? mainView; set { if (value == FocusedView) return; focusedView = value; FocusedViewChanged?.Invoke(this, new ViewFocusEventArgs(value)); } }
+		public event ViewFocusEventHandler FocusedViewChanged;
 		public ViewRepositoryCollection ViewCollection { get; }
 		public GridLevelNode LevelTree { get; } = new GridLevelNode();
 		public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
@@ -138,7 +140,7 @@ namespace DevExpress.XtraGrid
 		internal IList GetList()
 		{
 			object src = dataSource;
-			if (src is System.Data.DataSet ds) src = string.IsNullOrEmpty(DataMember) ? (object)ds.Tables[0] : ds.Tables[DataMember];
+			if (src is System.Data.DataSet ds) src = string.IsNullOrEmpty(DataMember) ? (ds.Tables.Count > 0 ? ds.Tables[0] : null) : ds.Tables[DataMember];
 			if (src is IListSource ls) src = ls.GetList();
 			return src as IList ?? (src is IEnumerable en ? en.Cast<object>().ToList() : new List<object>());
 		}
@@ -242,6 +244,7 @@ namespace DevExpress.XtraGrid
 		public ViewFocusEventArgs(BaseView view) { View = view; }
 		public BaseView View { get; }
 	}
+	public delegate void ViewFocusEventHandler(object sender, ViewFocusEventArgs e);
 
 	// Tooltip request answer for a grid cell.
 	public class GridToolTipInfo : ToolTipControlInfo

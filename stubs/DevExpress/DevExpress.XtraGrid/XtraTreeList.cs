@@ -373,6 +373,7 @@ namespace DevExpress.XtraTreeList.Nodes
 		public object this[object column] { get => column is TreeListColumn c ? GetValue(c) : GetValue(Convert.ToString(column)); set => SetValue(column, value); }
 		public void Expand() => TreeNode.Expand();
 		public void Collapse() => TreeNode.Collapse();
+		public void Collapse(bool recursive) => TreeNode.Collapse(!recursive);
 		public void Remove() => TreeList.DeleteNode(this);
 		internal IEnumerable<TreeListNode> AllChildren() => Nodes.SelectMany(n => n.AllChildren().Append(n)).ToList();
 	}

@@ -7,7 +7,7 @@ namespace Microsoft.Office.Interop.Outlook
     /// Bound to the Outlook Attachment COM interface by this Guid, so the Guid must stay exactly as
     /// declared for calls to reach Outlook.
     /// </summary>
-    [ComImport, Guid("00063007-0000-0000-C000-000000000046"), TypeIdentifier]
+    [ComImport, Guid("00063007-0000-0000-C000-000000000046")]
     public interface Attachment
     {
         [DispId(0x3001)]

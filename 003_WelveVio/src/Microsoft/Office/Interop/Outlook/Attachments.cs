@@ -10,7 +10,7 @@ namespace Microsoft.Office.Interop.Outlook
     /// DefaultMember makes Item the default member; the IEnumerable base lets callers loop over the
     /// attachments with foreach.
     /// </summary>
-    [ComImport, Guid("0006303C-0000-0000-C000-000000000046"), DefaultMember("Item"), TypeIdentifier]
+    [ComImport, Guid("0006303C-0000-0000-C000-000000000046"), DefaultMember("Item")]
     public interface Attachments : IEnumerable
     {
         /// <summary>

@@ -7,7 +7,6 @@ namespace Microsoft.Office.Interop.Outlook
     /// Outlook receives these as plain numbers, so each member must keep its declared value. Their
     /// order in the source does not matter.
     /// </summary>
-    [TypeIdentifier("00062fff-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Outlook.OlItemType")]
     public enum OlItemType
     {
         olAppointmentItem = 1,

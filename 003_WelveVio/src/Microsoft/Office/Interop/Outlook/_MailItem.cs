@@ -7,7 +7,7 @@ namespace Microsoft.Office.Interop.Outlook
     /// Outlook binds every member here by Guid and DispId, so neither may change. Declaring only
     /// the members in use is enough.
     /// </summary>
-    [ComImport, Guid("00063034-0000-0000-C000-000000000046"), TypeIdentifier]
+    [ComImport, Guid("00063034-0000-0000-C000-000000000046")]
     public interface _MailItem
     {
         [DispId(0xf815)]

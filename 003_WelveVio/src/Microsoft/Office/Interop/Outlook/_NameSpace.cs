@@ -3,7 +3,7 @@ namespace Microsoft.Office.Interop.Outlook
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("00063002-0000-0000-C000-000000000046"), TypeIdentifier]
+    [ComImport, Guid("00063002-0000-0000-C000-000000000046")]
     public interface _NameSpace
     {
         /// <summary>
