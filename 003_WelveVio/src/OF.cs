@@ -401,7 +401,7 @@ namespace WelveVio
         public static string ExtractPath(string fullpath)
         {
             //Cut off the file name from the path
-            string path = fullpath.Remove(fullpath.LastIndexOf("\\"), (fullpath.Length - fullpath.LastIndexOf("\\")));
+            string path = Path.GetDirectoryName(fullpath);
             return path;
         }
 
