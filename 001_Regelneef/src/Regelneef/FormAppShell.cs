@@ -41,6 +41,7 @@ namespace Regelneef
             for (int i = 0; i < 10; i++) imageListDoc.Images.Add(new Bitmap(16, 16));
             statusBar.Items.Add(statusLabel);
             ctrlActieAlert.Dock = DockStyle.Right;
+            ctrlActieAlert.Width = 320;
             Controls.Add(ctrlActieAlert);
             Controls.Add(statusBar);
             Controls.Add(menuMain);
