@@ -126,10 +126,8 @@ namespace Regelneef
         {
             LibClass.Instance.AppClass = this;
             appPath = OF.AddSlash(Application.StartupPath);
-            string path = Application.ExecutablePath.ToLower();
-            // The ini file is expected next to the executable. The path is lowercased so that the
-            // name replacement matches whatever case the file name has.
-            path = path.Replace("re_core.exe", "regelneef.ini");
+            // The ini file is expected next to the executable.
+            string path = Path.Combine(OF.ExtractPath(Application.ExecutablePath), "regelneef.ini");
             iniFile = new IniFile(path);
             this.serviceUrl = IniFile.ReadString("Settings", "ServiceUrl");
             // When the ini file has no ServiceUrl entry, the built-in service address is used.
@@ -1122,8 +1120,7 @@ namespace Regelneef
 
         public void WriteToErrorLogfile(string errMsg)
         {
-            string path = Application.ExecutablePath.ToLower();
-            path = path.Replace("re_core.exe", "errorlog.txt");
+            string path = Path.Combine(OF.ExtractPath(Application.ExecutablePath), "errorlog.txt");
 
             try
             {
