@@ -64,7 +64,7 @@ api.MapPost("smsgateway/send", () => Generic.Json(new JsonObject { ["Success"] =
 foreach (var send in new[] { "SendMessage", "SendTemplateMessage", "SendMediaMessage" })
 api.MapPost("whatsapp/" + send, async (HttpContext ctx) =>
 {
-	var m = await Body(ctx) as JsonObject ?? new JsonObject();
+	var m = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
 	var to = Store.Str(m["To"]) ?? "";
 	var messageId = "wamid." + Guid.NewGuid().ToString("N");
 	int wmId;
@@ -86,7 +86,7 @@ api.MapPost("whatsapp/" + send, async (HttpContext ctx) =>
 
 api.MapPost("whatsapp/MessageGetList", async (HttpContext ctx) =>
 {
-	var crit = await Body(ctx) as JsonObject;
+	var crit = await Generic.Body(ctx) as JsonObject;
 	lock (store.Gate)
 	{
 		var contact = Contact(Store.Str(crit?["PhoneNr"]));
@@ -118,7 +118,7 @@ api.MapGet("whatsapp/ContactGetItemByPhoneNr/{phone}", (string phone) => { lock 
 // RegelConnect: a kept app message is announced as MessageNotify, handled messages as MessagesHandledNotify.
 api.MapPost("connect/InsertMessage", async (HttpContext ctx) =>
 {
-	var m = await Body(ctx) as JsonObject ?? new JsonObject();
+	var m = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
 	int id;
 	lock (store.Gate) id = store.Insert("UzkMessage", m);
 	await hub.Clients.All.SendAsync("MessageNotify", new { me_uid = Store.Str(m["um_uid"]), ub_uid = Store.Str(m["um_ub_uid"]), Action = 0 });
@@ -127,19 +127,21 @@ api.MapPost("connect/InsertMessage", async (HttpContext ctx) =>
 
 api.MapPost("connect/HandleUzkMessages", async (HttpContext ctx) =>
 {
-	var m = await Body(ctx);
+	var m = await Generic.Body(ctx);
 	await hub.Clients.All.SendAsync("MessagesHandledNotify", m);
 	return Generic.Json(0);
 });
 
 api.MapPost("actie/SendActieRefreshNotify", async (HttpContext ctx) =>
 {
-	await hub.Clients.All.SendAsync("ActieRefreshNotify", await Body(ctx));
+	await hub.Clients.All.SendAsync("ActieRefreshNotify", await Generic.Body(ctx));
 	return Generic.Json(0);
 });
 
+Routes.Map(api, store, hub);
+
 // Every other repository call: the generic handler over the kept records.
-api.Map("{**path}", async (HttpContext ctx, string path) => Generic.Handle(store, ctx, path ?? "", await Body(ctx)));
+api.Map("{**path}", async (HttpContext ctx, string path) => Generic.Handle(store, ctx, path ?? "", await Generic.Body(ctx)));
 
 // The e-sign service beside it: no e-sign licence, so no teams and no sign requests.
 app.MapGet("/api/licteams/{klantcode}", () => Generic.Json(new JsonArray()));
@@ -157,13 +159,6 @@ static string TokenOf(HttpContext ctx)
 	var t = ctx.Request.Headers["token"].ToString();
 	var auth = ctx.Request.Headers.Authorization.ToString();
 	return t != "" ? t : auth.StartsWith("Token ") ? auth[6..] : "";
-}
-
-static async Task<JsonNode> Body(HttpContext ctx)
-{
-	if (ctx.Request.ContentLength == 0 || HttpMethods.IsGet(ctx.Request.Method)) return null;
-	var text = await new StreamReader(ctx.Request.Body).ReadToEndAsync();
-	try { return text.Trim() == "" ? null : JsonNode.Parse(text); } catch (JsonException) { return null; }
 }
 
 static string EmailOf(string authorization)

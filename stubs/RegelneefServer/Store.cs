@@ -177,7 +177,7 @@ sealed class Store
 static class Generic
 {
 	// Shapes the rules below would get wrong, read off the calling repository methods.
-	static readonly Dictionary<string, string> Shapes = new(StringComparer.OrdinalIgnoreCase)
+	public static readonly Dictionary<string, string> Shapes = new(StringComparer.OrdinalIgnoreCase)
 	{
 		["uzk/BsnEldersInGebruik"] = "item", ["doc/UpdateDocName"] = "item", ["aanvraag/GetAanvraagExportList"] = "item",
 		["connect/GetInboxSummary"] = "item", ["diversen/RegelTransCheckFile"] = "item", ["sms/SmsReport"] = "item",
@@ -191,7 +191,7 @@ static class Generic
 	};
 
 	// Child collections kept under another name than their list route gives.
-	static readonly Dictionary<string, string> Aliases = new(StringComparer.OrdinalIgnoreCase) { ["connect/Message"] = "UzkMessage" };
+	public static readonly Dictionary<string, string> Aliases = new(StringComparer.OrdinalIgnoreCase) { ["connect/Message"] = "UzkMessage" };
 
 	static bool Rx(string s, string p) => Regex.IsMatch(s, p);
 
@@ -270,7 +270,7 @@ static class Generic
 
 	static JsonNode Do(Action a) { a(); return true; }
 
-	static JsonArray Arr(IEnumerable<JsonObject> recs) => new(recs.Select(r => (JsonNode)r.DeepClone()).ToArray());
+	public static JsonArray Arr(IEnumerable<JsonObject> recs) => new(recs.Select(r => (JsonNode)r.DeepClone()).ToArray());
 
 	/// <summary>The answer of an action the stand-in does not carry out: it did its work (true), but questions
 	/// (Is.., Has.., ..InGebruik) answer no.</summary>
@@ -283,6 +283,13 @@ static class Generic
 		"item" => new JsonObject(),
 		_ => null,
 	};
+
+	public static async Task<JsonNode> Body(HttpContext ctx)
+	{
+		if (ctx.Request.ContentLength == 0 || HttpMethods.IsGet(ctx.Request.Method)) return null;
+		var text = await new StreamReader(ctx.Request.Body).ReadToEndAsync();
+		try { return text.Trim() == "" ? null : JsonNode.Parse(text); } catch (JsonException) { return null; }
+	}
 
 	public static IResult Json(JsonNode n) => Results.Content(n?.ToJsonString() ?? "null", "application/json");
 }

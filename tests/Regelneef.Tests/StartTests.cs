@@ -8,54 +8,32 @@ using Xunit;
 
 namespace Regelneef.Tests
 {
+    [Collection("Signed in")]
     public class StartTests
     {
-        /// <summary>
-        /// Runs the given UI work on an STA thread with its own message loop; fails after the timeout
-        /// instead of hanging on a dialog.
-        /// </summary>
-        public static void RunUi(Action work, int seconds = 90)
-        {
-            Exception error = null;
-            var thread = new Thread(() => { try { work(); } catch (Exception ex) { error = ex; } }) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(seconds)), "the UI did not finish in time (a dialog may be open)");
-            if (error != null) throw new Exception("UI work failed", error);
-        }
-
         [Fact]
         public void Start_SignsIn_LoadsUser_AndBuildsMainWindowMenu()
         {
-            using (var server = BackendServer.Start())
+            SignedIn.RunUi(() =>
             {
-                string appDir = Path.GetDirectoryName(Application.ExecutablePath);
-                File.WriteAllText(Path.Combine(appDir, "regelneef.ini"),
-                    "[Settings]\nServiceUrl=" + server.Url + "\nClientcode=DEMO\nHotMessageTestLocation=" + server.Url + "/public\n");
-                foreach (string folder in new[] { "temp", "reports", "runtimes" }) Directory.CreateDirectory(Path.Combine(appDir, folder));
-                Environment.SetEnvironmentVariable("AUTH0_STANDIN_EMAIL", "beheerder@regelneef.test");
+                AppRoot.Wire(new RegelneefModule());
+                var login = new FormLogin24();
+                login.ShowDialog();
+                Assert.True(login.IsSuccess);
+                Assert.Equal(1, AppClass.Instance.UserId);
 
-                RunUi(() =>
+                FormAppShell shell = FormAppShell.Instance;
+                var groups = new System.Collections.Generic.List<ToolStripMenuItem>();
+                shell.Shown += (s, e) =>
                 {
-                    AppRoot.Wire(new RegelneefModule());
-                    var login = new FormLogin24();
-                    Application.Run(login);
-                    Assert.True(login.IsSuccess);
-                    Assert.Equal(1, AppClass.Instance.UserId);
-
-                    FormAppShell shell = FormAppShell.Instance;
-                    var groups = new System.Collections.Generic.List<ToolStripMenuItem>();
-                    shell.Shown += (s, e) =>
-                    {
-                        groups.AddRange(shell.MainMenuStrip.Items.OfType<ToolStripMenuItem>());
-                        Assert.True(groups.SelectMany(g => g.DropDownItems.OfType<ToolStripMenuItem>()).All(i => i.Enabled));
-                        shell.ShellCloseAsk = false;
-                        shell.Close();
-                    };
-                    Application.Run(shell);
-                    Assert.Contains(groups, g => g.Text == "Uitzendkrachten");
-                });
-            }
+                    groups.AddRange(shell.MainMenuStrip.Items.OfType<ToolStripMenuItem>());
+                    Assert.True(groups.SelectMany(g => g.DropDownItems.OfType<ToolStripMenuItem>()).All(i => i.Enabled));
+                    shell.ShellCloseAsk = false;
+                    shell.Close();
+                };
+                shell.ShowDialog();
+                Assert.Contains(groups, g => g.Text == "Uitzendkrachten");
+            });
         }
     }
 }
