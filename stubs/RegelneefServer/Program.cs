@@ -24,7 +24,7 @@ var api = app.MapGroup("/api/regelneef");
 
 api.MapGet("session/hello", () => Generic.Json("ok"));
 
-// login24: the user whose e-mail the sign-in's access token carries (a JWT with an email claim; an unknown e-mail is
+// login24: the user whose e-mail or login the sign-in's access token's email claim names (an unknown e-mail is
 // refused), or the first active user when the token carries none. website is this server, so the program's Url becomes {website}/api/regelneef. version stays empty:
 // no client update.
 api.MapGet("session/login24", (HttpContext ctx) =>
@@ -32,7 +32,7 @@ api.MapGet("session/login24", (HttpContext ctx) =>
 	var email = EmailOf(ctx.Request.Headers.Authorization.ToString());
 	JsonObject user;
 	lock (store.Gate)
-		user = store.Coll("user").FirstOrDefault(r => email != null && string.Equals(Store.Str(Store.Get(r, "us_email")), email, StringComparison.OrdinalIgnoreCase))
+		user = store.Coll("user").FirstOrDefault(r => email != null && new[] { "us_email", "us_login" }.Any(p => string.Equals(Store.Str(Store.Get(r, p)), email, StringComparison.OrdinalIgnoreCase)))
 			?? (email == null ? store.Coll("user").FirstOrDefault(r => Store.Str(Store.Get(r, "us_actief")) == "true") : null);
 	var result = new JsonObject { ["us_id"] = -1, ["token"] = "", ["website"] = "", ["version"] = "", ["reason"] = 0, ["mfaNeeded"] = false, ["mfaTriesLeft"] = 0 };
 	if (user == null) return Results.Content(result.ToJsonString(), "application/json", Encoding.UTF8, 401);

@@ -27,11 +27,11 @@ namespace Regelneef
             ScreenLayout.AddRow(this, "Filiaal", cmbUs_fi_id = new OurLookUpEdit { Name = "cmbUs_fi_id" }, ref y);
             chbUs_actief = new OurCheckBox { Name = "chbUs_actief", BindByName = true, Location = new Point(128, y), Size = new Size(200, 20) };
             chbUs_actief.Properties.Caption = "Actief";
-            psbReset2fa = new OurButton { Text = "2FA resetten", Location = new Point(8, y + 32), Size = new Size(110, 26) };
+            psbReset2fa = new OurButton { Name = "psbReset2fa", Text = "2FA resetten", Location = new Point(8, y + 32), Size = new Size(110, 26) };
             psbReset2fa.Click += psbReset2fa_Click;
-            psbOk = new OurButton { Text = "OK", Location = new Point(244, y + 32), Size = new Size(88, 26) };
+            psbOk = new OurButton { Name = "psbOk", Text = "OK", Location = new Point(244, y + 32), Size = new Size(88, 26) };
             psbOk.Click += psbOk_Click;
-            psbCancel = new OurButton { Text = "Annuleren", Location = new Point(340, y + 32), Size = new Size(88, 26) };
+            psbCancel = new OurButton { Name = "psbCancel", Text = "Annuleren", Location = new Point(340, y + 32), Size = new Size(88, 26) };
             psbCancel.Click += psbCancel_Click;
             ClientSize = new Size(440, y + 66);
             Controls.AddRange(new Control[] { chbUs_actief, psbReset2fa, psbOk, psbCancel });

@@ -1,0 +1,116 @@
+using RegelneefShared;
+using SoltaZa;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using WelveVio;
+using Xunit;
+
+namespace Regelneef.Tests
+{
+    [Collection("Signed in")]
+    public class BeheerTests
+    {
+        private static T Control<T>(Control parent, string name) where T : Control =>
+            (T)parent.Controls.Find(name, true).First();
+
+        [Fact]
+        public void Settings_ChangedOption_IsKeptByTheBackend_AndShownAgain()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var form = SignedIn.OpenFromMenu<FormSettings>("Beheer", "Instellingen");
+                var check = Control<CheckEdit>(form, "chbAanvraagOpPlanbord");
+                bool changed = !check.Checked;
+                check.Checked = changed;
+                Control<SimpleButton>(form, "psbOk").PerformClick();
+                SignedIn.WaitFor(() => form.IsDisposed ? form : null);
+
+                SettingsModel kept = AsyncHelpers.RunSync(() => AppRoot.Get<IDiversenRepo>().GetSettingsItem());
+                Assert.Equal(changed, kept.se_aanvraagopplanbord);
+                form = SignedIn.OpenFromMenu<FormSettings>("Beheer", "Instellingen");
+                Assert.Equal(changed, Control<CheckEdit>(form, "chbAanvraagOpPlanbord").Checked);
+                form.Close();
+            });
+        }
+
+        private static T Shown<T>() where T : Form =>
+            SignedIn.WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
+
+        private static void Ok(Form form)
+        {
+            Control<SimpleButton>(form, "psbOk").PerformClick();
+            SignedIn.WaitFor(() => form.IsDisposed ? form : null);
+        }
+
+        [Fact]
+        public void UserLevel_WithoutTheWorkerScreen_TakesItFromTheMenuOfItsUser()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var levels = SignedIn.OpenFromMenu<FormUserLevel>("Beheer", "Gebruikersniveaus");
+                Control<SimpleButton>(levels, "psbNew").PerformClick();
+                var levelEdit = Shown<FormUserLevelEdit>();
+                SignedIn.Type(Control<TextEdit>(levelEdit, "sleUl_Oms"), "Planner");
+                var perms = SignedIn.WaitFor(() => Control<GridControl>(levelEdit, "grdUserLevelPerm").DataSource is List<UserLevelPermModel> l && l.Count > 0 ? l : null);
+                Assert.DoesNotContain(perms, p => p.up_enabled);
+                // Ticked in the grid: the row's value and the grid check editor's CheckedChanged.
+                foreach (var perm in perms) perm.up_enabled = perm.af_code != PermString.FORMUZK;
+                typeof(FormUserLevelEdit).GetMethod("repositoryItemCheckEdit_CheckedChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(levelEdit, new object[] { null, EventArgs.Empty });
+                int levelId = perms[0].up_ul_id;
+                Ok(levelEdit);
+                levels.Close();
+
+                var users = SignedIn.OpenFromMenu<FormUser>("Beheer", "Gebruikers");
+                Control<SimpleButton>(users, "psbNew").PerformClick();
+                var userEdit = Shown<FormUserEdit>();
+                SignedIn.Type(Control<TextEdit>(userEdit, "sleUs_naam"), "Piet Planner");
+                SignedIn.Type(Control<TextEdit>(userEdit, "sleUs_login"), "planner@regelneef.test");
+                Control<LookUpEdit>(userEdit, "cmbUs_ul_id").EditValue = levelId;
+                Ok(userEdit);
+                users.Close();
+                FormAppShell.Instance.Close();
+            });
+            try
+            {
+                Environment.SetEnvironmentVariable("AUTH0_STANDIN_EMAIL", "planner@regelneef.test");
+                SignedIn.SignIn();
+                SignedIn.RunUi(() =>
+                {
+                    var items = SignedIn.Shell().MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(g => g.DropDownItems.OfType<ToolStripMenuItem>()).ToList();
+                    Assert.False(items.First(i => i.Text == "Uitzendkrachten").Enabled);
+                    Assert.True(items.First(i => i.Text == "Klanten").Enabled);
+                    FormAppShell.Instance.Close();
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("AUTH0_STANDIN_EMAIL", "beheerder@regelneef.test");
+                SignedIn.SignIn();
+            }
+        }
+
+        [Fact]
+        public void Licence_TheStandInsRefusal_MakesEveryScreenReadOnly_AndTakesSms()
+        {
+            try
+            {
+                SignedIn.SignIn(behindLicence: false);
+                SignedIn.RunUi(() =>
+                {
+                    Assert.True(AppClass.Instance.LicReadOnly);
+                    Assert.False(AppClass.Instance.LicSms);
+                    var levels = SignedIn.OpenFromMenu<FormUserLevel>("Beheer", "Gebruikersniveaus");
+                    Assert.False(Control<SimpleButton>(levels, "psbNew").Visible);
+                    levels.Close();
+                });
+            }
+            finally { SignedIn.SignIn(); }
+        }
+    }
+}
