@@ -912,6 +912,8 @@ public class FormBase2 : XtraForm, IFormBase
                 BindControlsByName(cont.Controls[i], observable);
             } else if (cont.Controls[i] is DevExpress.XtraEditors.PanelControl) {
                 BindControlsByName(cont.Controls[i], observable);
+            } else if (cont.Controls[i] is DevExpress.XtraEditors.SplitContainerControl) {
+                BindControlsByName(cont.Controls[i], observable);
             }
         }
     }

@@ -3,19 +3,12 @@ using System.Data;
 namespace WelveVio
 {
     /// <summary>
-    /// The main table of an edit form. It starts under the name FormBase looks it up by
-    /// ("mainDataTable"); KeyColumnIndex makes that column the primary key.
+    /// The main table of an edit form. It starts without a name, so the form's DataSet names it
+    /// ("Table1", the name the multi-edit forms bind to); KeyColumnIndex names its key column,
+    /// which the multi-edit forms leave empty in their one edit row.
     /// </summary>
     public class OurDataTable : DataTable
     {
-        public OurDataTable() : base("mainDataTable")
-        {
-        }
-
-        public int KeyColumnIndex
-        {
-            get { return PrimaryKey.Length > 0 ? PrimaryKey[0].Ordinal : -1; }
-            set { PrimaryKey = new DataColumn[] { Columns[value] }; }
-        }
+        public int KeyColumnIndex { get; set; } = -1;
     }
 }

@@ -143,9 +143,42 @@ Routes.Map(api, store, hub);
 // Every other repository call: the generic handler over the kept records.
 api.Map("{**path}", async (HttpContext ctx, string path) => Generic.Handle(store, ctx, path ?? "", await Generic.Body(ctx)));
 
-// The e-sign service beside it: no e-sign licence, so no teams and no sign requests.
+// The e-sign service beside it (SignRequestRepoWeb): no teams; it keeps the requests sent to it, their document
+// uploaded through api/regelneef/upload/add (Routes.Docs.cs keeps it in "blob"). Nobody signs: a request stays sent until ended.
 app.MapGet("/api/licteams/{klantcode}", () => Generic.Json(new JsonArray()));
-app.MapPost("/api/signrequests/GetList", () => Generic.Json(new JsonArray()));
+app.MapPost("/api/signrequests", async (HttpContext ctx) =>
+{
+	var m = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+	var now = DateTime.Now.ToString("s");
+	lock (store.Gate)
+		return Generic.Json(store.Insert("signrequest", new JsonObject
+		{
+			["sr_id"] = 0, ["sr_uid"] = Guid.NewGuid().ToString(), ["sr_date"] = now, ["sr_statusdate"] = now, ["st_id"] = 1, ["st_oms"] = "Verzonden",
+			["sr_docname"] = m["DocName"]?.DeepClone(), ["sr_subject"] = m["Subject"]?.DeepClone(), ["sr_message"] = m["Message"]?.DeepClone(),
+			["sr_ref_type"] = m["Ref_type"]?.DeepClone(), ["sr_ref_id"] = m["Ref_id"]?.DeepClone(), ["sr_ref_desc"] = m["Ref_desc"]?.DeepClone(),
+			["sr_fil_id"] = m["Fil_id"]?.DeepClone(), ["sr_fil_desc"] = m["Fil_desc"]?.DeepClone(),
+			["Signers"] = new JsonArray((m["Signers"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().Select(s => (JsonNode)new JsonObject
+			{
+				["si_name"] = s["Name"]?.DeepClone(), ["si_email"] = s["Email"]?.DeepClone(), ["si_signneeded"] = s["SignNeeded"]?.DeepClone(),
+				["si_signtype"] = s["SignType"]?.DeepClone(), ["si_phonenumber"] = s["PhoneNumber"]?.DeepClone(), ["si_language"] = s["Language"]?.DeepClone(),
+			}).ToArray()),
+			["Downloads"] = new JsonArray(new JsonObject { ["filetype"] = "D", ["name"] = m["DocName"]?.DeepClone(), ["uid"] = m["DocUploadedGuid"]?.DeepClone() }),
+		}));
+});
+app.MapPost("/api/signrequests/GetList", async (HttpContext ctx) =>
+{
+	var fil = ((await Generic.Body(ctx))?["FiliaalIds"] as JsonArray)?.Select(Store.Str).ToHashSet() ?? new HashSet<string>();
+	lock (store.Gate) return Generic.Json(Generic.Arr(store.Coll("signrequest").Where(r => r["sr_fil_id"] == null || fil.Contains(Store.Str(r["sr_fil_id"])))));
+});
+app.MapPost("/api/signrequests/{id}/end", (string id) => { lock (store.Gate) return store.Delete("signrequest", id) ? Results.Ok() : Results.NotFound(); });
+app.MapGet("/api/documents/{uid}", (string uid) =>
+{
+	lock (store.Gate)
+	{
+		var b = store.Coll("blob").FirstOrDefault(r => Store.Str(r["bl_guid"]) == uid);
+		return b == null ? Results.NotFound() : Results.Bytes(Convert.FromBase64String(Store.Str(b["bl_data"])), "application/pdf");
+	}
+});
 app.Map("/api/{**rest}", () => Results.Ok());
 
 app.MapHub<RegelneefHub>("/hub/regelneef");

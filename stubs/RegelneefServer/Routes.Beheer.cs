@@ -19,6 +19,55 @@ static partial class Routes
 				return Generic.Json(Generic.Arr(list.OrderBy(r => Store.Str(r["af_oms"]))));
 			}
 		});
+		ApiKeys(api, store);
+	}
+
+	// API keys: the key is shown once at its creation; a revoked key stays, with the reason, and answers 204.
+	static void ApiKeys(RouteGroupBuilder api, Store store)
+	{
+		api.MapGet("api-keys", (bool includeRevoked) =>
+		{
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("apikey").Where(k => includeRevoked || k["RevokedAt"] == null)));
+		});
+		api.MapPost("api-keys", async (HttpContext ctx) =>
+		{
+			var request = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			var publicId = Guid.NewGuid().ToString("N")[..12];
+			var key = new JsonObject
+			{
+				["Id"] = 0, ["PublicKeyId"] = publicId, ["Name"] = request["Name"]?.DeepClone(), ["IsLegacy"] = false,
+				["CanRead"] = request["CanRead"]?.DeepClone(), ["CanWrite"] = request["CanWrite"]?.DeepClone(),
+				["CanImportInbox"] = request["CanImportInbox"]?.DeepClone(), ["IsEnabled"] = request["IsEnabled"]?.DeepClone(),
+				["CreatedAt"] = DateTimeOffset.Now.ToString("o"),
+			};
+			lock (store.Gate) store.Insert("apikey", key);
+			return Generic.Json(new JsonObject { ["Key"] = key.DeepClone(), ["ApiKey"] = $"rn_{publicId}_{Guid.NewGuid():N}" });
+		});
+		api.MapPatch("api-keys/{id}", async (HttpContext ctx, string id) =>
+		{
+			var changes = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			lock (store.Gate)
+			{
+				var key = store.Find("apikey", id);
+				if (key == null) return Results.NotFound();
+				foreach (var change in changes.Where(c => c.Value != null)) key[change.Key] = change.Value.DeepClone();
+				key["ModifiedAt"] = DateTimeOffset.Now.ToString("o");
+				return Generic.Json(key.DeepClone());
+			}
+		});
+		api.MapDelete("api-keys/{id}", (HttpContext ctx, string id) =>
+		{
+			lock (store.Gate)
+			{
+				var key = store.Find("apikey", id);
+				if (key == null) return Results.NotFound();
+				key["RevokedAt"] = DateTimeOffset.Now.ToString("o");
+				key["RevokeReason"] = ctx.Request.Query["reason"].ToString();
+				key["IsEnabled"] = false;
+				return Results.NoContent();
+			}
+		});
 	}
 
 	static JsonObject Denied(JsonObject row, string ulId)

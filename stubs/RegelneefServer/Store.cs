@@ -38,9 +38,9 @@ sealed class Store
 
 	public List<JsonObject> Coll(string name) => colls.TryGetValue(name, out var l) ? l : colls[name] = new List<JsonObject>();
 
-	// The key of a record is its first <prefix>_id property (uk_id, kl_id, ...), the *_id convention of the models.
+	// The key of a record is its first <prefix>_id or <prefix>_uid property (uk_id, kl_id, bu_uid, ...), the convention of the models.
 	static string KeyOf(JsonObject o) =>
-		o.Select(p => p.Key).FirstOrDefault(k => Regex.IsMatch(k, "^[A-Za-z]+_id$", RegexOptions.IgnoreCase))
+		o.Select(p => p.Key).FirstOrDefault(k => Regex.IsMatch(k, "^[A-Za-z]+_u?id$", RegexOptions.IgnoreCase))
 		?? o.Select(p => p.Key).FirstOrDefault(k => k.EndsWith("_id", StringComparison.OrdinalIgnoreCase) || k.Equals("id", StringComparison.OrdinalIgnoreCase));
 
 	public string Key(string coll, JsonObject sample = null)
@@ -84,7 +84,9 @@ sealed class Store
 	{
 		var old = Find(coll, Str(Get(rec, Key(coll, rec))));
 		if (old == null) return false;
-		foreach (var p in rec.ToList()) old[p.Key] = p.Value?.DeepClone();
+		// A model that names its changed properties (ChangedProperties) changes only those, as the real server's update does.
+		var changed = (Get(rec, "ChangedProperties") as JsonArray)?.Select(Str).ToHashSet(StringComparer.OrdinalIgnoreCase);
+		foreach (var p in rec.ToList()) if (changed == null || changed.Count == 0 || changed.Contains(p.Key)) old[p.Key] = p.Value?.DeepClone();
 		Save();
 		return true;
 	}

@@ -31,10 +31,12 @@ namespace Regelneef.Tests
             listener.Stop();
 
             string dir = AppDomain.CurrentDomain.BaseDirectory;
+            // The server built beside these tests (the same bin folder name) comes first, then the newest.
+            string bin = Path.DirectorySeparatorChar + new DirectoryInfo(dir).Parent.Parent.Name + Path.DirectorySeparatorChar;
             while (!File.Exists(Path.Combine(dir, "Regelneef.sln"))) dir = Path.GetDirectoryName(dir);
             string dll = Directory.GetFiles(Path.Combine(dir, "stubs", "RegelneefServer"), "RegelneefServer.dll", SearchOption.AllDirectories)
                 .Where(f => f.Contains("net10.0") && !f.Contains(Path.DirectorySeparatorChar + "obj"))
-                .OrderByDescending(File.GetLastWriteTimeUtc).First();
+                .OrderByDescending(f => f.Contains(bin)).ThenByDescending(File.GetLastWriteTimeUtc).First();
 
             string url = "http://127.0.0.1:" + port;
             var info = new ProcessStartInfo("dotnet", "\"" + dll + "\" --urls " + url)

@@ -28,7 +28,7 @@ namespace Regelneef.Tests
                 bool changed = !check.Checked;
                 check.Checked = changed;
                 Control<SimpleButton>(form, "psbOk").PerformClick();
-                SignedIn.WaitFor(() => form.IsDisposed ? form : null);
+                SignedIn.WaitFor(() => form.IsDisposed || !form.Visible ? form : null);
 
                 SettingsModel kept = AsyncHelpers.RunSync(() => AppRoot.Get<IDiversenRepo>().GetSettingsItem());
                 Assert.Equal(changed, kept.se_aanvraagopplanbord);
@@ -44,7 +44,7 @@ namespace Regelneef.Tests
         private static void Ok(Form form)
         {
             Control<SimpleButton>(form, "psbOk").PerformClick();
-            SignedIn.WaitFor(() => form.IsDisposed ? form : null);
+            SignedIn.WaitFor(() => form.IsDisposed || !form.Visible ? form : null);
         }
 
         [Fact]
@@ -111,6 +111,49 @@ namespace Regelneef.Tests
                 });
             }
             finally { SignedIn.SignIn(); }
+        }
+
+        /// <summary>Answers a message box by the button that gives the result.</summary>
+        private static void Answer(Form box, DialogResult result) =>
+            box.Controls.OfType<Button>().First(b => b.DialogResult == result).PerformClick();
+
+        [Fact]
+        public void ApiKey_IsShownOnceWhenCreated_ListedWithItsRights_AndRevokedWithAReason()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var keys = SignedIn.OpenFromMenu<FormApiKeys>("Beheer", "API-sleutels");
+                string secret = null;
+                SignedIn.WhenShown<FormApiKeyEdit>(edit =>
+                {
+                    SignedIn.Type(Control<TextEdit>(edit, "sleName"), "Koppeling loonadministratie");
+                    Control<CheckEdit>(edit, "chbRead").Checked = true;
+                    SignedIn.WhenShown<FormApiKeyCreated>(created =>
+                    {
+                        secret = Control<TextEdit>(created, "sleApiKey").Text;
+                        created.Close();
+                    });
+                    Ok(edit);
+                });
+                Control<SimpleButton>(keys, "psbNew").PerformClick();
+                Assert.StartsWith("rn_", secret);
+
+                var grid = Control<GridControl>(keys, "grdMain");
+                var listed = SignedIn.WaitFor(() => ((IEnumerable<RegelneefApiKeyModel>)grid.DataSource).FirstOrDefault(k => k.Name == "Koppeling loonadministratie"));
+                Assert.True(listed.CanRead && !listed.CanWrite && listed.IsEnabled);
+
+                SignedIn.WhenShown<Form>(reason =>
+                {
+                    reason.Controls.OfType<TextEdit>().First().Text = "Contract beëindigd";
+                    SignedIn.WhenShown<Form>(confirm => Answer(confirm, DialogResult.Yes));
+                    Answer(reason, DialogResult.OK);
+                });
+                Control<SimpleButton>(keys, "psbRevoke").PerformClick();
+                var kept = SignedIn.WaitFor(() => AsyncHelpers.RunSync(() => AppRoot.Get<IRegelneefApiKeyRepo>().List(true)).SingleOrDefault(k => k.Id == listed.Id && k.RevokedAt != null));
+                Assert.Equal("Contract beëindigd", kept.RevokeReason);
+                Assert.False(kept.IsEnabled);
+                keys.Close();
+            });
         }
     }
 }

@@ -22,6 +22,7 @@ namespace Regelneef.Tests
                 Assert.True(login.IsSuccess);
                 Assert.Equal(1, AppClass.Instance.UserId);
 
+                if (FormAppShell.Instance.Visible) FormAppShell.Instance.Close(); // an earlier test's main window
                 FormAppShell shell = FormAppShell.Instance;
                 var groups = new System.Collections.Generic.List<ToolStripMenuItem>();
                 shell.Shown += (s, e) =>

@@ -1,4 +1,5 @@
 using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
 using Regelneef.Actie;
 using RegelneefShared;
 using SoltaZa;
@@ -32,6 +33,7 @@ namespace Regelneef
         private StatusStrip statusBar = new StatusStrip();
         private ToolStripStatusLabel statusLabel = new ToolStripStatusLabel();
         private CtrlActieAlert ctrlActieAlert = new CtrlActieAlert();
+        private PanelControl panelActieAlert = new PanelControl();
         private UserPerm userPerm;
 
         private FormAppShell()
@@ -40,9 +42,13 @@ namespace Regelneef
             // Ten blank document images: the document lists map image index 0 to 9 onto them.
             for (int i = 0; i < 10; i++) imageListDoc.Images.Add(new Bitmap(16, 16));
             statusBar.Items.Add(statusLabel);
-            ctrlActieAlert.Dock = DockStyle.Right;
-            ctrlActieAlert.Width = 320;
-            Controls.Add(ctrlActieAlert);
+            // CtrlActieAlert shows and hides itself through the panel that holds it.
+            ctrlActieAlert.Dock = DockStyle.Fill;
+            panelActieAlert.Dock = DockStyle.Right;
+            panelActieAlert.Width = 320;
+            panelActieAlert.Visible = false;
+            panelActieAlert.Controls.Add(ctrlActieAlert);
+            Controls.Add(panelActieAlert);
             Controls.Add(statusBar);
             Controls.Add(menuMain);
             MainMenuStrip = menuMain;
@@ -153,7 +159,7 @@ namespace Regelneef
             Add(communicatie, "Ondertekening", PermString.FORMSIGNREQUEST, () => new FormSignRequest());
 
             ToolStripMenuItem documenten = Group("Documenten");
-            Add(documenten, "PDF splitsen", PermString.FORMSCANMAN, () => new FormPdfSplitter());
+            Add(documenten, "Scanverdeler", PermString.FORMSCANMAN, () => new FormScanMan());
             Add(documenten, "QR documentinfo", PermString.FORMQRDOCINFO, () => new FormQrDocInfo());
 
             ToolStripMenuItem import = Group("Import en export");

@@ -40,6 +40,9 @@ namespace Regelneef
             sleMap.Text = CustomFileLocation.IsNullOrWhiteSpace() ? AppClass.Instance.UserSet.us_scanpath : CustomFileLocation;
             grdFiles.DataSource = fileList;
             grdRecords.DataSource = recordList;
+            // The PDF splitter and the auto archive send this after they made or moved files.
+            grdFiles.RegisterForRefreshMessage("SCANMANFILES");
+            grdFiles.OurDataRefresh += (s, ev) => FillFiles();
             FillFiles();
             // The handler is attached after the first choice, so the records are read once here.
             cmbSoort.SelectedIndex = 0;
@@ -112,10 +115,23 @@ namespace Regelneef
             FillFiles();
         }
 
-        private void grdFiles_OurChoose(object sender, EventArgs e)
+        /// <summary>
+        /// A scanned PDF opens in the PDF splitter (it splits at the pages with a QR code); other files open as is.
+        /// </summary>
+        private async void grdFiles_OurChoose(object sender, EventArgs e)
         {
             if (grdFiles.GetFocusedObject(grvFiles) is ScanManSourceFileModel file)
-                OF.LaunchFile(Path.Combine(file.path, file.GetSourceFileName()));
+            {
+                string path = Path.Combine(file.path, file.GetSourceFileName());
+                if (!string.Equals(Path.GetExtension(path), ".pdf", StringComparison.OrdinalIgnoreCase))
+                {
+                    OF.LaunchFile(path);
+                    return;
+                }
+                var splitter = new FormPdfSplitter { FileName = path };
+                splitter.SetTarget(AppClass.Instance.FormAppShellInstance, CurrentScreen);
+                await splitter.Show();
+            }
         }
 
         private async void psbCopy_Click(object sender, EventArgs e)

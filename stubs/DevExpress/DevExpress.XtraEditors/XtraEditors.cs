@@ -1,5 +1,6 @@
 // Stand-in for DevExpress XtraEditors controls, forms, message and input boxes and dialogs, written from the callers.
 using System;
+using System.Reflection;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -59,6 +60,22 @@ namespace DevExpress.XtraEditors
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		protected virtual DevExpress.Skins.XtraForm.FormPainter CreateFormBorderPainter() => new DevExpress.Skins.XtraForm.FormPainter(this, LookAndFeel);
 		protected override void OnLoad(EventArgs e) { Looks.Apply(this, Appearance); base.OnLoad(e); }
+		// Mono leaves its MDI window manager's handlers on a form taken out of its MDI parent (a modal FormBase2 or
+		// FormBase), and they fail on the missing parent: they are taken off as the form leaves the MDI client.
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			if (Parent == null && MdiParent != null
+				&& typeof(Form).GetField("window_manager", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(this) is object manager)
+			{
+				EventHandler Handler(string name) => (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), manager, name);
+				Closed -= Handler("FormClosed");
+				TextChanged -= Handler("FormTextChangedHandler");
+				SizeChanged -= Handler("FormSizeChangedHandler");
+				LocationChanged -= Handler("FormLocationChangedHandler");
+				VisibleChanged -= Handler("FormVisibleChangedHandler");
+			}
+		}
 	}
 
 	public class XtraUserControl : UserControl

@@ -307,7 +307,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public virtual int FocusedRowHandle { get => focusedRowHandle; set => SetFocusedRowHandle(value, false); }
 		internal void SetFocusedRowHandle(int value, bool force)
 		{
-			if (value != GridControl.InvalidRowHandle && !IsValidRowHandle(value) && value >= 0) value = rows.Count - 1;
+			if (value != GridControl.InvalidRowHandle && !IsValidRowHandle(value) && value >= 0) value = rows.Count > 0 ? rows.Count - 1 : GridControl.InvalidRowHandle;
 			int prev = focusedRowHandle;
 			if (prev == value && !force) return;
 			focusedRowHandle = value;
@@ -331,7 +331,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(value, GetRow(value)));
 		}
 		public GridColumn FocusedColumn {
-			get => focusedColumn;
+			get => focusedColumn ?? (IsValidRowHandle(focusedRowHandle) ? VisibleColumns.FirstOrDefault() : null);
 			set {
 				if (focusedColumn == value) return;
 				var prev = focusedColumn; focusedColumn = value;

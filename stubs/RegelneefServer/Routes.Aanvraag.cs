@@ -1,0 +1,110 @@
+// Part of the backend stand-in for Regelneef: the request (aanvraag) views the generic handler cannot build. Written
+// from the callers (AanvraagRepoWeb, FormAanvraag, FormPlanlijstVoorstel and the AanvraagExtModel and
+// PlanlijstVoorstelModel they read): the kept requests joined with their client, status and functions, searched by
+// the list criteria, and the proposed temp workers joined with their request, client, worker and last step.
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.SignalR;
+
+static partial class Routes
+{
+	static string AvS(JsonObject r, string p) => r == null ? "" : Store.Str(Store.Get(r, p)) ?? "";
+
+	static List<string> AvIds(JsonObject crit, string field) => Store.Get(crit, field) is JsonArray a ? a.Select(Store.Str).ToList() : new();
+
+	static DateTime? AvDat(JsonObject r, string p) => DateTime.TryParse(AvS(r, p), out var d) ? d.Date : null;
+
+	// A request overlaps the period when it starts before its end and does not end before its start.
+	static bool AvInPeriod(JsonObject av, JsonObject crit) =>
+		AvDat(crit, "Datum1") is not DateTime d1 || (AvDat(av, "av_dataanvang") is not DateTime a || AvDat(crit, "Datum2") is not DateTime d2 || a <= d2)
+			&& (AvDat(av, "av_dateind") is not DateTime e || e >= d1);
+
+	static partial void Aanvraag(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
+	{
+		// aanvraag/InsertAanvraagUzkStap: a step of a proposal is kept with the moment it was taken (us_datum).
+		api.MapPost("aanvraag/InsertAanvraagUzkStap", async (HttpContext ctx) =>
+		{
+			var step = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			step["us_datum"] = DateTime.Now.ToString("s");
+			lock (store.Gate) return Generic.Json(store.Insert("AanvraagUzkStap", step));
+		});
+
+		// aanvraag/GetPlanlijstVoorstel/{orderBy}: a row per step of the proposed temp workers (only the last step of each
+		// proposal with LaatsteStatus), with its request, client and worker; steps in the period Datum1..Datum2, inactive
+		// requests and proposal statuses only when asked for.
+		api.MapPost("aanvraag/GetPlanlijstVoorstel/{**orderBy}", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			var fil = AvIds(crit, "FiliaalIds");
+			lock (store.Gate)
+			{
+				var rows = new List<JsonObject>();
+				foreach (var au in store.Coll("AanvraagUzk"))
+				{
+					var av = store.Find("aanvraag", AvS(au, "au_av_id"));
+					var kl = store.Find("klant", AvS(av, "av_kl_id"));
+					var uk = store.Find("uzk", AvS(au, "au_uk_id"));
+					var avSt = store.Find("AanvraagStatus", AvS(av, "av_as_id"));
+					var steps = store.Coll("AanvraagUzkStap").Where(us => AvS(us, "us_au_id") == AvS(au, "au_id")).OrderBy(us => AvS(us, "us_datum")).ToList();
+					if (AvS(crit, "LaatsteStatus") == "true") steps = steps.TakeLast(1).ToList();
+					if (av == null || AvS(crit, "InclInactiefAanvraag") != "true" && AvS(avSt, "as_actief") == "false"
+						|| fil.Count > 0 && AvS(kl, "kl_fi_id") != "" && !fil.Contains(AvS(kl, "kl_fi_id"))) continue;
+					foreach (var us in steps)
+					{
+						var vs = store.Find("VoorstelStatus", AvS(us, "us_vs_id"));
+						var d = AvDat(us, "us_datum");
+						if (AvS(crit, "InclInactiefVoorstel") != "true" && AvS(vs, "vs_actief") == "false"
+							|| AvDat(crit, "Datum1") is DateTime d1 && d < d1 || AvDat(crit, "Datum2") is DateTime d2 && d > d2) continue;
+						rows.Add(new JsonObject
+						{
+							["au_id"] = au["au_id"]?.DeepClone(), ["au_uk_id"] = au["au_uk_id"]?.DeepClone() ?? 0, ["us_id"] = us["us_id"]?.DeepClone(),
+							["us_datum"] = us["us_datum"]?.DeepClone() ?? "0001-01-01", ["us_opm"] = AvS(us, "us_opm"), ["us_naam"] = AvS(us, "us_naam"),
+							["vs_oms"] = AvS(vs, "vs_oms"), ["vs_forecolor"] = vs?["vs_forecolor"]?.DeepClone() ?? 0,
+							["av_id"] = av["av_id"]?.DeepClone(), ["av_dat"] = av["av_dat"]?.DeepClone() ?? "0001-01-01",
+							["av_dataanvang"] = av["av_dataanvang"]?.DeepClone() ?? "0001-01-01", ["av_dateind"] = av["av_dateind"]?.DeepClone(),
+							["av_oms"] = AvS(av, "av_oms"), ["av_ordernr"] = AvS(av, "av_ordernr"), ["av_locatie"] = AvS(av, "av_locatie"),
+							["av_werktijden"] = AvS(av, "av_werktijden"), ["av_opm"] = AvS(av, "av_opm"), ["av_contactpersoon"] = AvS(av, "av_contactpersoon"),
+							["as_oms"] = AvS(avSt, "as_oms"), ["as_forecolor"] = avSt?["as_forecolor"]?.DeepClone() ?? 0,
+							["kl_id"] = kl?["kl_id"]?.DeepClone() ?? 0, ["kl_naam"] = AvS(kl, "kl_naam"), ["uk_persnr"] = AvS(uk, "uk_persnr"), ["uk_sofinr"] = AvS(uk, "uk_sofinr"),
+							["fi_naamklant"] = AvS(store.Find("filiaal", AvS(kl, "kl_fi_id")), "fi_naam"), ["fi_naamuzk"] = AvS(store.Find("filiaal", AvS(uk, "uk_fi_id")), "fi_naam"),
+						});
+					}
+				}
+				return Generic.Json(Generic.Arr(rows));
+			}
+		});
+
+		// aanvraag/GetExtList/{orderBy}: a row per request that matches the criteria of FormAanvraag.
+		api.MapPost("aanvraag/GetExtList/{**orderBy}", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			lock (store.Gate)
+			{
+				var rows = new List<JsonObject>();
+				foreach (var av in store.Coll("aanvraag"))
+				{
+					var kl = store.Find("klant", AvS(av, "av_kl_id"));
+					var st = store.Find("AanvraagStatus", AvS(av, "av_as_id"));
+					var functies = store.Coll("AanvraagFunctie").Where(af => AvS(af, "af_av_id") == AvS(av, "av_id")).ToList();
+					bool Has(string field, string value) => AvS(crit, field).Trim() is var v && (v == "" || value.Contains(v, StringComparison.OrdinalIgnoreCase));
+					var ids = new { kl = AvIds(crit, "KlantIds"), fi = AvIds(crit, "FiliaalIds"), fu = AvIds(crit, "FunctieIds"), st = AvIds(crit, "StatusIds") };
+					if (!Has("KlantNaam", AvS(kl, "kl_naam")) || !Has("AanvraagOms", AvS(av, "av_oms")) || !Has("Ordernr", AvS(av, "av_ordernr"))
+						|| ids.kl.Count > 0 && !ids.kl.Contains(AvS(av, "av_kl_id")) || ids.st.Count > 0 && !ids.st.Contains(AvS(av, "av_as_id"))
+						|| ids.fi.Count > 0 && AvS(kl, "kl_fi_id") != "" && !ids.fi.Contains(AvS(kl, "kl_fi_id"))
+						|| ids.fu.Count > 0 && !functies.Any(af => ids.fu.Contains(AvS(af, "af_fu_id"))) || !AvInPeriod(av, crit)) continue;
+					rows.Add(new JsonObject
+					{
+						["av_id"] = av["av_id"]?.DeepClone(), ["av_kl_id"] = av["av_kl_id"]?.DeepClone(), ["av_oms"] = AvS(av, "av_oms"),
+						["av_ordernr"] = AvS(av, "av_ordernr"), ["av_contactpersoon"] = AvS(av, "av_contactpersoon"),
+						["aanvraag_datum"] = av["av_dat"]?.DeepClone() ?? "0001-01-01", ["aanvraag_datumaanvang"] = av["av_dataanvang"]?.DeepClone() ?? "0001-01-01",
+						["aanvraag_datumeinde"] = av["av_dateind"]?.DeepClone(), ["aanvraag_status"] = AvS(st, "as_oms"), ["as_forecolor"] = st?["as_forecolor"]?.DeepClone() ?? 0,
+						["aanvraag_locatie"] = AvS(av, "av_locatie"), ["aanvraag_werktijden"] = AvS(av, "av_werktijden"), ["aanvraag_ingevoerddoor"] = AvS(av, "us_naam"),
+						["aanvraag_functies"] = string.Join(", ", functies.Select(af => AvS(af, "fu_oms"))),
+						["klant_naam"] = AvS(kl, "kl_naam"), ["klant_plaats"] = AvS(kl, "kl_plaats"), ["klant_telefoon"] = AvS(kl, "kl_tel"),
+						["av_aanvraaguzkcount"] = store.Coll("AanvraagUzk").Count(au => AvS(au, "au_av_id") == AvS(av, "av_id")),
+					});
+				}
+				return Generic.Json(Generic.Arr(rows));
+			}
+		});
+	}
+}

@@ -1,0 +1,110 @@
+// Part of the backend stand-in (stubs/RegelneefServer): the routes of SMS and WhatsApp that the generic handler cannot
+// answer from the kept records. Written from the callers (SmsRepoWeb, WabRepoWeb and the screens FormSMSArchief,
+// FormSMSReport, FormWabNewMessage, FormWabTemplate, FormWabTemplateEdit), not from any published server.
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.SignalR;
+
+static partial class Routes
+{
+	static partial void Berichten(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
+	{
+		// The business numbers and template languages of the WhatsApp account are kept as WabNumber and WabLang.
+		Generic.Aliases["whatsapp/Number"] = "WabNumber";
+		Generic.Aliases["whatsapp/Lang"] = "WabLang";
+
+		// The SMS archive and report: the kept messages whose sm_datetime lies in [Datum1, Datum2].
+		List<JsonObject> SmsIn(JsonNode crit) => store.Coll("sms").Where(r =>
+			string.CompareOrdinal(Store.Str(r["sm_datetime"]), Store.Str(crit?["Datum1"])) >= 0 &&
+			string.CompareOrdinal(Store.Str(r["sm_datetime"]), Store.Str(crit?["Datum2"])) <= 0).ToList();
+
+		api.MapPost("sms/GetList", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx);
+			lock (store.Gate) return Generic.Json(Generic.Arr(SmsIn(crit).OrderByDescending(r => Store.Str(r["sm_datetime"]))));
+		});
+
+		// The report counts messages (sm_count each) in total, per day, per user and per branch of the user.
+		api.MapPost("sms/SmsReport", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx);
+			lock (store.Gate)
+			{
+				var rows = SmsIn(crit).Select(r =>
+				{
+					var user = store.Find("user", Store.Str(r["sm_us_id"]));
+					return (r, dag: Store.Str(r["sm_datetime"])[..10], naam: Store.Str(user?["us_naam"]) ?? "", filiaal: Store.Str(user?["fi_naam"]) ?? "",
+						aantal: int.TryParse(Store.Str(r["sm_count"]), out var n) ? n : 1);
+				}).ToList();
+				var settings = store.Coll("settings").FirstOrDefault();
+				JsonArray Per<T>(Func<(JsonObject r, string dag, string naam, string filiaal, int aantal), T> key, Func<IGrouping<T, (JsonObject r, string dag, string naam, string filiaal, int aantal)>, JsonObject> row) =>
+					new(rows.GroupBy(key).OrderBy(g => g.Key).Select(g => (JsonNode)row(g)).ToArray());
+				return Generic.Json(new JsonObject
+				{
+					["HeaderList"] = new JsonArray(new JsonObject
+					{
+						["lc_klantnaam"] = Store.Str(settings?["se_klantcode"]) ?? "", ["lc_klantplaats"] = "",
+						["periode"] = $"{Store.Str(crit?["Datum1"])?[..10]} - {Store.Str(crit?["Datum2"])?[..10]}",
+						["startdatum"] = crit?["Datum1"]?.DeepClone(), ["einddatum"] = crit?["Datum2"]?.DeepClone(), ["aantal"] = rows.Sum(x => x.aantal),
+					}),
+					["DagList"] = Per(x => x.dag, g => new JsonObject { ["datum"] = g.Key, ["aantal"] = g.Sum(x => x.aantal) }),
+					["GebruikerList"] = Per(x => x.naam, g => new JsonObject { ["gebruiker"] = g.Key, ["sm_filiaal"] = g.First().filiaal, ["aantal"] = g.Sum(x => x.aantal) }),
+					["FiliaalList"] = Per(x => x.filiaal, g => new JsonObject { ["filiaal"] = g.Key, ["aantal"] = g.Sum(x => x.aantal) }),
+				});
+			}
+		});
+
+		// A contact's name and the time of its latest incoming message (the start of the 24 hour service window).
+		api.MapGet("whatsapp/ContactGetInfo/{phone}", (string phone) =>
+		{
+			lock (store.Gate)
+			{
+				var contact = store.Coll("WabContact").FirstOrDefault(c => Store.Str(c["wc_phoneNr"]) == phone);
+				var latest = store.Coll("WabMessage").Where(m => contact != null && Store.Str(m["wm_wc_id"]) == Store.Str(contact["wc_id"]) && m["wm_received"] != null)
+					.Select(m => Store.Str(m["wm_received"])).Max();
+				return Generic.Json(new JsonObject { ["Name"] = Store.Str(contact?["wc_name"]), ["LatestInMessageDateUtc"] = latest });
+			}
+		});
+
+		// Templates: kept as WabTemplate; a new or changed template is announced on the hub as WabTemplateNotify, as
+		// Meta's review answer is on the real server.
+		api.MapPost("whatsapp/TemplateGetList", async (HttpContext ctx) =>
+		{
+			var name = Store.Str((await Generic.Body(ctx))?["TemplateName"]);
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("WabTemplate").Where(t => string.IsNullOrEmpty(name) || Store.Str(t["wt_name"]) == name)));
+		});
+
+		async Task<IResult> Notify(JsonObject t, string changes)
+		{
+			await hub.Clients.All.SendAsync("WabTemplateNotify", new { TemplateName = Store.Str(t["wt_name"]), Language = Store.Str(t["wt_language"]), ChangesField = changes, NewCategory = Store.Str(t["wt_category"]), NewStatus = Store.Str(t["wt_status"]) });
+			return Generic.Json(new JsonObject { ["ErrorMessage"] = null });
+		}
+
+		api.MapPost("whatsapp/TemplateInsert/{numberId}", async (HttpContext ctx, int numberId) =>
+		{
+			var t = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			if (string.IsNullOrEmpty(Store.Str(t["wt_status"]))) t["wt_status"] = "PENDING";
+			lock (store.Gate) store.Insert("WabTemplate", t);
+			return await Notify(t, "status");
+		});
+
+		api.MapPost("whatsapp/TemplateEdit/{numberId}", async (HttpContext ctx, int numberId) =>
+		{
+			var t = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			lock (store.Gate) store.Update("WabTemplate", t);
+			return await Notify(t, "");
+		});
+
+		api.MapPost("whatsapp/TemplateDelete/{numberId}/{name}/{metaId?}", async (int numberId, string name, string metaId) =>
+		{
+			List<JsonObject> gone;
+			lock (store.Gate)
+			{
+				gone = store.Coll("WabTemplate").Where(t => Store.Str(t["wt_name"]) == name).ToList();
+				foreach (var t in gone) store.Delete("WabTemplate", Store.Str(t["wt_id"]));
+			}
+			foreach (var t in gone) await Notify(t, "");
+			return Generic.Json(gone.Count > 0);
+		});
+	}
+}

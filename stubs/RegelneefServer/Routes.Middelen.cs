@@ -1,0 +1,161 @@
+// Part of the backend stand-in for Regelneef: the planning boards and lists of cars, housing, bicycles and loan goods
+// (uzkauto, uzkaccom, uzkfiets, uzkgoed). Written from the callers (UzkAutoRepoWeb, UzkAccomRepoWeb, UzkFietsRepoWeb,
+// UzkGoedRepoWeb and the Planbord*/Planlijst* models they read): the kept bookings joined with their car, housing,
+// bicycle or item and their temp worker.
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.SignalR;
+
+static partial class Routes
+{
+	static DateTime? Dat(JsonObject r, string p) => DateTime.TryParse(Store.Str(Store.Get(r, p)), out var d) ? d.Date : null;
+
+	static int Num(JsonObject r, string p) => int.TryParse(Store.Str(Store.Get(r, p)), out var i) ? i : 0;
+
+	static bool Yes(JsonObject r, string p) => Store.Str(Store.Get(r, p)) == "true";
+
+	static List<int> Ids(JsonObject r, string p) => Store.Get(r, p) is JsonArray a ? a.Select(i => int.Parse(Store.Str(i))).ToList() : new();
+
+	// A booking from start to end (open end: no end) that covers a day or overlaps a period.
+	static bool Covers(JsonObject r, string start, string end, DateTime from, DateTime to) =>
+		Dat(r, start) is DateTime s && s <= to && (Dat(r, end) is not DateTime e || e >= from);
+
+	// A row of a joined list: the plain values of the given records, later ones filling what earlier ones leave empty.
+	static JsonObject Row(params JsonObject[] recs)
+	{
+		var row = new JsonObject();
+		foreach (var r in recs.Where(r => r != null))
+			foreach (var p in r.Where(p => p.Value is JsonValue && (!row.ContainsKey(p.Key) || Store.Str(row[p.Key]) is null or ""))) row[p.Key] = p.Value.DeepClone();
+		return row;
+	}
+
+	static string NaamVol(JsonObject uk) => uk == null ? "" : string.Join(" ", new[] { "uk_voornaam", "uk_tussen", "uk_naam" }
+		.Select(p => Store.Str(Store.Get(uk, p))).Where(s => !string.IsNullOrWhiteSpace(s)));
+
+	static JsonObject Find(Store store, string coll, JsonObject r, string fk) => store.Find(coll, Store.Str(Store.Get(r, fk)) ?? "");
+
+	// uzk<seg>/GetPlanbord/{orderBy}: a row per car or housing with for each of 21 days from Datum1 the bookings of that
+	// day (cars: passengers * 1000 + drivers, housing: occupants).
+	static void Planbord(RouteGroupBuilder api, Store store, string seg, string own, string key, string fk, string start, string end, Func<JsonObject, int> count)
+	{
+		api.MapPost($"{seg}/GetPlanbord/{{**orderBy}}", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			var datum1 = Dat(crit, "Datum1") ?? DateTime.Today;
+			lock (store.Gate)
+			{
+				var rows = new List<JsonObject>();
+				foreach (var m in store.Coll(own).Where(m => Yes(crit, "InclSlapend") || !Yes(m, key[..2] + "_slapend")))
+				{
+					var bookings = store.Coll(seg).Where(b => Num(b, fk) == Num(m, key)).ToList();
+					var row = Row(m, Find(store, "filiaal", m, key[..2] + "_fi_id"), Find(store, "autoverhuur", m, "au_av_id"));
+					row["slapend"] = Yes(m, key[..2] + "_slapend") ? "S" : "";
+					for (int d = 0; d < 21; d++)
+					{
+						var day = datum1.AddDays(d);
+						row[$"dag{d + 1:00}"] = bookings.Where(b => Covers(b, start, end, day, day)).Sum(count);
+					}
+					if (!Yes(crit, "ExclLeeg") || Enumerable.Range(1, 21).Any(d => Num(row, $"dag{d:00}") > 0)) rows.Add(row);
+				}
+				return Generic.Json(Generic.Arr(rows));
+			}
+		});
+	}
+
+	// uzk<seg>/GetPlanlijst/{orderBy}: the bookings in the period Datum1..Datum2 (a single Datum when given), joined
+	// with their item and temp worker.
+	static void Planlijst(RouteGroupBuilder api, Store store, string seg, string own, string fk, string ukFk, string start, string end,
+		Func<JsonObject, JsonObject, bool> keep, Action<JsonObject, JsonObject, JsonObject> fill)
+	{
+		api.MapPost($"{seg}/GetPlanlijst/{{**orderBy}}", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			var from = Dat(crit, "Datum1") ?? DateTime.MinValue;
+			var to = Dat(crit, "Datum2") ?? DateTime.MaxValue;
+			lock (store.Gate)
+			{
+				var rows = new List<JsonObject>();
+				foreach (var b in store.Coll(seg).Where(b => Covers(b, start, end, from, to) && keep(b, crit)))
+				{
+					var item = Find(store, own, b, fk);
+					var uk = Find(store, "uzk", b, ukFk);
+					var row = Row(b, item, uk);
+					row["naamvol"] = NaamVol(uk);
+					row["uzknaam"] = NaamVol(uk);
+					var last = new[] { Dat(b, end) ?? to, to, to == DateTime.MaxValue ? DateTime.Today : to }.Min();
+					row["useddays"] = (last - new[] { Dat(b, start).Value, from }.Max()).Days + 1;
+					fill(row, b, item ?? new JsonObject());
+					rows.Add(row);
+				}
+				return Generic.Json(Generic.Arr(rows));
+			}
+		});
+	}
+
+	// <seg>/GetListMetGebruik/{orderBy}: the kept cars, housing or goods with their use on GebruikDatum (bezetting, and
+	// for cars and housing the places left, vrij), without the empty values the list's whole-number fields cannot take.
+	static void MetGebruik(RouteGroupBuilder api, Store store, string own, string key, string seg, string fk, string start, string end, string cap)
+	{
+		api.MapPost($"{own}/GetListMetGebruik/{{**orderBy}}", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			var day = Dat(crit, "GebruikDatum") ?? DateTime.Today;
+			lock (store.Gate)
+			{
+				var rows = new List<JsonObject>();
+				foreach (var m in store.Coll(own).Where(m => Yes(crit, "InclSlapend") || !Yes(m, key[..2] + "_slapend")))
+				{
+					var row = Row(m, Find(store, "filiaal", m, key[..2] + "_fi_id"), Find(store, "autoverhuur", m, "au_av_id"));
+					row["slapend"] = Yes(m, key[..2] + "_slapend") ? "S" : "";
+					row["bezetting"] = store.Coll(seg).Count(b => Num(b, fk) == Num(m, key) && Covers(b, start, end, day, day));
+					row["vrij"] = Num(m, cap) - Num(row, "bezetting");
+					if (!Yes(crit, "AlleenVrij") || Num(row, "vrij") > 0) rows.Add(row);
+				}
+				return Generic.Json(Generic.Arr(rows));
+			}
+		});
+	}
+
+	static partial void Middelen(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
+	{
+		// filiaal/GetAutoFiliaal|GetAccomFiliaal/{id}: the branch of a car or housing, 0 for none, -1 for an unknown one.
+		foreach (var (own, key) in new[] { ("auto", "au"), ("accom", "ac") })
+			api.MapGet($"filiaal/Get{char.ToUpper(own[0]) + own[1..]}Filiaal/{{id}}", (string id) =>
+			{
+				lock (store.Gate) return Generic.Json(store.Find(own, id) is JsonObject m ? Num(m, key + "_fi_id") : -1);
+			});
+		// auto/AutoStandCheck/{au_id}/{as_id}/{datum}/{stand}: another reading of the car that the new one contradicts (a
+		// higher mileage on an earlier day or a lower one on a later day), else none.
+		api.MapGet("auto/AutoStandCheck/{au_id}/{as_id}/{datum}/{stand}", (int au_id, int as_id, string datum, int stand) =>
+		{
+			var day = DateTime.ParseExact(datum, "yyyy-MM-ddTHHmmss", null).Date;
+			lock (store.Gate)
+			{
+				var other = store.Coll("AutoStand").FirstOrDefault(r => Num(r, "as_au_id") == au_id && Num(r, "as_id") != as_id && Num(r, "as_stand") > 0
+					&& (Dat(r, "as_datum") < day && Num(r, "as_stand") > stand || Dat(r, "as_datum") > day && Num(r, "as_stand") < stand));
+				return Generic.Json(other == null ? null : new JsonObject { ["Datum"] = Store.Get(other, "as_datum")?.DeepClone(), ["Stand"] = Num(other, "as_stand") });
+			}
+		});
+		MetGebruik(api, store, "auto", "au_id", "uzkauto", "ut_au_id", "ut_start", "ut_eind", "au_capaciteit");
+		MetGebruik(api, store, "accom", "ac_id", "uzkaccom", "ua_ac_id", "ua_start", "ua_eind", "ac_capaciteit");
+		MetGebruik(api, store, "goed", "gd_id", "uzkgoed", "ug_gd_id", "ug_start", "ug_eind", null);
+		Planbord(api, store, "uzkauto", "auto", "au_id", "ut_au_id", "ut_start", "ut_eind", b => Num(b, "ut_ar_id") == 1 ? 1 : 1000);
+		Planbord(api, store, "uzkaccom", "accom", "ac_id", "ua_ac_id", "ua_start", "ua_eind", b => 1);
+		Planlijst(api, store, "uzkauto", "auto", "ut_au_id", "ut_uk_id", "ut_start", "ut_eind",
+			(b, c) => (Yes(c, "InclMeerijders") || Num(b, "ut_ar_id") == 1) && (Ids(c, "AutoIds").Count == 0 || Ids(c, "AutoIds").Contains(Num(b, "ut_au_id"))),
+			(row, b, au) =>
+			{
+				row["ut_startdat"] = Store.Get(b, "ut_start")?.DeepClone();
+				row["ut_einddat"] = Store.Get(b, "ut_eind")?.DeepClone();
+				row["ar_oms"] = Num(b, "ut_ar_id") == 1 ? "Bestuurder" : "Meerijder";
+				row["av_naam"] = Store.Str(Store.Get(Find(store, "autoverhuur", au, "au_av_id") ?? new JsonObject(), "av_naam"));
+			});
+		Planlijst(api, store, "uzkaccom", "accom", "ua_ac_id", "ua_uk_id", "ua_start", "ua_eind",
+			(b, c) => Ids(c, "AccomIds").Count == 0 || Ids(c, "AccomIds").Contains(Num(b, "ua_ac_id")), (row, b, ac) => { });
+		Planlijst(api, store, "uzkfiets", "fiets", "uf_fs_id", "uf_uk_id", "uf_start", "uf_eind", (b, c) => true, (row, b, fs) => { });
+		Planlijst(api, store, "uzkgoed", "goed", "ug_gd_id", "ug_uk_id", "ug_start", "ug_eind", (b, c) => true, (row, b, gd) =>
+		{
+			row["gs_oms"] = Store.Str(Store.Get(Find(store, "goedsoort", gd, "gd_gs_id") ?? new JsonObject(), "gs_oms"));
+			row["kostenuzk"] = Yes(b, "ug_kostenuzk") ? "Ja" : "Nee";
+		});
+	}
+}

@@ -1,0 +1,229 @@
+// Part of the backend stand-in: the routes of the intermediaries, lenders, CAO, actions and signals screens that the
+// generic handler cannot answer, written from the callers (ActieRepoWeb, FormActie, CtrlActieAlert, EvalRepoWeb, FormEval).
+// Actions are kept in the "actie" collection as ActieModel records; their views are built from them here.
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.SignalR;
+
+static partial class Routes
+{
+	// Per ActieTypeEnum (ct_at_id): the summary's type name, the object's ref field and collection and name field,
+	// and the remark's ref field. Types 1-7 are the remark (opmerk/contact) actions, 8-13 the object actions.
+	static readonly (int Type, int Pair, string Name, string ObjRef, string Coll, string NameField, string RemRef)[] ActieTypes =
+	{
+		(1, 9, "KLANT", "ac_rf_idklant", "klant", "kl_naam", "ac_rf_idklantcontact"),
+		(2, 8, "UZK", "ac_rf_iduzk", "uzk", "uk_naam", "ac_rf_iduzkopmerk"),
+		(3, 3, "ALG", null, null, null, null),
+		(4, 10, "ACCOM", "ac_rf_idaccom", "accom", "ac_naam", "ac_rf_idaccomopmerk"),
+		(5, 11, "AUTO", "ac_rf_idauto", "auto", "au_kenteken", "ac_rf_idautoopmerk"),
+		(6, 12, "AANVRAAG", "ac_rf_idaanvraag", "aanvraag", "av_oms", "ac_rf_idaanvraagopmerk"),
+		(7, 13, "BEMIDDEL", "ac_rf_idbemiddel", "bemiddel", "bm_naam", "ac_rf_idbemiddelopmerk"),
+	};
+
+	static int ActieInt(JsonObject r, string prop) => int.TryParse(Store.Str(Store.Get(r, prop)), out var i) ? i : 0;
+	static bool ActieBool(JsonNode n) => Store.Str(n) is "true" or "True";
+
+	// One kept action as the summary/alert row the lists read.
+	static JsonObject ActieView(Store store, JsonObject a)
+	{
+		int typeId = ActieInt(a, "ct_at_id");
+		var t = ActieTypes.FirstOrDefault(x => x.Type == typeId || x.Pair == typeId);
+		int objectId = t.ObjRef == null ? 0 : ActieInt(a, t.ObjRef);
+		var obj = objectId > 0 ? store.Find(t.Coll, objectId.ToString()) : null;
+		var cat = store.Find("ActieCat", ActieInt(a, "ac_ct_id").ToString());
+		DateTime.TryParse(Store.Str(Store.Get(a, "ac_datum")), out var datum);
+		bool gereed = ActieBool(Store.Get(a, "ac_gereed"));
+		return new JsonObject
+		{
+			["ac_id"] = ActieInt(a, "ac_id"), ["actieid"] = ActieInt(a, "ac_id"), ["actietype"] = t.Name ?? "ALG", ["actietypeid"] = typeId,
+			["objectid"] = objectId, ["contactid"] = t.RemRef == null ? 0 : ActieInt(a, t.RemRef),
+			["naam"] = obj == null ? "" : Store.Str(Store.Get(obj, t.NameField)), ["plaats"] = "",
+			["gereed"] = gereed, ["memo"] = Store.Str(Store.Get(a, "ac_memo")), ["us_idactie"] = ActieInt(a, "ac_us_idactie"),
+			["us_naam"] = Store.Str(Store.Get(a, "us_naamactie")), ["us_naamcreate"] = Store.Str(Store.Get(a, "us_naam")),
+			["datum"] = Store.Get(a, "ac_datum")?.DeepClone(),
+			// 3 done, 0 overdue, 1 due today, 2 later: the colours of FormActie's date cell.
+			["actiestatus"] = gereed ? 3 : datum.Date < DateTime.Today ? 0 : datum.Date == DateTime.Today ? 1 : 2,
+			["actiecat"] = cat == null ? Store.Str(Store.Get(a, "ct_oms")) : Store.Str(Store.Get(cat, "ct_oms")),
+			["actiecatforecolor"] = cat == null ? 0 : ActieInt(cat, "ct_forecolor"), ["actiecatcolor"] = cat == null ? 0 : ActieInt(cat, "ct_forecolor"),
+		};
+	}
+
+	static partial void Relaties(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
+	{
+		// FormActie's list: the actions of the chosen taker (-1 or a negative id: all) and creator, open only unless
+		// asked, of the ticked object kinds (general actions always), optionally of one object.
+		api.MapPost("actie/GetActieSummaryList", async (HttpContext ctx) =>
+		{
+			var c = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			int usId = ActieInt(c, "us_id"), usFrom = ActieInt(c, "us_idFrom"), filterType = ActieInt(c, "ObjectFilterType"), filterId = ActieInt(c, "ObjectFilterId");
+			var incl = new[] { "inclKlant", "inclUzk", null, "inclAccom", "inclAuto", "inclAanvraag", "inclBemiddel" };
+			lock (store.Gate)
+			{
+				var list = store.Coll("actie").Where(a =>
+				{
+					int type = ActieInt(a, "ct_at_id");
+					int i = Array.FindIndex(ActieTypes, x => x.Type == type || x.Pair == type);
+					return (usId <= 0 || ActieInt(a, "ac_us_idactie") == usId)
+						&& (usFrom <= 0 || ActieInt(a, "ac_us_id") == usFrom)
+						&& (ActieBool(Store.Get(c, "inclGereed")) || !ActieBool(Store.Get(a, "ac_gereed")))
+						&& (i < 0 || incl[i] == null || ActieBool(Store.Get(c, incl[i])))
+						&& (filterType <= 0 || i >= 0 && ActieTypes[i].ObjRef != null && ActieInt(a, ActieTypes[i].ObjRef) == filterId);
+				});
+				return Generic.Json(Generic.Arr(list.Select(a => ActieView(store, a))));
+			}
+		});
+
+		// The main window's alert panel: the user's open actions that are due and not yet dismissed.
+		api.MapPost("actie/GetActieAlertList", async (HttpContext ctx) =>
+		{
+			var c = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			int usId = ActieInt(c, "us_id");
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("actie").Where(a => ActieInt(a, "ac_us_idactie") == usId
+					&& !ActieBool(Store.Get(a, "ac_gereed")) && !ActieBool(Store.Get(a, "_gezien"))
+					&& (!DateTime.TryParse(Store.Str(Store.Get(a, "ac_datum")), out var d) || d.AddMinutes(-ActieInt(a, "ac_remindmins")) <= DateTime.Now))
+					.Select(a => ActieView(store, a))));
+		});
+
+		// The actions of one object (or remark): ActieRepoGetListCriteria { actieType, actieRefId }.
+		api.MapPost("actie/GetList", async (HttpContext ctx) =>
+		{
+			var c = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			int type = ActieInt(c, "actieType"), refId = ActieInt(c, "actieRefId");
+			var t = ActieTypes.FirstOrDefault(x => x.Type == type || x.Pair == type);
+			var field = t.Name == null || t.Name == "ALG" ? "ac_rf_idalg" : type == t.Type ? t.RemRef : t.ObjRef;
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("actie").Where(a => ActieInt(a, field) == refId)));
+		});
+
+		api.MapPost("actie/SetActieGereed/{id}", (string id) => SetActie(store, hub, id, "ac_gereed", true));
+		api.MapPost("actie/SetActieAlsOnGezien/{id}", (string id) => SetActie(store, hub, id, "_gezien", false));
+		api.MapPost("actie/SetActiesAlsGezien/{usId}", async (HttpContext ctx) =>
+		{
+			if (await Generic.Body(ctx) is JsonArray ids)
+				foreach (var id in ids) await SetActie(store, hub, Store.Str(id), "_gezien", true);
+			return Results.Ok();
+		});
+
+		// An action added, changed or deleted is kept as the generic handler does, and announced on the hub to the
+		// screens that show actions (FormActie, the alert panel) with its new and previous taker.
+		async Task<IResult> Kept(HttpContext ctx, string path)
+		{
+			var body = await Generic.Body(ctx);
+			string id = path.Contains('/') ? path[(path.IndexOf('/') + 1)..] : Store.Str(body is JsonObject b ? Store.Get(b, "ac_id") : null);
+			int? previous;
+			lock (store.Gate) previous = store.Find("actie", id ?? "") is JsonObject old ? ActieInt(old, "ac_us_idactie") : null;
+			var result = Generic.Handle(store, ctx, path, body);
+			JsonObject now;
+			lock (store.Gate) now = ctx.Request.Method == "POST" ? store.Coll("actie").LastOrDefault() : store.Find("actie", id ?? "");
+			await Notify(hub, now, previous);
+			return result;
+		}
+		Evaluaties(api, store);
+		api.MapPost("actie", (HttpContext ctx) => Kept(ctx, "actie"));
+		api.MapPatch("actie", (HttpContext ctx) => Kept(ctx, "actie"));
+		api.MapDelete("actie/{id}", (HttpContext ctx, string id) => Kept(ctx, "actie/" + id));
+	}
+
+	// Evaluations (FormEval via EvalHelper): kept in "eval" as Eval records (ev_id, ev_eg_id, ev_pl_id, ev_uk_id, ev_dat,
+	// ev_beoordelaar), their answers in "EvalDetail" (ed_ev_id, ed_et_id, ed_eo_id, ed_tekst).
+	static void Evaluaties(RouteGroupBuilder api, Store store)
+	{
+		static List<int> Ids(JsonNode n) => n is JsonArray a ? a.Select(i => int.TryParse(Store.Str(i), out var v) ? v : 0).ToList() : new List<int>();
+		bool Open(JsonObject ev) => !store.Coll("EvalDetail").Any(d => ActieInt(d, "ed_ev_id") == ActieInt(ev, "ev_id") && !string.IsNullOrEmpty(Store.Str(Store.Get(d, "ed_tekst"))));
+
+		async Task<IResult> InsertMulti(HttpContext ctx, int eg, string field)
+		{
+			var ids = Ids(await Generic.Body(ctx));
+			lock (store.Gate)
+				foreach (var id in ids)
+				{
+					var pl = field == "ev_pl_id" ? store.Find("uzkplaatsing", id.ToString()) : null;
+					store.Insert("eval", new JsonObject { ["ev_id"] = 0, ["ev_eg_id"] = eg, [field] = id, ["ev_uk_id"] = pl == null ? id : ActieInt(pl, "pl_uk_id"),
+						["ev_datinvoer"] = DateTime.Now, ["ev_dat"] = null, ["ev_beoordelaar"] = "" });
+				}
+			return Generic.Json(true);
+		}
+		api.MapPost("eval/InsertMulti/{eg:int}", (HttpContext ctx, int eg) => InsertMulti(ctx, eg, "ev_pl_id"));
+		api.MapPost("eval/InsertMultiUzk/{eg:int}", (HttpContext ctx, int eg) => InsertMulti(ctx, eg, "ev_uk_id"));
+
+		api.MapPost("uzkplaatsing/PlaatsingenBevattenEvaluaties", async (HttpContext ctx) =>
+		{
+			var ids = Ids(await Generic.Body(ctx));
+			lock (store.Gate) return Generic.Json(store.Coll("eval").Any(e => ids.Contains(ActieInt(e, "ev_pl_id"))));
+		});
+		api.MapPost("uzkplaatsing/PlaatsingenMetOpenstaandeEvaluaties/{eg:int}", async (HttpContext ctx, int eg) =>
+		{
+			var ids = Ids(await Generic.Body(ctx));
+			lock (store.Gate)
+				return Generic.Json(new JsonArray(ids.Where(id => store.Coll("eval").Any(e => ActieInt(e, "ev_pl_id") == id && ActieInt(e, "ev_eg_id") == eg && Open(e)))
+					.Select(id => (JsonNode)id).ToArray()));
+		});
+
+		api.MapGet("eval/GetEvalTypeGroepData/{eg}", (string eg) =>
+		{
+			lock (store.Gate)
+			{
+				var types = store.Coll("EvalType").Where(t => Store.Str(Store.Get(t, "et_eg_id")) == eg).ToList();
+				var typeIds = types.Select(t => ActieInt(t, "et_id")).ToHashSet();
+				return Generic.Json(new JsonObject { ["EvalTypes"] = Generic.Arr(types), ["EvalTypeOpties"] = Generic.Arr(store.Coll("EvalTypeOptie").Where(o => typeIds.Contains(ActieInt(o, "eo_et_id")))) });
+			}
+		});
+
+		// One row per evaluation of the placements (or worker) in the group: its own fields, the worker's name and one
+		// et_<type id> field per answer.
+		api.MapPost("eval/GetDetailLijst/{orderBy}", async (HttpContext ctx, string orderBy) =>
+		{
+			var c = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			var pl = Ids(Store.Get(c, "PlaatsingIds"));
+			int eg = ActieInt(c, "EvalTypeGroepId"), uk = ActieInt(c, "UzkId");
+			lock (store.Gate)
+			{
+				var rows = store.Coll("eval").Where(e => ActieInt(e, "ev_eg_id") == eg && (pl.Count == 0 || pl.Contains(ActieInt(e, "ev_pl_id"))) && (uk <= 0 || ActieInt(e, "ev_uk_id") == uk))
+					.OrderBy(e => Store.Str(Store.Get(e, orderBy))).Select(e =>
+					{
+						var row = new JsonObject { ["ev_id"] = ActieInt(e, "ev_id"), ["ev_dat"] = Store.Get(e, "ev_dat")?.DeepClone(), ["ev_beoordelaar"] = Store.Str(Store.Get(e, "ev_beoordelaar")) };
+						var uzk = store.Find("uzk", ActieInt(e, "ev_uk_id").ToString());
+						row["uk_naam"] = uzk == null ? "" : Store.Str(Store.Get(uzk, "uk_naam"));
+						foreach (var d in store.Coll("EvalDetail").Where(d => ActieInt(d, "ed_ev_id") == ActieInt(e, "ev_id")))
+							row["et_" + ActieInt(d, "ed_et_id")] = Store.Str(Store.Get(d, "ed_tekst"));
+						return row;
+					});
+				return Generic.Json(Generic.Arr(rows));
+			}
+		});
+
+		// EvalRepoUpdateCriteria: the evaluation's date and assessor (and client, function, place when sent) and its answers.
+		api.MapPost("eval/Update", async (HttpContext ctx) =>
+		{
+			var c = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			int id = ActieInt(c, "ev_id");
+			lock (store.Gate)
+			{
+				var upd = new JsonObject { ["ev_id"] = id };
+				foreach (var f in new[] { "ev_dat", "ev_beoordelaar", "ev_kl_id", "ev_fu_id", "ev_locatie" })
+					if (Store.Get(c, f) is JsonNode v) upd[f] = v.DeepClone();
+				if (!store.Update("eval", upd)) return Generic.Json(false);
+				store.Coll("EvalDetail").RemoveAll(d => ActieInt(d, "ed_ev_id") == id);
+				foreach (var d in (Store.Get(c, "evalDetailList") as JsonArray ?? new JsonArray()).OfType<JsonObject>())
+					store.Insert("EvalDetail", (JsonObject)d.DeepClone());
+				return Generic.Json(true);
+			}
+		});
+	}
+
+	static Task Notify(IHubContext<RegelneefHub> hub, JsonObject actie, int? previous) =>
+		hub.Clients.All.SendAsync("ActieRefreshNotify", new
+		{
+			ActieId = actie == null ? 0 : ActieInt(actie, "ac_id"), ActieCount = 1,
+			UserIdActieNemer = actie == null ? previous : ActieInt(actie, "ac_us_idactie"), UserIdActieNemerPrevious = previous,
+		});
+
+	static async Task<IResult> SetActie(Store store, IHubContext<RegelneefHub> hub, string id, string field, bool value)
+	{
+		JsonObject a;
+		lock (store.Gate)
+			if ((a = store.Find("actie", id)) != null) store.Update("actie", new JsonObject { ["ac_id"] = int.Parse(id), [field] = value });
+		if (a != null) await Notify(hub, a, null);
+		return Results.Ok();
+	}
+}

@@ -1,0 +1,93 @@
+// Part of the backend stand-in for Regelneef: the timesheet (werkbrief) routes the generic handler cannot answer.
+// Written from the callers (UrenRepoWeb and the screens FormWerkBrief, FormWerkbriefEdit, CtrlPlanlijst_werkbrief):
+// a placement's timesheet of a week (the kept one, else a new one), kept whole with its hours and wage components,
+// and the list of kept timesheets of a period joined with their worker and client.
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.SignalR;
+
+static partial class Routes
+{
+	static partial void Uren(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
+	{
+		// A timesheet of one placement and a week: the kept one, else a new one (pw_id 0) for that placement.
+		api.MapGet("uren/GetWerkBrief/{plId:int}/{start}", (int plId, string start) =>
+		{
+			lock (store.Gate)
+			{
+				var kept = store.Coll("werkbrief").FirstOrDefault(r => UzkS(r, "pl_id") == plId.ToString() && Day(r["pw_start"]) == Day(start));
+				if (kept != null) return Generic.Json(kept.DeepClone());
+				if (store.Find("uzkplaatsing", plId.ToString()) is not JsonObject pl) return Generic.Json(null);
+				var begin = DateTime.Parse(Day(start));
+				return Generic.Json(new JsonObject
+				{
+					["pw_id"] = 0, ["pl_id"] = plId, ["uk_id"] = pl["pl_uk_id"]?.DeepClone(), ["kl_id"] = pl["pl_kl_id"]?.DeepClone(),
+					["pw_week"] = System.Globalization.ISOWeek.GetWeekOfYear(begin), ["pw_start"] = begin.ToString("s"), ["pw_eind"] = begin.AddDays(6).ToString("s"),
+					["pw_uurloon"] = pl["pl_uurloon"]?.DeepClone(), ["pw_tarief"] = pl["pl_tarief"]?.DeepClone(),
+					["Uren"] = new JsonArray(store.Coll("PlaatsingPerc").Where(pp => UzkS(pp, "pp_pl_id") == plId.ToString()).Select(pp =>
+					{
+						var regel = (JsonObject)pp.DeepClone();
+						regel["wu_id"] = 0; regel["wu_pp_id"] = pp["pp_id"]?.DeepClone(); regel["ut_id"] = pp["pp_ut_id"]?.DeepClone();
+						regel["ut_oms"] = store.Find("urentype", UzkS(pp, "pp_ut_id")) is JsonObject ut ? UzkS(ut, "ut_oms") : UzkS(pp, "pp_oms");
+						return (JsonNode)regel;
+					}).ToArray()),
+					["LoonComp"] = new JsonArray(),
+					// A day is planned when the placement runs on it.
+					["pw_ma_gepland"] = InPeriod(pl, "pl_start", "pl_eind", begin.ToString("s"), begin.ToString("s")),
+					["pw_di_gepland"] = InPeriod(pl, "pl_start", "pl_eind", begin.AddDays(1).ToString("s"), begin.AddDays(1).ToString("s")),
+					["pw_wo_gepland"] = InPeriod(pl, "pl_start", "pl_eind", begin.AddDays(2).ToString("s"), begin.AddDays(2).ToString("s")),
+					["pw_do_gepland"] = InPeriod(pl, "pl_start", "pl_eind", begin.AddDays(3).ToString("s"), begin.AddDays(3).ToString("s")),
+					["pw_vr_gepland"] = InPeriod(pl, "pl_start", "pl_eind", begin.AddDays(4).ToString("s"), begin.AddDays(4).ToString("s")),
+					["pw_za_gepland"] = InPeriod(pl, "pl_start", "pl_eind", begin.AddDays(5).ToString("s"), begin.AddDays(5).ToString("s")),
+					["pw_zo_gepland"] = InPeriod(pl, "pl_start", "pl_eind", begin.AddDays(6).ToString("s"), begin.AddDays(6).ToString("s")),
+				});
+			}
+		});
+
+		api.MapGet("uren/GetWerkBrief/{pwId:int}", (int pwId) =>
+		{
+			lock (store.Gate) return Generic.Json(store.Find("werkbrief", pwId.ToString())?.DeepClone());
+		});
+
+		// The whole timesheet is kept as one record; a new one (pw_id 0) gets an id.
+		api.MapPatch("uren/SaveWerkBrief", async (HttpContext ctx) =>
+		{
+			if (await Generic.Body(ctx) is not JsonObject pw) return Generic.Json(false);
+			lock (store.Gate)
+				return Generic.Json(UzkS(pw, "pw_id") is "" or "0" ? store.Insert("werkbrief", pw) > 0 : store.Update("werkbrief", pw));
+		});
+
+		// The kept timesheets whose week lies in [StartDat, EindDat], with their worker and client.
+		api.MapPost("uren/GetWerkbriefExtList/{**orderBy}", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			lock (store.Gate)
+			{
+				var rows = store.Coll("werkbrief")
+					.Where(r => InPeriod(r, "pw_start", "pw_start", crit["StartDat"], crit["EindDat"]))
+					.Where(r => UzkS(crit, "KlantId") is "" or "0" or "-1" || UzkS(r, "kl_id") == UzkS(crit, "KlantId"))
+					.Where(r => UzkS(crit, "UzkId") is "" or "0" or "-1" || UzkS(r, "uk_id") == UzkS(crit, "UzkId"))
+					.Select(r =>
+					{
+						var row = WithUzkKlant(store, r, "uk_id", "kl_id");
+						row.Remove("Uren");
+						row.Remove("LoonComp");
+						return row;
+					})
+					.Where(r => UzkHas(r, "kl_naam", crit, "KlantNaam") && UzkHas(r, "uzknaam", crit, "UzkNaam"));
+				return Generic.Json(Generic.Arr(rows.OrderBy(r => UzkS(r, "pw_start")).ThenBy(r => UzkS(r, "uzknaam"))));
+			}
+		});
+
+		// Per posted placement id: whether it has a kept timesheet for the week and the hours in it.
+		api.MapPost("uren/GetPlaatsingWerkbriefCheckList/{start}", async (HttpContext ctx, string start) =>
+		{
+			var ids = (await Generic.Body(ctx) as JsonArray)?.Select(Store.Str).ToList() ?? new List<string>();
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(ids.Select(id =>
+				{
+					var pw = store.Coll("werkbrief").FirstOrDefault(r => UzkS(r, "pl_id") == id && Day(r["pw_start"]) == Day(start));
+					return new JsonObject { ["pl_id"] = int.Parse(id), ["pw_id"] = pw?["pw_id"]?.DeepClone(), ["totaalureninwerkbrief"] = pw?["pw_totaaluren"]?.DeepClone() ?? 0 };
+				})));
+		});
+	}
+}

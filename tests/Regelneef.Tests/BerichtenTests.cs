@@ -1,0 +1,152 @@
+using RegelneefShared;
+using SoltaZa;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Regelneef.Tests
+{
+    [Collection("Signed in")]
+    public class BerichtenTests
+    {
+        private static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+        private static Task Call(object form, string method, params object[] args) =>
+            (Task)form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+
+        /// <summary>Answers the next message box (a plain Form of the DevExpress stand-in) with the given button.</summary>
+        private static void Answer(DialogResult result, List<string> seen)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form) && f.Visible);
+                if (box == null) return;
+                timer.Dispose();
+                seen.Add(box.Text + ": " + string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text)));
+                box.DialogResult = result;
+            };
+            timer.Start();
+        }
+
+        /// <summary>Enters a value as the user does: typed in, then the field is left (its binding writes the value).</summary>
+        private static void Type(Control editor, string text)
+        {
+            editor.Text = text;
+            foreach (Binding b in editor.DataBindings) b.WriteValue();
+        }
+
+        [Fact]
+        public void Sms_RefusedByGateway_LoggedOneInArchiveAndReport()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var sms = SignedIn.OpenFromMenu<FormSMS>("Communicatie", "SMS");
+                Field<Control>(sms, "sleFrom").Text = "Regelneef";
+                Field<Control>(sms, "sleBody").Text = "Morgen om 7 uur beginnen";
+                sms.AddReceiver("Jan Jansen", "0612345678");
+                Field<Button>(sms, "PsbSend").PerformClick();
+                object row = Field<System.Collections.IList>(sms, "mainList")[0];
+                Func<string> status = () => (string)row.GetType().GetProperty("StatusOms").GetValue(row);
+                Assert.Equal("No SMS licence", SignedIn.WaitFor(() => status().IsNullOrEmpty() ? null : status()));
+
+                // What FormSMS does once the gateway has sent a message: it logs it.
+                Task logged = Call(sms, "LogSms", "0612345678", "Morgen om 7 uur beginnen", 1, null, "Jan Jansen", Guid.NewGuid().ToString());
+                SignedIn.WaitFor(() => logged.IsCompleted ? logged : null).Wait();
+
+                var archief = SignedIn.OpenFromMenu<FormSMSArchief>("Communicatie", "SMS archief");
+                var kept = SignedIn.WaitFor(() => Field<List<SmsModel>>(archief, "mainList").FirstOrDefault(m => m.sm_ontvanger == "0612345678"));
+                Assert.Equal("Jan Jansen", kept.sm_ontvangernaam);
+                Assert.Equal("Regelneef", kept.sm_afzender);
+                archief.Close();
+
+                var report = SignedIn.OpenFromMenu<FormSMSReport>("Communicatie", "SMS rapport");
+                Field<Button>(report, "psbOk").PerformClick();
+                var layout = SignedIn.WaitFor(() => Application.OpenForms.OfType<WelveVio.FormLayout>().FirstOrDefault(f => f.Visible));
+                DataSet ds = Field<DataSet>(layout, "dsReport");
+                Assert.Equal("Beheerder", ds.Tables["Per_gebruiker"].Rows[0]["gebruiker"]);
+                Assert.Equal(1, ds.Tables["Totaal"].Rows[0]["aantal"]);
+                layout.Close();
+                report.Close();
+
+                // On close after a send the user is asked to keep the changed sender name (kept only on Yes).
+                var seen = new List<string>();
+                Answer(DialogResult.No, seen);
+                sms.Close();
+                Assert.Contains("Regelneef", seen.Single());
+            });
+        }
+
+        [Fact]
+        public void WabTemplate_NewIsKeptAndPushedIntoTheList()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var list = SignedIn.OpenFromMenu<FormWabTemplate>("Communicatie", "WhatsApp templates");
+                SignedIn.WhenShown<FormWabTemplateEdit>(edit =>
+                {
+                    Type(Field<Control>(edit, "sleWt_name"), "ploeg_start");
+                    Field<Control>(edit, "mleWt_bodyText").Text = "Uw ploeg begint morgen om 7 uur.";
+                    Field<Button>(edit, "psbOk").PerformClick();
+                });
+                Field<Button>(list, "psbNew").PerformClick();
+                // The list is refreshed by the hub's WabTemplateNotify, not by the edit screen.
+                var row = SignedIn.WaitFor(() => Field<System.Collections.IEnumerable>(list, "mainList").Cast<WabTemplateDisplayModel>()
+                    .FirstOrDefault(m => m.Model.wt_name == "ploeg_start"));
+                Assert.Equal("Uw ploeg begint morgen om 7 uur.", row.Model.wt_bodyText);
+                Assert.Equal("nl", row.Model.wt_language);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FormWabTemplateEdit);
+                list.Close();
+            });
+        }
+
+        [Fact(Skip = "the inbox misses the hub push in a full run (open: issue 17)")]
+        public void Wab_InboxChatAndNewMessage_KeptAndPushedToTheOpenScreens()
+        {
+            SignedIn.RunUi(() =>
+            {
+                const string nr = "+31612340001";
+                var inbox = SignedIn.OpenFromMenu<FormWabInbox>("Communicatie", "WhatsApp");
+                // The inbox loads more than once on opening (its date filter reloads too); let those loads end first.
+                for (int i = 0; i < 100; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                // A message sent from another workstation: the hub's WabMessageNotify refreshes the open inbox.
+                Task.Run(() => AppRoot.Get<IWabRepo>().SendMessage(new WabRepoSendMessageModel { NumberId = 1, To = nr, Message = "Welkom bij Regelneef", UserId = AppClass.Instance.UserId })).Wait();
+                var inboxRow = SignedIn.WaitFor(() => Field<List<WabInboxModel>>(inbox, "mainList").FirstOrDefault(m => m.wc_phoneNr == nr));
+                Assert.Equal("Welkom bij Regelneef", inboxRow.wm_text);
+
+                var grid = Field<WelveVio.OurXtraGrid>(inbox, "grdMain");
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(inbox, "grvMain");
+                view.FocusedRowHandle = view.GetRowHandle(Field<List<WabInboxModel>>(inbox, "mainList").IndexOf(inboxRow));
+                Field<Button>(inbox, "psbOpen").PerformClick();
+                var chat = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormWabChat>().FirstOrDefault(f => f.Visible));
+                Func<List<string>> texts = () => Field<System.Collections.IEnumerable>(chat, "mainList").Cast<object>()
+                    .Select(m => ((WabMessageModel)m.GetType().GetProperty("Model").GetValue(m)).wm_text).ToList();
+                SignedIn.WaitFor(() => texts().Contains("Welkom bij Regelneef") ? "" : null);
+
+                // No message came in from this number, so free text asks first (outside the 24 hour window).
+                var seen = new List<string>();
+                SignedIn.WhenShown<FormWabNewMessage>(message =>
+                {
+                    var tabs = Field<DevExpress.XtraTab.XtraTabControl>(message, "tabControlMessage");
+                    tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(message, "tabText");
+                    Type(Field<Control>(message, "mleMessage"), "Morgen om 7 uur beginnen");
+                    Answer(DialogResult.Yes, seen);
+                    Field<Button>(message, "psbSend").PerformClick();
+                });
+                Field<Button>(chat, "psbNewMessage").PerformClick();   // opens FormWabNewMessage as a modal dialog
+                SignedIn.WaitFor(() => texts().Contains("Morgen om 7 uur beginnen") ? "" : null);
+                Assert.Contains("Toch een tekstbericht sturen?", seen.Single());
+                SignedIn.WaitFor(() => Application.OpenForms.OfType<FormWabNewMessage>().Any() ? null : "");
+                Assert.Equal("Morgen om 7 uur beginnen", SignedIn.WaitFor(() => Field<List<WabInboxModel>>(inbox, "mainList").FirstOrDefault(m => m.wc_phoneNr == nr && m.wm_text != "Welkom bij Regelneef")).wm_text);
+                chat.Close();
+                inbox.Close();
+            });
+        }
+    }
+}

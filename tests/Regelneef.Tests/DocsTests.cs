@@ -1,0 +1,280 @@
+using DevExpress.XtraEditors;
+using RegelneefShared;
+using SoltaZa;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Regelneef.Tests
+{
+    [Collection("Signed in")]
+    public class DocsTests
+    {
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public;
+
+        private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
+
+        /// <summary>A message of the program's string resources (an internal class).</summary>
+        private static string Str(string key) =>
+            (string)typeof(FormQrDocInfo).Assembly.GetType("Regelneef.RegelneefStrings").GetProperty(key, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+        private static void Call(object owner, string method, params object[] args) =>
+            Wait((Task)(owner.GetType().GetMethod(method, Any).Invoke(owner, args) ?? Task.CompletedTask));
+
+        private void Run(Action work) => SignedIn.RunUi(() =>
+        {
+            try { work(); }
+            catch (Exception) { Dump(); throw; }
+        });
+
+        private void Dump()
+        {
+            foreach (Form f in Application.OpenForms)
+                output.WriteLine(f.GetType().Name + " '" + f.Text + "' visible=" + f.Visible + " disposed=" + f.IsDisposed + ": " + string.Join(" | ", f.Controls.OfType<Label>().Select(c => c.Text)));
+            string log = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "errorlog.txt");
+            if (File.Exists(log)) output.WriteLine(string.Join("\n", File.ReadAllLines(log).Skip(Math.Max(0, File.ReadAllLines(log).Length - 20))));
+        }
+
+        private static void Wait(Task task) => SignedIn.WaitFor(() => task.IsCompleted ? task : null).Wait();
+
+        /// <summary>A repository call, waited for while the UI keeps handling its messages.</summary>
+        private static T Repo<T>(Func<Task<T>> call)
+        {
+            Task<T> task = call();
+            return SignedIn.WaitFor(() => task.IsCompleted ? task : null).Result;
+        }
+
+        /// <summary>Answers the next message box (a plain Form of the DevExpress stand-in) with the given button.</summary>
+        private static void Answer(DialogResult result, List<string> seen = null)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form) && f.Visible);
+                if (box == null) return;
+                timer.Dispose();
+                seen?.Add(string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text).Where(t => t != "")));
+                box.DialogResult = result;
+            };
+            timer.Start();
+        }
+
+        private static int NewUzk(string voornaam, string naam, string persnr) =>
+            Repo(() => AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_voornaam = voornaam, uk_naam = naam, uk_persnr = persnr }));
+
+        private static string TempFile(string name, byte[] content)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "docs-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, name);
+            File.WriteAllBytes(file, content);
+            return file;
+        }
+
+        private readonly Xunit.Abstractions.ITestOutputHelper output;
+        public DocsTests(Xunit.Abstractions.ITestOutputHelper output) { this.output = output; }
+
+        [Fact]
+        public void QrDocInfo_AddedCode_IsKeptAndListed()
+        {
+            Run(() =>
+            {
+                var list = SignedIn.OpenFromMenu<FormQrDocInfo>("Documenten", "QR documentinfo");
+                SignedIn.WhenShown<FormQrDocInfoEdit>(edit =>
+                {
+                    Field<TextEdit>(edit, "sleDi_code").EditValue = "LOON";
+                    Field<TextEdit>(edit, "sleDi_targetname").EditValue = @"Loonstroken\2026";
+                    edit.ValidateChildren();    // as leaving the editors for the button does
+                    Field<Button>(edit, "psbOk").PerformClick();
+                });
+                Field<Button>(list, "psbNew").PerformClick();
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grvMain");
+                var shown = SignedIn.WaitFor(() => Enumerable.Range(0, grid.RowCount).Select(h => grid.GetRow(h)).OfType<QrDocInfoModel>().FirstOrDefault(m => m.di_code == "LOON"));
+                Assert.Equal(@"Loonstroken\2026", shown.di_targetname);
+                Assert.Contains(Repo(() => AppRoot.Get<IQrDocInfoRepo>().GetList()), m => m.di_code == "LOON" && m.di_targetname == @"Loonstroken\2026");
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void QrDocInfo_BadTargetName_GivesTheCodesMessageAndIsNotKept()
+        {
+            Run(() =>
+            {
+                SignedIn.Shell();
+                var edit = new FormQrDocInfoEdit { MainId = -1 };
+                edit.SetTarget(AppClass.Instance.FormAppShellInstance, null);
+                edit.Show();
+                SignedIn.WaitFor(() => edit.Visible ? edit : null);
+                var messages = new List<string>();
+                foreach (var (code, target) in new[] { ("A|B", @"Map"), ("SLASH", "Map/Sub"), ("BACK", @"Map\") })
+                {
+                    Field<TextEdit>(edit, "sleDi_code").EditValue = code;
+                    Field<TextEdit>(edit, "sleDi_targetname").EditValue = target;
+                    Answer(DialogResult.OK, messages);
+                    Field<Button>(edit, "psbOk").PerformClick();
+                    SignedIn.WaitFor(() => messages.Count > 0 ? messages : null);
+                    Assert.Equal(code == "A|B" ? Str("FormQrDocInfoEdit_PipeNietToegestaan") : Str("FormQrDocInfoEdit_DoelnaamIncorrect"), messages.Single());
+                    messages.Clear();
+                }
+                Assert.DoesNotContain(Repo(() => AppRoot.Get<IQrDocInfoRepo>().GetList()), m => m.di_code == "SLASH" || m.di_code == "BACK");
+                Answer(DialogResult.Yes);   // really cancel the entry
+                edit.Close();
+            });
+        }
+
+        [Fact]
+        public void DocArchive_UploadedDoc_IsKeptListedDownloadedAndRenamed()
+        {
+            Run(() =>
+            {
+                SignedIn.Shell();
+                AppClass.Instance.RegelneefArchief = true;
+                int ukId = NewUzk("Anna", "Archief", "P200");
+                // The branch rights are read as the worker list reads them when it opens.
+                Repo(() => AppClass.Instance.FilRechten.GetListFiliaalUzk_LezenSchrijven());
+                string file = TempFile("contract.txt", new byte[] { 1, 2, 3, 4 });
+                var opened = AppFunctions.UzkMultiArchive(new List<int> { ukId }, Screen.PrimaryScreen);
+                var form = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormDocExplorerV2>().FirstOrDefault(f => f.Visible));
+                var ctrl = Field<CtrlDocExplorerV2>(form, "ctrlDocExplorer");
+                var root = SignedIn.WaitFor(() => Field<FolderModel>(ctrl, "RootFolder"));
+                Assert.Equal("Anna Archief", root.fo_name);
+
+                // The add button hands the files chosen in its file dialog to UploadFileList, then reloads.
+                Type uploadType = typeof(CtrlDocExplorerV2).GetNestedType("UploadFileModel", BindingFlags.NonPublic);
+                var uploads = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(uploadType));
+                object upload = Activator.CreateInstance(uploadType);
+                uploadType.GetProperty("Folder").SetValue(upload, root);
+                uploadType.GetProperty("FilenameWithPath").SetValue(upload, file);
+                uploads.Add(upload);
+                Call(ctrl, "UploadFileList", uploads);
+                Call(ctrl, "GetData");
+
+                var docRepo = AppRoot.Get<IDocRepo>();
+                DocModel kept = Repo(() => docRepo.GetDocByName(root.fo_id, "contract.txt"));
+                Assert.Equal(4, kept.do_size);
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(ctrl, "treeList");
+                Assert.Equal("contract.txt", ((FolderDocNode)tree.GetDataRecordByNode(SignedIn.WaitFor(() => tree.FindNodeByKeyID(kept.do_id)))).Doc.do_name);
+
+                string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+                Wait(DocHelpers.DownloadFile(target, Repo(() => docRepo.GetDownloadUrl(kept.do_guid)), kept.do_name));
+                Assert.Equal(new byte[] { 1, 2, 3, 4 }, File.ReadAllBytes(target));
+
+                // Renamed through the rename button and its modal FormDocRename (only the base name is edited).
+                tree.FocusedNode = tree.FindNodeByKeyID(kept.do_id);
+                SignedIn.WhenShown<FormDocRename>(rename =>
+                {
+                    SignedIn.Type(Field<TextEdit>(rename, "sleNewName"), "arbeidscontract");
+                    Field<Button>(rename, "psbOk").PerformClick();
+                });
+                Field<Button>(ctrl, "psbRename").PerformClick();
+                SignedIn.WaitFor(() => Application.OpenForms.OfType<FormDocRename>().Any(f => f.Visible) ? null : "");
+                DocModel renamed = SignedIn.WaitFor(() => Repo(() => docRepo.GetDocByName(root.fo_id, "arbeidscontract.txt")));
+                Assert.Equal(kept.do_id, renamed.do_id);
+                SignedIn.WaitFor(() => ((FolderDocNode)tree.GetDataRecordByNode(tree.FindNodeByKeyID(kept.do_id)))?.Doc.do_name == "arbeidscontract.txt" ? "" : null);
+                form.Close();
+            });
+        }
+
+        private static byte[] PdfWithQrPages(params string[] pageCodes)
+        {
+            var doc = new PdfSharp.Pdf.PdfDocument();
+            foreach (string code in pageCodes)
+            {
+                var page = doc.AddPage();
+                if (code == null) continue;
+                var qr = new ZXing.BarcodeWriter { Format = ZXing.BarcodeFormat.QR_CODE, Options = new ZXing.Common.EncodingOptions { Width = 300, Height = 300 } }.Write(code);
+                var jpeg = new MemoryStream();
+                qr.Save(jpeg, System.Drawing.Imaging.ImageFormat.Jpeg);
+                jpeg.Position = 0;
+                using (var gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(page))
+                    gfx.DrawImage(PdfSharp.Drawing.XImage.FromStream(jpeg), 50, 50, 200, 200);
+            }
+            var result = new MemoryStream();
+            doc.Save(result);
+            return result.ToArray();
+        }
+
+        [Fact]
+        public void PdfSplitter_ScanWithQrPages_IsSplitIntoDocumentsPerCode()
+        {
+            Run(() =>
+            {
+                int ukId = NewUzk("Bram", "Scan", "P300");
+                string scan = TempFile("scan.pdf", PdfWithQrPages(null, $"UK|{ukId}|P300|CONTRACT", null, $"UK|{ukId}|P300|ID"));
+                AppClass.Instance.UserSet.us_scanpath = Path.GetDirectoryName(scan);
+                var scanMan = SignedIn.OpenFromMenu<FormScanMan>("Documenten", "Scanverdeler");
+                var files = Field<DevExpress.XtraGrid.Views.Grid.GridView>(scanMan, "grvFiles");
+                SignedIn.WaitFor(() => files.RowCount == 1 ? files : null);
+                files.FocusedRowHandle = 0;
+                scanMan.GetType().GetMethod("grdFiles_OurChoose", Any).Invoke(scanMan, new object[] { null, EventArgs.Empty });
+
+                var splitter = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormPdfSplitter>().FirstOrDefault(f => f.Visible));
+                var psbSplit = Field<Button>(splitter, "psbSplit");
+                var parts = Field<PdfSplitter>(splitter, "ps").SplitList;
+                SignedIn.WaitFor(() => parts.Count > 0 && parts.All(p => p.pageCount > 0) ? parts : null);
+                Assert.Equal(new[] { (1, 1, SoltaZaStrings.Onbekend), (2, 3, "Bram Scan"), (4, 4, "Bram Scan") }, parts.Select(p => (p.pageStart, p.pageEnd, p.subject ?? p.qrInfo.Raw)));
+
+                Answer(DialogResult.Yes);   // delete the source
+                Answer(DialogResult.No);    // archive later
+                psbSplit.PerformClick();
+                SignedIn.WaitFor(() => splitter.IsDisposed || !splitter.Visible ? splitter : null);
+                string dir = Path.GetDirectoryName(scan);
+                Assert.Equal(new[] { "scan_001.PDF", "scan_002.PDF", "scan_004.PDF" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Equal(2, PdfSharp.Pdf.IO.PdfReader.Open(Path.Combine(dir, "scan_002.PDF"), PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
+                SignedIn.WaitFor(() => files.RowCount == 3 ? files : null);
+                scanMan.Close();
+            });
+        }
+
+        [Fact]
+        public void SignRequest_SentDocument_IsKeptListedAndDownloaded()
+        {
+            Run(() =>
+            {
+                var list = SignedIn.OpenFromMenu<FormSignRequest>("Communicatie", "Ondertekening");
+                string pdf = TempFile("arbeidsovereenkomst.pdf", PdfWithQrPages((string)null));
+                SignedIn.WhenShown<FormSignRequestNew>(form =>
+                {
+                    form.SetFile(pdf);
+                    form.SetReceiver("anna@voorbeeld.test", "Anna Archief");
+                    Field<TextEdit>(form, "sleSubject").EditValue = "Contract";
+                    Field<Button>(form, "psbSendRequest").PerformClick();
+                });
+                Field<Button>(list, "psbNew").PerformClick();
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grvMain");
+                var shown = SignedIn.WaitFor(() => Enumerable.Range(0, grid.RowCount).Select(h => grid.GetRow(h)).OfType<SignRequestClientModel>().FirstOrDefault(m => m.sr_subject == "Contract"));
+                Assert.Equal("arbeidsovereenkomst.pdf", shown.sr_docname);
+                Assert.Equal(new[] { "beheerder@regelneef.test", "anna@voorbeeld.test" }, shown.Signers.Select(s => s.si_email));
+                byte[] kept = Repo(() => AppRoot.Get<ISignRequestRepo>().DownloadFile(shown.Downloads.Single(d => d.filetype == "D").uid));
+                Assert.Equal(File.ReadAllBytes(pdf), kept);
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void SignRequestNew_SameSenderAndReceiver_GivesTheCodesMessage()
+        {
+            Run(() =>
+            {
+                SignedIn.Shell();
+                var form = new FormSignRequestNew();
+                form.SetTarget(AppClass.Instance.FormAppShellInstance, null);
+                Wait(form.Show());
+                form.SetFile(TempFile("brief.pdf", PdfWithQrPages((string)null)));
+                form.SetReceiver(AppClass.Instance.UserSet.us_email.ToUpper(), "Ikzelf");
+                var messages = new List<string>();
+                Answer(DialogResult.OK, messages);
+                Field<Button>(form, "psbSendRequest").PerformClick();
+                Assert.Equal(Str("FormSignRequestNew_BeideEmailGelijk"), SignedIn.WaitFor(() => messages.FirstOrDefault()));
+                form.Close();
+            });
+        }
+    }
+}

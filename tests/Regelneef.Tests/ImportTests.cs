@@ -1,0 +1,184 @@
+using RegelneefShared;
+using SoltaZa;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Regelneef.Tests
+{
+    [Collection("Signed in")]
+    public class ImportTests
+    {
+        private static object Call(object form, string method, params object[] args) =>
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+
+        private static void Await(object task) => SignedIn.WaitFor(() => ((Task)task).IsCompleted ? "" : null);
+
+        private static T Result<T>(Task<T> task) { Await(task); return task.Result; }
+
+        /// <summary>Answers the next message box (a plain dialog form) with the given button.</summary>
+        private static void Answer(DialogResult result, Action<string> seen = null)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form) && f.Visible);
+                if (box == null) return;
+                timer.Dispose();
+                seen?.Invoke(string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text)));
+                box.DialogResult = result;
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void ImportUzk_FromCsv_IsValidatedAndKept()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "import-uzk.csv");
+            File.WriteAllText(file, "BSN;Roepnaam;Achternaam;Geboortedatum;Email\n111222333;Jan;Csvimport;01-02-1990;jan@csv.test\n");
+            SignedIn.RunUi(() =>
+            {
+                var form = SignedIn.OpenFromMenu<FormImportUzk>("Import en export", "Import uitzendkrachten");
+                form.Controls.Find("cmbImportFiliaal", true).OfType<DevExpress.XtraEditors.LookUpEdit>().Single().EditValue = 1; // Hoofdkantoor
+                var tk = (Task)Call(form, "ReadCsv", file); Await(tk);
+                Assert.True(tk.Exception == null, tk.Exception?.ToString());
+                var rows = (List<ImportUzkModel>)typeof(FormImportUzk).GetField("mainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                var row = Assert.Single(rows);
+                Assert.Equal("Csvimport", row.im_naam);
+                var summary = (StatusBarPanel)typeof(FormImportUzk).GetField("pnlSummary", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                summary.Text = "";
+                form.Controls.OfType<Button>().Single(b => b.Text == "Valideren").PerformClick();
+                SignedIn.WaitFor(() => summary.Text == "" ? null : summary.Text);
+                Assert.True(row.Errors.Count == 0, string.Join("; ", row.Errors.Select(e => e.ms_msg)));
+                string told = null;
+                Answer(DialogResult.Yes, t => told = t);
+                Call(form, "psbImport_Click", null, EventArgs.Empty);
+                SignedIn.WaitFor(() => told);
+                string result = null;
+                Answer(DialogResult.OK, t => result = t);
+                SignedIn.WaitFor(() => result);
+                Assert.True(told.Contains(": 1"), told);
+                var kept = Result(AppRoot.Get<IUzkRepo>().GetSimpleListByBSN(new List<string> { "111222333" }));
+                Assert.Equal(("Csvimport", "Jan"), (Assert.Single(kept).uk_naam, kept[0].uk_voornaam));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void ImportUzk_ExcelAndXml_FillTheGridToReview()
+        {
+            string xlsx = Path.Combine(Path.GetTempPath(), "import-uzk.xlsx"), xml = Path.Combine(Path.GetTempPath(), "import-uzk.xml");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Uitzendkrachten");
+                sheet.Cell(1, 1).Value = "Roepnaam"; sheet.Cell(1, 2).Value = "Achternaam"; sheet.Cell(1, 3).Value = "Plaats";
+                sheet.Cell(2, 1).Value = "Els"; sheet.Cell(2, 2).Value = "Excelmans"; sheet.Cell(2, 3).Value = "Almere";
+                book.SaveAs(xlsx);
+            }
+            File.WriteAllText(xml, "<RegelneefImport><Uitzendkracht><Roepnaam>Xander</Roepnaam><Achternaam>Xmlsma</Achternaam></Uitzendkracht></RegelneefImport>");
+            SignedIn.RunUi(() =>
+            {
+                var form = SignedIn.OpenFromMenu<FormImportUzk>("Import en export", "Import uitzendkrachten");
+                var rows = (List<ImportUzkModel>)typeof(FormImportUzk).GetField("mainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Await(Call(form, "ReadExcel", xlsx));
+                Assert.Equal(("Els", "Excelmans", "Almere"), (rows[0].im_voornaam, rows[0].im_naam, rows[0].im_plaats));
+                Call(form, "DeleteAll");
+                Await(Call(form, "ReadRegelneefXml", xml));
+                Assert.Equal(("Xander", "Xmlsma"), (Assert.Single(rows).im_voornaam, rows[0].im_naam));
+                Answer(DialogResult.Yes); // close without importing
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void Mandagen_PlacementsOfTheWeek_ListedPerIntermediaryAndLender()
+        {
+            SignedIn.RunUi(() =>
+            {
+                DateTime monday = DateTime.Today.AddDays(-7);
+                while (monday.DayOfWeek != DayOfWeek.Monday) monday = monday.AddDays(-1);
+                int kl = Result(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Mandagklant", kl_fi_id = 1 }));
+                int uk = Result(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_naam = "Mandagman", uk_fi_id = 1 }));
+                int bm = Result(AppRoot.Get<IBemiddelRepo>().Insert(new BemiddelModel { bm_naam = "Bemiddelaar BV" }));
+                int ui = Result(AppRoot.Get<IUitleenRepo>().Insert(new UitleenModel { ui_naam = "Uitlener BV" }));
+                var plaatsingen = AppRoot.Get<IUzkPlaatsingRepo>();
+                int pl1 = Result(plaatsingen.Insert(new PlaatsingModel { pl_uk_id = uk, pl_kl_id = kl, pl_bm_id = bm, pl_start = monday, pl_fee = 2 }));
+                Result(plaatsingen.Insert(new PlaatsingModel { pl_uk_id = uk, pl_kl_id = kl, pl_ui_id = ui, pl_start = monday.AddDays(-30), pl_eind = monday.AddDays(-1) }));
+                Result(AppRoot.Get<IUrenRepo>().SaveWerkBrief(new WerkBriefModel { pl_id = pl1, pw_start = monday, pw_ma = 8, pw_di = 6 }));
+
+                var bemiddel = SignedIn.OpenFromMenu<FormMandagenBemiddel>("Import en export", "Mandagen bemiddelaars");
+                var groups = (List<MandagenBemiddelGroupModel>)typeof(FormMandagenBemiddel).GetField("mainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bemiddel);
+                var group = SignedIn.WaitFor(() => groups.FirstOrDefault(g => g.bm_naam == "Bemiddelaar BV"));
+                Assert.Equal((1, 1, "Mandagklant"), (group.plaatsingcount, group.werkbriefcount, group.kl_naam));
+                var data = (MandagenBemiddelDataModel)typeof(FormMandagenBemiddel).GetField("data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bemiddel);
+                var detail = data.DetailList.Single(d => d.groupId == group.groupId);
+                Assert.Equal((14m, 28m), (detail.uren_week, detail.fee_totaal));
+                bemiddel.Close();
+
+                // The lender's placement ended before the week: it is not listed.
+                var uitleen = SignedIn.OpenFromMenu<FormMandagenUitleen>("Import en export", "Mandagen uitleners");
+                var lent = (List<MandagenUitleenGroupModel>)typeof(FormMandagenUitleen).GetField("mainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uitleen);
+                SignedIn.WaitFor(() => typeof(FormMandagenUitleen).GetField("data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uitleen));
+                Assert.DoesNotContain(lent, g => g.ui_naam == "Uitlener BV");
+                uitleen.Close();
+            });
+        }
+
+        [Fact]
+        public void Statistiek_PlanningPerDayAndHoursPerWeek_FromKeptPlacementsAndTimesheets()
+        {
+            SignedIn.RunUi(() =>
+            {
+                DateTime monday = DateTime.Today.AddDays(-((int)DateTime.Today.DayOfWeek + 6) % 7);
+                int kl = Result(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Statklant", kl_fi_id = 1 }));
+                int pl = Result(AppRoot.Get<IUzkPlaatsingRepo>().Insert(new PlaatsingModel { pl_kl_id = kl, pl_start = DateTime.Today.AddDays(-2) }));
+                Result(AppRoot.Get<IUrenRepo>().SaveWerkBrief(new WerkBriefModel { pl_id = pl, kl_id = kl, pw_start = monday, pw_totaaluren = 32 }));
+
+                var form = SignedIn.OpenFromMenu<FormStatistiek>("Import en export", "Statistiek per week");
+                var chart = (DevExpress.XtraCharts.ChartControl)typeof(FormStatistiek).GetField("chart", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                // Planning per day over the last seven days: the placement counts on the three days from its start.
+                var planning = SignedIn.WaitFor(() => chart.Series.Cast<DevExpress.XtraCharts.Series>().FirstOrDefault(x => x.Name == "Statklant"));
+                Assert.Equal(new[] { 1d, 1d, 1d }, planning.Points.Select(p => p.Values[0]));
+
+                form.Controls.Find("cmbStatType", true).OfType<DevExpress.XtraEditors.ComboBoxEdit>().Single().SelectedIndex = 3; // declared hours per week
+                form.Controls.Find("psbSearch", true).OfType<Button>().Single().PerformClick();
+                var uren = SignedIn.WaitFor(() => chart.Series.Cast<DevExpress.XtraCharts.Series>().FirstOrDefault(x => x.Name == "Statklant" && x != planning));
+                Assert.Equal(32d, Assert.Single(uren.Points).Values[0]);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void Stat_ManagementReport_WritesTheTickedStatisticsOfThePeriod()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "managementrapport.doc");
+            SignedIn.RunUi(() =>
+            {
+                int kl = Result(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Rapportklant", kl_fi_id = 1 }));
+                Result(AppRoot.Get<IUzkPlaatsingRepo>().Insert(new PlaatsingModel { pl_kl_id = kl, pl_start = DateTime.Today.AddDays(-1) }));
+                var form = SignedIn.OpenFromMenu<FormStat>("Import en export", "Statistiek");
+                var stats = (IList)typeof(FormStat).GetField("mainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                var started = SignedIn.WaitFor(() => stats.Cast<StatModel>().FirstOrDefault(s => s.st_oms == "Gestarte plaatsingen per klant"));
+
+                // Nothing ticked: the code's own message, no report.
+                string told = null;
+                Answer(DialogResult.OK, t => told = t);
+                Call(form, "psbOk_Click", null, EventArgs.Empty);
+                SignedIn.WaitFor(() => told);
+
+                started.GetType().GetProperty("used").SetValue(started, true); // the tick in the grid
+                Await(Call(form, "WriteFile", file, DateTime.Today.AddDays(-7), DateTime.Today.AddMinutes(1439)));
+                string text = new Aspose.Words.Document(file).GetText();
+                Assert.Contains("Gestarte plaatsingen per klant", text);
+                Assert.Contains("Rapportklant", text);
+                form.Close();
+            });
+        }
+    }
+}

@@ -1,0 +1,180 @@
+using DevExpress.XtraGrid;
+using RegelneefShared;
+using SoltaZa;
+using System;
+using System.Collections;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Regelneef.Tests
+{
+    [Collection("Signed in")]
+    public class KlantTests
+    {
+        internal static T Kept<T>(Task<T> call) => SignedIn.WaitFor(() => call.IsCompleted ? call : null).Result;
+
+        internal static void Kept(Task call) { SignedIn.WaitFor(() => call.IsCompleted ? "" : null); call.GetAwaiter().GetResult(); }
+
+        internal static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).First();
+
+        /// <summary>Types into an editor as a user does: focus it and enter the text (the binding takes it when the focus leaves).</summary>
+        internal static void Type(Control form, string name, object value)
+        {
+            var c = Find<Control>(form, name);
+            c.Focus();
+            if (c is DevExpress.XtraEditors.BaseEdit edit) edit.EditValue = value; else c.Text = (string)value;
+        }
+
+        /// <summary>Clicks a button as a user does: the focus moves to it first.</summary>
+        internal static void Click(Control form, string name)
+        {
+            var b = Find<Button>(form, name);
+            b.Focus();
+            b.PerformClick();
+        }
+
+        internal static T Shown<T>() where T : Form => SignedIn.WaitFor(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible));
+
+        internal static void Closed(Form f) => SignedIn.WaitFor(() => f.IsDisposed || !f.Visible ? "" : null);
+
+        internal static IList Rows(Control form, string grid) => (IList)Find<GridControl>(form, grid).DataSource;
+
+        /// <summary>Opens a client as a user does: the clients list from the menu, its row, the Edit button.</summary>
+        internal static FormKlantEdit OpenKlant(int kl_id)
+        {
+            var list = SignedIn.OpenFromMenu<FormKlant>("Relaties", "Klanten");
+            Click(list, "psbSearch");
+            Focus(list, "grdMain", Row(list, "grdMain", (KlantModel k) => k.kl_id == kl_id));
+            Click(list, "psbEdit");
+            var edit = Shown<FormKlantEdit>();
+            list.Close();
+            return edit;
+        }
+
+        /// <summary>The index of the grid's row that matches, once the grid shows it.</summary>
+        internal static int Row<T>(Control form, string grid, Func<T, bool> match) =>
+            (int)SignedIn.WaitFor(() => Rows(form, grid).Cast<T>().ToList().FindIndex(r => match(r)) is int i && i >= 0 ? (object)i : null);
+
+        internal static void Tab(Control form, string page)
+        {
+            var p = Find<DevExpress.XtraTab.XtraTabPage>(form, page);
+            ((DevExpress.XtraTab.XtraTabControl)p.Parent).SelectedTabPage = p;
+        }
+
+        internal static void Focus(Control form, string grid, int row) =>
+            ((DevExpress.XtraGrid.Views.Grid.GridView)Find<GridControl>(form, grid).MainView).FocusedRowHandle = row;
+
+        /// <summary>The text of the next message box (OF.InfoBox), which is closed.</summary>
+        internal static Func<string> NextMessage()
+        {
+            string text = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form) && f.Visible);
+                if (box == null) return;
+                timer.Dispose();
+                text = string.Join(" ", box.Controls.OfType<Control>().Select(c => c.Text));
+                box.Close();
+            };
+            timer.Start();
+            return () => text;
+        }
+
+        [Fact]
+        public void Klant_AddedClient_IsKeptListedAndShownAgain()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var list = SignedIn.OpenFromMenu<FormKlant>("Relaties", "Klanten");
+                Click(list, "psbNew");
+                var edit = Shown<FormKlantEdit>();
+                Type(edit, "sleKl_naam", "Bakkerij Jansen");
+                Type(edit, "sleKl_plaats", "Utrecht");
+                Click(edit, "psbOk");
+                Closed(edit);
+
+                var kept = Kept(AppRoot.Get<IKlantRepo>().GetList(new KlantRepoGetListCriteria { Naam = "Jansen" }, "")).Single();
+                Assert.Equal("Utrecht", kept.kl_plaats);
+                SignedIn.WaitFor(() => Rows(list, "grdMain").Cast<KlantModel>().FirstOrDefault(k => k.kl_naam == "Bakkerij Jansen"));
+
+                Focus(list, "grdMain", Row(list, "grdMain", (KlantModel k) => k.kl_id == kept.kl_id));
+                Click(list, "psbEdit");
+                edit = Shown<FormKlantEdit>();
+                Assert.Equal("Utrecht", Find<Control>(edit, "sleKl_plaats").Text);
+                edit.Close();
+                list.Close();
+            });
+        }
+    
+        [Fact]
+        public void KlantEdit_ContactPersonAndContactMoment_AreKeptAndListed_AlsoInTheContactsOverview()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var repo = AppRoot.Get<IKlantRepo>();
+                int kl_id = Kept(repo.Insert(new KlantModel { kl_naam = "Garage Smit", kl_plaats = "Gouda", kl_fi_id = 1 }));
+                int cs_id = Kept(AppRoot.Get<IContactSoortRepo>().Insert(new ContactSoortModel { cs_oms = "Bezoek" }));
+                var edit = OpenKlant(kl_id);
+
+                Tab(edit, "tabKlantPersoon");
+                Click(edit, "psbKlantPersoonNew");
+                var persoon = Shown<FormKlantPersoonEdit>();
+                Type(persoon, "sleKp_Naam", "Piet Smit");
+                Click(persoon, "psbOk");
+                Closed(persoon);
+                Assert.Equal("Piet Smit", Kept(repo.GetKlantPersoonList(kl_id)).Single().kp_naam);
+                SignedIn.WaitFor(() => Rows(edit, "grdKlantPersoon").Cast<KlantPersoonModel>().FirstOrDefault(p => p.kp_naam == "Piet Smit"));
+
+                Tab(edit, "tabKlantContact");
+                Click(edit, "psbKlantContactNew");
+                var contact = Shown<FormKlantContactEdit>();
+                Type(contact, "cmbKl_cs_id", cs_id);
+                Type(contact, "sleKc_naam", "Garage Smit");
+                Type(contact, "sleKc_plaats", "Gouda");
+                Type(contact, "slbKc_contactpersoon", "Piet Smit");
+                Type(contact, "sleKc_onderwerp", "Kennismaking");
+                Click(contact, "psbOk");
+                Closed(contact);
+                Assert.Equal("Kennismaking", Kept(repo.GetKlantContactList(kl_id)).Single().kc_onderwerp);
+                SignedIn.WaitFor(() => Rows(edit, "grdKlantContact").Cast<KlantContactModel>().FirstOrDefault(c => c.kc_onderwerp == "Kennismaking"));
+                edit.Close();
+
+                var overzicht = SignedIn.OpenFromMenu<FormContact>("Relaties", "Contactmomenten");
+                SignedIn.WaitFor(() => Rows(overzicht, "grdMain").Cast<ContactModel>().FirstOrDefault(c => c.naam == "Garage Smit" && c.contactsoort == "Bezoek"));
+                overzicht.Close();
+            });
+        }
+    
+        [Fact]
+        public void KlantContactEdit_WithoutContactPerson_GivesTheRequiredMessageAndSavesOnlyWhenFilled()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int kl_id = Kept(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Drukkerij Vos", kl_plaats = "Delft", kl_fi_id = 1 }));
+                int cs_id = Kept(AppRoot.Get<IContactSoortRepo>().Insert(new ContactSoortModel { cs_oms = "Telefoon" }));
+                var edit = OpenKlant(kl_id);
+                Tab(edit, "tabKlantContact");
+                Click(edit, "psbKlantContactNew");
+                var contact = Shown<FormKlantContactEdit>();
+                Type(contact, "cmbKl_cs_id", cs_id);
+                Type(contact, "sleKc_naam", "Drukkerij Vos");
+                Type(contact, "sleKc_plaats", "Delft");
+                Type(contact, "sleKc_onderwerp", "Offerte");
+                var message = NextMessage();
+                Click(contact, "psbOk");
+                Assert.Contains("verplicht", SignedIn.WaitFor(message), StringComparison.OrdinalIgnoreCase);
+                Assert.True(contact.Visible);
+                Assert.DoesNotContain(Kept(AppRoot.Get<IKlantRepo>().GetKlantContactList(kl_id)), c => c.kc_onderwerp == "Offerte");
+
+                Type(contact, "slbKc_contactpersoon", "Anna Vos");
+                Click(contact, "psbOk");
+                Closed(contact);
+                Assert.Equal("Anna Vos", Kept(AppRoot.Get<IKlantRepo>().GetKlantContactList(kl_id)).Single(c => c.kc_onderwerp == "Offerte").kc_contactpersoon);
+                edit.Close();
+            });
+        }
+    }
+}

@@ -1,0 +1,263 @@
+using RegelneefShared;
+using SoltaZa;
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Regelneef.Tests
+{
+    /// <summary>Cars, housing, bicycles and loan goods (issue 14): kept through their screens, seen on their boards and lists.</summary>
+    [Collection("Signed in")]
+    public class MiddelenTests
+    {
+        private readonly SignedIn signedIn;
+        public MiddelenTests(SignedIn signedIn) { this.signedIn = signedIn; }
+
+        // The tariff terms are fixed codes no screen keeps (asked for in the seed); until they are there they are added as the seed would.
+        private void TariefTermijnen()
+        {
+            if (Wait(AppRoot.Get<IAccomRepo>().GetTariefTermijnList()).Count > 0) return;
+            using (var web = new System.Net.WebClient())
+            {
+                web.Headers[System.Net.HttpRequestHeader.ContentType] = "application/json";
+                web.UploadString(signedIn.Server.Url + "/api/regelneef/accom/InsertTariefTermijn", "{\"at_id\":1,\"at_oms\":\"Per week\",\"at_dagen\":7}");
+            }
+        }
+
+        private static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+
+        private static void Enter(Form form, string editor, object value) => Field<DevExpress.XtraEditors.BaseEdit>(form, editor).EditValue = value;
+
+        // Clicking a button moves the focus there, so the editors validate and hand their text to the bound model.
+        private static void Ok(Form form) { form.ValidateChildren(); Field<Button>(form, "psbOk").PerformClick(); }
+
+        private static T Wait<T>(Task<T> task) { SignedIn.WaitFor(() => task.IsCompleted ? "" : null); return task.Result; }
+
+        private static object[] Rows(object form, string grid = "grdMain") =>
+            ((IEnumerable)Field<DevExpress.XtraGrid.GridControl>(form, grid).DataSource).Cast<object>().ToArray();
+
+        private static object Row(object form, string prop, string value, string grid = "grdMain")
+        {
+            try { return SignedIn.WaitFor(() => Rows(form, grid).FirstOrDefault(r => Convert.ToString(r.GetType().GetProperty(prop).GetValue(r)) == value), 10); }
+            catch (Exception) { throw new Exception(form.GetType().Name + " rows: " + string.Join("; ", Rows(form, grid).Select(r => Convert.ToString(r.GetType().GetProperty(prop).GetValue(r))))); }
+        }
+
+        /// <summary>The text of the next message box (a plain form of the DevExpress stand-in), which is then closed.</summary>
+        private static Func<string> NextMessage()
+        {
+            string text = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form) && f.Visible);
+                if (box == null) return;
+                timer.Dispose();
+                text = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text));
+                box.Close();
+            };
+            timer.Start();
+            return () => text;
+        }
+
+        /// <summary>Clicks New on the list, lets the edit form do its work and waits until it has closed.</summary>
+        private static void New<T>(Form list, Action<T> edit) where T : Form
+        {
+            T shown = null;
+            SignedIn.WhenShown<T>(f => { shown = f; edit(f); });
+            Field<Button>(list, "psbNew").PerformClick();
+            SignedIn.WaitFor(() => shown != null && !shown.Visible ? "" : null);
+        }
+
+        private static int NewUzk(string naam) => Wait(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_voornaam = "Jan", uk_naam = naam }));
+
+        [Fact]
+        public void Auto_NewCar_IsKeptListedAndOnPlanbord()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var list = SignedIn.OpenFromMenu<FormAuto>("Middelen", "Auto's");
+                string required = null;
+                New<FormAutoEdit>(list, edit =>
+                {
+                    var msg = NextMessage();
+                    Ok(edit);
+                    required = SignedIn.WaitFor(msg);
+                    Enter(edit, "sleAu_Kenteken", "MD-01-AU");
+                    Enter(edit, "sleAu_Type", "Transit");
+                    Ok(edit);
+                });
+                Assert.Contains("enteken", required);
+                var kept = Wait(AppRoot.Get<IAutoRepo>().GetList()).Single(a => a.au_kenteken == "MD-01-AU");
+                Assert.Equal("Transit", kept.au_type);
+                Row(list, "au_kenteken", "MD-01-AU");
+                list.Close();
+                var bord = SignedIn.OpenFromMenu<FormPlanbordAuto>("Middelen", "Planbord auto");
+                Row(bord, "au_kenteken", "MD-01-AU");
+                bord.Close();
+            });
+        }
+
+        [Fact]
+        public void AutoEdit_MileageAndRemark_AreKeptAndShownOnTheCar()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int au_id = Wait(AppRoot.Get<IAutoRepo>().Insert(new AutoModel { au_kenteken = "MD-03-KM", au_type = "Caddy" }));
+                var list = SignedIn.OpenFromMenu<FormAuto>("Middelen", "Auto's");
+                var start = FormAutoEdit.StartForm(au_id, null);
+                var car = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormAutoEdit>().FirstOrDefault(f => f.Visible));
+                Action<string> click = handler => car.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(car, new object[] { car, EventArgs.Empty });
+                SignedIn.WhenShown<FormAutoStandEdit>(edit => { Enter(edit, "sleAs_datum", DateTime.Today); Enter(edit, "sleAs_stand", 12345); Ok(edit); });
+                click("psbAutoStandNew_Click");
+                Row(car, "as_stand", "12345", "grdAutoStand");
+                Assert.Equal(12345, Wait(AppRoot.Get<IAutoRepo>().GetAutoStandList(au_id)).Single().as_stand);
+                SignedIn.WhenShown<FormAutoOpmerkEdit>(edit => { Enter(edit, "sleAo_opm", "Sleutel bij de receptie"); Ok(edit); });
+                click("psbNewAutoOpmerk_Click");
+                Row(car, "ao_opm", "Sleutel bij de receptie", "grdAutoOpmerk");
+                Assert.Single(Wait(AppRoot.Get<IAutoRepo>().GetAutoOpmerkList(au_id)));
+                car.Close();
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void AutoStand_ReadingBelowAnEarlierOne_IsRefusedWithTheCodesMessage()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int au_id = Wait(AppRoot.Get<IAutoRepo>().Insert(new AutoModel { au_kenteken = "MD-04-KM", au_type = "Polo" }));
+                Wait(AppRoot.Get<IAutoRepo>().InsertAutoStand(new AutoStandModel { as_au_id = au_id, as_datum = DateTime.Today, as_stand = 5000 }));
+                Assert.True(Wait(FormAutoStandEdit.CheckKmStand(0, au_id, DateTime.Today.AddDays(1), 5100)));
+                var msg = NextMessage();
+                Assert.False(Wait(FormAutoStandEdit.CheckKmStand(0, au_id, DateTime.Today.AddDays(1), 4900)));
+                Assert.Contains("5000", SignedIn.WaitFor(msg));
+            });
+        }
+
+        [Fact]
+        public void PlanningAuto_DriverAndPassenger_AreCountedOnBoardAndListed()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int au_id = Wait(AppRoot.Get<IAutoRepo>().Insert(new AutoModel { au_kenteken = "MD-02-PL", au_type = "Bus", au_capaciteit = 1 }));
+                var repo = AppRoot.Get<IUzkAutoRepo>();
+                Wait(repo.Insert(new UzkAutoModel { ut_au_id = au_id, ut_uk_id = NewUzk("Rijder"), ut_ar_id = 1, ut_start = DateTime.Today }));
+                Wait(repo.Insert(new UzkAutoModel { ut_au_id = au_id, ut_uk_id = NewUzk("Passagier"), ut_ar_id = 2, ut_start = DateTime.Today }));
+                var bord = SignedIn.OpenFromMenu<FormPlanbordAuto>("Middelen", "Planbord auto");
+                var row = (PlanbordAutoModel)Row(bord, "au_kenteken", "MD-02-PL");
+                int dag = (int)(DateTime.Today - Field<WelveVio.CtrlWeek>(bord, "ctrlWeek").StartDate).TotalDays + 1;
+                var info = new PlanningHelper.DagInfoAuto(row.GetPropValue<string>(PlanningHelper.DagInfoNames[dag - 1]));
+                Assert.Equal((1, 1, true), (info.AantalBestuurder, info.AantalMeerijder, info.OverBooked));
+                bord.Close();
+                var lijst = SignedIn.OpenFromMenu<FormPlanlijstAuto>("Middelen", "Planlijst auto");
+                var planned = (PlanlijstAutoModel)Row(lijst, "naamvol", "Jan Rijder");
+                Assert.Equal("MD-02-PL", planned.au_kenteken);
+                lijst.Close();
+            });
+        }
+
+        [Fact]
+        public void Accom_NewHousing_IsCheckedKeptAndListed()
+        {
+            SignedIn.RunUi(() =>
+            {
+                TariefTermijnen();
+                var list = SignedIn.OpenFromMenu<FormAccom>("Middelen", "Huisvesting");
+                string tooSmall = null;
+                New<FormAccomEdit>(list, edit =>
+                {
+                    Enter(edit, "sleAc_naam", "Het Middelhuis");
+                    Enter(edit, "sleAc_plaats", "Tegelen");
+                    Enter(edit, "sleAc_tarief", 85m);
+                    Enter(edit, "cmbAc_at_id", 1);
+                    Enter(edit, "sleAc_capaciteit", 6);
+                    Enter(edit, "sleAc_capaciteitmax", 4);
+                    var msg = NextMessage();
+                    Ok(edit);
+                    tooSmall = SignedIn.WaitFor(msg);
+                    Enter(edit, "sleAc_capaciteitmax", 8);
+                    Ok(edit);
+                });
+                Assert.Contains("aximale", tooSmall);
+                var kept = Wait(AppRoot.Get<IAccomRepo>().GetList()).Single(a => a.ac_naam == "Het Middelhuis");
+                Assert.Equal((6, 8, 85m), (kept.ac_capaciteit, kept.ac_capaciteitmax, kept.ac_tarief));
+                Row(list, "ac_naam", "Het Middelhuis");
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void PlanningAccom_Occupant_IsCountedOnBoardAndListed()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int ac_id = Wait(AppRoot.Get<IAccomRepo>().Insert(new AccomModel { ac_naam = "Huize Middel", ac_plaats = "Venlo", ac_capaciteit = 4, ac_capaciteitmax = 5 }));
+                Wait(AppRoot.Get<IUzkAccomRepo>().Insert(new UzkAccomModel { ua_ac_id = ac_id, ua_uk_id = NewUzk("Bewoner"), ua_start = DateTime.Today }));
+                var bord = SignedIn.OpenFromMenu<FormPlanbordAccom>("Middelen", "Planbord huisvesting");
+                var row = (PlanbordAccomModel)Row(bord, "ac_naam", "Huize Middel");
+                int dag = (int)(DateTime.Today - Field<WelveVio.CtrlWeek>(bord, "ctrlWeek").StartDate).TotalDays + 1;
+                Assert.Equal(1, row.GetPropValue<int>(PlanningHelper.DagNames[dag - 1]));
+                bord.Close();
+                var lijst = SignedIn.OpenFromMenu<FormPlanlijstAccom>("Middelen", "Planlijst huisvesting");
+                Assert.Equal("Huize Middel", ((PlanlijstAccomModel)Row(lijst, "naamvol", "Jan Bewoner")).ac_naam);
+                lijst.Close();
+            });
+        }
+
+        [Fact]
+        public void Goed_NewLoanItem_WithPickedKind_IsKeptListedAndItsLoanOnPlanlijst()
+        {
+            SignedIn.RunUi(() =>
+            {
+                Wait(AppRoot.Get<IGoedSoortRepo>().Insert(new GoedSoortModel { gs_oms = "Helm" }));
+                var list = SignedIn.OpenFromMenu<FormGoed>("Middelen", "Bruikleen");
+                New<FormGoedEdit>(list, edit =>
+                {
+                    Enter(edit, "sleGd_oms", "Veiligheidshelm");
+                    SignedIn.WhenShown<FormGoedSoort>(pick =>
+                    {
+                        var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(pick, "grvMain");
+                        view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((GoedSoortModel)view.GetRow(i)).gs_oms == "Helm");
+                        Field<Button>(pick, "psbSelect").PerformClick();
+                    });
+                    var soort = Field<DevExpress.XtraEditors.ButtonEdit>(edit, "slbGs_oms");
+                    soort.PerformClick(soort.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().First(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Plus));
+                    SignedIn.WaitFor(() => soort.Text == "Helm" ? "" : null);
+                    Ok(edit);
+                });
+                var kept = Wait(AppRoot.Get<IGoedRepo>().GetList()).Single(g => g.gd_oms == "Veiligheidshelm");
+                Assert.Equal("Helm", Wait(AppRoot.Get<IGoedSoortRepo>().GetItem(kept.gd_gs_id)).gs_oms);
+                Row(list, "gd_oms", "Veiligheidshelm");
+                list.Close();
+                Wait(AppRoot.Get<IUzkGoedRepo>().Insert(new UzkGoedModel { ug_gd_id = kept.gd_id, ug_uk_id = NewUzk("Lener"), ug_start = DateTime.Today }));
+                var lijst = SignedIn.OpenFromMenu<FormPlanlijstGoed>("Middelen", "Planlijst bruikleen");
+                var loan = (PlanlijstGoedModel)Row(lijst, "uzknaam", "Jan Lener");
+                Assert.Equal(("Veiligheidshelm", "Helm"), (loan.gd_oms, loan.gs_oms));
+                lijst.Close();
+            });
+        }
+
+        [Fact]
+        public void Fiets_NewBicycle_IsKeptListedAndItsLoanOnPlanlijst()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var list = SignedIn.OpenFromMenu<FormFiets>("Middelen", "Fietsen");
+                New<FormFietsEdit>(list, edit => { Enter(edit, "sleFs_nr", "F-17"); Enter(edit, "sleFs_framenr", "WTU123"); Ok(edit); });
+                var kept = Wait(AppRoot.Get<IFietsRepo>().GetList()).Single(f => f.fs_nr == "F-17");
+                Assert.Equal("WTU123", kept.fs_framenr);
+                Row(list, "fs_nr", "F-17");
+                list.Close();
+                Wait(AppRoot.Get<IUzkFietsRepo>().Insert(new UzkFietsModel { uf_fs_id = kept.fs_id, uf_uk_id = NewUzk("Fietser"), uf_start = DateTime.Today }));
+                var lijst = SignedIn.OpenFromMenu<FormPlanlijstFiets>("Middelen", "Planlijst fietsen");
+                Assert.Equal("F-17", ((PlanlijstFietsModel)Row(lijst, "naamvol", "Jan Fietser")).fs_nr);
+                lijst.Close();
+            });
+        }
+    }
+}

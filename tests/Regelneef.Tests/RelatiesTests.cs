@@ -1,0 +1,174 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+using Regelneef.Actie;
+using RegelneefShared;
+using SoltaZa;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WelveVio;
+using Xunit;
+
+namespace Regelneef.Tests
+{
+    /// <summary>Drives a screen through its own controls: its designer fields, buttons and message boxes.</summary>
+    static class Ui
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Field<T>(Control form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
+
+        /// <summary>Clicks a button as the user does (its Click handlers), also one hidden on a tab page not shown.</summary>
+        public static void Click(Form form, string button) =>
+            typeof(Control).GetMethod("OnClick", Any).Invoke(Field<Button>(form, button), new object[] { EventArgs.Empty });
+
+        /// <summary>Clicks the button and waits for the form of type T it opens.</summary>
+        public static T Open<T>(Form form, string button) where T : Form
+        {
+            Click(form, button);
+            return SignedIn.WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
+        }
+
+        /// <summary>Clicks OK on the edit screen and waits until it has saved and closed.</summary>
+        public static void Ok(Form edit)
+        {
+            edit.ValidateChildren(); // leaving the editors, as clicking the button does
+            Click(edit, "psbOk");
+            SignedIn.WaitFor(() => edit.IsDisposed || !edit.Visible ? edit : null);
+        }
+
+        /// <summary>The rows the list screen's grid shows, once the condition holds for them.</summary>
+        public static List<T> Rows<T>(Control list, string view, Func<List<T>, bool> until)
+        {
+            var grid = Field<ColumnView>(list, view);
+            List<T> rows = null;
+            SignedIn.WaitFor(() => until(rows = Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRow(i)).OfType<T>().ToList()) ? rows : null, 10);
+            return rows;
+        }
+
+        /// <summary>Answers the next message box with the given button and hands back its text.</summary>
+        public static Func<string> Answer(DialogResult button)
+        {
+            string text = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form) && f.Visible);
+                if (box == null) return;
+                timer.Dispose();
+                text = string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text));
+                box.Controls.OfType<Button>().First(b => b.DialogResult == button).PerformClick();
+            };
+            timer.Start();
+            return () => SignedIn.WaitFor(() => text);
+        }
+    }
+
+    [Collection("Signed in")]
+    public class RelatiesTests
+    {
+        [Fact]
+        public void Bemiddel_AddedIntermediary_IsListed_AndKeepsItsRemark()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var list = SignedIn.OpenFromMenu<FormBemiddel>("Relaties", "Bemiddelaars");
+                var edit = Ui.Open<FormBemiddelEdit>(list, "psbNew");
+                Ui.Field<OurTextEdit>(edit, "sleBm_naam").Text = "Bureau De Brug";
+                Ui.Ok(edit);
+
+                var kept = AsyncHelpers.RunSync(() => AppRoot.Get<IBemiddelRepo>().GetList()).Single(b => b.bm_naam == "Bureau De Brug");
+                var rows = Ui.Rows<BemiddelModel>(list, "grvMain", r => r.Any(b => b.bm_id == kept.bm_id));
+
+                Ui.Field<ColumnView>(list, "grvMain").FocusedRowHandle = rows.FindIndex(b => b.bm_id == kept.bm_id);
+                edit = Ui.Open<FormBemiddelEdit>(list, "psbEdit");
+                var remark = Ui.Open<FormBemiddelOpmerkEdit>(edit, "psbNewBemiddelOpmerk");
+                Ui.Field<OurMemoEdit>(remark, "sleBo_opm").Text = "Afspraak over tarieven gemaakt";
+                Ui.Ok(remark);
+                var shown = Ui.Rows<BemiddelOpmerkModel>(edit, "grvBemiddelOpmerk", r => r.Count > 0).Single();
+                Assert.Equal(("Afspraak over tarieven gemaakt", kept.bm_id), (shown.bo_opm, shown.bo_bm_id));
+                edit.Close();
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void Uitleen_AddedLender_KeepsItsTariff()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var list = SignedIn.OpenFromMenu<FormUitleen>("Relaties", "Uitleners");
+                var edit = Ui.Open<FormUitleenEdit>(list, "psbNew");
+                Ui.Field<OurTextEdit>(edit, "sleUi_naam").Text = "Uitlener Noord";
+                Ui.Ok(edit);
+                var lender = Ui.Rows<UitleenModel>(list, "grvMain", r => r.Any(u => u.ui_naam == "Uitlener Noord")).Single(u => u.ui_naam == "Uitlener Noord");
+
+                Ui.Field<ColumnView>(list, "grvMain").FocusedRowHandle = Ui.Rows<UitleenModel>(list, "grvMain", r => true).IndexOf(lender);
+                edit = Ui.Open<FormUitleenEdit>(list, "psbEdit");
+                var tariff = Ui.Open<FormUitleenTariefEdit>(edit, "psbNewTarief");
+                Ui.Field<OurTextEdit>(tariff, "sleUt_tariefoms").Text = "Productie";
+                Ui.Field<BaseEdit>(tariff, "sleUt_tarief").EditValue = 23.5m;
+                Ui.Ok(tariff);
+
+                var shown = Ui.Rows<UitleenTariefModel>(edit, "grvTarief", r => r.Count > 0).Single();
+                Assert.Equal(("Productie", 23.5m, lender.ui_id), (shown.ut_tariefoms, shown.ut_tarief, shown.ut_ui_id));
+
+                edit.Close();
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void Cao_WithoutName_GivesTheRequiredMessage_AndNamedIsKept()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var list = SignedIn.OpenFromMenu<FormCao>("Relaties", "Cao");
+                var edit = Ui.Open<FormCaoEdit>(list, "psbNew");
+                var message = Ui.Answer(DialogResult.OK);
+                Ui.Click(edit, "psbOk");
+                Assert.Contains("verplicht", message());
+                Assert.False(edit.IsDisposed);
+
+                Ui.Field<OurTextEdit>(edit, "sleCa_oms").Text = "CAO Uitzendkrachten";
+                Ui.Ok(edit);
+                Assert.Contains(Ui.Rows<CaoModel>(list, "grvMain", r => r.Count > 0), c => c.ca_oms == "CAO Uitzendkrachten");
+                Assert.Contains(AsyncHelpers.RunSync(() => AppRoot.Get<ICaoRepo>().GetList()), c => c.ca_oms == "CAO Uitzendkrachten");
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void Actie_NewAction_IsListedAndAlerted_UntilMarkedDone()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var repo = AppRoot.Get<IActieRepo>();
+                // The category table's type lookup is a system table the program does not fill; the category goes in directly.
+                AsyncHelpers.RunSync(() => repo.InsertActieCat(new ActieCatModel { ct_oms = "Terugbellen", ct_at_id = (int)ActieTypeEnum.Alg }));
+                var list = SignedIn.OpenFromMenu<FormActie>("Acties", "Acties");
+                var edit = Ui.Open<FormActieEdit>(list, "PsbNew");
+                Ui.Field<OurMemoEdit>(edit, "sleAc_memo").Text = "Klant terugbellen over rooster";
+                Ui.Ok(edit);
+                var rows = Ui.Rows<ActieSummaryModel>(list, "grvMain", r => r.Any(a => a.memo == "Klant terugbellen over rooster"));
+                var row = rows.Single(a => a.memo == "Klant terugbellen over rooster");
+                Assert.Equal(("Terugbellen", false, AppClass.Instance.UserId), (row.actiecat, row.gereed, row.us_idactie));
+
+                var panel = new PanelControl { Visible = false };
+                var alert = new CtrlActieAlert();
+                panel.Controls.Add(alert);
+                alert.GetData();
+                SignedIn.WaitFor(() => panel.Visible ? panel : null);
+                Assert.Contains(Ui.Rows<ActieAlertModel>(alert, "grvMain", r => r.Count > 0), a => a.actieid == row.actieid);
+
+                Ui.Field<ColumnView>(list, "grvMain").FocusedRowHandle = rows.IndexOf(row);
+                list.GetType().GetMethod("grdMain_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, new KeyEventArgs(Keys.G) });
+                SignedIn.WaitFor(() => AsyncHelpers.RunSync(() => repo.GetItem(row.actieid)).ac_gereed ? "" : null);
+                Assert.DoesNotContain(AsyncHelpers.RunSync(() => repo.GetActieAlertList(AppClass.Instance.UserId)), a => a.actieid == row.actieid);
+                list.Close();
+            });
+        }
+    }
+}
