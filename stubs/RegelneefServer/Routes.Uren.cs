@@ -52,6 +52,7 @@ static partial class Routes
 		api.MapPatch("uren/SaveWerkBrief", async (HttpContext ctx) =>
 		{
 			if (await Generic.Body(ctx) is not JsonObject pw) return Generic.Json(false);
+			pw.Remove("ChangedProperties"); // the hours and wage-component lines change inside their lists, so all is kept
 			lock (store.Gate)
 				return Generic.Json(UzkS(pw, "pw_id") is "" or "0" ? store.Insert("werkbrief", pw) > 0 : store.Update("werkbrief", pw));
 		});
@@ -75,6 +76,57 @@ static partial class Routes
 					})
 					.Where(r => UzkHas(r, "kl_naam", crit, "KlantNaam") && UzkHas(r, "uzknaam", crit, "UzkNaam"));
 				return Generic.Json(Generic.Arr(rows.OrderBy(r => UzkS(r, "pw_start")).ThenBy(r => UzkS(r, "uzknaam"))));
+			}
+		});
+
+		// The hours letter (FormUrenbrief): the clients with placements in the period, in the branch of the client or the worker.
+		List<JsonObject> BriefPlaatsingen(JsonNode d1, JsonNode d2, bool filiaalKlant, string fi) => store.Coll("uzkplaatsing")
+			.Where(r => InPeriod(r, "pl_start", "pl_eind", d1, d2)).Select(r => WithUzkKlant(store, r, "pl_uk_id", "pl_kl_id"))
+			.Where(r => fi is "" or "0" or "-1" || UzkS(r, filiaalKlant ? "kl_fi_id" : "uk_fi_id") == fi).ToList();
+		api.MapGet("uzkplaatsing/GetUrenBriefKlanten/{d1}/{d2}/{filiaalKlant}/{fi}", (string d1, string d2, bool filiaalKlant, string fi) =>
+		{
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(BriefPlaatsingen(d1, d2, filiaalKlant, fi).GroupBy(r => UzkS(r, "pl_kl_id")).Select(g => new JsonObject
+				{
+					["kl_id"] = g.First()["pl_kl_id"]?.DeepClone(), ["kl_naam"] = UzkS(g.First(), "kl_naam"), ["kl_plaats"] = UzkS(g.First(), "kl_plaats"),
+					["fi_naam"] = store.Find("filiaal", UzkS(g.First(), "kl_fi_id")) is JsonObject f ? UzkS(f, "fi_naam") : "",
+				}).OrderBy(r => UzkS(r, "kl_naam"))));
+		});
+		// Per chosen client a letter (master row) and per placed worker a line (detail row) with the planned days and kept hours.
+		api.MapPost("uzkplaatsing/GetUrenBrieven", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			var ids = Ids((JsonNode)crit, "KlantIds") ?? new HashSet<string>();
+			var dagen = new[] { "ma", "di", "wo", "do", "vr", "za", "zo" };
+			var begin = DateTime.Parse(Day(crit["Datum1"]));
+			lock (store.Gate)
+			{
+				var regels = BriefPlaatsingen(crit["Datum1"], crit["Datum2"], UzkS(crit, "FiliaalKlant") == "true", UzkS(crit, "FiliaalId")).Where(r => ids.Contains(UzkS(r, "pl_kl_id"))).Select(r =>
+				{
+					var pw = store.Coll("werkbrief").FirstOrDefault(w => UzkS(w, "pl_id") == UzkS(r, "pl_id") && Day(w["pw_start"]) == Day(crit["Datum1"]));
+					var regel = new JsonObject { ["uzk_kl_id"] = r["pl_kl_id"]?.DeepClone(), ["uzk_personeelsnr"] = UzkS(r, "uk_persnr"), ["uzk_roepnaam"] = UzkS(r, "uk_voornaam"), ["uzk_achternaam"] = UzkS(r, "uk_naam"), ["uzk_plaats"] = UzkS(r, "uk_plaats") };
+					for (int i = 0; i < 7; i++)
+					{
+						var dag = begin.AddDays(i).ToString("s");
+						regel[$"uzk_{dagen[i]}_planned"] = InPeriod(r, "pl_start", "pl_eind", dag, dag) ? 1 : 0;
+						regel[$"uzk_{dagen[i]}_uren"] = decimal.TryParse(UzkS(pw ?? new JsonObject(), $"pw_{dagen[i]}"), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var u) ? u : 0;
+					}
+					regel["uzk_totaal_uren"] = dagen.Sum(d => (decimal)regel[$"uzk_{d}_uren"]);
+					return regel;
+				}).ToList();
+				var brieven = regels.GroupBy(r => UzkS(r, "uzk_kl_id")).Select(g =>
+				{
+					var kl = store.Find("klant", g.Key) ?? new JsonObject();
+					var brief = new JsonObject
+					{
+						["klant_kl_id"] = g.First()["uzk_kl_id"]?.DeepClone(), ["klant_naam"] = UzkS(kl, "kl_naam"), ["klant_plaats"] = UzkS(kl, "kl_plaats"),
+						["lijst_weeknr"] = UzkS(crit, "WeekNr"), ["lijst_periode"] = $"{begin:dd-MM-yyyy} - {DateTime.Parse(Day(crit["Datum2"])):dd-MM-yyyy}", ["lijst_datum"] = DateTime.Today.ToString("s"),
+						["filiaal_naam"] = store.Find("filiaal", UzkS(kl, "kl_fi_id")) is JsonObject f ? UzkS(f, "fi_naam") : "",
+					};
+					foreach (var d in dagen.Append("totaal")) brief[$"klant_{d}_uren"] = g.Sum(r => (decimal)r[$"uzk_{d}_uren"]);
+					return brief;
+				});
+				return Generic.Json(new JsonObject { ["MasterList"] = Generic.Arr(brieven), ["DetailList"] = Generic.Arr(regels) });
 			}
 		});
 

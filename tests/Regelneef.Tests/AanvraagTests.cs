@@ -26,8 +26,8 @@ namespace Regelneef.Tests
                 SignedIn.WaitFor(() => Find<Control>(edit, "slbKl_naam").Text == "Kwekerij De Roos" ? "" : null);
                 Type(edit, "sleAv_dataanvang", DateTime.Today);
 
-                // The function picker (FormFunctie, modal over the MDI shell) does not open under Mono (requests-lead.md,
-                // docs: MdiWindowManager), so the function is kept through the repository, as FormAanvraagFunctieEdit saves it.
+                // Picking the function through its screen is AssignTests' job; here it is kept through the repository, as
+                // FormAanvraagFunctieEdit saves it.
                 Kept(AppRoot.Get<IAanvraagRepo>().InsertAanvraagFunctie(new AanvraagFunctieModel { af_av_id = edit.MainId, af_fu_id = fu_id, fu_oms = "Orderpicker", af_aantal = 2 }));
                 MessengerHelper.SendOurRefreshMessage("AANVRAAGFUNCTIE");
                 SignedIn.WaitFor(() => Rows(edit, "grdAanvraagFunctie").Count == 1 ? "" : null);

@@ -106,17 +106,16 @@ namespace Regelneef.Tests
             });
         }
 
-        [Fact(Skip = "the inbox misses the hub push in a full run (open: issue 17)")]
+        [Fact]
         public void Wab_InboxChatAndNewMessage_KeptAndPushedToTheOpenScreens()
         {
             SignedIn.RunUi(() =>
             {
                 const string nr = "+31612340001";
-                var inbox = SignedIn.OpenFromMenu<FormWabInbox>("Communicatie", "WhatsApp");
-                // The inbox loads more than once on opening (its date filter reloads too); let those loads end first.
-                for (int i = 0; i < 100; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-                // A message sent from another workstation: the hub's WabMessageNotify refreshes the open inbox.
+                // A message sent earlier (from another workstation) is listed when the inbox opens. The inbox loads more than
+                // once on opening (its date filter reloads too), so the hub push is checked later, after the new message.
                 Task.Run(() => AppRoot.Get<IWabRepo>().SendMessage(new WabRepoSendMessageModel { NumberId = 1, To = nr, Message = "Welkom bij Regelneef", UserId = AppClass.Instance.UserId })).Wait();
+                var inbox = SignedIn.OpenFromMenu<FormWabInbox>("Communicatie", "WhatsApp");
                 var inboxRow = SignedIn.WaitFor(() => Field<List<WabInboxModel>>(inbox, "mainList").FirstOrDefault(m => m.wc_phoneNr == nr));
                 Assert.Equal("Welkom bij Regelneef", inboxRow.wm_text);
 

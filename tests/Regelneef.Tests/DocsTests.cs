@@ -168,8 +168,12 @@ namespace Regelneef.Tests
 
                 // Renamed through the rename button and its modal FormDocRename (only the base name is edited).
                 tree.FocusedNode = tree.FindNodeByKeyID(kept.do_id);
+                var messages = new List<string>();
                 SignedIn.WhenShown<FormDocRename>(rename =>
                 {
+                    Answer(DialogResult.OK, messages);
+                    Field<Button>(rename, "psbOk").PerformClick();  // the name left unchanged
+                    SignedIn.WaitFor(() => messages.FirstOrDefault());
                     SignedIn.Type(Field<TextEdit>(rename, "sleNewName"), "arbeidscontract");
                     Field<Button>(rename, "psbOk").PerformClick();
                 });
@@ -177,6 +181,7 @@ namespace Regelneef.Tests
                 SignedIn.WaitFor(() => Application.OpenForms.OfType<FormDocRename>().Any(f => f.Visible) ? null : "");
                 DocModel renamed = SignedIn.WaitFor(() => Repo(() => docRepo.GetDocByName(root.fo_id, "arbeidscontract.txt")));
                 Assert.Equal(kept.do_id, renamed.do_id);
+                Assert.Equal(Str("FormDocRename_BestNaamNietVeranderd"), messages.Single());
                 SignedIn.WaitFor(() => ((FolderDocNode)tree.GetDataRecordByNode(tree.FindNodeByKeyID(kept.do_id)))?.Doc.do_name == "arbeidscontract.txt" ? "" : null);
                 form.Close();
             });

@@ -168,11 +168,11 @@ namespace Regelneef
             // 
             resources.ApplyResources(slbAu_kenteken.Properties, "slbAu_kenteken.Properties");
             editorButtonImageOptions1.EnableTransparency = false;
+            slbAu_kenteken.OurReadOnly = true;
             slbAu_kenteken.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton((DevExpress.XtraEditors.Controls.ButtonPredefines)resources.GetObject("slbAu_kenteken.Properties.Buttons"), resources.GetString("slbAu_kenteken.Properties.Buttons1"), (int)resources.GetObject("slbAu_kenteken.Properties.Buttons2"), (bool)resources.GetObject("slbAu_kenteken.Properties.Buttons3"), (bool)resources.GetObject("slbAu_kenteken.Properties.Buttons4"), (bool)resources.GetObject("slbAu_kenteken.Properties.Buttons5"), editorButtonImageOptions1, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F4), serializableAppearanceObject1, serializableAppearanceObject2, serializableAppearanceObject3, serializableAppearanceObject4, resources.GetString("slbAu_kenteken.Properties.Buttons6"), resources.GetObject("slbAu_kenteken.Properties.Buttons7"), (DevExpress.Utils.SuperToolTip)resources.GetObject("slbAu_kenteken.Properties.Buttons8"), (DevExpress.Utils.ToolTipAnchor)resources.GetObject("slbAu_kenteken.Properties.Buttons9")) });
             slbAu_kenteken.Properties.ReadOnly = true;
             resources.ApplyResources(slbAu_kenteken, "slbAu_kenteken");
             slbAu_kenteken.Name = "slbAu_kenteken";
-            slbAu_kenteken.OurReadOnly = true;
             slbAu_kenteken.SelectedId = -1;
             slbAu_kenteken.SelectedIdList = "";
             slbAu_kenteken.ButtonClick += slbAu_kenteken_ButtonClick;

@@ -168,11 +168,14 @@ namespace DevExpress.XtraEditors
 		public object DropDownControl { get; set; }
 		public DropDownArrowStyle DropDownArrowStyle { get; set; }
 		public event EventHandler ArrowButtonClick;
+		private bool arrowClicked;
+		protected override void OnMouseUp(MouseEventArgs e) { arrowClicked = e.X > Width - 16; base.OnMouseUp(e); }
 		protected override void OnClick(EventArgs e)
 		{
 			base.OnClick(e);
-			// A click on the right-hand arrow part raises ArrowButtonClick and opens the drop-down.
-			if (DropDownArrowStyle != DropDownArrowStyle.Hide && PointToClient(Cursor.Position).X > Width - 16) { ArrowButtonClick?.Invoke(this, EventArgs.Empty); ShowDropDown(); }
+			// A mouse click on the right-hand arrow part raises ArrowButtonClick and opens the drop-down.
+			if (DropDownArrowStyle != DropDownArrowStyle.Hide && arrowClicked) { ArrowButtonClick?.Invoke(this, EventArgs.Empty); ShowDropDown(); }
+			arrowClicked = false;
 		}
 		public void ShowDropDown()
 		{

@@ -1,0 +1,153 @@
+using RegelneefShared;
+using SoltaZa;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using WelveVio;
+using Xunit;
+
+namespace Regelneef.Tests
+{
+	[Collection("Signed in")]
+	public class BeheerMoreTests
+	{
+		private static T Control<T>(Control parent, string name) where T : Control =>
+			(T)parent.Controls.Find(name, true).First();
+
+		private static T Shown<T>() where T : Form =>
+			SignedIn.WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
+
+		private static void Answer(Form box, DialogResult result) =>
+			box.Controls.OfType<Button>().First(b => b.DialogResult == result).PerformClick();
+
+		[Fact]
+		public void Branch_IsKeptAndListed_AndItsRightsGoToTheActiveUsers()
+		{
+			SignedIn.RunUi(() =>
+			{
+				// The lookups a branch requires: an office and an administration.
+				AsyncHelpers.RunSync(() => AppRoot.Get<IBureauRepo>().Insert(new BureauModel { bu_uid = "bu-oost", bu_naam = "Bureau Oost" }));
+				AsyncHelpers.RunSync(() => AppRoot.Get<IAdmRepo>().Insert(new AdmModel { af_code = "20", af_oms = "Oost" }));
+				var list = SignedIn.OpenFromMenu<FormFiliaal>("Beheer", "Filialen");
+				Control<SimpleButton>(list, "psbNew").PerformClick();
+				var edit = Shown<FormFiliaalEdit>();
+				SignedIn.Type(Control<TextEdit>(edit, "sleFi_Naam"), "Filiaal Oost");
+				SignedIn.Type(Control<TextEdit>(edit, "sleFi_plaats"), "Enschede");
+				Control<LookUpEdit>(edit, "cmbFi_bu_uid").EditValue = "bu-oost";
+				var adm = AsyncHelpers.RunSync(() => AppClass.Instance.AppLists.GetAdmList()).First(a => a.af_code == "20");
+				Control<LookUpEdit>(edit, "cmbFi_af_id").EditValue = adm.af_id;
+				SignedIn.WhenShown<Form>(box => box.Close()); // "no user has rights to it yet"
+				Control<SimpleButton>(edit, "psbOk").PerformClick();
+				SignedIn.WaitFor(() => edit.IsDisposed || !edit.Visible ? edit : null);
+
+				var grid = Control<GridControl>(list, "grdMain");
+				var listed = SignedIn.WaitFor(() => ((IEnumerable<FiliaalModel>)grid.DataSource).FirstOrDefault(f => f.fi_naam == "Filiaal Oost"));
+				Assert.Equal("Enschede", listed.fi_plaats);
+				Assert.Equal(adm.af_id, listed.fi_af_id);
+
+				((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).FocusedRowHandle = ((List<FiliaalModel>)grid.DataSource).IndexOf(listed);
+				SignedIn.WhenShown<Form>(confirm =>
+				{
+					SignedIn.WhenShown<Form>(done => done.Close());
+					Answer(confirm, DialogResult.Yes);
+				});
+				Control<SimpleButton>(list, "psbRights").PerformClick();
+				var rights = SignedIn.WaitFor(() => AsyncHelpers.RunSync(() => AppRoot.Get<IUserRepo>().GetUserFiliaalList(1)).FirstOrDefault(uf => uf.uf_fi_id == listed.fi_id));
+				Assert.NotNull(rights);
+				list.Close();
+			});
+		}
+
+		[Fact]
+		public void Administration_IsKeptAndListed_AndTheBookYearMovesOn()
+		{
+			SignedIn.RunUi(() =>
+			{
+				var list = SignedIn.OpenFromMenu<FormAdm>("Beheer", "Administraties");
+				SignedIn.WhenShown<FormAdmEdit>(edit =>
+				{
+					SignedIn.Type(Control<TextEdit>(edit, "sleAf_code"), "30");
+					SignedIn.Type(Control<TextEdit>(edit, "sleAf_oms"), "Uitzend Noord");
+					Control<SimpleButton>(edit, "psbOk").PerformClick();
+				});
+				Control<SimpleButton>(list, "psbNew").PerformClick();
+				var grid = Control<GridControl>(list, "grdMain");
+				SignedIn.WaitFor(() => ((IEnumerable<AdmModel>)grid.DataSource).FirstOrDefault(a => a.af_code == "30" && a.af_oms == "Uitzend Noord"));
+				list.Close();
+
+				var settings = SignedIn.OpenFromMenu<FormSettings>("Beheer", "Instellingen");
+				int year = AppClass.Instance.AppSet.se_boekjaar;
+				SignedIn.WhenShown<FormBoekjaarEdit>(boekjaar =>
+				{
+					Assert.Equal((year + 1).ToString(), Control<ComboBoxEdit>(boekjaar, "cmbBoekjaarNieuw").Text);
+					Control<CheckEdit>(boekjaar, "chbTransport").Checked = true;
+					SignedIn.WhenShown<Form>(confirm =>
+					{
+						SignedIn.WhenShown<Form>(done => done.Close());
+						Answer(confirm, DialogResult.Yes);
+					});
+					Control<SimpleButton>(boekjaar, "psbOk").PerformClick();
+				});
+				typeof(FormSettings).GetMethod("lnkBoekjaarEdit_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(settings, new object[] { null, EventArgs.Empty });
+				SignedIn.WaitFor(() => Control<TextEdit>(settings, "sleBoekjaar").Text == (year + 1).ToString() ? settings : null);
+				Control<SimpleButton>(settings, "psbOk").PerformClick();
+				SignedIn.WaitFor(() => settings.IsDisposed || !settings.Visible ? settings : null);
+				Assert.Equal(year + 1, AsyncHelpers.RunSync(() => AppRoot.Get<IDiversenRepo>().GetSettingsItem()).se_boekjaar);
+			});
+		}
+
+		[Fact]
+		public void RelatedDatabase_IsKeptAndListed()
+		{
+			SignedIn.RunUi(() =>
+			{
+				var settings = SignedIn.OpenFromMenu<FormSettings>("Beheer", "Instellingen");
+				bool listed = false;
+				SignedIn.WhenShown<FormRelatedDb>(dbs =>
+				{
+					SignedIn.WhenShown<FormRelatedDbEdit>(edit =>
+					{
+						SignedIn.Type(Control<TextEdit>(edit, "sleRd_desc"), "Zusterbedrijf Zwolle");
+						SignedIn.Type(Control<TextEdit>(edit, "sleRd_apikey"), "rn_zwolle_123");
+						Control<SimpleButton>(edit, "psbOk").PerformClick();
+					});
+					Control<SimpleButton>(dbs, "psbNew").PerformClick();
+					var grid = Control<GridControl>(dbs, "grdMain");
+					SignedIn.WaitFor(() => ((IEnumerable<RelatedDbModel>)grid.DataSource).FirstOrDefault(d => d.rd_desc == "Zusterbedrijf Zwolle"));
+					listed = true;
+					dbs.Close();
+				});
+				Control<SimpleButton>(settings, "psbRelatedDb").PerformClick();
+				SignedIn.WaitFor(() => listed ? settings : null);
+				var kept = AsyncHelpers.RunSync(() => AppRoot.Get<IDiversenRepo>().GetRelatedDbList()).Single(d => d.rd_desc == "Zusterbedrijf Zwolle");
+				Assert.Equal("rn_zwolle_123", kept.rd_apikey);
+				settings.Close();
+			});
+		}
+
+		[Fact]
+		public void AuditLog_ListsTheKeptEntries_OfTheTypeSearchedFor()
+		{
+			SignedIn.RunUi(() =>
+			{
+				var logs = AppRoot.Get<IDiversenRepo>();
+				AsyncHelpers.RunSync(() => logs.InsertLog(new LogModel { lg_datetime = DateTime.Now, lg_message = "Export loonadministratie", lg_type = "EXPORT" }));
+				AsyncHelpers.RunSync(() => logs.InsertLog(new LogModel { lg_datetime = DateTime.Now.AddDays(-5), lg_message = "Oude export", lg_type = "EXPORT" }));
+				AsyncHelpers.RunSync(() => logs.InsertLog(new LogModel { lg_datetime = DateTime.Now, lg_message = "Aangemeld", lg_type = "LOGIN" }));
+				var form = SignedIn.OpenFromMenu<FormLog>("Beheer", "Logboek");
+				var grid = Control<GridControl>(form, "grdMain");
+				SignedIn.WaitFor(() => ((IEnumerable<LogModel>)grid.DataSource).Any(l => l.lg_message == "Aangemeld") ? grid : null);
+				SignedIn.Type(Control<TextEdit>(form, "sleType"), "EXPORT");
+				Control<SimpleButton>(form, "psbSearch").PerformClick();
+				var shown = SignedIn.WaitFor(() => ((IEnumerable<LogModel>)grid.DataSource).All(l => l.lg_type == "EXPORT") ? ((IEnumerable<LogModel>)grid.DataSource).ToList() : null);
+				Assert.Equal(new[] { "Export loonadministratie" }, shown.Select(l => l.lg_message));
+				form.Close();
+			});
+		}
+	}
+}

@@ -1,0 +1,151 @@
+using RegelneefShared;
+using SoltaZa;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Regelneef.Tests
+{
+    [Collection("Signed in")]
+    public class PlanningMoreTests
+    {
+        private static T Await<T>(Task<T> task)
+        {
+            SignedIn.WaitFor(() => task.IsCompleted ? "" : null);
+            return task.Result;
+        }
+
+        private static T Field<T>(Control form, string name) where T : Control => form.Controls.Find(name, true).OfType<T>().Single();
+
+        [Fact]
+        public void Absentie_EnteredWithPickedType_IsKeptAndShownInAbsentieLijst()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                int uk_id = Await(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_naam = "Afwezig", uk_voornaam = "Piet", uk_fi_id = 1 }));
+                Await(AppRoot.Get<IAbsentTypeRepo>().Insert(new AbsentTypeModel { at_oms = "Verlof" }));
+                var edit = Await(FormUzkAbsentMultiEdit.CreateOrActivate(FormUzkAbsentMultiEdit.FormUzkAbsentMultiEdit_MutMode.Insert, Screen.PrimaryScreen));
+                Await(edit.AddUzkForInsert(new List<int> { uk_id }).ContinueWith(t => t.Exception));
+                var start = Field<DevExpress.XtraEditors.BaseEdit>(edit, "sleUb_start");
+                start.EditValue = DateTime.Today;
+                start.DoValidate();
+                SignedIn.WhenShown<FormAbsentType>(pick =>
+                {
+                    var view = pick.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+                    SignedIn.WaitFor(() => view.RowCount > 0 ? "" : null);
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((AbsentTypeModel)view.GetRow(i)).at_oms == "Verlof");
+                    Field<Button>(pick, "psbSelect").PerformClick();
+                });
+                var type = Field<DevExpress.XtraEditors.ButtonEdit>(edit, "slbAt_oms");
+                type.PerformClick(type.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().First());
+                SignedIn.WaitFor(() => type.Text == "Verlof" ? "" : null);
+                Field<Button>(edit, "psbOk").PerformClick();
+                SignedIn.WaitFor(() => edit.IsDisposed || !edit.Visible ? "" : null);
+
+                var list = SignedIn.OpenFromMenu<FormPlanlijstAbsent>("Uitzendkrachten", "Absentie");
+                var grid = list.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().First();
+                var row = SignedIn.WaitFor(() => ((System.Collections.IEnumerable)grid.DataSource)?.OfType<PlanlijstAbsentModel>().FirstOrDefault(r => r.ub_uk_id == uk_id));
+                Assert.Equal("Verlof", row.at_oms);
+                Assert.Equal(DateTime.Today, row.ub_start);
+                list.Close();
+            });
+        }
+            private static DateTime Monday => DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+
+        /// <summary>A placement since last week with a normal-hours line (ut_id 1).</summary>
+        private static int NewPlaatsing(string naam)
+        {
+            int uk_id = Await(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_naam = naam, uk_voornaam = "Piet", uk_fi_id = 1 }));
+            int kl_id = Await(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Klant " + naam, kl_fi_id = 1 }));
+            var repo = AppRoot.Get<IUzkPlaatsingRepo>();
+            int pl_id = Await(repo.Insert(new PlaatsingModel { pl_uk_id = uk_id, pl_kl_id = kl_id, pl_start = Monday.AddDays(-7) }));
+            Await(repo.InsertPlaatsingPerc(new PlaatsingPercModel { pp_pl_id = pl_id, pp_ut_id = 1, pp_oms = "Normale uren" }));
+            return pl_id;
+        }
+
+        private static void Invoke(Form form, string handler) =>
+            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+
+        [Fact]
+        public void WerkbriefEdit_HoursEnteredInTheGrid_AreKept()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                int pl_id = NewPlaatsing("Urenschrijver");
+                var uren = AppRoot.Get<IUrenRepo>();
+                Assert.True(Await(uren.SaveWerkBrief(Await(uren.GetWerkBrief(pl_id, Monday)))));
+
+                var list = SignedIn.OpenFromMenu<FormWerkBrief>("Uitzendkrachten", "Werkbrieven");
+                var grid = list.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().First();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                SignedIn.WaitFor(() => ((System.Collections.IEnumerable)grid.DataSource)?.OfType<WerkbriefExtModel>().FirstOrDefault(r => r.pl_id == pl_id));
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((WerkbriefExtModel)view.GetRow(i)).pl_id == pl_id);
+                Invoke(list, "psbEdit_Click");
+                var edit = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormWerkbriefEdit>().FirstOrDefault(f => f.Visible));
+                var hours = (DevExpress.XtraGrid.Views.Grid.GridView)edit.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                SignedIn.WaitFor(() => hours.RowCount > 0 ? "" : null);
+                hours.SetRowCellValue(0, "wu_ma", 8m);
+                hours.SetRowCellValue(0, "wu_di", 6.5m);
+                Invoke(edit, "psbOk_Click");
+                SignedIn.WaitFor(() => edit.IsDisposed || !edit.Visible ? "" : null);
+
+                WerkBriefModel kept = Await(uren.GetWerkBrief(pl_id, Monday));
+                Assert.Equal((8m, 6.5m, 14.5m), (kept.Uren.Single().wu_ma, kept.pw_di, kept.pw_totaaluren));
+                list.Close();
+            });
+        }
+            [Fact]
+        public void WerkBriefGenerator_FixedHours_FillsThePlannedWeekdays()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int pl_id = NewPlaatsing("Generatorman");
+                var gen = new FormWerkBriefGenerator { PlaatsingIds = new List<int> { pl_id }, StartDate = Monday, WeekNr = 1 };
+                gen.SetTarget(SignedIn.Shell(), Screen.PrimaryScreen);
+                gen.Show();
+                Field<DevExpress.XtraEditors.CheckEdit>(gen, "rdbUrenVast").Checked = true;
+                SignedIn.Type(Field<Control>(gen, "sleUren"), "8");
+                SignedIn.WaitFor(() => Field<Control>(gen, "lblPlaatsingCount").Text.Contains("{0") ? null : "");
+                Field<Button>(gen, "psbStart").PerformClick();
+                SignedIn.WaitFor(() => gen.IsDisposed || !gen.Visible ? "" : null);
+
+                WerkBriefModel kept = SignedIn.WaitFor(() => Await(AppRoot.Get<IUrenRepo>().GetWerkBrief(pl_id, Monday)) is var w && w.pw_id > 0 ? w : null);
+                Assert.Equal((8m, 8m, 0m, 40m), (kept.pw_ma, kept.pw_vr, kept.pw_za, kept.pw_totaaluren));
+            });
+        }
+            [Fact]
+        public void Urenbrief_ForAChosenClient_GivesTheLayoutItsWorkersPlannedDaysAndHours()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                int pl_id = NewPlaatsing("Briefman");
+                var uren = AppRoot.Get<IUrenRepo>();
+                WerkBriefModel brief = Await(uren.GetWerkBrief(pl_id, Monday.AddDays(-7)));
+                brief.Uren.Single().wu_ma = 7.5m;
+                Assert.True(Await(uren.SaveWerkBrief(brief)));
+
+                var form = SignedIn.OpenFromMenu<FormUrenbrief>("Uitzendkrachten", "Urenbrief");
+                var grid = form.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().First();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                SignedIn.WaitFor(() => ((System.Collections.IEnumerable)grid.DataSource)?.OfType<UrenBriefKlantModel>().FirstOrDefault(r => r.kl_naam == "Klant Briefman"));
+                view.ClearSelection();
+                view.SelectRow(Enumerable.Range(0, view.RowCount).First(i => ((UrenBriefKlantModel)view.GetRow(i)).kl_naam == "Klant Briefman"));
+                Field<Button>(form, "psbPrintBrief").PerformClick();
+
+                var layout = SignedIn.WaitFor(() => Application.OpenForms.OfType<WelveVio.FormLayout>().FirstOrDefault(f => f.Visible));
+                var ds = (System.Data.DataSet)typeof(WelveVio.FormLayout).GetField("dsReport", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(layout);
+                var klant = ds.Tables["maintable"].Rows.Cast<System.Data.DataRow>().Single();
+                var uzk = klant.GetChildRows(ds.Relations[0]).Single();
+                Assert.Equal(("Klant Briefman", "Briefman", 1, 7.5m), ((string)klant["klant_naam"], (string)uzk["uzk_achternaam"], (int)uzk["uzk_ma_planned"], (decimal)uzk["uzk_totaal_uren"]));
+                layout.Close();
+                form.Close();
+            });
+        }
+    }
+}
