@@ -95,13 +95,13 @@ api.MapPost("whatsapp/MessageGetList", async (HttpContext ctx) =>
 	}
 });
 
-// The inbox: per contact its last message.
+// The inbox: per contact its last message (the later id when two share a second).
 api.MapPost("whatsapp/MessageGetInboxList", () =>
 {
 	lock (store.Gate)
 		return Generic.Json(new JsonArray(store.Coll("WabContact").Select(c =>
 		{
-			var last = store.Coll("WabMessage").Where(r => Store.Str(r["wm_wc_id"]) == Store.Str(c["wc_id"])).MaxBy(r => Store.Str(r["wm_basedate"]));
+			var last = store.Coll("WabMessage").Where(r => Store.Str(r["wm_wc_id"]) == Store.Str(c["wc_id"])).OrderBy(r => Store.Str(r["wm_basedate"])).ThenBy(r => (int?)r["wm_id"]).LastOrDefault();
 			var row = (JsonObject)c.DeepClone();
 			if (last != null) foreach (var p in last) row[p.Key] = p.Value?.DeepClone();
 			return (JsonNode)row;
