@@ -2,8 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace Regelneef.Tests
@@ -25,11 +24,6 @@ namespace Regelneef.Tests
 
         public static BackendServer Start()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             // The server built beside these tests (the same bin folder name) comes first, then the newest.
             string bin = Path.DirectorySeparatorChar + new DirectoryInfo(dir).Parent.Parent.Name + Path.DirectorySeparatorChar;
@@ -38,30 +32,28 @@ namespace Regelneef.Tests
                 .Where(f => f.Contains("net10.0") && !f.Contains(Path.DirectorySeparatorChar + "obj"))
                 .OrderByDescending(f => f.Contains(bin)).ThenByDescending(File.GetLastWriteTimeUtc).First();
 
-            string url = "http://127.0.0.1:" + port;
-            var info = new ProcessStartInfo("dotnet", "\"" + dll + "\" --urls " + url)
+            // Port 0: the server takes a free port itself and names it (no other test run can take it in between).
+            var info = new ProcessStartInfo("dotnet", "\"" + dll + "\" --urls http://127.0.0.1:0 --Logging:LogLevel:Microsoft.Hosting.Lifetime=Information")
             {
                 UseShellExecute = false,
                 WorkingDirectory = Path.GetDirectoryName(dll),
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
             };
-            var server = new BackendServer(Process.Start(info), url);
-            server.process.OutputDataReceived += (s, e) => { };
-            server.process.ErrorDataReceived += (s, e) => { };
-            server.process.BeginOutputReadLine();
-            server.process.BeginErrorReadLine();
-            for (int i = 0; i < 100; i++)
+            var process = Process.Start(info);
+            string url = null;
+            var listening = new ManualResetEvent(false);
+            process.OutputDataReceived += (s, e) =>
             {
-                try
-                {
-                    using (var client = new WebClient())
-                        if (client.DownloadString(url + "/api/regelneef/session/hello").Length > 0) return server;
-                }
-                catch (WebException) { Thread.Sleep(200); }
-            }
-            server.Dispose();
-            throw new InvalidOperationException("The backend stand-in did not start at " + url);
+                var m = e.Data == null ? null : Regex.Match(e.Data, @"Now listening on: (http://\S+)");
+                if (m == null || m.Success) { url = m?.Groups[1].Value; listening.Set(); }
+            };
+            process.ErrorDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            if (listening.WaitOne(60000) && url != null) return new BackendServer(process, url);
+            new BackendServer(process, null).Dispose();
+            throw new InvalidOperationException("The backend stand-in did not start");
         }
 
         public void Dispose()
