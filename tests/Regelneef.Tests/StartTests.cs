@@ -14,27 +14,31 @@ namespace Regelneef.Tests
         [Fact]
         public void Start_SignsIn_LoadsUser_AndBuildsMainWindowMenu()
         {
-            SignedIn.RunUi(() =>
+            try
             {
-                AppRoot.Wire(new RegelneefModule());
-                var login = new FormLogin24();
-                login.ShowDialog();
-                Assert.True(login.IsSuccess);
-                Assert.Equal(1, AppClass.Instance.UserId);
-
-                if (FormAppShell.Instance.Visible) FormAppShell.Instance.Close(); // an earlier test's main window
-                FormAppShell shell = FormAppShell.Instance;
-                var groups = new System.Collections.Generic.List<ToolStripMenuItem>();
-                shell.Shown += (s, e) =>
+                SignedIn.RunUi(() =>
                 {
-                    groups.AddRange(shell.MainMenuStrip.Items.OfType<ToolStripMenuItem>());
-                    Assert.True(groups.SelectMany(g => g.DropDownItems.OfType<ToolStripMenuItem>()).All(i => i.Enabled));
-                    shell.ShellCloseAsk = false;
-                    shell.Close();
-                };
-                shell.ShowDialog();
-                Assert.Contains(groups, g => g.Text == "Uitzendkrachten");
-            });
+                    AppRoot.Wire(new RegelneefModule());
+                    var login = new FormLogin24();
+                    login.ShowDialog();
+                    Assert.True(login.IsSuccess);
+                    Assert.Equal(1, AppClass.Instance.UserId);
+
+                    if (FormAppShell.Instance.Visible) FormAppShell.Instance.Close(); // an earlier test's main window
+                    FormAppShell shell = FormAppShell.Instance;
+                    var groups = new System.Collections.Generic.List<ToolStripMenuItem>();
+                    shell.Shown += (s, e) =>
+                    {
+                        groups.AddRange(shell.MainMenuStrip.Items.OfType<ToolStripMenuItem>());
+                        Assert.True(groups.SelectMany(g => g.DropDownItems.OfType<ToolStripMenuItem>()).All(i => i.Enabled));
+                        shell.ShellCloseAsk = false;
+                        shell.Close();
+                    };
+                    shell.ShowDialog();
+                    Assert.Contains(groups, g => g.Text == "Uitzendkrachten");
+                });
+            }
+            finally { SignedIn.SignIn(); } // the next tests begin behind the licence check again
         }
     }
 }
