@@ -186,13 +186,14 @@ namespace Aspose.Words
                 Node node = Wrap(e, this);
                 if (node is Paragraph)
                 {
+                    // A node removed on its visit keeps its children, which are still visited.
                     visitor.VisitParagraphStart((Paragraph)node);
-                    if (e.Parent != null) Walk(e, visitor);
+                    Walk(e, visitor);
                 }
                 else if (node is Table)
                 {
                     visitor.VisitTableStart((Table)node);
-                    if (e.Parent != null) Walk(e, visitor);
+                    Walk(e, visitor);
                     visitor.VisitTableEnd((Table)node);
                 }
                 else if (node is FieldStart) visitor.VisitFieldStart((FieldStart)node);

@@ -1,6 +1,7 @@
 // Part of the backend stand-in (stubs/RegelneefServer): the routes of SMS and WhatsApp that the generic handler cannot
 // answer from the kept records. Written from the callers (SmsRepoWeb, WabRepoWeb and the screens FormSMSArchief,
-// FormSMSReport, FormWabNewMessage, FormWabTemplate, FormWabTemplateEdit), not from any published server.
+// FormSMSReport, FormWabNewMessage, FormWabTemplate, FormWabTemplateEdit; ConnectRepoWeb, FormConnect, FormConnectMulti),
+// not from any published server.
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -11,6 +12,31 @@ static partial class Routes
 		// The business numbers and template languages of the WhatsApp account are kept as WabNumber and WabLang.
 		Generic.Aliases["whatsapp/Number"] = "WabNumber";
 		Generic.Aliases["whatsapp/Lang"] = "WabLang";
+
+		// RegelConnect: the app messages of one worker (UzkMessageGetListCrit.Uk_id), kept as UzkMessage.
+		api.MapPost("connect/GetUzkMessageList", async (HttpContext ctx) =>
+		{
+			var uk = Store.Str((await Generic.Body(ctx))?["Uk_id"]);
+			lock (store.Gate) return Generic.Json(Generic.Arr(store.Coll("UzkMessage").Where(m => Store.Str(m["um_uk_id"]) == uk)));
+		});
+
+		// The app's service links a worker to the agency by the id the worker's app shows (ConnectByBureauModel): the
+		// worker gets the link's uid, the agency's name and the connected status (10), and the chat a system message (111).
+		api.MapPost("connect/ConnectByBureau", async (HttpContext ctx) =>
+		{
+			var m = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			string uk = Store.Str(m["UzkId"]), ub = Guid.NewGuid().ToString(), me = Guid.NewGuid().ToString();
+			lock (store.Gate)
+			{
+				if (store.Find("uzk", uk) == null) return Generic.Json(10);
+				var bureau = store.Find("bureau", Store.Str(m["RcBureauId"]) ?? "");
+				store.Update("uzk", new JsonObject { ["uk_id"] = int.Parse(uk), ["uk_ub_uid"] = ub, ["connectstatus"] = 10, ["bu_naam"] = Store.Str(bureau?["bu_naam"]) ?? "" });
+				store.Insert("UzkMessage", new JsonObject { ["um_id"] = 0, ["um_uid"] = me, ["um_uk_id"] = int.Parse(uk), ["um_ub_uid"] = ub, ["um_mt_id"] = 111,
+					["um_text"] = Store.Str(m["RcUzkId"]), ["um_sender"] = 1, ["um_senddate"] = DateTime.Now });
+			}
+			await hub.Clients.All.SendAsync("MessageNotify", new { me_uid = me, ub_uid = ub, Action = 0 });
+			return Generic.Json(0);
+		});
 
 		// The SMS archive and report: the kept messages whose sm_datetime lies in [Datum1, Datum2].
 		List<JsonObject> SmsIn(JsonNode crit) => store.Coll("sms").Where(r =>

@@ -135,6 +135,43 @@ static partial class Routes
 				return Generic.Json(other == null ? null : new JsonObject { ["Datum"] = Store.Get(other, "as_datum")?.DeepClone(), ["Stand"] = Num(other, "as_stand") });
 			}
 		});
+		// checkdate/<op>CheckDate/{ta_id}/..: the extra check dates of a car, housing, .. (ta_id: its table, ref_id: its id),
+		// with the description of their type. Kept under cd_id, as the model's own key (id) has no prefix to key on.
+		JsonObject CheckDate(JsonObject r)
+		{
+			var row = Row(r);
+			row["id"] = Num(r, "cd_id");
+			row["ct_oms"] = Store.Str(Store.Get(store.Find("CheckDateType", Store.Str(Store.Get(r, "ct_id")) ?? "") ?? r, "ct_oms"));
+			return row;
+		}
+		JsonObject Kept(int ta, JsonObject model)
+		{
+			var rec = new JsonObject { ["cd_id"] = Store.Get(model, "id")?.DeepClone(), ["cd_ta_id"] = ta };
+			foreach (var p in model.Where(p => p.Key != "id")) rec[p.Key] = p.Value?.DeepClone();
+			return rec;
+		}
+		api.MapGet("checkdate/GetCheckDateList/{ta}/{refId}", (int ta, int refId) =>
+		{
+			lock (store.Gate) return Generic.Json(Generic.Arr(store.Coll("CheckDate").Where(r => Num(r, "cd_ta_id") == ta && Num(r, "ref_id") == refId).Select(CheckDate)));
+		});
+		api.MapGet("checkdate/GetCheckDateItem/{ta}/{id}", (int ta, string id) =>
+		{
+			lock (store.Gate) return Generic.Json(store.Find("CheckDate", id) is JsonObject r ? CheckDate(r) : null);
+		});
+		api.MapPost("checkdate/InsertCheckDate/{ta}", async (int ta, HttpContext ctx) =>
+		{
+			var model = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			lock (store.Gate) return Generic.Json(store.Insert("CheckDate", Kept(ta, model)));
+		});
+		api.MapPatch("checkdate/UpdateCheckDate/{ta}", async (int ta, HttpContext ctx) =>
+		{
+			var model = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			lock (store.Gate) return Generic.Json(store.Update("CheckDate", Kept(ta, model)));
+		});
+		api.MapDelete("checkdate/DeleteCheckDate/{ta}/{id}", (int ta, string id) =>
+		{
+			lock (store.Gate) return Generic.Json(store.Delete("CheckDate", id));
+		});
 		MetGebruik(api, store, "auto", "au_id", "uzkauto", "ut_au_id", "ut_start", "ut_eind", "au_capaciteit");
 		MetGebruik(api, store, "accom", "ac_id", "uzkaccom", "ua_ac_id", "ua_start", "ua_eind", "ac_capaciteit");
 		MetGebruik(api, store, "goed", "gd_id", "uzkgoed", "ug_gd_id", "ug_start", "ug_eind", null);

@@ -1,5 +1,6 @@
 // Part of the backend stand-in: the routes of the intermediaries, lenders, CAO, actions and signals screens that the
-// generic handler cannot answer, written from the callers (ActieRepoWeb, FormActie, CtrlActieAlert, EvalRepoWeb, FormEval).
+// generic handler cannot answer, written from the callers (ActieRepoWeb, FormActie, CtrlActieAlert, EvalRepoWeb, FormEval,
+// VerloopRepoWeb, FormVerloop, FormVerloopEdit).
 // Actions are kept in the "actie" collection as ActieModel records; their views are built from them here.
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
@@ -119,6 +120,7 @@ static partial class Routes
 			return result;
 		}
 		Evaluaties(api, store);
+		Verloop(api, store);
 		api.MapPost("actie", (HttpContext ctx) => Kept(ctx, "actie"));
 		api.MapPatch("actie", (HttpContext ctx) => Kept(ctx, "actie"));
 		api.MapDelete("actie/{id}", (HttpContext ctx, string id) => Kept(ctx, "actie/" + id));
@@ -207,6 +209,69 @@ static partial class Routes
 				foreach (var d in (Store.Get(c, "evalDetailList") as JsonArray ?? new JsonArray()).OfType<JsonObject>())
 					store.Insert("EvalDetail", (JsonObject)d.DeepClone());
 				return Generic.Json(true);
+			}
+		});
+	}
+
+	// Signals (FormVerloop): per signal type (VerloopType, vt_code) the kept dates it watches: the collection, the date,
+	// the owner's id field there, the owner's collection, name field and id in the report row, and the detail shown.
+	static readonly (string Code, string Coll, string Date, string OwnerRef, string Owner, string Name, string Id, string Kenmerk, string Onderdeel)[] VerloopBronnen =
+	{
+		("CERT_UITLEEN", "UitleenCertiUzb", "uc_geldigtot", "uc_ui_id", "uitleen", "ui_naam", "ui_id", "cr_oms", "Uitlener"),
+		("CERT_KLANT", "KlantCerti", "kc_geldigtot", "kc_kl_id", "klant", "kl_naam", "kl_id", "cr_oms", "Klant"),
+		("CAO", "cao", "ca_geldigtot", "ca_id", "cao", "ca_oms", "ca_id", null, "Cao"),
+		("AUTO_APK", "auto", "au_apkdat", "au_id", "auto", "au_kenteken", "au_id", null, "Auto"),
+		("AUTO_ONDERHOUD_DAT", "auto", "au_onderhouddat", "au_id", "auto", "au_kenteken", "au_id", null, "Auto"),
+	};
+
+	// The signal report: every watched date of a signalled type (or of a type the user changed locally) that lies
+	// between vt_dagen_na days ago and vt_dagen_voor days ahead, with the status kept for it (Verloop: ve_vt_id, the
+	// owner's ve_<id> and ve_datum); "open only" leaves out the signals at the last status (done).
+	static void Verloop(RouteGroupBuilder api, Store store)
+	{
+		api.MapPost("verloop/GetVerloopRapport", async (HttpContext ctx) =>
+		{
+			var c = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			bool Flag(JsonObject r, string f) => ActieBool(Store.Get(r, f));
+			var custom = (Store.Get(c, "verloopTypesCustom") as JsonArray)?.OfType<JsonObject>().ToList() ?? new List<JsonObject>();
+			lock (store.Gate)
+			{
+				int laatste = store.Coll("VerloopStatus").Select(s => ActieInt(s, "vs_id")).DefaultIfEmpty(0).Max();
+				var rows = new List<JsonObject>();
+				foreach (var kept in store.Coll("VerloopType"))
+				{
+					var vt = custom.FirstOrDefault(t => ActieInt(t, "vt_id") == ActieInt(kept, "vt_id")) ?? kept;
+					var bron = VerloopBronnen.FirstOrDefault(b => b.Code == Store.Str(Store.Get(kept, "vt_code")));
+					if (bron.Code == null || !Flag(vt, "vt_signaleren")) continue;
+					foreach (var r in store.Coll(bron.Coll))
+					{
+						if (!DateTime.TryParse(Store.Str(Store.Get(r, bron.Date)), out var datum)) continue;
+						int dagen = (datum.Date - DateTime.Today).Days, ownerId = ActieInt(r, bron.OwnerRef);
+						if (dagen > ActieInt(vt, "vt_dagen_voor") || -dagen > ActieInt(vt, "vt_dagen_na")) continue;
+						var owner = store.Find(bron.Owner, ownerId.ToString());
+						string pre = bron.Id[..3];
+						if (owner == null || !Flag(c, "ookSlapend") && Flag(owner, pre + "slapend") || !Flag(c, "ookGeblokkeerden") && Flag(owner, pre + "blok")) continue;
+						var ve = store.Coll("verloop").LastOrDefault(v => ActieInt(v, "ve_vt_id") == ActieInt(kept, "vt_id") && ActieInt(v, "ve_" + bron.Id) == ownerId
+							&& DateTime.TryParse(Store.Str(Store.Get(v, "ve_datum")), out var d) && d.Date == datum.Date);
+						var vs = ve == null ? null : store.Find("VerloopStatus", ActieInt(ve, "ve_vs_id").ToString());
+						if (Flag(c, "alleenOpenstaand") && ve != null && laatste > 0 && ActieInt(ve, "ve_vs_id") == laatste) continue;
+						var fi = store.Find("filiaal", ActieInt(owner, pre + "fi_id").ToString());
+						rows.Add(new JsonObject
+						{
+							["onderdeel"] = bron.Onderdeel, ["item_oms"] = Store.Str(Store.Get(owner, bron.Name)),
+							["item_kenmerk"] = bron.Kenmerk == null ? "" : Store.Str(Store.Get(r, bron.Kenmerk)), [bron.Id] = ownerId,
+							[bron.Name] = Store.Str(Store.Get(owner, bron.Name)), ["datum"] = datum, ["dagen"] = dagen,
+							["vt_id"] = ActieInt(kept, "vt_id"), ["signalering"] = Store.Str(Store.Get(kept, "vt_oms")),
+							["ve_id"] = ve == null ? null : ActieInt(ve, "ve_id"), ["vs_id"] = ve == null ? null : ActieInt(ve, "ve_vs_id"),
+							["vs_oms"] = vs == null ? "" : Store.Str(Store.Get(vs, "vs_oms")),
+							["us_naam"] = ve == null ? "" : Store.Str(Store.Get(store.Find("user", ActieInt(ve, "ve_us_id").ToString()) ?? new JsonObject(), "us_naam")),
+							["fi_naam"] = fi == null ? "" : Store.Str(Store.Get(fi, "fi_naam")),
+						});
+					}
+				}
+				int vp = 0;
+				foreach (var row in rows) row["vp_id"] = ++vp;
+				return Generic.Json(Generic.Arr(rows.OrderBy(r => Store.Str(r["datum"])).ThenBy(r => ActieInt(r, "vp_id"))));
 			}
 		});
 	}

@@ -2,6 +2,9 @@
 // Written from the callers (UrenRepoWeb and the screens FormWerkBrief, FormWerkbriefEdit, CtrlPlanlijst_werkbrief):
 // a placement's timesheet of a week (the kept one, else a new one), kept whole with its hours and wage components,
 // and the list of kept timesheets of a period joined with their worker and client.
+// The financial documents (FormFinDoc) of chosen timesheets: per client or per timesheet a header, a line per kind of
+// hours, the VAT per rate. Also the layout library (LibLayoutRepoWeb, FormLayout) the hours letter merges into: a layout's bytes are kept
+// with it, its list per base layout shows their size and the name of its group.
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -9,6 +12,31 @@ static partial class Routes
 {
 	static partial void Uren(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
 	{
+		// The layouts of a base layout, without their bytes: their size and the name of their group.
+		api.MapGet("liblayout/GetList/{blId}", (string blId) =>
+		{
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("liblayout").Where(r => UzkS(r, "la_bl_id") == blId).Select(r =>
+				{
+					var row = (JsonObject)r.DeepClone();
+					row["imagesize"] = UzkS(r, "la_image") is var b && b != "" ? Convert.FromBase64String(b).Length : 0;
+					row.Remove("la_image");
+					row["lg_naam"] = store.Find("LayoutGroep", UzkS(r, "la_lg_id")) is JsonObject lg ? UzkS(lg, "lg_naam") : "";
+					return row;
+				})));
+		});
+		// The bytes (base64, as the client sends and reads byte[]) are kept with the layout, which is then changed now.
+		api.MapPost("liblayout/SaveLayoutBytes/{laId}", async (HttpContext ctx, string laId) =>
+		{
+			var bytes = await Generic.Body(ctx);
+			lock (store.Gate) store.Update("liblayout", new JsonObject { ["la_id"] = int.Parse(laId), ["la_image"] = bytes?.DeepClone(), ["la_changed"] = DateTime.Now.ToString("s") });
+			return Results.Ok();
+		});
+		api.MapGet("liblayout/GetLayoutBytes/{laId}", (string laId) =>
+		{
+			lock (store.Gate) return Generic.Json(store.Find("liblayout", laId)?["la_image"]?.DeepClone() ?? "");
+		});
+
 		// A timesheet of one placement and a week: the kept one, else a new one (pw_id 0) for that placement.
 		api.MapGet("uren/GetWerkBrief/{plId:int}/{start}", (int plId, string start) =>
 		{
@@ -45,7 +73,7 @@ static partial class Routes
 
 		api.MapGet("uren/GetWerkBrief/{pwId:int}", (int pwId) =>
 		{
-			lock (store.Gate) return Generic.Json(store.Find("werkbrief", pwId.ToString())?.DeepClone());
+			lock (store.Gate) return Generic.Json(store.Find("werkbrief", pwId.ToString()) is JsonObject pw ? WithUzkKlant(store, pw, "uk_id", "kl_id") : null);
 		});
 
 		// The whole timesheet is kept as one record; a new one (pw_id 0) gets an id.
@@ -127,6 +155,57 @@ static partial class Routes
 					return brief;
 				});
 				return Generic.Json(new JsonObject { ["MasterList"] = Generic.Arr(brieven), ["DetailList"] = Generic.Arr(regels) });
+			}
+		});
+
+		// A line per hours line of the timesheets (only those with a rate when alleenFacturabel), grouped per client or per timesheet.
+		api.MapPost("uren/GetFinDoc/{perKlant}/{alleenFacturabel}", async (HttpContext ctx, bool perKlant, bool alleenFacturabel) =>
+		{
+			var ids = (await Generic.Body(ctx) as JsonArray)?.Select(Store.Str).ToHashSet() ?? new HashSet<string>();
+			decimal D(JsonObject r, string p) => decimal.TryParse(UzkS(r, p), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : 0;
+			lock (store.Gate)
+			{
+				var details = store.Coll("werkbrief").Where(pw => ids.Contains(UzkS(pw, "pw_id"))).SelectMany(pw =>
+				{
+					var row = WithUzkKlant(store, pw, "uk_id", "kl_id");
+					var pl = store.Find("uzkplaatsing", UzkS(pw, "pl_id")) ?? new JsonObject();
+					var btw = store.Find("btw", UzkS(pl, "pl_bt_id") is var b && b != "" ? b : UzkS(row, "kl_bt_id")) ?? new JsonObject();
+					return (pw["Uren"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().Select(u =>
+					{
+						decimal aantal = new[] { "ma", "di", "wo", "do", "vr", "za", "zo" }.Sum(d => D(u, "wu_" + d)), loon = D(u, "pp_uurloon") is var l && l != 0 ? l : D(pw, "pw_uurloon"), tarief = D(u, "pp_tarief") is var t && t != 0 ? t : D(pw, "pw_tarief");
+						return new JsonObject
+						{
+							["groupid"] = int.Parse(perKlant ? UzkS(pw, "kl_id") : UzkS(pw, "pw_id")), ["klant_id"] = pw["kl_id"]?.DeepClone(), ["uzk_id"] = pw["uk_id"]?.DeepClone(),
+							["klant_naam"] = UzkS(row, "kl_naam"), ["klant_plaats"] = UzkS(row, "kl_plaats"), ["uzk_naam"] = UzkS(row, "uzknaam"), ["uzk_bsn"] = UzkS(row, "uk_sofinr"), ["uzk_persnr"] = UzkS(row, "uk_persnr"),
+							["locatie"] = UzkS(pl, "pl_locatie"), ["ordernr"] = UzkS(pl, "pl_ordernr"), ["weekdatum"] = pw["pw_start"]?.DeepClone(), ["weeknr"] = pw["pw_week"]?.DeepClone(),
+							["soortid"] = u["ut_id"]?.DeepClone(), ["soort"] = UzkS(u, "ut_oms"), ["oms"] = UzkS(u, "pp_oms"), ["loonperc"] = D(u, "pp_uurloonperc"), ["loon"] = loon, ["tarief"] = tarief,
+							["aantal"] = aantal, ["opbrengst"] = aantal * tarief, ["loontotaal"] = aantal * loon, ["verschil"] = aantal * (tarief - loon),
+							["btw_oms"] = UzkS(btw, "bt_oms"), ["btw_perc"] = D(btw, "bt_perc"), ["factnrverkoop"] = UzkS(pw, "pw_factnrverkoop"),
+						};
+					}).Where(d => d["aantal"].GetValue<decimal>() != 0 && (!alleenFacturabel || d["tarief"].GetValue<decimal>() != 0)).ToList();
+				}).ToList();
+				var btwRegels = details.GroupBy(d => (UzkS(d, "groupid"), UzkS(d, "btw_oms"), D(d, "btw_perc"))).Select(g => new JsonObject
+				{
+					["groupid"] = int.Parse(g.Key.Item1), ["btw_oms"] = g.Key.Item2, ["btw_perc"] = g.Key.Item3,
+					["opbrengst"] = g.Sum(d => D(d, "opbrengst")), ["btw_bedrag"] = Math.Round(g.Sum(d => D(d, "opbrengst")) * g.Key.Item3 / 100, 2),
+				}).ToList();
+				var headers = details.GroupBy(d => UzkS(d, "groupid")).Select(g =>
+				{
+					var kl = store.Find("klant", UzkS(g.First(), "klant_id")) ?? new JsonObject();
+					decimal opbrengst = g.Sum(d => D(d, "opbrengst")), btwbedrag = btwRegels.Where(r => UzkS(r, "groupid") == g.Key).Sum(r => D(r, "btw_bedrag")), grek = D(kl, "kl_grekperc");
+					return new JsonObject
+					{
+						["groupid"] = int.Parse(g.Key), ["klant_id"] = g.First()["klant_id"]?.DeepClone(), ["klant_naam"] = UzkS(kl, "kl_naam"), ["klant_adres"] = UzkS(kl, "kl_adres"),
+						["klant_postcode"] = UzkS(kl, "kl_postcode"), ["klant_plaats"] = UzkS(kl, "kl_plaats"), ["klant_post_adres"] = (UzkS(kl, "kl_post_straat") + " " + UzkS(kl, "kl_post_huisnr") + UzkS(kl, "kl_post_toev")).Trim(),
+						["klant_post_postcode"] = UzkS(kl, "kl_post_postcode"), ["klant_post_plaats"] = UzkS(kl, "kl_post_plaats"), ["klant_zoeknaam"] = UzkS(kl, "kl_zoeknaam"), ["klant_debnr"] = UzkS(kl, "kl_debnr"),
+						["klant_btwnr"] = UzkS(kl, "kl_btwnr"), ["klant_kvknr"] = UzkS(kl, "kl_kvk"), ["klant_perc_grek"] = grek, ["klant_perc_vrij"] = 100 - grek, ["klant_betaaltermijn"] = (int)D(kl, "kl_betaaltermijn"),
+						["loon"] = g.Sum(d => D(d, "loontotaal")), ["opbrengst"] = opbrengst, ["verschil"] = g.Sum(d => D(d, "verschil")), ["datum"] = DateTime.Today.ToString("s"),
+						["weeknummers"] = string.Join(", ", g.Select(d => UzkS(d, "weeknr")).Distinct()), ["btwbedrag"] = btwbedrag, ["factuurbedrag"] = opbrengst + btwbedrag,
+						["factuurbedrag_grek"] = Math.Round((opbrengst + btwbedrag) * grek / 100, 2), ["factuurbedrag_vrij"] = opbrengst + btwbedrag - Math.Round((opbrengst + btwbedrag) * grek / 100, 2),
+						["btwlist"] = Generic.Arr(btwRegels.Where(r => UzkS(r, "groupid") == g.Key)),
+					};
+				});
+				return Generic.Json(new JsonObject { ["Headers"] = Generic.Arr(headers), ["Details"] = Generic.Arr(details), ["Btw"] = Generic.Arr(btwRegels) });
 			}
 		});
 

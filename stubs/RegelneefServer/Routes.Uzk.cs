@@ -1,7 +1,8 @@
 // Part of the backend stand-in for Regelneef: the temp worker (uzk) views the generic handler cannot build.
 // Written from the callers (UzkRepoWeb, FormUzk, FormCV, FormUzkEdit and the CV/summary models they read): the kept
 // workers searched by the list criteria, and the CV joined from a worker and its education, experience and
-// certificates.
+// certificates; the worker's contract phase; and the report layouts (rep) that the worker list and every other list
+// build their columns from (RepRepoWeb, WelveVio.Rep; joined as RepRepoSql documents).
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -18,6 +19,75 @@ static partial class Routes
 
 	static partial void Uzk(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
 	{
+		// The report layouts (rep) that every list builds its columns from (WelveVio.Rep, RepRepoWeb), answered from the
+		// kept layouts, base reports, report types and base fields as RepRepoSql joins them.
+		int RepInt(JsonObject r, string p) => int.TryParse(UzkS(r, p), out var i) ? i : 0;
+		IEnumerable<JsonObject> Reps(int br, int rt) => store.Coll("rep").Where(r => (br <= 0 || RepInt(r, "re_br_id") == br) && (rt <= 0 || RepInt(r, "re_rt_id") == rt));
+		JsonObject RepJoin(JsonObject r)
+		{
+			var row = (JsonObject)r.DeepClone();
+			row["br_id"] = RepInt(r, "re_br_id"); row["br_naam"] = UzkS(store.Find("BaseRep", UzkS(r, "re_br_id")) ?? new JsonObject(), "br_naam");
+			row["rt_id"] = RepInt(r, "re_rt_id"); row["rt_oms"] = UzkS(store.Find("RepType", UzkS(r, "re_rt_id")) ?? new JsonObject(), "rt_oms");
+			// Each field carries its base field's definition (bf_*), the order rows its field name.
+			foreach (var f in (row["RepFieldList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().Concat((row["RepOrderList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>()))
+				if (store.Find("BaseRepField", UzkS(f, f.ContainsKey("rf_bf_id") ? "rf_bf_id" : "ro_bf_id")) is JsonObject bf)
+					foreach (var p in bf.Where(p => p.Key.StartsWith("bf_") && p.Key != "bf_id" && p.Key != "bf_br_id")) f[p.Key] = p.Value?.DeepClone();
+			return row;
+		}
+		api.MapGet("rep/{id:int}", (int id) => { lock (store.Gate) return Generic.Json(store.Find("rep", id.ToString()) is JsonObject r ? RepJoin(r) : null); });
+		api.MapGet("rep/GetSimpleList/{br:int}/{rt:int}", (int br, int rt) =>
+		{
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(Reps(br, rt).Select(RepJoin).Select(r => new JsonObject
+				{
+					["re_id"] = RepInt(r, "re_id"), ["re_naam"] = UzkS(r, "re_naam"), ["re_system"] = RepInt(r, "re_system"), ["br_naam"] = UzkS(r, "br_naam"),
+					["rt_oms"] = UzkS(r, "rt_oms"), ["re_rt_id"] = RepInt(r, "re_rt_id"), ["re_br_id"] = RepInt(r, "re_br_id"),
+				}).OrderBy(r => UzkS(r, "br_naam")).ThenBy(r => UzkS(r, "rt_oms")).ThenBy(r => UzkS(r, "re_naam"))));
+		});
+		// The user's chosen layout while it is kept, else the first kept layout of the base report and type; 0 for none.
+		api.MapGet("rep/GetDefaultRepForUser/{us}/{br:int}/{rt:int}", (string us, int br, int rt) =>
+		{
+			lock (store.Gate)
+			{
+				var own = store.Coll("Usersrep").FirstOrDefault(u => UzkS(u, "ur_us_id") == us && RepInt(u, "ur_br_id") == br && RepInt(u, "ur_rt_id") == rt);
+				var reps = Reps(br, rt).ToList();
+				var re = reps.FirstOrDefault(r => own != null && UzkS(r, "re_id") == UzkS(own, "ur_re_id")) ?? reps.OrderBy(r => RepInt(r, "re_id")).FirstOrDefault();
+				return Generic.Json(re == null ? 0 : RepInt(re, "re_id"));
+			}
+		});
+		api.MapPost("rep/SetDefaultRepForUser/{us:int}/{br:int}/{rt:int}/{re:int}", (int us, int br, int rt, int re) =>
+		{
+			lock (store.Gate)
+			{
+				store.Coll("Usersrep").RemoveAll(u => RepInt(u, "ur_us_id") == us && RepInt(u, "ur_br_id") == br && RepInt(u, "ur_rt_id") == rt);
+				store.Insert("Usersrep", new JsonObject { ["ur_id"] = 0, ["ur_us_id"] = us, ["ur_br_id"] = br, ["ur_rt_id"] = rt, ["ur_re_id"] = re });
+				return Generic.Json(true);
+			}
+		});
+		// The fields of the base report (and its parent) that the layout type may show: bf_screen for a screen, bf_excel for Excel.
+		api.MapPost("rep/GetBaseRepFieldList/{br:int}", async (HttpContext ctx, int br) =>
+		{
+			var type = Store.Str(await Generic.Body(ctx))?.Trim('"');
+			string flag = type is "1" or "Screen" ? "bf_screen" : type is "2" or "Excel" ? "bf_excel" : null;
+			lock (store.Gate)
+			{
+				var parent = UzkS(store.Find("BaseRep", br.ToString()) ?? new JsonObject(), "br_idParent");
+				return Generic.Json(Generic.Arr(store.Coll("BaseRepField").Where(f => (RepInt(f, "bf_br_id") == br || parent != "" && UzkS(f, "bf_br_id") == parent)
+					&& (flag == null || UzkS(f, flag) == "true"))));
+			}
+		});
+		// A changed layout keeps its header changes and, as the real server rewrites them, its whole field and order lists.
+		api.MapPatch("rep", async (HttpContext ctx) =>
+		{
+			var body = await Generic.Body(ctx) as JsonObject;
+			lock (store.Gate)
+			{
+				bool ok = body != null && store.Update("rep", (JsonObject)body.DeepClone());
+				if (ok) store.Update("rep", new JsonObject { ["re_id"] = body["re_id"]?.DeepClone(), ["RepFieldList"] = body["RepFieldList"]?.DeepClone(), ["RepOrderList"] = body["RepOrderList"]?.DeepClone() });
+				return Generic.Json(ok);
+			}
+		});
+
 		// The remarks tab reads the worker's kept remarks under its summary name.
 		Generic.Aliases["uzk/UzkOpmerkSummaryModel"] = "UzkOpmerk";
 
@@ -50,6 +120,28 @@ static partial class Routes
 						return row;
 					});
 				return Generic.Json(Generic.Arr(rows));
+			}
+		});
+
+		// uzk/UzkNaam/{uk_id}: the worker's name as the dialogs put it in their title.
+		api.MapGet("uzk/UzkNaam/{id}", (string id) => { lock (store.Gate) return Generic.Json(store.Find("uzk", id) is JsonObject uk ? UzkNaamAvt(uk) : ""); });
+
+		// The contract phase (UzkContModel, UzkContInfo) is kept on the worker itself: its uk_cont* dates and uk_fa_id.
+		api.MapGet("uzk/GetUzkContItem/{id}", (string id) => { lock (store.Gate) return Generic.Json(store.Find("uzk", id)?.DeepClone()); });
+		api.MapPatch("uzk/UpdateUzkCont", async (HttpContext ctx) =>
+		{
+			var model = (await Generic.Body(ctx) as JsonObject)?["model"] as JsonObject;
+			lock (store.Gate)
+				return Generic.Json(model != null && store.Update("uzk", (JsonObject)model.DeepClone()));
+		});
+		api.MapGet("uzk/GetUzkContInfo/{id}", (string id) =>
+		{
+			lock (store.Gate)
+			{
+				if (store.Find("uzk", id) is not JsonObject uk) return Generic.Json(null);
+				var fa = store.Find("Fase", UzkS(uk, "uk_fa_id")) ?? new JsonObject();
+				return Generic.Json(new JsonObject { ["uk_id"] = uk["uk_id"]?.DeepClone(), ["fa_code"] = UzkS(fa, "fa_code"),
+					["fa_maxweken"] = int.TryParse(UzkS(fa, "fa_maxweken"), out var mw) ? mw : 0, ["uk_contweken"] = int.TryParse(UzkS(uk, "uk_contweken"), out var cw) ? cw : 0 });
 			}
 		});
 

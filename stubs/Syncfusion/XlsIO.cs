@@ -57,9 +57,12 @@ namespace Syncfusion.XlsIO
     {
         public IWorkbooks Workbooks { get { return this; } }
 
+        /// <summary>
+        /// Read from the file's bytes: the callers open cached layouts, whose names have no extension.
+        /// </summary>
         public IWorkbook Open(string fileName, ExcelOpenType openType)
         {
-            return new Workbook(new XLWorkbook(fileName));
+            return new Workbook(new XLWorkbook(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(fileName))));
         }
     }
 

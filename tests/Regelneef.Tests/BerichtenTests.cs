@@ -147,5 +147,40 @@ namespace Regelneef.Tests
                 inbox.Close();
             });
         }
+
+        [Fact]
+        public void ConnectMulti_DropsTheUnconnectedWorker_ThenSendsToTheConnected()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var uzk = AppRoot.Get<IUzkRepo>();
+                var connect = AppRoot.Get<IConnectRepo>();
+                int linked = Task.Run(() => uzk.Insert(new UzkModel { uk_voornaam = "Sanne", uk_naam = "Appel" })).Result;
+                int loose = Task.Run(() => uzk.Insert(new UzkModel { uk_voornaam = "Tom", uk_naam = "Peer" })).Result;
+                // The worker links the app to the agency with the id the app shows (FormConnect's "connect from bureau").
+                Assert.Equal(0, Task.Run(() => connect.ConnectByBureau(new ConnectByBureauModel { UzkId = linked, RcBureauId = "1", RcUzkId = "RC-4711" })).Result);
+
+                // What a worker list's RegelConnect button does for more than one selected worker.
+                _ = ConnectHelpers.ConnectMulti(new List<int> { linked, loose }, Screen.PrimaryScreen);
+                var multi = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormConnectMulti>().FirstOrDefault(f => f.Visible));
+                var rows = Field<System.Collections.IList>(multi, "mainList");
+                Func<object, string, object> get = (row, name) => row.GetType().GetProperty(name).GetValue(row);
+                SignedIn.WaitFor(() => rows.Count == 2 ? "" : null);
+                Type(Field<Control>(multi, "mleMessage"), "Morgen vrij");
+
+                var seen = new List<string>();
+                Answer(DialogResult.Yes, seen);   // remove the worker without the app?
+                Field<Button>(multi, "psbSend").PerformClick();
+                Assert.Equal(new object[] { linked }, rows.Cast<object>().Select(r => get(r, "Uk_id")));
+                Field<Button>(multi, "psbSend").PerformClick();
+                Assert.Equal("Verzonden", SignedIn.WaitFor(() => get(rows[0], "StatusOms") as string is string s && s != "" ? s : null));
+
+                var kept = Task.Run(() => connect.GetUzkMessageList(new UzkMessageGetListCrit { Uk_id = linked })).Result;
+                Assert.Equal(new[] { (111, "RC-4711"), (1, "Morgen vrij") }, kept.Select(m => (m.um_mt_id, m.um_text)));
+                Assert.Empty(Task.Run(() => connect.GetUzkMessageList(new UzkMessageGetListCrit { Uk_id = loose })).Result);
+                Assert.Single(seen);
+                multi.Close();
+            });
+        }
     }
 }

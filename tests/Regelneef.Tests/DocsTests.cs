@@ -223,7 +223,8 @@ namespace Regelneef.Tests
                 var splitter = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormPdfSplitter>().FirstOrDefault(f => f.Visible));
                 var psbSplit = Field<Button>(splitter, "psbSplit");
                 var parts = Field<PdfSplitter>(splitter, "ps").SplitList;
-                SignedIn.WaitFor(() => parts.Count > 0 && parts.All(p => p.pageCount > 0) ? parts : null);
+                // A worker's name comes in after the page's code (looked up per code).
+                SignedIn.WaitFor(() => parts.Count > 0 && parts.All(p => p.pageCount > 0 && !(p.subject == null && p.qrInfo?.Raw?.StartsWith("UK|") == true)) ? parts : null);
                 Assert.Equal(new[] { (1, 1, SoltaZaStrings.Onbekend), (2, 3, "Bram Scan"), (4, 4, "Bram Scan") }, parts.Select(p => (p.pageStart, p.pageEnd, p.subject ?? p.qrInfo.Raw)));
 
                 Answer(DialogResult.Yes);   // delete the source

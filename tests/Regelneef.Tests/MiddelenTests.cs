@@ -41,10 +41,44 @@ namespace Regelneef.Tests
         private static object[] Rows(object form, string grid = "grdMain") =>
             ((IEnumerable)Field<DevExpress.XtraGrid.GridControl>(form, grid).DataSource).Cast<object>().ToArray();
 
+        private static string Value(object row, string prop) =>
+            Convert.ToString(row is System.Collections.Generic.IDictionary<string, object> d ? (d.TryGetValue(prop, out var v) ? v : null) : row.GetType().GetProperty(prop).GetValue(row));
+
         private static object Row(object form, string prop, string value, string grid = "grdMain")
         {
-            try { return SignedIn.WaitFor(() => Rows(form, grid).FirstOrDefault(r => Convert.ToString(r.GetType().GetProperty(prop).GetValue(r)) == value), 10); }
-            catch (Exception) { throw new Exception(form.GetType().Name + " rows: " + string.Join("; ", Rows(form, grid).Select(r => Convert.ToString(r.GetType().GetProperty(prop).GetValue(r))))); }
+            try { return SignedIn.WaitFor(() => Rows(form, grid).FirstOrDefault(r => Value(r, prop) == value), 10); }
+            catch (Exception) { throw new Exception(form.GetType().Name + " rows: " + string.Join("; ", Rows(form, grid).Select(r => Value(r, prop)))); }
+        }
+
+        /// <summary>Focuses the grid row whose property has the value (the row a button then acts on).</summary>
+        private static void Focus(Form form, string prop, string value, string grid = "grdMain")
+        {
+            var row = Row(form, prop, value, grid);
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, grid).MainView;
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetRow(i) == row);
+        }
+
+        /// <summary>Answers the next picker of type T: the row whose property has the value is selected.</summary>
+        private static void Choose<T>(string prop, string value) where T : Form =>
+            SignedIn.WhenShown<T>(pick => { Focus(pick, prop, value); Field<Button>(pick, "psbSelect").PerformClick(); });
+
+        private static void Press(Form form, string editor)
+        {
+            var edit = Field<DevExpress.XtraEditors.ButtonEdit>(form, editor);
+            edit.PerformClick(edit.Properties.Buttons[0]);
+        }
+
+        /// <summary>Calls a click handler of a form, as its button or tab does.</summary>
+        private static void Click(Form form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+
+        /// <summary>Runs the click that opens an edit form of type T, lets the edit form do its work and waits until it has closed.</summary>
+        private static void Edit<T>(Action open, Action<T> edit) where T : Form
+        {
+            T shown = null;
+            SignedIn.WhenShown<T>(f => { shown = f; edit(f); });
+            open();
+            SignedIn.WaitFor(() => shown != null && !shown.Visible ? "" : null);
         }
 
         /// <summary>The text of the next message box (a plain form of the DevExpress stand-in), which is then closed.</summary>
@@ -65,13 +99,7 @@ namespace Regelneef.Tests
         }
 
         /// <summary>Clicks New on the list, lets the edit form do its work and waits until it has closed.</summary>
-        private static void New<T>(Form list, Action<T> edit) where T : Form
-        {
-            T shown = null;
-            SignedIn.WhenShown<T>(f => { shown = f; edit(f); });
-            Field<Button>(list, "psbNew").PerformClick();
-            SignedIn.WaitFor(() => shown != null && !shown.Visible ? "" : null);
-        }
+        private static void New<T>(Form list, Action<T> edit) where T : Form => Edit<T>(() => Field<Button>(list, "psbNew").PerformClick(), edit);
 
         private static int NewUzk(string naam) => Wait(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_voornaam = "Jan", uk_naam = naam }));
 
@@ -257,6 +285,108 @@ namespace Regelneef.Tests
                 var lijst = SignedIn.OpenFromMenu<FormPlanlijstFiets>("Middelen", "Planlijst fietsen");
                 Assert.Equal("F-17", ((PlanlijstFietsModel)Row(lijst, "naamvol", "Jan Fietser")).fs_nr);
                 lijst.Close();
+            });
+        }
+
+        [Fact]
+        public void UzkAutoMeerijder_PassengerPlacedInCar_IsKeptAndOnPlanlijst()
+        {
+            SignedIn.RunUi(() =>
+            {
+                Wait(AppRoot.Get<IAutoRepo>().Insert(new AutoModel { au_kenteken = "MD-05-MR", au_type = "Sprinter", au_capaciteit = 8 }));
+                int uk_id = NewUzk("Meerijder");
+                var list = SignedIn.OpenFromMenu<FormUzk>("Uitzendkrachten", "Uitzendkrachten");
+                Field<Control>(list, "sleNaam").Text = "Meerijder";
+                Field<Button>(list, "psbSearch").PerformClick();
+                Focus(list, "uk_id", uk_id.ToString());
+                SignedIn.WhenShown<FormAutorijderKeuze>(keuze => Field<Button>(keuze, "psbMeerijder").PerformClick());
+                Field<MenuItem>(list, "mniPlaatsenAuto").PerformClick();
+                var edit = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormUzkAutoMeerijderMultiEdit>().FirstOrDefault(f => f.Visible));
+                Choose<FormAuto>("au_kenteken", "MD-05-MR");
+                Press(edit, "slbAu_kenteken");
+                SignedIn.WaitFor(() => Field<Control>(edit, "slbAu_kenteken").Text == "MD-05-MR" ? "" : null);
+                Ok(edit);
+                SignedIn.WaitFor(() => !edit.Visible ? "" : null);
+                list.Close();
+                var lijst = SignedIn.OpenFromMenu<FormPlanlijstAuto>("Middelen", "Planlijst auto");
+                Field<DevExpress.XtraEditors.CheckEdit>(lijst, "chbInclusiefMeerijders").Checked = true;
+                Field<Button>(lijst, "psbSearch").PerformClick();
+                var row = (PlanlijstAutoModel)Row(lijst, "naamvol", "Jan Meerijder");
+                Assert.Equal(("MD-05-MR", 2, DateTime.Today), (row.au_kenteken, row.ut_ar_id, row.ut_startdat));
+                lijst.Close();
+            });
+        }
+
+        [Fact]
+        public void AutoEdit_CostDamageAndCheckDate_AreKeptAndShownOnTheCar()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int au_id = Wait(AppRoot.Get<IAutoRepo>().Insert(new AutoModel { au_kenteken = "MD-06-KS", au_type = "Berlingo" }));
+                Wait(AppRoot.Get<IAutoKostenSoortRepo>().Insert(new AutoKostenSoortModel { ks_oms = "Brandstof" }));
+                Wait(AppRoot.Get<ICheckDateRepo>().InsertCheckDateType(new CheckDateTypeModel { ct_oms = "APK keuring", ct_ta_id = (int)Tables.Auto }));
+                var list = SignedIn.OpenFromMenu<FormAuto>("Middelen", "Auto's");
+                _ = FormAutoEdit.StartForm(au_id, null);
+                var car = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormAutoEdit>().FirstOrDefault(f => f.Visible));
+                Edit<FormAutoKostenEdit>(() => Click(car, "psbAutoKostenNew_Click"), edit =>
+                {
+                    Choose<FormAutoKostenSoort>("ks_oms", "Brandstof");
+                    Press(edit, "slbKs_oms");
+                    SignedIn.WaitFor(() => Field<Control>(edit, "slbKs_oms").Text == "Brandstof" ? "" : null);
+                    Enter(edit, "sleAk_bedrag", 61.5m);
+                    Ok(edit);
+                });
+                Row(car, "ks_oms", "Brandstof", "grdAutoKosten");
+                Assert.Equal(61.5m, Wait(AppRoot.Get<IAutoRepo>().GetAutoKostenList(au_id)).Single().ak_bedrag);
+
+                Edit<FormAutoSchadeEdit>(() => Click(car, "psbAutoSchadeNew_Click"), edit =>
+                {
+                    Enter(edit, "sleAs_schadeAan", "Bumper");
+                    Enter(edit, "sleAs_schadeOms", "Deuk bij het inparkeren");
+                    Ok(edit);
+                });
+                Row(car, "as_schadeOms", "Deuk bij het inparkeren", "grdAutoSchade");
+                Assert.Equal("Bumper", Wait(AppRoot.Get<IAutoRepo>().GetAutoSchadeList(au_id)).Single().as_schadeAan);
+
+                Click(car, "psbFormCheckDate_Click");
+                var dates = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormCheckDate>().FirstOrDefault(f => f.Visible));
+                Edit<FormCheckDateEdit>(() => Field<Button>(dates, "psbNew").PerformClick(), edit =>
+                {
+                    Choose<FormCheckDateType>("ct_oms", "APK keuring");
+                    Press(edit, "slbCt_oms");
+                    SignedIn.WaitFor(() => Field<Control>(edit, "slbCt_oms").Text == "APK keuring" ? "" : null);
+                    Enter(edit, "sleDat", DateTime.Today.AddYears(1));
+                    Ok(edit);
+                });
+                Row(dates, "ct_oms", "APK keuring");
+                Assert.Equal(DateTime.Today.AddYears(1), Wait(AppRoot.Get<ICheckDateRepo>().GetCheckDateList((int)Tables.Auto, au_id)).Single().dat);
+                dates.Close();
+                car.Close();
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void AccomEdit_Rent_IsKeptAndShownOnTheHousing()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int ac_id = Wait(AppRoot.Get<IAccomRepo>().Insert(new AccomModel { ac_naam = "Huize Huur", ac_plaats = "Blerick", ac_capaciteit = 4, ac_capaciteitmax = 5 }));
+                var list = SignedIn.OpenFromMenu<FormAccom>("Middelen", "Huisvesting");
+                _ = FormAccomEdit.StartForm(ac_id, null);
+                var house = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormAccomEdit>().FirstOrDefault(f => f.Visible));
+                Edit<FormAccomHuurEdit>(() => Click(house, "psbNewAccomHuur_Click"), edit =>
+                {
+                    Enter(edit, "sleAh_start", DateTime.Today);
+                    Enter(edit, "sleAh_eind", DateTime.Today.AddYears(1));
+                    Enter(edit, "sleAh_opzegdatum", DateTime.Today.AddMonths(10));
+                    Enter(edit, "sleAh_prijs", 1250m);
+                    Ok(edit);
+                });
+                Assert.Equal(1250m, ((AccomHuurModel)Row(house, "ah_ac_id", ac_id.ToString(), "grdAccomHuur")).ah_prijs);
+                Assert.Equal(DateTime.Today.AddYears(1), Wait(AppRoot.Get<IAccomRepo>().GetAccomHuurList(ac_id)).Single().ah_eind);
+                house.Close();
+                list.Close();
             });
         }
     }

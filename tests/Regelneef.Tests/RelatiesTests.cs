@@ -121,6 +121,70 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void Uitleen_CertificatePickedForLender_IsKeptAndShown()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var repo = AppRoot.Get<IUitleenRepo>();
+                int ui_id = AsyncHelpers.RunSync(() => repo.Insert(new UitleenModel { ui_naam = "Uitlener Zuid" }));
+                int cr_id = AsyncHelpers.RunSync(() => AppRoot.Get<ICertiUzbRepo>().Insert(new CertiUzbModel { cr_oms = "VCA Basis" }));
+                var list = SignedIn.OpenFromMenu<FormUitleen>("Relaties", "Uitleners");
+                var rows = Ui.Rows<UitleenModel>(list, "grvMain", r => r.Any(u => u.ui_id == ui_id));
+                Ui.Field<ColumnView>(list, "grvMain").FocusedRowHandle = rows.FindIndex(u => u.ui_id == ui_id);
+                var edit = Ui.Open<FormUitleenEdit>(list, "psbEdit");
+
+                // A new certificate opens the certificate picker at once: the user picks one there.
+                SignedIn.WhenShown<FormCertiUzb>(picker =>
+                {
+                    int row = Ui.Rows<CertiUzbModel>(picker, "grvMain", r => r.Any(c => c.cr_id == cr_id)).FindIndex(c => c.cr_id == cr_id);
+                    var grv = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(picker, "grvMain");
+                    grv.FocusedRowHandle = row;
+                    grv.SelectRow(row);
+                    Ui.Field<Button>(picker, "psbSelect").PerformClick();
+                });
+                var certi = Ui.Open<FormUitleenCertiUzbEdit>(edit, "psbNewCerti");
+                SignedIn.WaitFor(() => Ui.Field<Control>(certi, "slbCr_oms").Text == "VCA Basis" ? "" : null);
+                Ui.Field<BaseEdit>(certi, "sleUc_geldigtot").EditValue = new DateTime(2027, 3, 1);
+                Ui.Ok(certi);
+
+                var shown = Ui.Rows<UitleenCertiUzbModel>(edit, "grvCerti", r => r.Count > 0).Single();
+                Assert.Equal((cr_id, "VCA Basis", new DateTime(2027, 3, 1), ui_id), (shown.uc_cr_id, shown.cr_oms, shown.uc_geldigtot, shown.uc_ui_id));
+                edit.Close();
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void Verloop_DueLenderCertificate_IsSignalled_AndItsStatusKept()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var repo = AppRoot.Get<IVerloopRepo>();
+                var uitleen = AppRoot.Get<IUitleenRepo>();
+                // The signal types are a system table the program only changes; the type goes in directly.
+                int vt_id = AsyncHelpers.RunSync(() => repo.InsertVerloopType(new VerloopTypeModel { vt_code = VerloopTypeCode.CERT_UITLEEN, vt_oms = "Certificaat uitlener verloopt", vt_signaleren = true, vt_dagen_voor = 30, vt_dagen_na = 30 }));
+                int ui_id = AsyncHelpers.RunSync(() => uitleen.Insert(new UitleenModel { ui_naam = "Uitlener West" }));
+                AsyncHelpers.RunSync(() => uitleen.InsertUitleenCertiUzb(new UitleenCertiUzbModel { uc_ui_id = ui_id, cr_oms = "BHV", uc_geldigtot = DateTime.Today.AddDays(10) }));
+
+                var list = SignedIn.OpenFromMenu<FormVerloop>("Acties", "Signalering");
+                Func<List<VerloopRapportModel>, VerloopRapportModel> mine = r => r.SingleOrDefault(v => v.ui_id == ui_id && v.vt_id == vt_id);
+                var rows = Ui.Rows<VerloopRapportModel>(list, "grvMain", r => mine(r) != null);
+                var row = mine(rows);
+                Assert.Equal(("Uitlener West", "BHV", 10, (int?)null), (row.item_oms, row.item_kenmerk, row.dagen, row.ve_id));
+
+                Ui.Field<ColumnView>(list, "grvMain").FocusedRowHandle = rows.IndexOf(row);
+                var edit = Ui.Open<FormVerloopEdit>(list, "psbEditVerloop");
+                Ui.Field<BaseEdit>(edit, "cmbVe_vs_id").EditValue = 2;
+                Ui.Ok(edit);
+                row = mine(Ui.Rows<VerloopRapportModel>(list, "grvMain", r => mine(r)?.ve_id != null));
+                var kept = AsyncHelpers.RunSync(() => repo.GetItem(row.ve_id.Value));
+                Assert.Equal((2, ui_id, vt_id, AppClass.Instance.UserId), (kept.ve_vs_id, kept.ve_ui_id, kept.ve_vt_id, kept.ve_us_id));
+                Assert.Equal(2, row.vs_id);
+                list.Close();
+            });
+        }
+
+        [Fact]
         public void Cao_WithoutName_GivesTheRequiredMessage_AndNamedIsKept()
         {
             SignedIn.RunUi(() =>

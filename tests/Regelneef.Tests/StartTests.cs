@@ -19,6 +19,7 @@ namespace Regelneef.Tests
                 SignedIn.RunUi(() =>
                 {
                     AppRoot.Wire(new RegelneefModule());
+                    SignedIn.WriteIni();
                     var login = new FormLogin24();
                     login.ShowDialog();
                     Assert.True(login.IsSuccess);

@@ -22,7 +22,7 @@ namespace Regelneef.Tests
         private static T Wait<T>(Task<T> task) { SignedIn.WaitFor(() => task.IsCompleted ? "" : null); return task.Result; }
 
         private static object[] Rows(object form, string grid) =>
-            ((IEnumerable)Field<DevExpress.XtraGrid.GridControl>(form, grid).DataSource).Cast<object>().ToArray();
+            (Field<DevExpress.XtraGrid.GridControl>(form, grid).DataSource as IEnumerable)?.Cast<object>().ToArray() ?? new object[0];
 
         private static string Prop(object row, string name) =>
             ((System.Collections.Generic.IDictionary<string, object>)row).TryGetValue(name, out object v) ? Convert.ToString(v) : null;
@@ -67,9 +67,17 @@ namespace Regelneef.Tests
         // Searches the list on a name and clicks the row of the worker.
         private static object Search(FormUzk list, string naam)
         {
+            // The list's own first load (all workers, at least the one the test kept) ends before the search starts.
+            SignedIn.WaitFor(() => Rows(list, "grdMain").Length > 0 ? "" : null);
             Type(list, "sleNaam", naam);
-            Click(list, "psbSearch");
-            object row = SignedIn.WaitFor(() => Rows(list, "grdMain").FirstOrDefault(r => Prop(r, "uk_naam") == naam));
+            // A load the list started itself before the name was typed may end after the search: then search again.
+            object row = null;
+            for (int i = 0; row == null; i++)
+            {
+                Click(list, "psbSearch");
+                try { row = SignedIn.WaitFor(() => Rows(list, "grdMain") is var rows && rows.All(r => Prop(r, "uk_naam") == naam || Prop(r, "uk_naam") == "") ? rows.FirstOrDefault(r => Prop(r, "uk_naam") == naam) : null, 3); }
+                catch (Exception) when (i < 5) { }
+            }
             Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grvMain").FocusedRowHandle = Array.IndexOf(Rows(list, "grdMain"), row);
             return row;
         }
@@ -188,6 +196,138 @@ namespace Regelneef.Tests
                 foreach (int uk in new[] { a, b })
                     Assert.Equal("Veiligheidsinstructie gehad", Wait(AppRoot.Get<IUzkRepo>().GetUzkOpmerkList(uk)).Single().uo_opm);
                 list.Close();
+            });
+        }
+
+        [Fact]
+        public void Uzk_List_ShowsTheColumnsOfItsLayout()
+        {
+            SignedIn.RunUi(() =>
+            {
+                KeepWorker("Greta", "Kolommen", "Hattem");
+                var list = SignedIn.OpenFromMenu<FormUzk>("Uitzendkrachten", "Uitzendkrachten");
+                Search(list, "Kolommen");
+                // The columns come from the kept layout of the list (its default for the user), with their captions.
+                var grv = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grvMain");
+                string Cell(string caption) => grv.GetRowCellDisplayText(grv.FocusedRowHandle, grv.VisibleColumns.FirstOrDefault(c => c.Caption == caption));
+                SignedIn.WaitFor(() => Cell("Naam") == "Kolommen, Greta" ? "" : null);
+                Assert.Equal("Hattem", Cell("Woonplaats"));
+                list.Close();
+            });
+        }
+
+        // Opens the dossier of a kept worker from the list, on the given tab.
+        private static FormUzkEdit OpenDossier(int uk, string naam, string tab)
+        {
+            var list = SignedIn.OpenFromMenu<FormUzk>("Uitzendkrachten", "Uitzendkrachten");
+            Search(list, naam);
+            Click(list, "psbEdit");
+            var edit = Shown<FormUzkEdit>();
+            list.Close();
+            Field<DevExpress.XtraTab.XtraTabControl>(edit, "tabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(edit, tab);
+            return edit;
+        }
+
+        // Picks the row of the picker T (opened by the next click) whose row matches.
+        private static void Pick<T>(Func<object, bool> match) where T : Form =>
+            SignedIn.WhenShown<T>(picker =>
+            {
+                int row = (int)SignedIn.WaitFor(() => Array.FindIndex(Rows(picker, "grdMain"), r => match(r)) is int i && i >= 0 ? (object)i : null);
+                var grv = Field<DevExpress.XtraGrid.Views.Grid.GridView>(picker, "grvMain");
+                grv.FocusedRowHandle = row;
+                grv.SelectRow(row);
+                Click(picker, "psbSelect");
+            });
+
+        private static void ClickButton(object form, string edit, DevExpress.XtraEditors.Controls.ButtonPredefines kind)
+        {
+            var slb = Field<DevExpress.XtraEditors.ButtonEdit>(form, edit);
+            slb.PerformClick(slb.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().First(b => b.Kind == kind));
+        }
+
+        [Fact]
+        public void Uzk_Dossier_CertificateOfAType_IsKeptAndShownAgain()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int uk = KeepWorker("Kees", "Heftrucker", "Zwolle");
+                int cr = Wait(AppRoot.Get<ICertiRepo>().Insert(new CertiModel { cr_oms = "Heftruck", cr_nr_active = true }));
+                var edit = OpenDossier(uk, "Heftrucker", "tabUzkCerti");
+                // A new certificate opens the type picker at once; the type allows a number.
+                Pick<FormCerti>(r => ((CertiModel)r).cr_id == cr);
+                Click(edit, "psbNewUzkCerti");
+                var certi = Shown<FormUzkCertiEdit>();
+                SignedIn.WaitFor(() => Field<Control>(certi, "slbCr_oms").Text == "Heftruck" ? "" : null);
+                Type(certi, "sleUc_nr", "HT-4711");
+                Click(certi, "psbOk");
+                SignedIn.WaitFor(() => certi.IsDisposed || !certi.Visible ? "" : null);
+                Assert.Equal(cr, Wait(AppRoot.Get<IUzkRepo>().GetUzkCertiList(uk)).Single().uc_cr_id);
+
+                var row = SignedIn.WaitFor(() => Rows(edit, "grdUzkCerti").OfType<UzkCertiModel>().FirstOrDefault(c => c.uc_nr == "HT-4711"));
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(edit, "grvUzkCerti").FocusedRowHandle = Array.IndexOf(Rows(edit, "grdUzkCerti"), row);
+                Click(edit, "psbEditUzkCerti");
+                var again = Shown<FormUzkCertiEdit>();
+                SignedIn.WaitFor(() => Field<Control>(again, "sleUc_nr").Text == "HT-4711" ? "" : null);
+                Assert.Equal("Heftruck", Field<Control>(again, "slbCr_oms").Text);
+                again.Close();
+                edit.Close();
+            });
+        }
+
+        [Fact]
+        public void Uzk_Dossier_Education_IsKeptAndShownAgain()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int uk = KeepWorker("Lies", "Opleidster", "Ommen");
+                int op = Wait(AppRoot.Get<IOpleidRepo>().Insert(new OpleidModel { op_naam = "MBO Logistiek" }));
+                var edit = OpenDossier(uk, "Opleidster", "tabUzkOpleid");
+                Click(edit, "psbNewUzkOpleid");
+                var opleid = Shown<FormUzkOpleidEdit>();
+                Pick<FormOpleid>(r => ((OpleidModel)r).op_id == op);
+                ClickButton(opleid, "slbOp_naam", DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis);
+                SignedIn.WaitFor(() => Field<Control>(opleid, "slbOp_naam").Text == "MBO Logistiek" ? "" : null);
+                Type(opleid, "sleUo_instituut", "ROC Zwolle");
+                Type(opleid, "sleUo_periode", "2015-2018");
+                Click(opleid, "psbOk");
+                SignedIn.WaitFor(() => opleid.IsDisposed || !opleid.Visible ? "" : null);
+                Assert.Equal(op, Wait(AppRoot.Get<IUzkRepo>().GetUzkOpleidList(uk)).Single().uo_op_id);
+
+                var row = SignedIn.WaitFor(() => Rows(edit, "grdUzkOpleid").OfType<UzkOpleidModel>().FirstOrDefault(o => o.uo_instituut == "ROC Zwolle"));
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(edit, "grvUzkOpleid").FocusedRowHandle = Array.IndexOf(Rows(edit, "grdUzkOpleid"), row);
+                Click(edit, "psbEditUzkOpleid");
+                var again = Shown<FormUzkOpleidEdit>();
+                SignedIn.WaitFor(() => Field<Control>(again, "sleUo_periode").Text == "2015-2018" ? "" : null);
+                Assert.Equal("MBO Logistiek", Field<Control>(again, "slbOp_naam").Text);
+                again.Close();
+                edit.Close();
+            });
+        }
+
+        [Fact]
+        public void Uzk_Dossier_ContractPhase_IsKeptAndShownAgain()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int uk = KeepWorker("Mark", "Fasenaar", "Raalte");
+                var edit = OpenDossier(uk, "Fasenaar", "tabAlg2");
+                DateTime begin = new DateTime(2026, 1, 5);
+                // The contract phase opens from the phase field's plus button; the agreement here is ABU.
+                Answer<FormUzkContEdit>(() => ClickButton(edit, "slbFa_code", DevExpress.XtraEditors.Controls.ButtonPredefines.Plus), f =>
+                {
+                    SignedIn.WaitFor(() => f.Text.Contains("Fasenaar") ? "" : null);
+                    Type(f, "sleuk_AbuContB_f1", begin);
+                    Click(f, "psbOk");
+                });
+                Assert.Equal(begin, Wait(AppRoot.Get<IUzkRepo>().GetUzkContItem(uk)).uk_abucontb_f1);
+                string shown = null;
+                Answer<FormUzkContEdit>(() => ClickButton(edit, "slbFa_code", DevExpress.XtraEditors.Controls.ButtonPredefines.Plus), f =>
+                {
+                    shown = SignedIn.WaitFor(() => Field<Control>(f, "sleuk_AbuContB_f1").Text is string t && t != "" ? t : null);
+                    Click(f, "psbCancel");
+                });
+                Assert.Equal("05-01-2026", shown);
+                edit.Close();
             });
         }
     }

@@ -239,6 +239,7 @@ namespace Regelneef
                 {
                     CheckDateTypeModel checkDateType = newForm.GetSelectedList<CheckDateTypeModel>()[0];
                     model.ct_id = checkDateType.ct_id;
+                    slbCt_oms.Text = checkDateType.ct_oms;
                     model.ct_oms = checkDateType.ct_oms;
                 }
             }

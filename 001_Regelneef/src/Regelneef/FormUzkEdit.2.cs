@@ -681,6 +681,25 @@ namespace Regelneef
         {
             await FillGrdUzkOpleid();
         }
+        private async void psbEditUzkOpleid_Click(object sender, EventArgs e)
+        {
+            var model = grdUzkOpleid.GetFocusedObject(grvUzkOpleid) as UzkOpleidModel;
+            if (model != null)
+            {
+                var newForm = new FormUzkOpleidEdit();
+                newForm.SetTarget(AppClass.Instance.FormAppShellInstance, CurrentScreen);
+                newForm.MainId = model.uo_id;
+                await newForm.Show();
+            }
+        }
+        private async void psbNewUzkOpleid_Click(object sender, EventArgs e)
+        {
+            var newForm = new FormUzkOpleidEdit();
+            newForm.SetTarget(AppClass.Instance.FormAppShellInstance, CurrentScreen);
+            newForm.MainId = -1;
+            newForm.uo_uk_id = MainId;
+            await newForm.Show();
+        }
         #endregion
         #region UzkOpm
         private async Task FillGrdUzkOpmerk()

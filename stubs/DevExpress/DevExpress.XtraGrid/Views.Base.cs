@@ -225,6 +225,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (row == null || col == null) return null;
 			if (col.UnboundType != UnboundColumnType.Bound || props?.Find(col.FieldName, true) == null) {
 				if (col.UnboundType == UnboundColumnType.Bound && row is DataRowView drv0 && drv0.Row.Table.Columns.Contains(col.FieldName)) return drv0[col.FieldName];
+				if (col.UnboundType == UnboundColumnType.Bound && row is IDictionary<string, object> dyn) return dyn.TryGetValue(col.FieldName, out var dv) ? dv : null;
 				if (col.UnboundType == UnboundColumnType.Bound && col.FieldName.Contains(".")) {
 					object o = row;
 					foreach (var part in col.FieldName.Split('.')) o = o == null ? null : TypeDescriptor.GetProperties(o).Find(part, true)?.GetValue(o);
