@@ -1,7 +1,8 @@
 // Part of the backend stand-in for Regelneef: the request (aanvraag) views the generic handler cannot build. Written
 // from the callers (AanvraagRepoWeb, FormAanvraag, FormPlanlijstVoorstel and the AanvraagExtModel and
 // PlanlijstVoorstelModel they read): the kept requests joined with their client, status and functions, searched by
-// the list criteria, and the proposed temp workers joined with their request, client, worker and last step.
+// the list criteria, the proposed temp workers joined with their request, client, worker and last step, a request
+// with its languages, and the workers needed per day of a request (FormAanvraagDat).
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -20,6 +21,46 @@ static partial class Routes
 
 	static partial void Aanvraag(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
 	{
+		// aanvraag/{av_id}: the kept request with its client's name, its status and its languages (kept by
+		// SaveAanvraagTaalInfoList/{av_id}).
+		api.MapGet("aanvraag/{id:int}", (string id) =>
+		{
+			lock (store.Gate)
+			{
+				if (store.Find("aanvraag", id)?.DeepClone() is not JsonObject av) return Generic.Json(null);
+				av["kl_naam"] = AvS(store.Find("klant", AvS(av, "av_kl_id")), "kl_naam");
+				av["as_oms"] = AvS(store.Find("AanvraagStatus", AvS(av, "av_as_id")), "as_oms");
+				av["TaalInfoList"] = Generic.Arr(store.Coll("AanvraagTaalInfo").Where(ta => AvS(ta, "_parent") == id));
+				return Generic.Json(av);
+			}
+		});
+
+		// aanvraag/GetAanvraagDatList/{av_id}/{datum1}/{datum2}: the days of the request in the period (ad_dt_id counts
+		// the days since 1900-01-01).
+		api.MapGet("aanvraag/GetAanvraagDatList/{id}/{d1}/{d2}", (string id, string d1, string d2) =>
+		{
+			int Day(string d) => (int)(DateTime.ParseExact(d, "yyyy-MM-ddTHHmmss", null).Date - new DateTime(1900, 1, 1)).TotalDays;
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("AanvraagDat").Where(ad => AvS(ad, "ad_av_id") == id
+					&& int.TryParse(AvS(ad, "ad_dt_id"), out var dt) && dt >= Day(d1) && dt <= Day(d2))));
+		});
+
+		// aanvraag/SaveAanvraagDatList: each posted day replaces the kept day of its request; a day needing no one is dropped.
+		api.MapPost("aanvraag/SaveAanvraagDatList", async (HttpContext ctx) =>
+		{
+			var days = (await Generic.Body(ctx) as JsonArray ?? new JsonArray()).OfType<JsonObject>().ToList();
+			lock (store.Gate)
+			{
+				foreach (var ad in days)
+				{
+					foreach (var old in store.Coll("AanvraagDat").Where(o => AvS(o, "ad_av_id") == AvS(ad, "ad_av_id") && AvS(o, "ad_dt_id") == AvS(ad, "ad_dt_id")).ToList())
+						store.Delete("AanvraagDat", AvS(old, "ad_id"));
+					if (AvS(ad, "ad_nodig") != "0") store.Insert("AanvraagDat", (JsonObject)ad.DeepClone());
+				}
+				return Generic.Json(true);
+			}
+		});
+
 		// aanvraag/InsertAanvraagUzkStap: a step of a proposal is kept with the moment it was taken (us_datum).
 		api.MapPost("aanvraag/InsertAanvraagUzkStap", async (HttpContext ctx) =>
 		{

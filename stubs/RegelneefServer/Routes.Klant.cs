@@ -1,6 +1,8 @@
 // Part of the backend stand-in for Regelneef: the client (klant) views the generic handler cannot build. Written from
 // the callers (KlantRepoWeb, FiliaalRepoWeb, FormKlant and the KlantRepoGetListCriteria they send): the kept clients
-// searched by the list criteria, the clients joined with their contact persons, and the branch of a client.
+// searched by the list criteria, the clients joined with their contact persons, the branch of a client, a client's
+// tariffs with their percentage groups (CtrlKlantTarieven), and the Chamber of Commerce lookup (FormKvkCheck), which
+// the real server asks of the KvK register and this stand-in answers from the kept clients with that number.
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -84,6 +86,65 @@ static partial class Routes
 				}
 				return Generic.Json(Generic.Arr(rows));
 			}
+		});
+
+		// klant/GetKlantTarieven/{kl_id}: the client's tariffs, its percentage groups and the percentages of its tariffs.
+		api.MapGet("klant/GetKlantTarieven/{id}", (string id) =>
+		{
+			lock (store.Gate)
+			{
+				var kts = store.Coll("KlantTar").Where(kt => KlS(kt, "kt_kl_id") == id).ToList();
+				var ktIds = kts.Select(kt => KlS(kt, "kt_id")).ToList();
+				return Generic.Json(new JsonObject
+				{
+					["KlantTarList"] = Generic.Arr(kts), ["KlantPercGroepList"] = Generic.Arr(store.Coll("KlantPercGroep").Where(pg => KlS(pg, "pg_kl_id") == id)),
+					["KlantTarPercList"] = Generic.Arr(store.Coll("KlantTarPerc").Where(pe => ktIds.Contains(KlS(pe, "pe_kt_id")))),
+				});
+			}
+		});
+
+		// klant/SaveKlantTarieven/{kl_id}: the posted set replaces the client's tariffs; tariffs and groups get new ids
+		// (the screen numbers them 1..n) and the percentages point at those.
+		api.MapMethods("klant/SaveKlantTarieven/{id}", new[] { "PATCH" }, async (HttpContext ctx, string id) =>
+		{
+			var set = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			JsonObject[] Items(string list) => (set[list] as JsonArray ?? new JsonArray()).OfType<JsonObject>().Select(o => (JsonObject)o.DeepClone()).ToArray();
+			lock (store.Gate)
+			{
+				var oldKt = store.Coll("KlantTar").Where(kt => KlS(kt, "kt_kl_id") == id).Select(kt => KlS(kt, "kt_id")).ToList();
+				foreach (var pe in store.Coll("KlantTarPerc").Where(pe => oldKt.Contains(KlS(pe, "pe_kt_id"))).ToList()) store.Delete("KlantTarPerc", KlS(pe, "pe_id"));
+				foreach (var kt in oldKt) store.Delete("KlantTar", kt);
+				foreach (var pg in store.Coll("KlantPercGroep").Where(pg => KlS(pg, "pg_kl_id") == id).ToList()) store.Delete("KlantPercGroep", KlS(pg, "pg_id"));
+				var ktNew = new Dictionary<string, int>();
+				var pgNew = new Dictionary<string, int>();
+				foreach (var kt in Items("KlantTarList")) { var own = KlS(kt, "kt_id"); kt["kt_kl_id"] = int.Parse(id); ktNew[own] = store.Insert("KlantTar", kt); }
+				foreach (var pg in Items("KlantPercGroepList")) { var own = KlS(pg, "pg_id"); pg["pg_kl_id"] = int.Parse(id); pgNew[own] = store.Insert("KlantPercGroep", pg); }
+				foreach (var pe in Items("KlantTarPercList").Where(pe => ktNew.ContainsKey(KlS(pe, "pe_kt_id")) && pgNew.ContainsKey(KlS(pe, "pe_pg_id"))))
+				{
+					pe["pe_kt_id"] = ktNew[KlS(pe, "pe_kt_id")];
+					pe["pe_pg_id"] = pgNew[KlS(pe, "pe_pg_id")];
+					store.Insert("KlantTarPerc", pe);
+				}
+				return Generic.Json(true);
+			}
+		});
+
+		// diversen/GetKvkInfo/{kvknr}: the register's data of the kept client with that KvK number (name, visiting and
+		// postal address), null when no client has it.
+		api.MapGet("diversen/GetKvkInfo/{nr}", (string nr) =>
+		{
+			JsonObject Adres(JsonObject kl, string p, string straat) => new()
+			{
+				["Straat"] = KlS(kl, straat), ["Huisnummer"] = KlS(kl, p + "huisnr"), ["Toevoeging"] = KlS(kl, p + "toev"),
+				["Postcode"] = KlS(kl, p + "postcode"), ["Plaats"] = KlS(kl, p + "plaats"),
+			};
+			lock (store.Gate)
+				return Generic.Json(store.Coll("klant").FirstOrDefault(kl => KlS(kl, "kl_kvk").Trim() == nr.Trim()) is not JsonObject kl ? null : new JsonObject
+				{
+					["RetrieveDate"] = DateTime.Now.ToString("s"), ["KvkNummer"] = nr.Trim(), ["Naam"] = KlS(kl, "kl_naam"),
+					["HandelsnamenList"] = new JsonArray(), ["ActiviteitenList"] = new JsonArray(),
+					["BezoekAdres"] = Adres(kl, "kl_", "kl_adres"), ["CorrespondentieAdres"] = KlS(kl, "kl_post_straat") == "" ? null : Adres(kl, "kl_post_", "kl_post_straat"),
+				});
 		});
 
 		// filiaal/GetKlantFiliaal/{kl_id}: the branch of the kept client, 0 without one (the own branch), -1 for no client.

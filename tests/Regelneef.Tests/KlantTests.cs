@@ -176,5 +176,85 @@ namespace Regelneef.Tests
                 edit.Close();
             });
         }
+
+        [Fact]
+        public void KlantTarieven_AddedTariffWithPercentage_IsKeptShownAgainAndPickedForAPlacement()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var repo = AppRoot.Get<IKlantRepo>();
+                int kl_id = Kept(repo.Insert(new KlantModel { kl_naam = "Hoveniers Groen", kl_plaats = "Ede", kl_fi_id = 1 }));
+                var edit = OpenKlant(kl_id);
+                Tab(edit, "tabTarief");
+                var tarieven = SignedIn.WaitFor(() => Rows(edit, "grdKlantTar") as System.ComponentModel.IBindingList);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<GridControl>(edit, "grdKlantTar").MainView;
+
+                // A percentage column through its link and the caption dialog, then a tariff in the new item row.
+                SignedIn.WhenShown<FormTextEdit>(t => { t.SleText1.Text = "Overwerk 150%"; t.Controls.Find("psbOk", true).OfType<Button>().Single().PerformClick(); });
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Find<Control>(edit, "lnkNewColumnOverwerk"), new object[] { EventArgs.Empty });
+                SignedIn.WaitFor(() => view.Columns["perc_01"]);
+                tarieven.AddNew();
+                view.SetRowCellValue(0, "kt_oms", "Dagtarief");
+                view.SetRowCellValue(0, "kt_tarief", 32.5m);
+                view.SetRowCellValue(0, "perc_01", 50m);
+                Click(edit, "psbOk");
+                Closed(edit);
+
+                var kept = Kept(repo.GetKlantTarieven(kl_id));
+                var kt = kept.KlantTarList.Single();
+                var pg = kept.KlantPercGroepList.Single();
+                Assert.Equal(("Dagtarief", 32.5m, "Overwerk 150%", 2), (kt.kt_oms, kt.kt_tarief, pg.pg_oms, pg.pg_ut_id));
+                Assert.Equal(50m, kept.KlantTarPercList.Single(pe => pe.pe_kt_id == kt.kt_id && pe.pe_pg_id == pg.pg_id).pe_perc);
+
+                edit = OpenKlant(kl_id);
+                Tab(edit, "tabTarief");
+                SignedIn.WaitFor(() => view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<GridControl>(edit, "grdKlantTar").MainView);
+                SignedIn.WaitFor(() => view.RowCount == 1 && "Dagtarief".Equals(view.GetRowCellValue(0, "kt_oms")) ? "" : null);
+                Assert.Equal(50m, view.GetRowCellValue(0, "perc_01"));
+                edit.Close();
+
+                // A placement of the client takes the tariff through the tariff picker.
+                SignedIn.Shell();
+                var plaatsing = Kept(FormUzkPlaatsingMultiEdit.CreateOrActivate(FormUzkPlaatsingMultiEdit.FormUzkPlaatsingMultiEdit_MutMode.Insert, Screen.PrimaryScreen));
+                Kept(plaatsing.SetKlant(kl_id, "Hoveniers Groen"));
+                SignedIn.WhenShown<FormKlantTarSelect>(sel =>
+                {
+                    SignedIn.WaitFor(() => Rows(sel, "grdMain"));
+                    Focus(sel, "grdMain", Row(sel, "grdMain", (KlantTarModel t) => t.kt_oms == "Dagtarief"));
+                    Click(sel, "psbSelect");
+                });
+                Tab(plaatsing, "tabLoonTarief");
+                Click(plaatsing, "psbKlantTarSelect");
+                var perc = Find<CtrlPlaatsingPerc>(plaatsing, "ctrlPlaatsingPercOverwerk").Plaatsingperc;
+                SignedIn.WaitFor(() => perc.Rows.Cast<System.Data.DataRow>().FirstOrDefault(r => r["pp_oms"] as string == "Overwerk 150%"));
+                Assert.Equal(32.5m, Find<DevExpress.XtraEditors.BaseEdit>(plaatsing, "slePl_tarief").EditValue);
+                var answer = new Timer { Interval = 50 }; // leaving the unsaved placement is confirmed
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form) && f.Visible)?
+                    .Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.Yes).PerformClick();
+                answer.Start();
+                Click(plaatsing, "psbCancel");
+                Closed(plaatsing);
+                answer.Dispose();
+            });
+        }
+
+        [Fact]
+        public void KvkCheck_FromTheClient_ShowsTheRegisterDataOfTheNumber()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int kl_id = Kept(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Schilders Blauw", kl_kvk = "30123456", kl_adres = "Kerkstraat", kl_huisnr = "7", kl_postcode = "3511AB", kl_plaats = "Utrecht", kl_fi_id = 1 }));
+                var edit = OpenKlant(kl_id);
+                SignedIn.WaitFor(() => Find<Control>(edit, "sleKl_kvk").Text == "30123456" ? "" : null);
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Find<Control>(edit, "lnkKvkOpen"), new object[] { EventArgs.Empty });
+                var check = Shown<FormKvkCheck>();
+                var html = SignedIn.WaitFor(() => Find<Control>(check, "lblHtml").Text is var t && t != "" ? t : null);
+                Assert.Contains("<b>Schilders Blauw</b>", html);
+                Assert.Contains("Kerkstraat 7", html);
+                Assert.Contains("3511AB  Utrecht", html);
+                check.Close();
+                edit.Close();
+            });
+        }
     }
 }

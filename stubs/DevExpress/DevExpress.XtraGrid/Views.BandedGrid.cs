@@ -24,7 +24,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 	{
 		readonly GridBand band;
 		internal GridBandColumnCollection(GridBand band) { this.band = band; }
-		public new BandedGridColumn Add(BandedGridColumn column) { column.ownerBand?.Columns.Remove(column); column.ownerBand = band; base.Add(column); band.View?.LayoutChanged(); return column; }
+		public new BandedGridColumn Add(BandedGridColumn column) { column.ownerBand?.Columns.Remove(column); column.ownerBand = band; base.Add(column); if (band.View is ColumnView v && !v.Columns.Contains(column)) v.Columns.Add(column); band.View?.LayoutChanged(); return column; }
 		public void AddRange(BandedGridColumn[] columns) { foreach (var c in columns) Add(c); }
 		public new void Remove(BandedGridColumn column) { if (base.Remove(column)) column.ownerBand = null; }
 		public new void Clear() { foreach (var c in this) c.ownerBand = null; base.Clear(); band.View?.LayoutChanged(); }
