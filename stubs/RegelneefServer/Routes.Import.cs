@@ -199,6 +199,32 @@ static partial class Routes
 		Matches("NameAndBirthDate", (uk, k) => k is JsonObject d && string.Equals(S(uk, "uk_naam")?.Trim(), S(d, "achternaam"), StringComparison.OrdinalIgnoreCase)
 			&& T(uk, "uk_geboorte") is DateTime g && g == T(d, "geboortedatum"));
 
+		// uren/GetWerkbriefExportList[/{start}]: the kept timesheets to export, by their ids or by placement ids and the
+		// week's start, each with its placement, client, worker and branch.
+		IResult Export(IEnumerable<JsonObject> sheets) => Generic.Json(Generic.Arr(sheets.Select(pw =>
+		{
+			var pl = By("uzkplaatsing", I(pw, "pl_id"));
+			var (kl, uk) = (By("klant", I(pl, "pl_kl_id")), By("uzk", I(pl, "pl_uk_id")));
+			return new JsonObject
+			{
+				["pw_id"] = I(pw, "pw_id"), ["pw_week"] = I(pw, "pw_week"), ["pl_id"] = I(pl, "pl_id"), ["pl_start"] = S(pl, "pl_start"),
+				["pl_eind"] = S(pl, "pl_eind"), ["kl_naam"] = S(kl, "kl_naam"), ["kl_debnr"] = S(kl, "kl_debnr"), ["uk_naam"] = UzkNaam(uk),
+				["uk_persnr"] = S(uk, "uk_persnr"), ["fi_naam"] = S(By("filiaal", I(kl, "kl_fi_id")), "fi_naam"),
+			};
+		})));
+		api.MapPost("uren/GetWerkbriefExportList/{start}", async (HttpContext ctx, string start) =>
+		{
+			var ids = (await Generic.Body(ctx) as JsonArray ?? new JsonArray()).Select(Store.Str).ToHashSet();
+			lock (store.Gate)
+				return Export(store.Coll("werkbrief").Where(pw => ids.Contains(S(pw, "pl_id")) && T(pw, "pw_start") == Day(start)).OrderBy(pw => I(pw, "pw_id")));
+		});
+		api.MapPost("uren/GetWerkbriefExportList", async (HttpContext ctx) =>
+		{
+			var ids = (await Generic.Body(ctx) as JsonArray ?? new JsonArray()).Select(Store.Str).ToList();
+			lock (store.Gate)
+				return Export(ids.Select(id => store.Find("werkbrief", id)).Where(pw => pw != null));
+		});
+
 		// diversen/ParseCv: the CV-parsing service (stand-in in stubs/Textkernel) reads the file sent; its answer goes
 		// back as JSON, as the program reads it.
 		api.MapPost("diversen/ParseCv", async (HttpContext ctx) =>

@@ -113,6 +113,41 @@ namespace Regelneef.Tests
             finally { SignedIn.SignIn(); }
         }
 
+        [Fact]
+        public void WebForm_WithItsPickedExportProfile_IsKeptAndListed()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int up_id = AsyncHelpers.RunSync(() => AppRoot.Get<IUzkRepo>().InsertUzkExportProfile(new UzkExportProfileModel { up_oms = "Profiel webformulier" }));
+                var settings = SignedIn.OpenFromMenu<FormSettings>("Beheer", "Instellingen");
+                Control<SimpleButton>(settings, "psbWebForm").PerformClick();
+                var forms = Shown<FormWebForm>();
+                Control<SimpleButton>(forms, "psbNew").PerformClick();
+                var edit = Shown<FormWebFormEdit>();
+                SignedIn.Type(Control<TextEdit>(edit, "sleWf_oms"), "Inschrijfformulier");
+                SignedIn.Type(Control<TextEdit>(edit, "sleWf_url"), "https://forms.regelneef.test/inschrijven");
+                SignedIn.WhenShown<FormUzkExportProfile>(pick =>
+                {
+                    var grid = Control<GridControl>(pick, "grdMain");
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                    SignedIn.WaitFor(() => ((IEnumerable<UzkExportProfileModel>)grid.DataSource)?.FirstOrDefault(p => p.up_id == up_id));
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((UzkExportProfileModel)view.GetRow(i)).up_id == up_id);
+                    view.SelectRow(view.FocusedRowHandle);
+                    Control<SimpleButton>(pick, "psbSelect").PerformClick();
+                });
+                var profile = Control<ButtonEdit>(edit, "slbUp_oms");
+                profile.PerformClick(profile.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().First());
+                SignedIn.WaitFor(() => profile.Text == "Profiel webformulier" ? profile : null);
+                Ok(edit);
+
+                var kept = AsyncHelpers.RunSync(() => AppRoot.Get<IDiversenRepo>().GetWebFormList()).Single(w => w.wf_oms == "Inschrijfformulier");
+                Assert.Equal((up_id, "https://forms.regelneef.test/inschrijven"), (kept.wf_up_id, kept.wf_url));
+                SignedIn.WaitFor(() => ((IEnumerable<WebFormModel>)Control<GridControl>(forms, "grdMain").DataSource).FirstOrDefault(w => w.wf_id == kept.wf_id));
+                forms.Close();
+                settings.Close();
+            });
+        }
+
         /// <summary>Answers a message box by the button that gives the result.</summary>
         private static void Answer(Form box, DialogResult result) =>
             box.Controls.OfType<Button>().First(b => b.DialogResult == result).PerformClick();

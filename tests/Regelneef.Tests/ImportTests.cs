@@ -37,6 +37,131 @@ namespace Regelneef.Tests
             timer.Start();
         }
 
+
+        /// <summary>Answers the next file dialog (Mono's own dialog form) with the file: its file-name box, then its open/save button.</summary>
+        private static void FileDialog(string file)
+        {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory)); // where Mono's dialog starts
+            SignedIn.WhenShown<Form>(dlg =>
+            {
+                dlg.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                dlg.Controls.OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            });
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control => parent.Controls.Find(name, true).OfType<T>().First();
+
+        /// <summary>Focuses and selects the grid's row that matches, once the grid shows it.</summary>
+        private static void Select(Control parent, Func<dynamic, bool> match)
+        {
+            var grid = Find<DevExpress.XtraGrid.GridControl>(parent, "grdMain");
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+            SignedIn.WaitFor(() => ((IEnumerable)grid.DataSource)?.Cast<object>().FirstOrDefault(r => !(r is IDictionary<string, object> d) || d.ContainsKey("uzknaam") ? match(r) : false));
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => match(view.GetRow(i)));
+            view.ClearSelection();
+            view.SelectRow(view.FocusedRowHandle);
+        }
+
+        /// <summary>Opens a screen from the menu and gives the one it opened (not one left open before).</summary>
+        private static T OpenNew<T>(string group, string item) where T : Form
+        {
+            var before = Application.OpenForms.OfType<T>().ToList();
+            SignedIn.OpenFromMenu<T>(group, item);
+            return SignedIn.WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !before.Contains(f)));
+        }
+
+        private static string TempFile(string name) => Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N").Substring(0, 8) + "-" + name);
+
+        [Fact]
+        public void ExportKlant_SelectedClient_IsWrittenAsFreepackDebtor()
+        {
+            string file = TempFile("klanten.txt");
+            SignedIn.RunUi(() =>
+            {
+                int kl = Result(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Exportklant", kl_plaats = "Zwolle", kl_debnr = "4711", kl_fi_id = 1 }));
+                var list = OpenNew<FormKlant>("Relaties", "Klanten");
+                Find<Button>(list, "psbSearch").PerformClick();
+                Select(list, r => r is KlantModel k && k.kl_id == kl);
+                Find<Button>(list, "psbExport").PerformClick();
+                var export = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormExportKlant>().FirstOrDefault(f => f.Visible));
+                FileDialog(file);
+                Find<Button>(export, "psbExport").PerformClick();
+                string line = SignedIn.WaitFor(() => File.Exists(file) ? File.ReadAllText(file) : null);
+                Assert.StartsWith("DEB000004711", line); // record type, administration, debtor number padded to 6
+                Assert.Contains("Exportklant".PadRight(50) + "".PadRight(40) + "Zwolle", line);
+                export.Close();
+                list.Close();
+            });
+        }
+
+        /// <summary>A worker placed at a client since two weeks, with a timesheet for last week (the week the timesheet tab opens on).</summary>
+        private static int NewPlaatsing(string naam, DateTime monday)
+        {
+            int uk = Result(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_naam = naam, uk_voornaam = "Eef", uk_sofinr = "123456782", uk_fi_id = 1 }));
+            int kl = Result(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = naam + " BV", kl_debnr = "815", kl_fi_id = 1 }));
+            int pl = Result(AppRoot.Get<IUzkPlaatsingRepo>().Insert(new PlaatsingModel { pl_uk_id = uk, pl_kl_id = kl, pl_start = monday.AddDays(-7), pl_ordernr = "ORD-9" }));
+            var brief = Result(AppRoot.Get<IUrenRepo>().GetWerkBrief(pl, monday));
+            brief.pw_ma = 8;
+            Assert.True(Result(AppRoot.Get<IUrenRepo>().SaveWerkBrief(brief)));
+            return pl;
+        }
+
+        [Fact]
+        public void ExportPlaatsing_FromThePlanningList_IsWrittenToTheChosenFile()
+        {
+            string file = TempFile("r_ex_UIT.csv");
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7) - 7);
+                int pl = NewPlaatsing("Exportman", monday);
+                var list = OpenNew<FormPlanlijst>("Uitzendkrachten", "Planlijst");
+                Select(list, r => r.pl_id == pl);
+                Find<Button>(list, "psbExport").PerformClick();
+                var export = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormExportPlaatsing>().FirstOrDefault(f => f.Visible));
+                FileDialog(file);
+                Find<Button>(export, "psbExport").PerformClick();
+                string line = SignedIn.WaitFor(() => File.Exists(file) ? File.ReadAllText(file) : null);
+                Assert.StartsWith($"UIT;;815;123456782;;;{monday.AddDays(-7):yyyyMMdd};;;ORD-9;;815;", line);
+                export.Close();
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void ExportWerkbrief_FromTheTimesheetTab_IsWrittenToTheChosenFile()
+        {
+            string file = TempFile("r_ex_WRB.csv");
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7) - 7);
+                int pl = NewPlaatsing("Briefexport", monday);
+                Action<bool> tab = on =>
+                {
+                    var settings = OpenNew<FormSettings>("Beheer", "Instellingen");
+                    Find<DevExpress.XtraEditors.CheckEdit>(settings, "chbWerkbriefOpPlanlijst").Checked = on;
+                    Find<Button>(settings, "psbOk").PerformClick();
+                    SignedIn.WaitFor(() => settings.IsDisposed || !settings.Visible ? settings : null);
+                };
+                tab(true); // the planning list shows its timesheet tab
+                var list = OpenNew<FormPlanlijst>("Uitzendkrachten", "Planlijst");
+                Find<DevExpress.XtraTab.XtraTabControl>(list, "tabControl").SelectedTabPage = Find<DevExpress.XtraTab.XtraTabPage>(list, "tabPlanlijst_werkbrief");
+                var ctrl = Find<CtrlPlanlijst_werkbrief>(list, "ctrlPlanlijst_werkbrief");
+                ctrl.DoRefresh();
+                Select(ctrl, r => r.pl_id == pl);
+                Find<Button>(ctrl, "psbExportWerkBrief").PerformClick();
+                var export = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormExportWerkbrief>().FirstOrDefault(f => f.Visible));
+                FileDialog(file);
+                Find<Button>(export, "psbExport").PerformClick();
+                string line = SignedIn.WaitFor(() => File.Exists(file) ? File.ReadAllText(file) : null);
+                Assert.StartsWith($"WRB;;{System.Globalization.CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(monday, System.Globalization.CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday)};815;", line);
+                export.Close();
+                list.Close();
+                tab(false);
+            });
+        }
+
         [Fact]
         public void ImportUzk_FromCsv_IsValidatedAndKept()
         {

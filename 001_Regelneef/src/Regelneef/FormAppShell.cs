@@ -58,6 +58,7 @@ namespace Regelneef
         private void FormAppShell_Load(object sender, EventArgs e)
         {
             userPerm = new UserPerm();
+            AppClass.Instance.ExportEnabled = userPerm.GetItem(PermString.EXPORT).Enabled;
             BuildMenu();
             AppRoot.Get<IDialogService>().ProcessDisplayEnabled = true;
             _ = AppRoot.Get<IHubHandler>().Start(this);

@@ -32,7 +32,7 @@ namespace Regelneef
         {
             InitializeComponent();
             repo = AppRoot.Get<IDiversenRepo>();
-            this.BroadcastString = "UZKEXPORTPROFILE";
+            this.BroadcastString = "WEBFORM";
             this.UserPermString = "FORMFILIAAL";
         }
 
