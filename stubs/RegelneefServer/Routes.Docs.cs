@@ -1,6 +1,7 @@
 // Part of the backend stand-in (stubs/RegelneefServer): the document archive routes, written from the callers
-// (DocRepoWeb, FolderRepoWeb, UzkRepoWeb.GetScanManUzkListByUzk, SignRequestRepoWeb.UploadBytes). Folders are kept in
-// "folder", documents in "doc", file contents by guid in "blob"; a download url points at blob/{guid} here.
+// (DocRepoWeb, FolderRepoWeb, UzkRepoWeb.GetScanManUzkListByUzk/GetUzkCertiItem, SignRequestRepoWeb.UploadBytes,
+// DiversenRepoWeb.PostImportFile). Folders are kept in "folder", documents in "doc", document links in "FolderLink",
+// file contents by guid in "blob"; a download url points at blob/{guid} here.
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -29,7 +30,7 @@ static partial class Routes
 			var f = new JsonObject { ["fo_id"] = 0, ["fo_idparent"] = parent, ["fo_idroot"] = root, ["fo_fc_id"] = fc ?? Int(Folder(root)?["fo_fc_id"]), ["fo_name"] = name, ["fo_path"] = "", ["fo_bin"] = bin };
 			var id = store.Insert("folder", f);
 			if (root == 0) f["fo_idroot"] = id;
-			f["fo_path"] = parent == 0 ? "" : (Store.Str(Folder(parent)?["fo_path"]) + "/" + name).TrimStart('/');
+			f["fo_path"] = parent == 0 ? "\\" : Store.Str(Folder(parent)?["fo_path"])?.TrimEnd('\\') + "\\" + name;   // "\", "\Sub", "\Sub\Sub2"
 			return f;
 		}
 		List<JsonObject> FoldersOf(int root) => store.Coll("folder").Where(f => Int(f["fo_idroot"]) == root).ToList();
@@ -147,5 +148,80 @@ static partial class Routes
 		});
 
 		api.MapGet("folder/GetFolders/{root}", (int root) => { lock (store.Gate) return Generic.Json(Generic.Arr(FoldersOf(root))); });
+
+		// Document links (doc types from the kept "doctype" lookup): a link ties a document of a root to one record,
+		// the fl_*_id its doc type's prefix names (UZKCERTI_ -> fl_uzkcerti_id, as CtrlDocExplorerV2.SetDocType sets them).
+		int RefOf(JsonObject o, params string[] keys) => keys.Select(k => Int(o?[k])).FirstOrDefault(i => i > 0);
+		string[] linkRefs = { "fl_uzk_id", "fl_plaatsing_id", "fl_uzkcerti_id", "fl_uitleen_id", "fl_bemiddel_id", "fl_autoschade_id" };
+		int DtId(string code) => Int(store.Coll("doctype").FirstOrDefault(t => Store.Str(t["dt_code"]) == code)?["dt_id"]);
+		IEnumerable<JsonObject> Links(int dt, int refId) => store.Coll("FolderLink").Where(l => Int(l["fl_dt_id"]) == dt && RefOf(l, linkRefs) == refId);
+
+		api.MapGet("doc/GetDocTypeList", () => { lock (store.Gate) return Generic.Json(Generic.Arr(store.Coll("doctype"))); });
+		api.MapPost("doc/GetFoldersAndDocsFromRootForDoctype", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject;
+			lock (store.Gate)
+			{
+				int dt = DtId(Store.Str(crit?["DocTypeCode"])), refId = RefOf(crit, "Uzk_id", "Plaatsing_id", "UzkCerti_id", "Uitleen_id", "Bemiddel_id", "AutoSchade_id");
+				var folders = FoldersOf(Int(crit?["RootId"])).Where(f => Store.Str(f["fo_bin"]) != "true").ToList();
+				var ids = folders.Select(f => Int(f["fo_id"])).ToHashSet();
+				var docs = store.Coll("doc").Where(d => ids.Contains(Int(d["do_fo_id"]))).Select(DocView).Select(d =>
+				{
+					var links = store.Coll("FolderLink").Where(l => Int(l["fl_do_id"]) == Int(d["do_id"]) && Int(l["fl_dt_id"]) == dt).ToList();
+					d["HasFolderLink"] = links.Count > 0;
+					d["HasSpecificFolderLink"] = links.Any(l => RefOf(l, linkRefs) == refId);
+					return d;
+				}).Where(d => Store.Str(crit?["GetAllDocs"]) == "true" || Store.Str(d["HasFolderLink"]) == "true");
+				return Generic.Json(new JsonObject { ["FolderList"] = Generic.Arr(folders), ["DocList"] = Generic.Arr(docs) });
+			}
+		});
+		api.MapPost("doc/DeleteFolderLink", async (HttpContext ctx) =>
+		{
+			var m = await Generic.Body(ctx) as JsonObject;
+			lock (store.Gate)
+				return Generic.Json(Links(Int(m?["fl_dt_id"]), RefOf(m, linkRefs)).Where(l => Int(l["fl_do_id"]) == Int(m?["fl_do_id"])).ToList()
+					.Aggregate(false, (done, l) => store.Delete("FolderLink", Store.Str(l["fl_id"])) || done));
+		});
+		api.MapGet("doc/GetFolderLinkCount/{root}/{code}/{refId}", (int root, string code, int refId) =>
+		{
+			lock (store.Gate) return Generic.Json(Links(DtId(code), refId).Count(l => Int(l["fl_fo_id"]) == root));
+		});
+		// Files a related database sends (FormSendToRelatedDb -> DiversenRepoWeb.PostImportFile, outside api/regelneef): kept
+		// as documents of the special import folder, which the import inbox lists (doc/GetDocs with FolderSpecialId). The route
+		// lies outside the api group handed to this file, so it is mapped on the group's outer builder.
+		var outer = (IEndpointRouteBuilder)typeof(RouteGroupBuilder).GetField("_outerEndpointRouteBuilder", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(api);
+		outer.MapPost("/api/extern/dallano/importfiles", async (HttpContext ctx) =>
+		{
+			var m = await Generic.Body(ctx) as JsonObject;
+			lock (store.Gate)
+			{
+				var special = Int(m?["Type"]);
+				var folder = store.Coll("folder").FirstOrDefault(f => Int(f["fo_specialid"]) == special) ?? AddFolder(0, 0, "Import");
+				folder["fo_specialid"] = special;
+				var data = Convert.FromBase64String(Store.Str(m?["Data"]) ?? "");
+				var name = Store.Str(m?["Filename"]) ?? "";
+				store.Insert("doc", new JsonObject { ["do_id"] = 0, ["do_fo_id"] = folder["fo_id"]?.DeepClone(), ["do_name"] = name, ["do_extension"] = Path.GetExtension(name), ["do_size"] = data.Length, ["do_datetime"] = DateTime.Now.ToString("s"), ["do_guid"] = Keep(data) });
+				return Results.Ok();
+			}
+		});
+		api.MapPost("doc/GetDocs", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject;
+			List<int> Ids(string k) => (crit?[k] as JsonArray)?.Select(Int).ToList() ?? new List<int>();
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("doc").Select(DocView).Where(d => (Store.Str(crit?["IncludeBin"]) == "true" || Store.Str(d["fo_bin"]) != "true")
+					&& (Ids("DocIds").Contains(Int(d["do_id"])) || Ids("RootFolderIds").Contains(Int(d["fo_idroot"])) || Int(crit?["FolderSpecialId"]) > 0 && Int(d["fo_specialid"]) == Int(crit?["FolderSpecialId"])))));
+		});
+
+		// A certificate as the worker's dossier reads it, with the number of documents linked to it.
+		api.MapGet("uzk/GetUzkCertiItem/{id}", (int id) =>
+		{
+			lock (store.Gate)
+			{
+				var c = (JsonObject)store.Find("UzkCerti", id.ToString())?.DeepClone();
+				if (c != null) c["uc_docs_cert"] = Links(DtId("UZKCERTI_CERT"), id).Count();
+				return Generic.Json(c);
+			}
+		});
 	}
 }

@@ -187,6 +187,144 @@ namespace Regelneef.Tests
             });
         }
 
+        private static IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        /// <summary>Closes every message box that shows up until stopped, keeping their texts.</summary>
+        private static Timer CloseBoxes(List<string> seen, DialogResult result = DialogResult.OK)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == typeof(Form) && f.Visible && f.DialogResult == DialogResult.None).ToList())
+                {
+                    seen.Add(string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text).Where(t => t != "")));
+                    box.DialogResult = result;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void DocBulkDownload_ChosenWorker_DocumentsLandInTheChosenFolder()
+        {
+            Run(() =>
+            {
+                SignedIn.Shell();
+                AppClass.Instance.RegelneefArchief = true;
+                int ukId = NewUzk("Dirk", "Bulk", "P400");
+                int root = Repo(() => AppRoot.Get<IUzkRepo>().GetScanManUzkListByUzk(new List<int> { ukId })).Single().fo_id;
+                Repo(() => AppRoot.Get<IDocRepo>().CreateDoc(new DocCreateModel { do_fo_id = root, do_name = "loonstrook.txt", do_size = 3, do_datetime = new DateTime(2026, 1, 2), do_image = new byte[] { 7, 8, 9 } }));
+                string target = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "docs-" + Guid.NewGuid().ToString("N"))).FullName;
+                AppClass.Instance.UserPreferences.FormDocBulkDownload_Path = target;   // the folder chosen last time
+
+                var settings = SignedIn.OpenFromMenu<FormSettings>("Beheer", "Instellingen");
+                var bulk = Field<Button>(settings, "psbDocBulkDownload");
+                ((TabControl)bulk.Parent.Parent).SelectedTab = (TabPage)bulk.Parent;   // the Bestanden tab
+                bulk.PerformClick();
+                var form = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormDocBulkDownload>().FirstOrDefault(f => f.Visible));
+                var ctrl = SignedIn.WaitFor(() => Field<CtrlDocBulkDownload>(form, "ctrlUzk"));
+                Field<Button>(ctrl, "psbInvestigate").PerformClick();
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(ctrl, "grvMain");
+                object row = SignedIn.WaitFor(() => Field<Button>(ctrl, "psbDownload").Enabled
+                    ? Enumerable.Range(0, grid.RowCount).Select(grid.GetRow).FirstOrDefault(r => (int)r.GetType().GetProperty("EntId").GetValue(r) == ukId) : null);
+                grid.ClearSelection();
+                grid.SelectRow(Enumerable.Range(0, grid.RowCount).Single(h => grid.GetRow(h) == row));
+
+                var messages = new List<string>();
+                SignedIn.WhenShown<Form>(dialog =>     // Mono's folder dialog: the last folder is selected, OK takes it
+                    All(dialog).OfType<Button>().First(b => b.DialogResult == DialogResult.OK || b.Text == "OK").PerformClick());
+                Field<Button>(ctrl, "psbDownload").PerformClick();
+                var boxes = CloseBoxes(messages);
+                string done = string.Format(Str("CtrlDocBulkDownload_0_van_1_bestandengedownload"), 1, 1);
+                SignedIn.WaitFor(() => messages.FirstOrDefault(m => m == done));
+                boxes.Dispose();
+                string file = Directory.GetFiles(target, "*", SearchOption.AllDirectories).Single();
+                Assert.Equal(Path.Combine("Bulk", "loonstrook.txt"), file.Substring(Path.GetDirectoryName(Path.GetDirectoryName(file)).Length + 1));
+                Assert.Equal(new byte[] { 7, 8, 9 }, File.ReadAllBytes(file));
+                form.Close();
+                settings.Close();
+            });
+        }
+
+        [Fact]
+        public void DocExternImport_WorkersMapOnDisk_IsTransferredIntoTheArchive()
+        {
+            Run(() =>
+            {
+                SignedIn.Shell();
+                AppClass.Instance.RegelneefArchief = true;
+                string map = Path.GetDirectoryName(TempFile("id.txt", new byte[] { 4, 2 })), basePath = AppClass.Instance.AppSet.se_uzkbasepath;
+                AppClass.Instance.AppSet.se_uzkbasepath = Path.GetDirectoryName(map);   // the old archive's base folder
+                int ukId = Repo(() => AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_voornaam = "Fenna", uk_naam = "Map", uk_persnr = "P700", uk_map = Path.GetFileName(map) }));
+                int root = Repo(() => AppRoot.Get<IUzkRepo>().GetScanManUzkListByUzk(new List<int> { ukId })).Single().fo_id;
+
+                var settings = SignedIn.OpenFromMenu<FormSettings>("Beheer", "Instellingen");
+                var transfer = Field<Button>(settings, "psbDocTransfer");
+                ((TabControl)transfer.Parent.Parent).SelectedTab = (TabPage)transfer.Parent;   // the Bestanden tab
+                transfer.PerformClick();
+                var form = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormDocExternImport>().FirstOrDefault(f => f.Visible));
+                var ctrl = SignedIn.WaitFor(() => Field<CtrlDocTransfer>(form, "ctrlUzk"));
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(ctrl, "grvMain");
+                SignedIn.WaitFor(() => Field<Button>(ctrl, "psbInvestigateAll").Enabled ? ctrl : null);
+                var boxes = CloseBoxes(new List<string>());     // maps of other workers not found
+                Field<Button>(ctrl, "psbInvestigateAll").PerformClick();
+                SignedIn.WaitFor(() => Field<Button>(ctrl, "psbUpload").Enabled ? ctrl : null);
+                var row = ctrl.List.Single(m => m.EntId == ukId);
+                Assert.Equal((1, 0), (row.FilesSource, row.FilesTarget));
+                grid.ClearSelection();
+                grid.SelectRow(Enumerable.Range(0, grid.RowCount).Single(h => grid.GetRow(h) == row));
+                Field<Button>(ctrl, "psbUpload").PerformClick();
+                SignedIn.WaitFor(() => row.FilesTarget == 1 ? row : null);
+                boxes.Dispose();
+                DocModel kept = Repo(() => AppRoot.Get<IDocRepo>().GetDocByName(root, "id.txt"));
+                Assert.Equal(2, kept.do_size);
+                AppClass.Instance.AppSet.se_uzkbasepath = basePath;
+                form.Close();
+                settings.Close();
+            });
+        }
+
+        [Fact]
+        public void DocLink_CheckedDocument_IsLinkedToTheCertificateAndCounted()
+        {
+            Run(() =>
+            {
+                SignedIn.Shell();
+                AppClass.Instance.RegelneefArchief = true;
+                int ukId = NewUzk("Cor", "Certi", "P500");
+                int root = Repo(() => AppRoot.Get<IUzkRepo>().GetScanManUzkListByUzk(new List<int> { ukId })).Single().fo_id;
+                var docRepo = AppRoot.Get<IDocRepo>();
+                int doId = Repo(() => docRepo.CreateDoc(new DocCreateModel { do_fo_id = root, do_name = "vca.pdf", do_size = 1, do_image = new byte[] { 1 } })).do_id;
+                int ucId = Repo(() => AppRoot.Get<IUzkRepo>().InsertUzkCerti(new UzkCertiModel { uc_uk_id = ukId, uc_nr = "VCA-1" }));
+
+                Button OpenCertificate(out FormUzkCertiEdit edit)
+                {
+                    edit = new FormUzkCertiEdit { MainId = ucId };
+                    edit.SetTarget(AppClass.Instance.FormAppShellInstance, null);
+                    edit.Show();
+                    var button = Field<CtrlDocLinkButton>(edit, "psbDocLink_Cert");
+                    SignedIn.WaitFor(() => button.LazyRootByUzkId == ukId ? button : null);
+                    return Field<Button>(button, "psbOpen");
+                }
+                var open = OpenCertificate(out var edit);
+                Assert.Equal("0", open.Text);
+                open.PerformClick();
+                var form = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormDocLinkExplorer>().FirstOrDefault(f => f.Visible));
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(form.Explorer, "treeList");
+                SignedIn.WaitFor(() => Field<FolderModel>(form.Explorer, "RootFolder"));
+                Field<ToggleSwitch>(form.Explorer, "togShowAll").IsOn = true;     // all documents, not only the linked ones
+                SignedIn.WaitFor(() => tree.FindNodeByKeyID(doId)).Checked = true;
+                SignedIn.WaitFor(() => form.Explorer.LinkCount == 1 ? form : null);
+                Field<Button>(form, "psbClose").PerformClick();
+                SignedIn.WaitFor(() => open.Text == "1" ? open : null);
+                Assert.Equal(1, Repo(() => docRepo.GetFolderLinkCount(root, "UZKCERTI_CERT", ucId)));
+                edit.Close();
+                Assert.Equal("1", OpenCertificate(out edit).Text);   // the count the backend keeps, shown again
+                edit.Close();
+            });
+        }
+
         private static byte[] PdfWithQrPages(params string[] pageCodes)
         {
             var doc = new PdfSharp.Pdf.PdfDocument();
@@ -236,6 +374,76 @@ namespace Regelneef.Tests
                 Assert.Equal(2, PdfSharp.Pdf.IO.PdfReader.Open(Path.Combine(dir, "scan_002.PDF"), PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
                 SignedIn.WaitFor(() => files.RowCount == 3 ? files : null);
                 scanMan.Close();
+            });
+        }
+
+        [Fact]
+        public void PdfAutoArchive_SplitScan_IsArchivedInTheWorkersArchiveWithItsDocType()
+        {
+            Run(() =>
+            {
+                AppClass.Instance.RegelneefArchief = true;
+                int ukId = NewUzk("Els", "Auto", "P600");
+                string scan = TempFile("paspoort.pdf", PdfWithQrPages($"UK|{ukId}|P600|UZK_ID"));
+                AppClass.Instance.UserSet.us_scanpath = Path.GetDirectoryName(scan);
+                var scanMan = SignedIn.OpenFromMenu<FormScanMan>("Documenten", "Scanverdeler");
+                var files = Field<DevExpress.XtraGrid.Views.Grid.GridView>(scanMan, "grvFiles");
+                SignedIn.WaitFor(() => files.RowCount == 1 ? files : null);
+                files.FocusedRowHandle = 0;
+                scanMan.GetType().GetMethod("grdFiles_OurChoose", Any).Invoke(scanMan, new object[] { null, EventArgs.Empty });
+                var splitter = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormPdfSplitter>().FirstOrDefault(f => f.Visible));
+                var parts = Field<PdfSplitter>(splitter, "ps").SplitList;
+                SignedIn.WaitFor(() => parts.Count > 0 && parts.All(p => p.pageCount > 0) ? parts : null);
+
+                var boxes = CloseBoxes(new List<string>(), DialogResult.Yes);   // delete the source, archive now
+                Field<Button>(splitter, "psbSplit").PerformClick();
+                var archive = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormPdfAutoArchive>().FirstOrDefault(f => f.Visible));
+                boxes.Dispose();
+                var psbArchive = Field<Button>(archive, "psbArchive");
+                SignedIn.WaitFor(() => psbArchive.Enabled ? psbArchive : null);
+                psbArchive.PerformClick();
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(archive, "grvMain");
+                SignedIn.WaitFor(() => (string)grid.GetRowCellValue(0, "Status") == Str("FormPdfAutoArchive_Gearchiveerd") ? grid : null);
+
+                int root = Repo(() => AppRoot.Get<IUzkRepo>().GetScanManUzkListByUzk(new List<int> { ukId })).Single().fo_id;
+                Assert.NotNull(Repo(() => AppRoot.Get<IDocRepo>().GetDocByName(root, "paspoort_001.PDF")));
+                Assert.Equal(1, Repo(() => AppRoot.Get<IDocRepo>().GetFolderLinkCount(root, "UZK_ID", ukId)));
+                Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(scan)));   // moved out of the scan folder
+                archive.Close();
+                scanMan.Close();
+            });
+        }
+
+        [Fact]
+        public void SendToRelatedDb_ChosenFile_ArrivesInTheImportInbox()
+        {
+            Run(() =>
+            {
+                SignedIn.Shell();
+                int rdId = Repo(() => AppRoot.Get<IDiversenRepo>().InsertRelatedDb(new RelatedDbModel { rd_desc = "Zuster Deventer", rd_apikey = "rn_deventer_1" }));
+                string file = TempFile("rekenplaat.xlsx", new byte[] { 5, 6 });
+                var test = new FormTest();     // as FormAbout's development link opens it
+                test.SetTarget(AppClass.Instance.FormAppShellInstance, null);
+                test.Show();
+                SignedIn.WhenShown<Form>(dialog =>     // Mono's open-file dialog: the file name, then Open
+                {
+                    var label = All(dialog).OfType<Label>().Single(l => l.Text == "File name:");
+                    All(dialog).OfType<ComboBox>().Single(c => c.Top == label.Top).Text = file;
+                    All(dialog).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                });
+                SignedIn.WhenShown<FormSendToRelatedDb>(send =>
+                {
+                    var db = Field<LookUpEdit>(send, "cmbDb");
+                    SignedIn.WaitFor(() => db.EditValue);
+                    db.EditValue = rdId;
+                    SignedIn.Type(Field<TextEdit>(send, "sleFileNameBase"), "rekenplaat week 2");
+                    Field<Button>(send, "psbSend").PerformClick();
+                });
+                Field<Button>(test, "ourButton5").PerformClick();
+                var kept = SignedIn.WaitFor(() => Repo(() => AppRoot.Get<IDocRepo>().GetDocs(new DocRepoGetDocsCriteria { FolderSpecialId = (int)FolderSpecialEnum.ImportFilesUzk }))
+                    .FirstOrDefault(d => d.do_name == "rekenplaat week 2.xlsx"));
+                Assert.Equal(new byte[] { 5, 6 }, Repo(() => new System.Net.Http.HttpClient().GetByteArrayAsync(Repo(() => AppRoot.Get<IDocRepo>().GetDownloadUrl(kept.do_guid)))));
+                test.Close();
             });
         }
 
