@@ -119,6 +119,7 @@ api.MapGet("whatsapp/ContactGetItemByPhoneNr/{phone}", (string phone) => { lock 
 api.MapPost("connect/InsertMessage", async (HttpContext ctx) =>
 {
 	var m = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+	if (Store.Str(m["um_senddate"])?.StartsWith("0001") != false) m["um_senddate"] = DateTime.Now.ToString("s"); // stamped when sent
 	int id;
 	lock (store.Gate) id = store.Insert("UzkMessage", m);
 	await hub.Clients.All.SendAsync("MessageNotify", new { me_uid = Store.Str(m["um_uid"]), ub_uid = Store.Str(m["um_ub_uid"]), Action = 0 });

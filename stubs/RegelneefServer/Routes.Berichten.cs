@@ -1,6 +1,6 @@
 // Part of the backend stand-in (stubs/RegelneefServer): the routes of SMS and WhatsApp that the generic handler cannot
 // answer from the kept records. Written from the callers (SmsRepoWeb, WabRepoWeb and the screens FormSMSArchief,
-// FormSMSReport, FormWabNewMessage, FormWabTemplate, FormWabTemplateEdit; ConnectRepoWeb, FormConnect, FormConnectMulti),
+// FormSMSReport, FormWabNewMessage, FormWabTemplate, FormWabTemplateEdit; ConnectRepoWeb, FormConnect, FormConnectMulti, FormConnectInbox),
 // not from any published server.
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
@@ -18,6 +18,38 @@ static partial class Routes
 		{
 			var uk = Store.Str((await Generic.Body(ctx))?["Uk_id"]);
 			lock (store.Gate) return Generic.Json(Generic.Arr(store.Coll("UzkMessage").Where(m => Store.Str(m["um_uk_id"]) == uk)));
+		});
+
+		// The RegelConnect inbox (GetInboxListCriteria): the messages workers sent (um_sender 2) in [Datum1, Datum2], unhandled
+		// ones only unless IncludeHandled, with the worker's name and link; combined, one row a worker with all its ids.
+		api.MapPost("connect/GetInboxList", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx);
+			DateTime Date(JsonNode n) => DateTime.TryParse(Store.Str(n), out var d) ? d : DateTime.MinValue;
+			lock (store.Gate)
+			{
+				var rows = store.Coll("UzkMessage").Where(m => Store.Str(m["um_sender"]) == "2" && Date(m["um_senddate"]) >= Date(crit?["Datum1"]) && Date(m["um_senddate"]) <= Date(crit?["Datum2"])
+					&& (crit?["IncludeHandled"]?.GetValue<bool>() == true || m["um_handleDate"] == null)).OrderBy(m => Date(m["um_senddate"])).ThenBy(m => (int?)m["um_id"]).Select(m =>
+				{
+					var uk = store.Find("uzk", Store.Str(m["um_uk_id"])) ?? new JsonObject();
+					var row = (JsonObject)m.DeepClone();
+					row["uk_naaminit"] = Store.Str(uk["uk_naam"]) + (string.IsNullOrWhiteSpace(Store.Str(uk["uk_init"])) ? "" : ", " + Store.Str(uk["uk_init"]));
+					row["bu_naam"] = uk["bu_naam"]?.DeepClone();
+					row["connectstatus"] = uk["connectstatus"]?.DeepClone() ?? 0;
+					row["unhandledCount"] = m["um_handleDate"] == null ? 1 : 0;
+					return row;
+				}).ToList();
+				if (crit?["CombineMessages"]?.GetValue<bool>() == true)
+					rows = rows.GroupBy(r => Store.Str(r["um_uk_id"])).Select(g =>
+					{
+						var row = (JsonObject)g.Last().DeepClone();
+						row["combinedIds"] = new JsonArray(g.Select(r => (JsonNode)r["um_id"]?.DeepClone()).ToArray());
+						row["unhandledCount"] = g.Sum(r => (int)r["unhandledCount"]);
+						row["us_naamHandler"] = (int)row["unhandledCount"] > 0 ? "[OBH]" : Store.Str(row["us_naamHandler"]) ?? "";
+						return row;
+					}).ToList();
+				return Generic.Json(Generic.Arr(rows));
+			}
 		});
 
 		// The app's service links a worker to the agency by the id the worker's app shows (ConnectByBureauModel): the

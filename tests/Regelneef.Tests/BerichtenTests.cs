@@ -182,5 +182,38 @@ namespace Regelneef.Tests
                 multi.Close();
             });
         }
+
+        [Fact]
+        public void Connect_InboxListsTheWorkersMessage_ChatKeepsAndShowsTheReply()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var uzk = AppRoot.Get<IUzkRepo>();
+                var connect = AppRoot.Get<IConnectRepo>();
+                int uk = Task.Run(() => uzk.Insert(new UzkModel { uk_voornaam = "Kees", uk_naam = "Klok", uk_init = "K." })).Result;
+                Assert.Equal(0, Task.Run(() => connect.ConnectByBureau(new ConnectByBureauModel { UzkId = uk, RcBureauId = "1", RcUzkId = "RC-42" })).Result);
+                // The app's service keeps what the worker sends from the app (sender 2).
+                string ub = Task.Run(() => uzk.GetItem(uk)).Result.uk_ub_uid;
+                Task.Run(() => connect.InsertUzkMessage(new UzkMessageModel { um_uid = Guid.NewGuid().ToString(), um_uk_id = uk, um_ub_uid = ub, um_mt_id = 1, um_sender = 2, um_text = "Ik ben ziek", um_senddate = DateTime.Now })).Wait();
+
+                var inbox = SignedIn.OpenFromMenu<FormConnectInbox>("Communicatie", "RegelConnect");
+                var rows = Field<List<ConnectInboxModel>>(inbox, "mainList");
+                var row = SignedIn.WaitFor(() => rows.FirstOrDefault(r => r.um_uk_id == uk));
+                Assert.Equal(("Klok, K.", "Ik ben ziek", 10), (row.uk_naaminit, row.um_text, row.connectstatus));
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(inbox, "grvMain").FocusedRowHandle = rows.IndexOf(row);
+                Field<Button>(inbox, "psbOpen").PerformClick();
+
+                var chat = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormConnect>().FirstOrDefault(f => f.Visible));
+                var shown = Field<List<UzkMessageModel>>(chat, "mainList");
+                SignedIn.WaitFor(() => shown.Any(m => m.um_text == "Ik ben ziek") ? "" : null);
+                Type(Field<Control>(chat, "sleMessage"), "Morgen om acht");
+                Field<Button>(chat, "psbSend").PerformClick();
+                SignedIn.WaitFor(() => shown.Any(m => m.um_text == "Morgen om acht") ? "" : null);   // shown again by the hub's push
+                var kept = Task.Run(() => connect.GetUzkMessageList(new UzkMessageGetListCrit { Uk_id = uk })).Result;
+                Assert.Contains(kept, m => m.um_text == "Morgen om acht" && m.um_sender == 1 && m.um_ub_uid == ub);
+                chat.Close();
+                inbox.Close();
+            });
+        }
     }
 }

@@ -161,6 +161,21 @@ namespace DevExpress.XtraEditors
 			if (!AllowFocus) SetStyle(ControlStyles.Selectable, false);
 			if (ImageOptions.Image != null && Image == null) { Image = ImageOptions.Image; ImageAlign = ContentAlignment.MiddleLeft; TextImageRelation = TextImageRelation.ImageBeforeText; }
 		}
+		// DevExpress paints a button's caption itself with GDI+ text. Mono's button theme first asks the font for its
+		// Height, which libgdiplus cannot give for a font loaded from a file (the program's icon fonts): such a caption is drawn here.
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			try { _ = Font.Height; }
+			catch (ArgumentException)
+			{
+				ControlPaint.DrawButton(e.Graphics, ClientRectangle, Enabled ? ButtonState.Normal : ButtonState.Inactive);
+				using (var brush = new SolidBrush(ForeColor))
+				using (var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+					e.Graphics.DrawString(Text, Font, brush, ClientRectangle, format);
+				return;
+			}
+			base.OnPaint(e);
+		}
 	}
 
 	public class DropDownButton : SimpleButton
