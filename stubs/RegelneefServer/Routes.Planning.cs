@@ -1,7 +1,9 @@
 // Part of the backend stand-in for Regelneef: the placement planning views the generic handler cannot build.
 // Written from the callers (UzkPlaatsingRepoWeb, UzkAbsentRepoWeb and the screens FormPlanlijst, CtrlPlanlijst_dag,
-// FormPlanlijstAbsent, FormUzkPlaatsingMultiEdit, FormPlanbordUzk): the kept placements and absences of a period, joined
-// with their worker and client as the planning lists read them, and the three-week board per client.
+// FormPlanlijstAbsent, FormUzkPlaatsingMultiEdit, FormUzkPlaatsingLooncompMultiEdit, FormPlanbordUzk): the kept placements
+// and absences of a period, joined with their worker and client as the planning lists read them, the three-week board per
+// client, a placement's wage components joined with their component and period, and the day planning (FormDagPlanning,
+// CtrlDagPlanning): the planned days kept per placement and day (PlaatsingDat, pd_dt_id = days since 1900-01-01).
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -60,6 +62,84 @@ static partial class Routes
 			lock (store.Gate)
 				return Generic.Json(Generic.Arr(store.Coll("uzkplaatsing").Where(r => ids == null || ids.Contains(UzkS(r, "pl_id")))
 					.Select(r => WithUzkKlant(store, r, "pl_uk_id", "pl_kl_id"))));
+		});
+
+		// The wage components of a placement with the code, description and period of their component (lc_*, lp_*).
+		IEnumerable<JsonObject> LoonComps(int pl) => store.Coll("PlaatsingLoonComp").Where(r => UzkS(r, "pc_pl_id") == pl.ToString()).Select(r =>
+		{
+			var row = (JsonObject)r.DeepClone();
+			foreach (var rec in new[] { store.Find("looncomp", UzkS(r, "pc_lc_id")), store.Find("LoonCompPer", UzkS(r, "pc_lp_id")) }.Where(x => x != null))
+				foreach (var p in rec) row[p.Key] = p.Value?.DeepClone();
+			return row;
+		});
+		api.MapGet("uzkplaatsing/GetPlaatsingLoonCompList/{pl:int}", (int pl) => { lock (store.Gate) return Generic.Json(Generic.Arr(LoonComps(pl))); });
+		api.MapGet("uzkplaatsing/GetPlaatsingLoonCompItem/{pl:int}/{lc:int}", (int pl, int lc) =>
+		{
+			lock (store.Gate) return Generic.Json(LoonComps(pl).FirstOrDefault(r => UzkS(r, "pc_lc_id") == lc.ToString()));
+		});
+
+		// The week from {date} of each asked placement: per weekday 1 when planned, with its times and hours.
+		string[] dagen = { "ma", "di", "wo", "do", "vr", "za", "zo" };
+		api.MapPost("uzkplaatsing/GetDagPlanningList/{date}", async (HttpContext ctx, string date) =>
+		{
+			var ids = (await Generic.Body(ctx) as JsonArray)?.Select(Store.Str).ToList() ?? new List<string>();
+			int week = (DateTime.Parse(date[..10]) - new DateTime(1900, 1, 1)).Days;
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(ids.Select(id => store.Find("uzkplaatsing", id)).Where(pl => pl != null).Select(pl =>
+				{
+					var row = WithUzkKlant(store, pl, "pl_uk_id", "pl_kl_id");
+					row["kl_naam_aanvraag"] = UzkS(row, "kl_naam");
+					for (int d = 0; d < 7; d++)
+					{
+						var pd = store.Coll("PlaatsingDat").FirstOrDefault(r => UzkS(r, "pd_pl_id") == UzkS(pl, "pl_id") && UzkS(r, "pd_dt_id") == (week + d).ToString());
+						row[d == 3 ? "do_" : dagen[d]] = pd != null && UzkS(pd, "pd_code") == "1" ? 1 : 0;
+						row[dagen[d] + "_tijden"] = pd == null ? "" : UzkS(pd, "pd_tijden");
+						row[dagen[d] + "_uren"] = pd?["pd_uren"]?.DeepClone() ?? 0;
+					}
+					return row;
+				})));
+		});
+		// The changed day bases of the placements, and each sent day replacing the kept one of its placement and day.
+		api.MapPost("uzkplaatsing/SaveDagPlanning", async (HttpContext ctx) =>
+		{
+			var body = await Generic.Body(ctx);
+			lock (store.Gate)
+			{
+				foreach (var pl in (body?["plaatsingList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
+					store.Update("uzkplaatsing", (JsonObject)pl.DeepClone());
+				foreach (var pd in (body?["plaatsingDatList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
+				{
+					store.Coll("PlaatsingDat").RemoveAll(r => UzkS(r, "pd_pl_id") == UzkS(pd, "pd_pl_id") && UzkS(r, "pd_dt_id") == UzkS(pd, "pd_dt_id"));
+					store.Insert("PlaatsingDat", (JsonObject)pd.DeepClone());
+				}
+				return Generic.Json(true);
+			}
+		});
+
+		// The checks of the planned days (dates: days since 1900): the worker's other placements planned on them, and his absences.
+		DateTime Datum(string dt) => new DateTime(1900, 1, 1).AddDays(int.Parse(dt));
+		api.MapPost("uzkplaatsing/GetOverigePlaatsingenList/{uk:int}/{pl:int}", async (HttpContext ctx, int uk, int pl) =>
+		{
+			var dates = (await Generic.Body(ctx) as JsonArray)?.Select(Store.Str).ToHashSet() ?? new HashSet<string>();
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("PlaatsingDat").Where(r => dates.Contains(UzkS(r, "pd_dt_id")) && UzkS(r, "pd_code") == "1" && UzkS(r, "pd_pl_id") != pl.ToString())
+					.Select(r => (r, pl: store.Find("uzkplaatsing", UzkS(r, "pd_pl_id")))).Where(x => x.pl != null && UzkS(x.pl, "pl_uk_id") == uk.ToString())
+					.Select(x => new JsonObject { ["pl_id"] = x.pl["pl_id"]?.DeepClone(), ["kl_naam"] = UzkS(store.Find("klant", UzkS(x.pl, "pl_kl_id")) ?? new JsonObject(), "kl_naam"),
+						["av_oms"] = "", ["pd_tijden"] = UzkS(x.r, "pd_tijden"), ["dt_datum"] = Datum(UzkS(x.r, "pd_dt_id")).ToString("s") })));
+		});
+		api.MapPost("uzkabsent/GetUzkAbsentSimpleList", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx);
+			var dates = (crit?["dates"] as JsonArray)?.Select(Store.Str).ToList() ?? new List<string>();
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("uzkabsent").Where(r => UzkS(r, "ub_uk_id") == Store.Str(crit?["uk_id"])).SelectMany(r => dates
+					.Where(d => InPeriod(r, "ub_start", "ub_eind", Datum(d).ToString("s"), Datum(d).ToString("s"))).Select(d =>
+					{
+						var at = store.Find("absenttype", UzkS(r, "ub_at_id")) ?? new JsonObject();
+						var row = (JsonObject)r.DeepClone();
+						row["at_oms"] = UzkS(at, "at_oms"); row["at_geenplaatsing"] = UzkS(at, "at_geenplaatsing") == "true"; row["dt_datum"] = Datum(d).ToString("s");
+						return row;
+					}))));
 		});
 
 		// The absences that touch [Datum1, Datum2], with their worker and the description of their type.

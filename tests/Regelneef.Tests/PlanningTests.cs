@@ -143,6 +143,256 @@ namespace Regelneef.Tests
             });
         }
 
+        /// <summary>Opens the planning list from the menu with the row of the placement focused and selected.</summary>
+        private static FormPlanlijst PlanlijstAt(int pl_id, out DevExpress.XtraGrid.GridControl grid)
+        {
+            var list = SignedIn.OpenFromMenu<FormPlanlijst>("Uitzendkrachten", "Planlijst");
+            var g = grid = list.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().First();
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)g.MainView;
+            SignedIn.WaitFor(() => ((System.Collections.IEnumerable)g.DataSource)?.Cast<dynamic>().FirstOrDefault(r => ((IDictionary<string, object>)r).ContainsKey("uzknaam") && r.pl_id == pl_id));
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((dynamic)view.GetRow(i)).pl_id == pl_id);
+            view.ClearSelection();
+            view.SelectRow(view.FocusedRowHandle);
+            return list;
+        }
+
+        private static void Click(Form form, string menuItem) =>
+            ((MenuItem)form.GetType().GetField(menuItem, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+
+        [Fact]
+        public void PlaatsingEdit_FromPlanlijst_ChangedEndIsKeptAndShown()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                int uk_id = NewUzk("Wijzigman");
+                int kl_id = NewKlant("Wijzigklant");
+                int pl_id = Await(AppRoot.Get<IUzkPlaatsingRepo>().Insert(new PlaatsingModel { pl_uk_id = uk_id, pl_kl_id = kl_id, pl_start = DateTime.Today.AddDays(-7) }));
+                DateTime eind = DateTime.Today.AddDays(14);
+
+                var list = PlanlijstAt(pl_id, out var grid);
+                var edit = EditFromPlanlijst(list);
+                var slePl_eind = edit.Controls.Find("slePl_eind", true).OfType<DevExpress.XtraEditors.BaseEdit>().Single();
+                slePl_eind.EditValue = eind;
+                slePl_eind.DoValidate();
+                edit.Controls.Find("psbOk", true).OfType<Button>().Single().PerformClick();
+                SignedIn.WaitFor(() => edit.IsDisposed || !edit.Visible ? "" : null);
+
+                Assert.Equal(eind, Await(AppRoot.Get<IUzkPlaatsingRepo>().GetItem(pl_id)).pl_eind);
+                SignedIn.WaitFor(() => ((System.Collections.IEnumerable)grid.DataSource).Cast<dynamic>().Any(r => r.pl_id == pl_id && r.pl_eind == eind) ? "" : null);
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void PlaatsingCopy_FromPlanlijst_WithWageTicked_IsKeptAsNewPlacementAndShown()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                var repo = AppRoot.Get<IUzkPlaatsingRepo>();
+                int uk_id = NewUzk("Kopieman");
+                int kl_id = NewKlant("Kopieerklant");
+                int pl_id = Await(repo.Insert(new PlaatsingModel { pl_uk_id = uk_id, pl_kl_id = kl_id, pl_start = DateTime.Today.AddDays(-7), pl_eind = DateTime.Today, pl_werk = "Metselen", pl_uurloon = 15.5m }));
+                DateTime start = DateTime.Today;
+
+                var list = PlanlijstAt(pl_id, out var grid);
+                AppClass.Instance.AppSet.se_plcopy_showdialog = true;
+                try
+                {
+                    SignedIn.WhenShown<FormPlaatsingCopySettings>(copy =>
+                    {
+                        copy.Controls.Find("chbPlcopy_brutoloon", true).OfType<DevExpress.XtraEditors.CheckEdit>().Single().Checked = true;
+                        copy.Controls.Find("psbOk", true).OfType<Button>().Single().PerformClick();
+                    });
+                    Click(list, "mniUzkPlaatsingMultiEdit_insertAndCopy");
+                    var edit = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormUzkPlaatsingMultiEdit>().FirstOrDefault(f => f.Visible && f.Controls.Find("slePl_werk", true).Single().Text == "Metselen"));
+                    var slePl_start = edit.Controls.Find("slePl_start", true).OfType<DevExpress.XtraEditors.BaseEdit>().Single();
+                    slePl_start.EditValue = start;
+                    slePl_start.DoValidate();
+                    edit.Controls.Find("psbOk", true).OfType<Button>().Single().PerformClick();
+                    SignedIn.WaitFor(() => edit.IsDisposed || !edit.Visible ? "" : null);
+                }
+                finally { AppClass.Instance.AppSet.se_plcopy_showdialog = false; }
+
+                PlaatsingModel kept = Await(repo.GetList()).Single(p => p.pl_uk_id == uk_id && p.pl_id != pl_id);
+                Assert.Equal((kl_id, start, "Metselen", 15.5m), (kept.pl_kl_id, kept.pl_start, kept.pl_werk, kept.pl_uurloon));
+                SignedIn.WaitFor(() => ((System.Collections.IEnumerable)grid.DataSource).Cast<dynamic>().Any(r => r.pl_id == kept.pl_id && r.kl_naam == "Kopieerklant") ? "" : null);
+                list.Close();
+            });
+        }
+
+        /// <summary>Opens the placement editor for the focused row of the planning list and waits until it holds the placement.</summary>
+        private static FormUzkPlaatsingMultiEdit EditFromPlanlijst(FormPlanlijst list)
+        {
+            Click(list, "mniUzkPlaatsingMultiEdit_edit");
+            var edit = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormUzkPlaatsingMultiEdit>().FirstOrDefault(f => f.Visible && f.LoadHasCompleted));
+            SignedIn.WaitFor(() => Table(edit, "plaatsing").Rows.Count == 1 ? "" : null);
+            return edit;
+        }
+
+        private static System.Data.DataTable Table(FormUzkPlaatsingMultiEdit edit, string name) =>
+            (System.Data.DataTable)typeof(FormUzkPlaatsingMultiEdit).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit);
+
+        [Fact]
+        public void PlaatsingEdit_PercentageAndWageComponentOnTheirTabs_AreKeptAndShownAgain()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                var repo = AppRoot.Get<IUzkPlaatsingRepo>();
+                int pl_id = Await(repo.Insert(new PlaatsingModel { pl_uk_id = NewUzk("Toeslagman"), pl_kl_id = NewKlant("Toeslagklant"), pl_start = DateTime.Today.AddDays(-7), pl_uurloon = 20m, pl_tarief = 30m }));
+                Await(repo.InsertPlaatsingPerc(new PlaatsingPercModel { pp_pl_id = pl_id, pp_ut_id = 2, pp_oms = "Overwerk", pp_uurloonperc = 125m, pp_uurloon = 25m, pp_tariefperc = 125m, pp_tarief = 37.5m, pp_order = 10 }));
+                Await(AppRoot.Get<ILoonCompRepo>().Insert(new LoonCompModel { lc_code = "RK", lc_oms = "Reiskosten", lc_loonbedrag = 0.21m, lc_lp_id = 2 }));
+
+                var list = PlanlijstAt(pl_id, out _);
+                var edit = EditFromPlanlijst(list);
+                edit.FocusTabPerc();
+                var perc = (CtrlPlaatsingPerc)edit.Controls.Find("ctrlPlaatsingPercOverwerk", true).Single();
+                SignedIn.WaitFor(() => perc.Plaatsingperc.Rows.Count == 1 ? "" : null);
+                ((DevExpress.XtraGrid.Views.Grid.GridView)perc.GrdPlaatsingPerc.MainView).SetRowCellValue(0, "pp_uurloonperc", 150m);
+                edit.FocusTabLoonComp();
+                SignedIn.WhenShown<FormLoonComp>(pick =>
+                {
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)pick.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                    SignedIn.WaitFor(() => view.RowCount > 0 ? "" : null);
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((LoonCompModel)view.GetRow(i)).lc_oms == "Reiskosten");
+                    pick.Controls.Find("psbSelect", true).OfType<Button>().Single().PerformClick();
+                });
+                edit.Controls.Find("psbLoonCompNew", true).OfType<Button>().Single().PerformClick();
+                SignedIn.WaitFor(() => Table(edit, "plaatsinglooncomp").Rows.Count == 1 ? "" : null);
+                edit.Controls.Find("psbOk", true).OfType<Button>().Single().PerformClick();
+                SignedIn.WaitFor(() => edit.IsDisposed || !edit.Visible ? "" : null);
+
+                var keptPerc = Await(repo.GetPlaatsingPercList(pl_id)).Single();
+                Assert.Equal((150m, 30m, 2), (keptPerc.pp_uurloonperc, keptPerc.pp_uurloon, keptPerc.pp_ut_id));
+                Assert.Equal(("Reiskosten", 0.21m), Await(repo.GetPlaatsingLoonCompList(pl_id)).Select(c => (c.lc_oms, c.pc_loonbedrag)).Single());
+
+                edit = EditFromPlanlijst(list);
+                perc = (CtrlPlaatsingPerc)edit.Controls.Find("ctrlPlaatsingPercOverwerk", true).Single();
+                SignedIn.WaitFor(() => perc.Plaatsingperc.Rows.Count == 1 && Table(edit, "plaatsinglooncomp").Rows.Count == 1 ? "" : null);
+                Assert.Equal(150m, perc.Plaatsingperc.Rows[0]["pp_uurloonperc"]);
+                Assert.Equal("Reiskosten", Table(edit, "plaatsinglooncomp").Rows[0]["lc_oms"]);
+                edit.Close();
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void LooncompMultiEdit_FromPlanlijst_AddsThePickedComponentToThePlacement()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                var repo = AppRoot.Get<IUzkPlaatsingRepo>();
+                int pl_id = Await(repo.Insert(new PlaatsingModel { pl_uk_id = NewUzk("Looncompman"), pl_kl_id = NewKlant("Looncompklant"), pl_start = DateTime.Today.AddDays(-7) }));
+                Await(AppRoot.Get<ILoonCompRepo>().Insert(new LoonCompModel { lc_code = "VW", lc_oms = "Vuil werk", lc_loonbedrag = 1.5m, lc_factbedrag = 2m, lc_lp_id = 1 }));
+
+                var list = PlanlijstAt(pl_id, out _);
+                Click(list, "mniUzkPlaatsingLooncompMultiEdit");
+                var form = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormUzkPlaatsingLooncompMultiEdit>().FirstOrDefault(f => f.Visible));
+                SignedIn.WhenShown<FormLoonComp>(pick =>
+                {
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)pick.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                    SignedIn.WaitFor(() => view.RowCount > 0 ? "" : null);
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((LoonCompModel)view.GetRow(i)).lc_oms == "Vuil werk");
+                    pick.Controls.Find("psbSelect", true).OfType<Button>().Single().PerformClick();
+                });
+                form.Controls.Find("psbLooncompSelect", true).OfType<Button>().Single().PerformClick();
+                SignedIn.WaitFor(() => form.Controls.Find("lblLooncomponent", true).Single().Text == "VW: Vuil werk" ? "" : null);
+                form.Controls.Find("rdbAdd", true).OfType<DevExpress.XtraEditors.CheckEdit>().Single().Checked = true;
+                bool told = false;
+                SignedIn.WhenShown<Form>(ask =>
+                {
+                    ask.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.Yes).PerformClick();
+                    SignedIn.WhenShown<Form>(info => { info.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick(); told = true; });
+                });
+                form.Controls.Find("psbStart", true).OfType<Button>().Single().PerformClick();
+                SignedIn.WaitFor(() => told ? "" : null);
+
+                PlaatsingLoonCompModel kept = Await(repo.GetPlaatsingLoonCompList(pl_id)).Single();
+                Assert.Equal(("Vuil werk", 1.5m, 2m, 1), (kept.lc_oms, kept.pc_loonbedrag, kept.pc_factbedrag, kept.pc_lp_id));
+                form.Close();
+                list.Close();
+            });
+        }
+
+        /// <summary>Opens the day planning from the planning list for its focused placement; gives the planner's grid.</summary>
+        private static DevExpress.XtraGrid.Views.BandedGrid.BandedGridView DagPlanning(FormPlanlijst list, out FormDagPlanning form)
+        {
+            ((Button)typeof(FormPlanlijst).GetField("psbDagPlanning", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
+            var f = form = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormDagPlanning>().FirstOrDefault(x => x.Visible));
+            var view = (DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)f.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+            SignedIn.WaitFor(() => view.RowCount == 1 ? "" : null);
+            return view;
+        }
+
+        [Fact]
+        public void DagPlanning_FromPlanlijst_PlannedDayIsKeptAndShownAgain()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                int pl_id = Await(AppRoot.Get<IUzkPlaatsingRepo>().Insert(new PlaatsingModel { pl_uk_id = NewUzk("Dagman"), pl_kl_id = NewKlant("Dagklant"), pl_start = DateTime.Today.AddDays(-7) }));
+                DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+
+                var list = PlanlijstAt(pl_id, out _);
+                var view = DagPlanning(list, out var form);
+                Assert.False(((DagPlanModel)view.GetRow(0)).GetInfo("wo").IsGepland);
+                view.FocusedRowHandle = 0;
+                view.FocusedColumn = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Name == "colwo");
+                var ctrl = form.Controls.Find("ctrlDagPlanning", true).Single();
+                ctrl.GetType().GetMethod("grvMain_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctrl, new object[] { view, new KeyEventArgs(Keys.Space) });
+                form.Controls.Find("psbOk", true).OfType<Button>().Single().PerformClick();
+                SignedIn.WaitFor(() => form.IsDisposed || !form.Visible ? "" : null);
+
+                Assert.Equal(1, Await(AppRoot.Get<IUzkPlaatsingRepo>().GetDagPlanningList(monday, new List<int> { pl_id })).Single().wo);
+                view = DagPlanning(list, out form);
+                Assert.True(((DagPlanModel)view.GetRow(0)).GetInfo("wo").IsGepland);
+                Assert.False(((DagPlanModel)view.GetRow(0)).GetInfo("do").IsGepland);
+                form.Close();
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void DagBasis_SetInTheDayPlanning_PlansItsDaysFromThisWeekOnAndIsKept()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                var repo = AppRoot.Get<IUzkPlaatsingRepo>();
+                DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+                int pl_id = Await(repo.Insert(new PlaatsingModel { pl_uk_id = NewUzk("Basisman"), pl_kl_id = NewKlant("Basisklant"), pl_start = monday.AddDays(-7), pl_eind = monday.AddDays(13) }));
+
+                var list = PlanlijstAt(pl_id, out _);
+                var view = DagPlanning(list, out var form);
+                view.FocusedRowHandle = 0;
+                view.FocusedColumn = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.Name == "coldagbasis");
+                SignedIn.WhenShown<FormDagBasisEdit>(basis =>
+                {
+                    basis.chbMa.Checked = true;
+                    basis.chbDi.Checked = true;
+                    basis.Controls.Find("psbOk", true).OfType<Button>().Single().PerformClick();
+                    SignedIn.WhenShown<Form>(ask => ask.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.Yes).PerformClick());
+                });
+                var ctrl = form.Controls.Find("ctrlDagPlanning", true).Single();
+                ctrl.GetType().GetMethod("grdMain_OurChoose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctrl, new object[] { ctrl, EventArgs.Empty });
+                SignedIn.WaitFor(() => ((DagPlanModel)view.GetRow(0)).GetInfo("ma").IsGepland ? "" : null);
+                form.Controls.Find("psbOk", true).OfType<Button>().Single().PerformClick();
+                SignedIn.WaitFor(() => form.IsDisposed || !form.Visible ? "" : null);
+
+                PlaatsingModel kept = Await(repo.GetItem(pl_id));
+                Assert.Equal((true, true, false), (kept.pl_dpbasisma, kept.pl_dpbasisdi, kept.pl_dpbasiswo));
+                var volgende = Await(repo.GetDagPlanningList(monday.AddDays(7), new List<int> { pl_id })).Single();
+                Assert.Equal((1, 1, 0), (volgende.ma, volgende.di, volgende.wo));
+                view = DagPlanning(list, out form);
+                Assert.True(((DagPlanModel)view.GetRow(0)).GetInfo("di").IsGepland);
+                form.Close();
+                list.Close();
+            });
+        }
+
         /// <summary>Closes an editor with unsaved changes, answering yes to the question whether to drop them.</summary>
         private static void CloseUnsaved(Form edit)
         {

@@ -27,6 +27,7 @@ namespace DevExpress.XtraEditors
 		public BaseEdit()
 		{
 			SetStyle(ControlStyles.Selectable, true);
+			SetStyle(ControlStyles.SupportsTransparentBackColor, true); // an editor may stand on a transparent background
 			properties = CreateRepositoryItem();
 			properties.Changed += (s, e) => ApplyProperties();
 			Size = new Size(100, 20);

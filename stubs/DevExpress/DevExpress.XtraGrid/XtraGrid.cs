@@ -101,10 +101,13 @@ namespace DevExpress.XtraGrid
 				if (boundList != null) boundList.ListChanged -= OnListChanged;
 				boundList = GetList() as IBindingList;
 				if (boundList != null) boundList.ListChanged += OnListChanged;
+				// A DataSet in its init block gets its tables only at its EndInit: bind again then.
+				if (value is System.Data.DataSet ds && ds.Tables.Count == 0) { ds.Tables.CollectionChanged -= OnTablesChanged; ds.Tables.CollectionChanged += OnTablesChanged; }
 				RefreshDataSource();
 			}
 		}
 		public string DataMember { get; set; } = "";
+		void OnTablesChanged(object sender, CollectionChangeEventArgs e) => DataSource = dataSource;
 		void OnListChanged(object sender, ListChangedEventArgs e) { if (e.ListChangedType != ListChangedType.ItemChanged) RefreshDataSource(); else Grid.Invalidate(); }
 
 		public BaseView MainView {
