@@ -138,10 +138,24 @@ static partial class Routes
 			return Generic.Json(new JsonObject { ["ErrorMessage"] = null });
 		}
 
+		// The examples of the fields the screen extracted (HeaderFields, BodyFields) are kept as Meta keeps them: the
+		// component's example, named or positional (wt_headerParams, wt_bodyParams), which the picker reads back.
+		void Examples(JsonObject t)
+		{
+			bool named = Store.Str(t["wt_parameterFormat"]) != "Positional";
+			JsonNode[] Fields(string k, bool pairs) => ((t[k] as JsonArray) ?? new JsonArray()).Select(f => pairs
+				? new JsonObject { ["param_name"] = Store.Str(f?["Label"]), ["example"] = Store.Str(f?["Example"]) } : (JsonNode)Store.Str(f?["Example"])).ToArray();
+			if ((t["HeaderFields"] as JsonArray)?.Count > 0)
+				t["wt_headerParams"] = (named ? new JsonObject { ["header_text_named_params"] = new JsonArray(Fields("HeaderFields", true)) } : new JsonObject { ["header_text"] = new JsonArray(Fields("HeaderFields", false)) }).ToJsonString();
+			if ((t["BodyFields"] as JsonArray)?.Count > 0)
+				t["wt_bodyParams"] = (named ? new JsonObject { ["body_text_named_params"] = new JsonArray(Fields("BodyFields", true)) } : new JsonObject { ["body_text"] = new JsonArray(new JsonArray(Fields("BodyFields", false))) }).ToJsonString();
+		}
+
 		api.MapPost("whatsapp/TemplateInsert/{numberId}", async (HttpContext ctx, int numberId) =>
 		{
 			var t = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
 			if (string.IsNullOrEmpty(Store.Str(t["wt_status"]))) t["wt_status"] = "PENDING";
+			Examples(t);
 			lock (store.Gate) store.Insert("WabTemplate", t);
 			return await Notify(t, "status");
 		});
@@ -149,8 +163,22 @@ static partial class Routes
 		api.MapPost("whatsapp/TemplateEdit/{numberId}", async (HttpContext ctx, int numberId) =>
 		{
 			var t = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			Examples(t);
 			lock (store.Gate) store.Update("WabTemplate", t);
 			return await Notify(t, "");
+		});
+
+		// Refreshing fetches Meta's review answers: the stand-in's review passes every pending template (announced as above).
+		api.MapGet("whatsapp/TemplateRefresh/{numberId}", async (int numberId) =>
+		{
+			List<JsonObject> reviewed;
+			lock (store.Gate)
+			{
+				reviewed = store.Coll("WabTemplate").Where(t => Store.Str(t["wt_status"]) == "PENDING").ToList();
+				foreach (var t in reviewed) t["wt_status"] = "APPROVED";
+			}
+			foreach (var t in reviewed) await Notify(t, "status");
+			return Generic.Json(true);
 		});
 
 		api.MapPost("whatsapp/TemplateDelete/{numberId}/{name}/{metaId?}", async (int numberId, string name, string metaId) =>

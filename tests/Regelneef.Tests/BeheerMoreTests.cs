@@ -149,5 +149,24 @@ namespace Regelneef.Tests
 				form.Close();
 			});
 		}
+
+		[Fact]
+		public void About_ShowsTheUsersLevelAndTheVersion_AndCloses()
+		{
+			SignedIn.RunUi(() =>
+			{
+				var about = SignedIn.OpenFromMenu<FormAbout>("Beheer", "Over");
+				var grid = Control<GridControl>(about, "grdMain");
+				var level = AsyncHelpers.RunSync(() => AppRoot.Get<IUserLevelRepo>().GetItem(AppClass.Instance.UserLevelId));
+				// Rows are name and value pairs; the values: the user's level, then the version and the program's date.
+				var values = SignedIn.WaitFor(() => ((System.Collections.IEnumerable)grid.DataSource)?.Cast<object>()
+					.Select(r => (string)r.GetType().GetProperty("Value").GetValue(r)).ToList());
+				Assert.Equal(level.ul_oms, values[0]);
+				Assert.StartsWith(AppClass.Instance.AppVersion + "   ", values[1]);
+				Assert.Contains(AppClass.Instance.AppPath, values);
+				Control<SimpleButton>(about, "psbClose").PerformClick();
+				SignedIn.WaitFor(() => about.IsDisposed || !about.Visible ? about : null);
+			});
+		}
 	}
 }

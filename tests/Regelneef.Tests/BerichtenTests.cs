@@ -149,6 +149,66 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void WabTemplate_KeptApprovedAndSentFromTheChat_IsKeptAndShown()
+        {
+            SignedIn.RunUi(() =>
+            {
+                const string nr = "+31612340002";
+                // Kept through the template screen; "Vernieuwen" fetches the review (approved) before it can be picked.
+                var list = SignedIn.OpenFromMenu<FormWabTemplate>("Communicatie", "WhatsApp templates");
+                SignedIn.WhenShown<FormWabTemplateEdit>(edit =>
+                {
+                    Type(Field<Control>(edit, "sleWt_name"), "rooster_klaar");
+                    Field<Control>(edit, "mleWt_bodyText").Text = "Hallo {{naam}}, uw rooster staat klaar.";
+                    edit.GetType().GetMethod("mleWt_bodyText_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edit, new object[] { null, EventArgs.Empty });
+                    Field<Button>(edit, "psbRefreshFieldForm").PerformClick();   // the field form shows the body's parameter
+                    ((DevExpress.XtraEditors.TextEdit)SignedIn.WaitFor(() => edit.Controls.Find("txt_rooster_klaar_nl_naam", true).FirstOrDefault())).EditValue = "Sanne";
+                    Field<Button>(edit, "psbOk").PerformClick();
+                });
+                Field<Button>(list, "psbNew").PerformClick();
+                Func<WabTemplateDisplayModel> kept = () => Field<System.Collections.IEnumerable>(list, "mainList").Cast<WabTemplateDisplayModel>().FirstOrDefault(m => m.Model.wt_name == "rooster_klaar");
+                SignedIn.WaitFor(kept);
+                Field<Button>(list, "psbRefresh").PerformClick();
+                SignedIn.WaitFor(() => kept()?.Model.wt_status == "APPROVED" ? "" : null);
+                list.Close();
+
+                Task.Run(() => AppRoot.Get<IWabRepo>().SendMessage(new WabRepoSendMessageModel { NumberId = 1, To = nr, Message = "Hallo", UserId = AppClass.Instance.UserId })).Wait();
+                var inbox = SignedIn.OpenFromMenu<FormWabInbox>("Communicatie", "WhatsApp");
+                var inboxRow = SignedIn.WaitFor(() => Field<List<WabInboxModel>>(inbox, "mainList").FirstOrDefault(m => m.wc_phoneNr == nr));
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(inbox, "grvMain");
+                view.FocusedRowHandle = view.GetRowHandle(Field<List<WabInboxModel>>(inbox, "mainList").IndexOf(inboxRow));
+                Field<Button>(inbox, "psbOpen").PerformClick();
+                var chat = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormWabChat>().FirstOrDefault(f => f.Visible));
+                Func<List<string>> texts = () => Field<System.Collections.IEnumerable>(chat, "mainList").Cast<object>()
+                    .Select(m => ((WabMessageModel)m.GetType().GetProperty("Model").GetValue(m)).wm_text).ToList();
+
+                // Outside the 24 hour window the message screen opens on the template tab; the template is picked there.
+                SignedIn.WhenShown<FormWabNewMessage>(message =>
+                {
+                    SignedIn.WhenShown<FormWabTemplate>(picker =>
+                    {
+                        var row = SignedIn.WaitFor(() => Field<System.Collections.IEnumerable>(picker, "mainList").Cast<WabTemplateDisplayModel>().FirstOrDefault(m => m.Model.wt_name == "rooster_klaar"));
+                        var rows = Field<System.Collections.IEnumerable>(picker, "mainList").Cast<object>().ToList();
+                        var pickView = Field<DevExpress.XtraGrid.Views.Grid.GridView>(picker, "grvMain");
+                        pickView.FocusedRowHandle = pickView.GetRowHandle(rows.IndexOf(row));
+                        ((DevExpress.XtraEditors.TextEdit)SignedIn.WaitFor(() => picker.Controls.Find("txt_rooster_klaar_nl_naam", true).FirstOrDefault())).EditValue = "Piet";
+                        Field<Button>(picker, "psbSelect").PerformClick();
+                    });
+                    var tabs = Field<DevExpress.XtraTab.XtraTabControl>(message, "tabControlMessage");
+                    SignedIn.WaitFor(() => tabs.SelectedTabPage == Field<DevExpress.XtraTab.XtraTabPage>(message, "tabTemplate") ? tabs : null);
+                    Field<Button>(message, "psbTemplate").PerformClick();
+                    SignedIn.WaitFor(() => Field<Button>(message, "psbSend").Enabled ? "" : null);
+                    Field<Button>(message, "psbSend").PerformClick();
+                });
+                Field<Button>(chat, "psbNewMessage").PerformClick();
+                SignedIn.WaitFor(() => texts().Contains("Hallo Piet, uw rooster staat klaar.") ? "" : null);
+                SignedIn.WaitFor(() => Application.OpenForms.OfType<FormWabNewMessage>().Any() ? null : "");
+                chat.Close();
+                inbox.Close();
+            });
+        }
+
+        [Fact]
         public void ConnectMulti_DropsTheUnconnectedWorker_ThenSendsToTheConnected()
         {
             SignedIn.RunUi(() =>
