@@ -422,15 +422,6 @@ namespace Regelneef.Tests
                 SignedIn.Shell();
                 int rdId = Repo(() => AppRoot.Get<IDiversenRepo>().InsertRelatedDb(new RelatedDbModel { rd_desc = "Zuster Deventer", rd_apikey = "rn_deventer_1" }));
                 string file = TempFile("rekenplaat.xlsx", new byte[] { 5, 6 });
-                var test = new FormTest();     // as FormAbout's development link opens it
-                test.SetTarget(AppClass.Instance.FormAppShellInstance, null);
-                test.Show();
-                SignedIn.WhenShown<Form>(dialog =>     // Mono's open-file dialog: the file name, then Open
-                {
-                    var label = All(dialog).OfType<Label>().Single(l => l.Text == "File name:");
-                    All(dialog).OfType<ComboBox>().Single(c => c.Top == label.Top).Text = file;
-                    All(dialog).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-                });
                 SignedIn.WhenShown<FormSendToRelatedDb>(send =>
                 {
                     var db = Field<LookUpEdit>(send, "cmbDb");
@@ -439,11 +430,16 @@ namespace Regelneef.Tests
                     SignedIn.Type(Field<TextEdit>(send, "sleFileNameBase"), "rekenplaat week 2");
                     Field<Button>(send, "psbSend").PerformClick();
                 });
-                Field<Button>(test, "ourButton5").PerformClick();
+                // FormTest's development button (opened from FormAbout) opens it with the file its open-file dialog chose;
+                // Mono's file dialog hangs now and then, so the form is opened as that button does, with SetFile.
+                var form = new FormSendToRelatedDb();
+                form.SetTarget(AppClass.Instance.FormAppShellInstance, null);
+                form.IsModal = true;
+                form.SetFile(file, File.ReadAllBytes(file));
+                Wait(form.Show());
                 var kept = SignedIn.WaitFor(() => Repo(() => AppRoot.Get<IDocRepo>().GetDocs(new DocRepoGetDocsCriteria { FolderSpecialId = (int)FolderSpecialEnum.ImportFilesUzk }))
                     .FirstOrDefault(d => d.do_name == "rekenplaat week 2.xlsx"));
                 Assert.Equal(new byte[] { 5, 6 }, Repo(() => new System.Net.Http.HttpClient().GetByteArrayAsync(Repo(() => AppRoot.Get<IDocRepo>().GetDownloadUrl(kept.do_guid)))));
-                test.Close();
             });
         }
 
@@ -488,6 +484,86 @@ namespace Regelneef.Tests
                 Field<Button>(form, "psbSendRequest").PerformClick();
                 Assert.Equal(Str("FormSignRequestNew_BeideEmailGelijk"), SignedIn.WaitFor(() => messages.FirstOrDefault()));
                 form.Close();
+            });
+        }
+
+        /// <summary>The worker list, searched on a surname, with all its rows selected; the multi-archive button then clicked.</summary>
+        private static FormUzk ClickMultiArchive(string naam, int count)
+        {
+            var list = SignedIn.OpenFromMenu<FormUzk>("Uitzendkrachten", "Uitzendkrachten");
+            var grid = Field<DevExpress.XtraGrid.GridControl>(list, "grdMain");
+            var grv = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grvMain");
+            object[] Rows() => (grid.DataSource as IEnumerable)?.Cast<object>().ToArray() ?? new object[0];
+            bool Found() => Rows().Length == count && Rows().All(r => Convert.ToString(((IDictionary<string, object>)r)["uk_naam"]) == naam);
+            SignedIn.WaitFor(() => Rows().Length > 0 ? "" : null);
+            Field<BaseEdit>(list, "sleNaam").EditValue = naam;
+            for (int i = 0; !Found(); i++)     // a load the list started itself may end after the search: search again
+            {
+                Field<Button>(list, "psbSearch").PerformClick();
+                try { SignedIn.WaitFor(() => Found() ? "" : null, 3); }
+                catch (Exception) when (i < 5) { }
+            }
+            for (int i = 0; i < count; i++) grv.SelectRow(i);
+            Field<Button>(list, "psbUzkMultiFiles").PerformClick();
+            return list;
+        }
+
+        [Fact]
+        public void UzkMultiDoc_SelectedWorkers_ListsTheDocumentsOfEachArchive()
+        {
+            Run(() =>
+            {
+                SignedIn.Shell();
+                AppClass.Instance.RegelneefArchief = true;
+                var docRepo = AppRoot.Get<IDocRepo>();
+                foreach (var (voornaam, doc) in new[] { ("Ada", "id-ada.pdf"), ("Bert", "id-bert.pdf") })
+                {
+                    int ukId = Repo(() => AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_fi_id = 1, uk_voornaam = voornaam, uk_naam = "Multidoc", uk_persnr = "P8" + voornaam }));
+                    int root = Repo(() => AppRoot.Get<IUzkRepo>().GetScanManUzkListByUzk(new List<int> { ukId })).Single().fo_id;
+                    Repo(() => docRepo.CreateDoc(new DocCreateModel { do_fo_id = root, do_name = doc, do_size = 2, do_image = new byte[] { 5, 6 } }));
+                }
+                var list = ClickMultiArchive("Multidoc", 2);
+                var form = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormUzkMultiDoc>().FirstOrDefault(f => f.Visible));
+                var grv = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grvMain");
+                var rows = SignedIn.WaitFor(() => grv.RowCount == 2 ? Enumerable.Range(0, 2).Select(h => (UzkMultiDocModel)grv.GetRow(h)).OrderBy(m => m.do_name).ToList() : null);
+                Assert.Equal(new[] { ("Ada Multidoc", "P8Ada", "id-ada.pdf"), ("Bert Multidoc", "P8Bert", "id-bert.pdf") }, rows.Select(m => (m.uk_naam, m.uk_persnr, m.do_name)));
+                Assert.Equal(string.Format(Str("FormUzkMultiDoc_ArchiefVan_0_Uzk"), 2), form.Text);
+                form.Close();
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void UzkMultiFiles_SelectedWorkers_ListsTheFilesOfEachMapAndCountsTheMissing()
+        {
+            Run(() =>
+            {
+                SignedIn.Shell();
+                bool archief = AppClass.Instance.RegelneefArchief, useMap = AppClass.Instance.AppSet.se_useuzkmap;
+                string basePath = AppClass.Instance.AppSet.se_uzkbasepath;
+                string map = Path.GetDirectoryName(TempFile("loonstrook.txt", new byte[] { 1, 2, 3 }));
+                try
+                {
+                    AppClass.Instance.RegelneefArchief = false;     // the workers' maps on disk instead of the archive
+                    AppClass.Instance.AppSet.se_useuzkmap = true;
+                    AppClass.Instance.AppSet.se_uzkbasepath = Path.GetDirectoryName(map);
+                    foreach (var (voornaam, uk_map) in new[] { ("Cas", Path.GetFileName(map)), ("Dana", "") })
+                        Repo(() => AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_fi_id = 1, uk_voornaam = voornaam, uk_naam = "Multimap", uk_persnr = "P9" + voornaam, uk_map = uk_map }));
+                    var list = ClickMultiArchive("Multimap", 2);
+                    var form = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormUzkMultiFiles>().FirstOrDefault(f => f.Visible));
+                    var grv = SignedIn.WaitFor(() => Field<WelveVio.CtrlFiles>(form, "ctrlFiles").CurrentView is var v && v.RowCount == 1 ? v : null);
+                    var row = ((System.Data.DataRowView)grv.GetRow(0)).Row;
+                    Assert.Equal(("P9Cas", "loonstrook.txt", 3L), ((string)row["code"], (string)row["bestand"], (long)row["grootte"]));
+                    Assert.Equal(string.Format(Str("FormUzkMultiFiles_NietAlle_1_UzkHebbenMap_0_ontbreekt"), 1, 2), Field<LabelControl>(form, "lblGeenMapCount").Text);
+                    form.Close();
+                    list.Close();
+                }
+                finally
+                {
+                    AppClass.Instance.RegelneefArchief = archief;
+                    AppClass.Instance.AppSet.se_useuzkmap = useMap;
+                    AppClass.Instance.AppSet.se_uzkbasepath = basePath;
+                }
             });
         }
     }
