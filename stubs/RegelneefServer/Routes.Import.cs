@@ -225,6 +225,18 @@ static partial class Routes
 				return Export(ids.Select(id => store.Find("werkbrief", id)).Where(pw => pw != null));
 		});
 
+		// klant/GetIdByDebnr/{debnr} and GetScanManKlantListByKlant: the kept client with a debtor number (its id, else 0), and
+		// the kept clients of the ids sent, with which the imports of timesheets and placement changes match their rows.
+		api.MapGet("klant/GetIdByDebnr/{debnr}", (string debnr) =>
+		{
+			lock (store.Gate) return Generic.Json(store.Coll("klant").Where(kl => S(kl, "kl_debnr") == debnr).Select(kl => I(kl, "kl_id")).OrderBy(id => id).FirstOrDefault());
+		});
+		api.MapPost("klant/GetScanManKlantListByKlant", async (HttpContext ctx) =>
+		{
+			var ids = (await Generic.Body(ctx) as JsonArray ?? new JsonArray()).Select(Store.Str).ToHashSet();
+			lock (store.Gate) return Generic.Json(Generic.Arr(store.Coll("klant").Where(kl => ids.Contains(S(kl, "kl_id")))));
+		});
+
 		// diversen/ParseCv: the CV-parsing service (stand-in in stubs/Textkernel) reads the file sent; its answer goes
 		// back as JSON, as the program reads it.
 		api.MapPost("diversen/ParseCv", async (HttpContext ctx) =>

@@ -47,7 +47,9 @@ static partial class Routes
 		api.MapPost("uzkplaatsing/GetPlanlijst/{**orderBy}", async (HttpContext ctx) =>
 		{
 			var crit = await Generic.Body(ctx);
-			lock (store.Gate) return Generic.Json(Generic.Arr(Plaatsingen(crit).OrderBy(r => UzkS(r, "uzknaam"))));
+			// A named week (PlaatsingWeekStart) gives each placement the id of its kept timesheet of that week (pw_id, else null).
+			var week = Day(crit?["PlaatsingWeekStart"]);
+			lock (store.Gate) return Generic.Json(Generic.Arr(Plaatsingen(crit).Select(r => { if (week != "") r["pw_id"] = store.Coll("werkbrief").Where(w => UzkS(w, "pl_id") == UzkS(r, "pl_id") && Day(w["pw_start"]) == week).Select(w => w["pw_id"]?.DeepClone()).FirstOrDefault(); return r; }).OrderBy(r => UzkS(r, "uzknaam"))));
 		});
 
 		// One placement and a list of placements, with the names of the worker and the client the editor shows.

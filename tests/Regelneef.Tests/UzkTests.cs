@@ -213,6 +213,10 @@ namespace Regelneef.Tests
                 SignedIn.WaitFor(() => Cell("Naam") == "Kolommen, Greta" ? "" : null);
                 Assert.Equal("Hattem", Cell("Woonplaats"));
                 list.Close();
+                // Another list (the clients) builds its columns from its own kept layout the same way.
+                var klanten = SignedIn.OpenFromMenu<FormKlant>("Relaties", "Klanten");
+                SignedIn.WaitFor(() => Field<DevExpress.XtraGrid.Views.Grid.GridView>(klanten, "grvMain").Columns["kl_naam"]?.Caption == "Naam" ? "" : null);
+                klanten.Close();
             });
         }
 
