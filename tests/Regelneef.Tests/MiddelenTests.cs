@@ -81,23 +81,6 @@ namespace Regelneef.Tests
             SignedIn.WaitFor(() => shown != null && !shown.Visible ? "" : null);
         }
 
-        /// <summary>The text of the next message box (a plain form of the DevExpress stand-in), which is then closed.</summary>
-        private static Func<string> NextMessage()
-        {
-            string text = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form) && f.Visible);
-                if (box == null) return;
-                timer.Dispose();
-                text = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text));
-                box.Close();
-            };
-            timer.Start();
-            return () => text;
-        }
-
         /// <summary>Clicks New on the list, lets the edit form do its work and waits until it has closed.</summary>
         private static void New<T>(Form list, Action<T> edit) where T : Form => Edit<T>(() => Field<Button>(list, "psbNew").PerformClick(), edit);
 
@@ -112,7 +95,7 @@ namespace Regelneef.Tests
                 string required = null;
                 New<FormAutoEdit>(list, edit =>
                 {
-                    var msg = NextMessage();
+                    var msg = KlantTests.NextMessage();
                     Ok(edit);
                     required = SignedIn.WaitFor(msg);
                     Enter(edit, "sleAu_Kenteken", "MD-01-AU");
@@ -161,7 +144,7 @@ namespace Regelneef.Tests
                 int au_id = Wait(AppRoot.Get<IAutoRepo>().Insert(new AutoModel { au_kenteken = "MD-04-KM", au_type = "Polo" }));
                 Wait(AppRoot.Get<IAutoRepo>().InsertAutoStand(new AutoStandModel { as_au_id = au_id, as_datum = DateTime.Today, as_stand = 5000 }));
                 Assert.True(Wait(FormAutoStandEdit.CheckKmStand(0, au_id, DateTime.Today.AddDays(1), 5100)));
-                var msg = NextMessage();
+                var msg = KlantTests.NextMessage();
                 Assert.False(Wait(FormAutoStandEdit.CheckKmStand(0, au_id, DateTime.Today.AddDays(1), 4900)));
                 Assert.Contains("5000", SignedIn.WaitFor(msg));
             });
@@ -205,7 +188,7 @@ namespace Regelneef.Tests
                     Enter(edit, "cmbAc_at_id", 1);
                     Enter(edit, "sleAc_capaciteit", 6);
                     Enter(edit, "sleAc_capaciteitmax", 4);
-                    var msg = NextMessage();
+                    var msg = KlantTests.NextMessage();
                     Ok(edit);
                     tooSmall = SignedIn.WaitFor(msg);
                     Enter(edit, "sleAc_capaciteitmax", 8);
