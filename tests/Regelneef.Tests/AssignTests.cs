@@ -107,6 +107,8 @@ namespace Regelneef.Tests
                 Click(list, "psbSearch");
                 var row = (PlanlijstVoorstelModel)Pick(list, "grdMain", "au_uk_id", uk_id);
                 Assert.Equal(("Tuinderij Assign", "Gebeld"), (row.kl_naam, row.vs_oms));
+                var view = (GridView)Find<GridControl>(list, "grdMain").MainView; // its columns come from the list's report layout
+                Assert.Equal(("Tuinderij Assign", "Gebeld"), (view.GetRowCellDisplayText(view.FocusedRowHandle, view.Columns.Single(c => c.Caption == "Klant")), view.GetRowCellDisplayText(view.FocusedRowHandle, view.Columns.Single(c => c.Caption == "Status"))));
                 list.Close();
             });
         }

@@ -48,6 +48,13 @@ namespace Regelneef.Tests
             return rows;
         }
 
+        /// <summary>The text the list's grid shows for the row under the column with the caption (a column of the list's report layout).</summary>
+        public static string Shown(Control list, string view, object row, string caption)
+        {
+            var grid = Field<ColumnView>(list, view);
+            return grid.GetRowCellDisplayText(Enumerable.Range(0, grid.RowCount).First(i => grid.GetRow(i) == row), grid.Columns.Single(c => c.Caption == caption));
+        }
+
         /// <summary>Answers the next message box with the given button and hands back its text.</summary>
         public static Func<string> Answer(DialogResult button)
         {
@@ -104,6 +111,7 @@ namespace Regelneef.Tests
                 Ui.Field<OurTextEdit>(edit, "sleUi_naam").Text = "Uitlener Noord";
                 Ui.Ok(edit);
                 var lender = Ui.Rows<UitleenModel>(list, "grvMain", r => r.Any(u => u.ui_naam == "Uitlener Noord")).Single(u => u.ui_naam == "Uitlener Noord");
+                Assert.Equal("Uitlener Noord", Ui.Shown(list, "grvMain", lender, "Naam"));
 
                 Ui.Field<ColumnView>(list, "grvMain").FocusedRowHandle = Ui.Rows<UitleenModel>(list, "grvMain", r => true).IndexOf(lender);
                 edit = Ui.Open<FormUitleenEdit>(list, "psbEdit");
@@ -171,6 +179,7 @@ namespace Regelneef.Tests
                 var rows = Ui.Rows<VerloopRapportModel>(list, "grvMain", r => mine(r) != null);
                 var row = mine(rows);
                 Assert.Equal(("Uitlener West", "BHV", 10, (int?)null), (row.item_oms, row.item_kenmerk, row.dagen, row.ve_id));
+                Assert.Equal(("Uitlener West", "Certificaat uitlener verloopt", "10"), (Ui.Shown(list, "grvMain", row, "Omschrijving"), Ui.Shown(list, "grvMain", row, "Signalering"), Ui.Shown(list, "grvMain", row, "Dagen")));
 
                 Ui.Field<ColumnView>(list, "grvMain").FocusedRowHandle = rows.IndexOf(row);
                 var edit = Ui.Open<FormVerloopEdit>(list, "psbEditVerloop");
@@ -219,6 +228,7 @@ namespace Regelneef.Tests
                 var rows = Ui.Rows<ActieSummaryModel>(list, "grvMain", r => r.Any(a => a.memo == "Klant terugbellen over rooster"));
                 var row = rows.Single(a => a.memo == "Klant terugbellen over rooster");
                 Assert.Equal(("Terugbellen", false, AppClass.Instance.UserId), (row.actiecat, row.gereed, row.us_idactie));
+                Assert.Equal(("Terugbellen", "Klant terugbellen over rooster"), (Ui.Shown(list, "grvMain", row, "Categorie"), Ui.Shown(list, "grvMain", row, "Omschrijving")));
 
                 var panel = new PanelControl { Visible = false };
                 var alert = new CtrlActieAlert();
