@@ -22,6 +22,20 @@ var sessions = new Dictionary<string, int>();
 var hub = app.Services.GetRequiredService<IHubContext<RegelneefHub>>();
 var api = app.MapGroup("/api/regelneef");
 
+// A call under a session the server no longer keeps (signed off or expired) is refused with 401; the program then asks
+// session/check24 and offers to sign in again (BaseRepoWeb.CheckAuthorization). The session routes and the download
+// links handed out by doc/GetDownloadUrl (blob/) need no session.
+app.Use(async (ctx, next) =>
+{
+	var path = ctx.Request.Path;
+	bool known;
+	lock (sessions) known = sessions.ContainsKey(TokenOf(ctx));
+	if (known || !path.StartsWithSegments("/api/regelneef") || path.StartsWithSegments("/api/regelneef/session") || path.StartsWithSegments("/api/regelneef/blob"))
+		await next();
+	else
+		ctx.Response.StatusCode = 401;
+});
+
 api.MapGet("session/hello", () => Generic.Json("ok"));
 
 // login24: the user whose e-mail or login the sign-in's access token's email claim names (an unknown e-mail is

@@ -151,6 +151,42 @@ namespace Regelneef.Tests
 		}
 
 		[Fact]
+		public void LostSession_AsksToSignInAgain_AndTheScreenThenLoads()
+		{
+			try
+			{
+				SignedIn.RunUi(() =>
+				{
+					SignedIn.Shell();
+					AppRoot.Get<IDialogService>().ProcessDisplayEnabled = true; // as the main window's load does for the services it starts with
+					AsyncHelpers.RunSync(() => AppRoot.Get<IDiversenRepo>().InsertLog(new LogModel { lg_datetime = DateTime.Now, lg_message = "Sessie verlopen", lg_type = "RELOGIN" }));
+					Assert.True(AsyncHelpers.RunSync(() => AppRoot.Get<IUserRepo>().UserLogOffSessionWeb())); // the backend ends the session; the program still holds its token
+
+					SignedIn.WriteIni(); // the relogin form reads the service url there, as the first sign-in did
+					var log = SignedIn.OpenFromMenu<FormLog>("Beheer", "Logboek");
+					var relogin = Shown<FormRelogin24>();
+					var grid = Control<GridControl>(log, "grdMain");
+					Assert.Empty((IEnumerable<LogModel>)grid.DataSource); // the refused call is not repeated
+					Control<SimpleButton>(relogin, "psbAanmeld").PerformClick();
+					var login = SignedIn.WaitFor(() => Control<SimpleButton>(relogin, "psbLogin").Enabled ? Control<SimpleButton>(relogin, "psbLogin") : null);
+					SignedIn.WhenShown<Form>(box => box.Close()); // "SysaLin debug info" as it closes: the relogin form is no screen of the shell's list
+					login.PerformClick();
+					SignedIn.WaitFor(() => relogin.IsDisposed ? relogin : null);
+
+					Control<SimpleButton>(log, "psbSearch").PerformClick();
+					SignedIn.WaitFor(() => ((IEnumerable<LogModel>)grid.DataSource).FirstOrDefault(l => l.lg_message == "Sessie verlopen"));
+					log.Close();
+				});
+			}
+			finally
+			{
+				// When it failed: the screens it left open (disposed, so no closing box), then signed in again as the next tests begin.
+				SignedIn.RunUi(() => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f is FormLog || f is FormRelogin24).ToList()) f.Dispose(); });
+				SignedIn.SignIn();
+			}
+		}
+
+		[Fact]
 		public void About_ShowsTheUsersLevelAndTheVersion_AndCloses()
 		{
 			SignedIn.RunUi(() =>
