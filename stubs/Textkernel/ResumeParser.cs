@@ -32,7 +32,7 @@ namespace Textkernel.Tx
 			{
 				CandidateName = name.Length == 0 ? null : new CandidateName { GivenName = name.Length > 1 ? name[0] : null, MiddleName = name.Length > 2 ? string.Join(" ", name.Skip(1).Take(name.Length - 2)) : null, FamilyName = name.Last() },
 				EmailAddresses = words.Where(w => w.Contains("@")).ToList(),
-				Telephones = lines.SelectMany(l => Regex.Matches(l, @"\+?[\d \-]{10,}").Cast<Match>()).Where(m => m.Value.Count(char.IsDigit) >= 10).Select(m => new Telephone { Raw = m.Value.Trim() }).ToList(),
+				Telephones = lines.SelectMany(l => Regex.Matches(l, @"\+?[\d \-]{10,}").Cast<Match>()).Where(m => m.Value.Count(char.IsDigit) >= 10).Select(m => new Telephone { Raw = m.Value.Trim() }).ToList() is var phones && phones.Count > 0 ? phones : null, // absent, as the service leaves it, when none
 				WebAddresses = words.Where(w => w.Contains("linkedin.com") || w.Contains("facebook.com")).Select(w => new WebAddress { Address = w, Type = w.Contains("linkedin.com") ? "LinkedIn" : "Facebook" }).ToList(),
 				Location = postcode == null ? null : new Location { PostalCode = postcode.Groups[1].Value, Municipality = postcode.Groups[2].Value.Trim() },
 			};

@@ -22,13 +22,17 @@ namespace Regelneef.Tests
 
         private static T Result<T>(Task<T> task) { Await(task); return task.Result; }
 
-        /// <summary>Answers the next message box (a plain dialog form) with the given button.</summary>
+        /// <summary>
+        /// Answers the next message box (a plain dialog form) with the given button. A box that follows another is answered
+        /// from the first one's answer: its modal loop may start inside the test's own wait for the first, before the test
+        /// could ask again.
+        /// </summary>
         private static void Answer(DialogResult result, Action<string> seen = null)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form) && f.Visible);
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form) && f.Visible && f.DialogResult == DialogResult.None);
                 if (box == null) return;
                 timer.Dispose();
                 seen?.Invoke(string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text)));
@@ -165,7 +169,7 @@ namespace Regelneef.Tests
         [Fact]
         public void ImportUzk_FromCsv_IsValidatedAndKept()
         {
-            string file = Path.Combine(Path.GetTempPath(), "import-uzk.csv");
+            string file = TempFile("import-uzk.csv");
             File.WriteAllText(file, "BSN;Roepnaam;Achternaam;Geboortedatum;Email\n111222333;Jan;Csvimport;01-02-1990;jan@csv.test\n");
             SignedIn.RunUi(() =>
             {
@@ -181,12 +185,9 @@ namespace Regelneef.Tests
                 form.Controls.OfType<Button>().Single(b => b.Text == "Valideren").PerformClick();
                 SignedIn.WaitFor(() => summary.Text == "" ? null : summary.Text);
                 Assert.True(row.Errors.Count == 0, string.Join("; ", row.Errors.Select(e => e.ms_msg)));
-                string told = null;
-                Answer(DialogResult.Yes, t => told = t);
+                string told = null, result = null;
+                Answer(DialogResult.Yes, t => { told = t; Answer(DialogResult.OK, r => result = r); });
                 Call(form, "psbImport_Click", null, EventArgs.Empty);
-                SignedIn.WaitFor(() => told);
-                string result = null;
-                Answer(DialogResult.OK, t => result = t);
                 SignedIn.WaitFor(() => result);
                 Assert.True(told.Contains(": 1"), told);
                 var kept = Result(AppRoot.Get<IUzkRepo>().GetSimpleListByBSN(new List<string> { "111222333" }));
@@ -198,7 +199,7 @@ namespace Regelneef.Tests
         [Fact]
         public void ImportUzk_ExcelAndXml_FillTheGridToReview()
         {
-            string xlsx = Path.Combine(Path.GetTempPath(), "import-uzk.xlsx"), xml = Path.Combine(Path.GetTempPath(), "import-uzk.xml");
+            string xlsx = TempFile("import-uzk.xlsx"), xml = TempFile("import-uzk.xml");
             using (var book = new ClosedXML.Excel.XLWorkbook())
             {
                 var sheet = book.Worksheets.Add("Uitzendkrachten");
@@ -218,6 +219,99 @@ namespace Regelneef.Tests
                 Assert.Equal(("Xander", "Xmlsma"), (Assert.Single(rows).im_voornaam, rows[0].im_naam));
                 Answer(DialogResult.Yes); // close without importing
                 form.Close();
+            });
+        }
+
+        /// <summary>A worker (personnel number) placed at a client (debtor number) from the given day on.</summary>
+        private static int NewPlaatsing(string naam, string nr, DateTime start)
+        {
+            int uk = Result(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_naam = naam, uk_persnr = nr, uk_fi_id = 1 }));
+            int kl = Result(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = naam + " BV", kl_debnr = nr, kl_fi_id = 1 }));
+            return Result(AppRoot.Get<IUzkPlaatsingRepo>().Insert(new PlaatsingModel { pl_uk_id = uk, pl_kl_id = kl, pl_start = start }));
+        }
+
+        /// <summary>An Excel file with one sheet: the header row and the data rows given.</summary>
+        private static string Excel(string name, params object[][] rows)
+        {
+            string file = TempFile(name);
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Blad1");
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++) sheet.Cell(r + 1, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(rows[r][c]);
+                book.SaveAs(file);
+            }
+            return file;
+        }
+
+        /// <summary>Reads the file as the screen's read menu does after its file dialog, then imports it: yes to the question, OK to the result.</summary>
+        private static void ReadAndImport(Form form, string file)
+        {
+            Call(form, "ReadExcel", file); // validates the rows it read
+            var rows = (IList)form.GetType().GetField("mainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            SignedIn.WaitFor(() => rows.Cast<dynamic>().All(r => r.im_pl_id != null) ? rows : null);
+            string told = null, result = null;
+            Answer(DialogResult.Yes, t => { told = t; Answer(DialogResult.OK, r => result = r); });
+            Call(form, "psbImport_Click", null, EventArgs.Empty);
+            SignedIn.WaitFor(() => result);
+            Assert.Empty(rows); // cleared once imported
+        }
+
+        [Fact]
+        public void ImportWerkbrief_ExcelLayoutA_HoursAreKeptInTheWeeksTimesheet()
+        {
+            DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7) - 7);
+            string file = Excel("werkbrieven.xlsx",
+                new object[] { "Debiteurnr", "Personeelsnr", "Urentype", "Percentage", "Begindatum", "Ma", "Di", "Wo", "Do", "Vr", "Za", "Zo" },
+                new object[] { "7043", "7043", "N", 100, monday, 8, 7.5, 0, 0, 0, 0, 0 });
+            SignedIn.RunUi(() =>
+            {
+                int pl = NewPlaatsing("Briefimport", "7043", monday.AddDays(-7));
+                Assert.True(Result(AppRoot.Get<IUzkPlaatsingRepo>().SavePlaatsingPercList(pl, new List<PlaatsingPercModel> { new PlaatsingPercModel { pp_ut_id = 1, pp_uurloonperc = 100, pp_tariefperc = 100 } })));
+                var form = OpenNew<FormImportWerkbrief>("Import en export", "Import werkbrieven");
+                try { ReadAndImport(form, file); }
+                finally { form.Close(); }
+                var brief = Result(AppRoot.Get<IUrenRepo>().GetWerkBrief(pl, monday));
+                Assert.True(brief.pw_id > 0);
+                Assert.Equal((8m, 7.5m, 15.5m), (brief.Uren[0].wu_ma, brief.Uren[0].wu_di, brief.pw_totaaluren));
+            });
+        }
+
+        [Fact]
+        public void ImportPlaatsingChange_Excel_WageAndRateAreKeptInThePlacement()
+        {
+            DateTime start = DateTime.Today.AddDays(-20);
+            string file = Excel("plaatsingwijzigingen.xlsx",
+                new object[] { "Debiteurnr", "Personeelsnr", "Aanvang", "Brutoloon", "Tarief" },
+                new object[] { "7044", "7044", start, 16.5, 27 });
+            SignedIn.RunUi(() =>
+            {
+                int pl = NewPlaatsing("Wijzigimport", "7044", start);
+                var form = OpenNew<FormImportPlaatsingChange>("Import en export", "Import plaatsingwijzigingen");
+                try { ReadAndImport(form, file); }
+                finally { form.Close(); }
+                var kept = Result(AppRoot.Get<IUzkPlaatsingRepo>().GetItem(pl));
+                Assert.Equal((16.5m, 27m), (kept.pl_uurloon, kept.pl_tarief));
+            });
+        }
+
+        [Fact]
+        public void ParseCv_TheParsedFieldsShowInTheForm()
+        {
+            string file = TempFile("cv.txt");
+            File.WriteAllText(file, "Anna de Vries\nanna@cv.test\nDorpsstraat 1, 3511 AB Utrecht\n");
+            SignedIn.RunUi(() =>
+            {
+                var form = OpenNew<Diversen.FormParseCv2>("Import en export", "CV inlezen");
+                try
+                {
+                    // what the form sends after its file dialog, and what it makes of the answer
+                    var result = Result(AppRoot.Get<IDiversenRepo>().ParseCv(new ParseCvRequestModel { FileBytes = File.ReadAllBytes(file), FileName = Path.GetFileName(file) }));
+                    Call(form, "ResumeResponseToParsedUzkModel", Newtonsoft.Json.JsonConvert.DeserializeObject<Textkernel.Tx.Models.API.Parsing.ParseResumeResponse>(result.ParseResumeResponseJson));
+                    Assert.Equal(("Anna", "de Vries", "anna@cv.test", "3511 AB", "Utrecht"),
+                        (Find<Control>(form, "sleRoepnaam").Text, Find<Control>(form, "sleAchternaam").Text, Find<Control>(form, "sleEmail").Text, Find<Control>(form, "slePostcode").Text, Find<Control>(form, "slePlaats").Text));
+                }
+                finally { form.Close(); }
             });
         }
 
@@ -282,7 +376,7 @@ namespace Regelneef.Tests
         [Fact]
         public void Stat_ManagementReport_WritesTheTickedStatisticsOfThePeriod()
         {
-            string file = Path.Combine(Path.GetTempPath(), "managementrapport.doc");
+            string file = TempFile("managementrapport.doc");
             SignedIn.RunUi(() =>
             {
                 int kl = Result(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Rapportklant", kl_fi_id = 1 }));

@@ -31,6 +31,18 @@ namespace DevExpress.XtraEditors
 			properties = CreateRepositoryItem();
 			properties.Changed += (s, e) => ApplyProperties();
 			Size = new Size(100, 20);
+			DataBindings.CollectionChanged += WatchSource;
+		}
+		// Mono's Binding watches only a source's <Name>Changed events, not INotifyPropertyChanged as .NET's does: a bound
+		// source property that changes (any case of its name) is read into the editor here.
+		void WatchSource(object sender, CollectionChangeEventArgs e)
+		{
+			if (e.Action == CollectionChangeAction.Add && e.Element is Binding b && b.DataSource is INotifyPropertyChanged source)
+				source.PropertyChanged += (s, a) =>
+				{
+					if ((string.IsNullOrEmpty(a.PropertyName) || string.Equals(a.PropertyName, b.BindingMemberInfo.BindingField, StringComparison.OrdinalIgnoreCase))
+						&& !IsDisposed && DataBindings.Cast<Binding>().Contains(b)) b.ReadValue();
+				};
 		}
 		protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
