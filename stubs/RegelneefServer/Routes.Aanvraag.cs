@@ -105,7 +105,7 @@ static partial class Routes
 							["av_oms"] = AvS(av, "av_oms"), ["av_ordernr"] = AvS(av, "av_ordernr"), ["av_locatie"] = AvS(av, "av_locatie"),
 							["av_werktijden"] = AvS(av, "av_werktijden"), ["av_opm"] = AvS(av, "av_opm"), ["av_contactpersoon"] = AvS(av, "av_contactpersoon"),
 							["as_oms"] = AvS(avSt, "as_oms"), ["as_forecolor"] = avSt?["as_forecolor"]?.DeepClone() ?? 0,
-							["kl_id"] = kl?["kl_id"]?.DeepClone() ?? 0, ["kl_naam"] = AvS(kl, "kl_naam"), ["uk_persnr"] = AvS(uk, "uk_persnr"), ["uk_sofinr"] = AvS(uk, "uk_sofinr"),
+							["kl_id"] = kl?["kl_id"]?.DeepClone() ?? 0, ["kl_naam"] = AvS(kl, "kl_naam"), ["uk_persnr"] = AvS(uk, "uk_persnr"), ["uk_sofinr"] = AvS(uk, "uk_sofinr"), ["naamvol"] = NaamVol(uk),
 							["fi_naamklant"] = AvS(store.Find("filiaal", AvS(kl, "kl_fi_id")), "fi_naam"), ["fi_naamuzk"] = AvS(store.Find("filiaal", AvS(uk, "uk_fi_id")), "fi_naam"),
 						});
 					}

@@ -1,9 +1,10 @@
 // Part of the backend stand-in for Regelneef: the placement planning views the generic handler cannot build.
 // Written from the callers (UzkPlaatsingRepoWeb, UzkAbsentRepoWeb and the screens FormPlanlijst, CtrlPlanlijst_dag,
-// FormPlanlijstAbsent, FormUzkPlaatsingMultiEdit, FormUzkPlaatsingLooncompMultiEdit, FormPlanbordUzk): the kept placements
-// and absences of a period, joined with their worker and client as the planning lists read them, the three-week board per
-// client, a placement's wage components joined with their component and period, and the day planning (FormDagPlanning,
-// CtrlDagPlanning): the planned days kept per placement and day (PlaatsingDat, pd_dt_id = days since 1900-01-01).
+// CtrlWeekPlanlijst, FormPlanlijstAbsent, FormUzkPlaatsingMultiEdit, FormUzkPlaatsingLooncompMultiEdit, FormPlanbordUzk): the
+// kept placements (also per day, and per weekday of a week) and absences of a period, joined with their worker and client as
+// the planning lists read them, the three-week board per client, a placement's wage components joined with their component
+// and period, and the day planning (FormDagPlanning, CtrlDagPlanning): the planned days kept per placement and day
+// (PlaatsingDat, pd_dt_id = days since 1900-01-01).
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -16,6 +17,14 @@ static partial class Routes
 	static bool InPeriod(JsonObject r, string start, string eind, JsonNode d1, JsonNode d2) =>
 		string.CompareOrdinal(Day(Store.Get(r, start)), Day(d2) == "" ? "9999" : Day(d2)) <= 0
 		&& (Day(Store.Get(r, eind)) == "" || string.CompareOrdinal(Day(Store.Get(r, eind)), Day(d1)) >= 0);
+
+	// The days of a placement within [d1, d2] (an empty end runs to d2).
+	static IEnumerable<DateTime> PlDagen(JsonObject r, JsonNode d1, JsonNode d2)
+	{
+		var van = new[] { Day(Store.Get(r, "pl_start")), Day(d1) }.Max(StringComparer.Ordinal);
+		var tot = new[] { Day(Store.Get(r, "pl_eind")), Day(d2) }.Where(s => s != "").DefaultIfEmpty(van).Min(StringComparer.Ordinal);
+		for (var d = DateTime.Parse(van); d <= DateTime.Parse(tot); d = d.AddDays(1)) yield return d;
+	}
 
 	static HashSet<string> Ids(JsonNode crit, string name) =>
 		crit?[name] is JsonArray a && a.Count > 0 ? a.Select(Store.Str).ToHashSet() : null;
@@ -49,7 +58,17 @@ static partial class Routes
 			var crit = await Generic.Body(ctx);
 			// A named week (PlaatsingWeekStart) gives each placement the id of its kept timesheet of that week (pw_id, else null).
 			var week = Day(crit?["PlaatsingWeekStart"]);
-			lock (store.Gate) return Generic.Json(Generic.Arr(Plaatsingen(crit).Select(r => { if (week != "") r["pw_id"] = store.Coll("werkbrief").Where(w => UzkS(w, "pl_id") == UzkS(r, "pl_id") && Day(w["pw_start"]) == week).Select(w => w["pw_id"]?.DeepClone()).FirstOrDefault(); return r; }).OrderBy(r => UzkS(r, "uzknaam"))));
+			// RecordsPerDag: a row per day of the placement in the period, with its date (dt_datum) and planned code (pd_code).
+			bool perDag = Store.Str(crit?["RecordsPerDag"]) == "true";
+			lock (store.Gate) return Generic.Json(Generic.Arr(Plaatsingen(crit).Select(r => { if (week != "") r["pw_id"] = store.Coll("werkbrief").Where(w => UzkS(w, "pl_id") == UzkS(r, "pl_id") && Day(w["pw_start"]) == week).Select(w => w["pw_id"]?.DeepClone()).FirstOrDefault(); return r; })
+				.SelectMany(r => !perDag ? new[] { r } : PlDagen(r, crit?["Datum1"], crit?["Datum2"]).Select(d =>
+				{
+					var row = (JsonObject)r.DeepClone();
+					row["dt_datum"] = d.ToString("s");
+					row["pd_code"] = store.Coll("PlaatsingDat").FirstOrDefault(pd => UzkS(pd, "pd_pl_id") == UzkS(r, "pl_id") && UzkS(pd, "pd_dt_id") == (d - new DateTime(1900, 1, 1)).Days.ToString())?["pd_code"]?.DeepClone() ?? 0;
+					return row;
+				}))
+				.OrderBy(r => UzkS(r, "uzknaam"))));
 		});
 
 		// One placement and a list of placements, with the names of the worker and the client the editor shows.
@@ -100,6 +119,39 @@ static partial class Routes
 					}
 					return row;
 				})));
+		});
+		// The week planning list (CtrlWeekPlanlijst) from Monday Datum: a row per placement and asked day field ("d_<field>" of
+		// ColNames, else the client's name) with its worker; per weekday the field's value and the placement's id on its days.
+		api.MapPost("uzkplaatsing/GetWeekPlanlijst", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx);
+			var d1 = DateTime.Parse(Day(crit?["Datum"]));
+			var fil = Ids(crit, "FiliaalIds");
+			var names = (crit?["ColNames"] as JsonArray)?.Select(Store.Str).ToList() is { Count: > 0 } n ? n : new List<string> { "d_kl_naam" };
+			bool Crit(string p) => Store.Str(crit?[p]) == "true";
+			lock (store.Gate)
+			{
+				var periode = new JsonObject { ["Datum1"] = d1.ToString("s"), ["Datum2"] = d1.AddDays(6).ToString("s"), ["KlantNaam"] = crit?["KlantNaam"]?.DeepClone() };
+				var rows = Plaatsingen(periode)
+					.Where(r => fil == null || fil.Contains(UzkS(r, Crit("FiliaalKlant") ? "kl_fi_id" : "uk_fi_id")) || Crit("FiliaalKlantPlusEigen") && fil.Contains(UzkS(r, "uk_fi_id")))
+					.SelectMany(r => names.Select(name =>
+					{
+						var row = new JsonObject
+						{
+							["uk_id"] = r["pl_uk_id"]?.DeepClone(), ["uk_geboorte"] = Store.Get(r, "uk_geboorte")?.DeepClone(), ["uk_persnr"] = UzkS(r, "uk_persnr"), ["uk_sofinr"] = UzkS(r, "uk_sofinr"),
+							["naaminit"] = string.Join(" ", new[] { UzkS(r, "uk_naam") + (UzkS(r, "uk_init").Trim() == "" ? "" : ", " + UzkS(r, "uk_init")), UzkS(r, "uk_tussen") }.Where(s => s.Trim() != "")),
+							["ui_naam"] = UzkS(store.Find("uitleen", UzkS(r, "uk_ui_id")) ?? new JsonObject(), "ui_naam"),
+							["us_naamrelbeh"] = UzkS(store.Find("user", UzkS(r, "uk_us_idrelbeh")) ?? new JsonObject(), "us_naam"), ["datatype"] = "PLAATSING",
+						};
+						foreach (var d in PlDagen(r, periode["Datum1"], periode["Datum2"]).Where(d => Crit("InclWeekend") || (d - d1).Days < 5))
+						{
+							row["d_" + dagen[(d - d1).Days]] = name.Length > 2 ? UzkS(r, name[2..]) : "";
+							row["d_" + dagen[(d - d1).Days] + "_id"] = r["pl_id"]?.DeepClone();
+						}
+						return row;
+					}));
+				return Generic.Json(Generic.Arr(rows.OrderBy(r => UzkS(r, "naaminit")).ThenBy(r => UzkS(r, "uk_id"))));
+			}
 		});
 		// The changed day bases of the placements, and each sent day replacing the kept one of its placement and day.
 		api.MapPost("uzkplaatsing/SaveDagPlanning", async (HttpContext ctx) =>

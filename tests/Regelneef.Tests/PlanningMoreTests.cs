@@ -78,25 +78,29 @@ namespace Regelneef.Tests
                 SignedIn.Shell();
                 int pl_id = NewPlaatsing("Urenschrijver");
                 var uren = AppRoot.Get<IUrenRepo>();
-                Assert.True(Await(uren.SaveWerkBrief(Await(uren.GetWerkBrief(pl_id, Monday)))));
+                Assert.True(Await(uren.SaveWerkBrief(Await(uren.GetWerkBrief(pl_id, Monday.AddDays(-7))))));
 
+                // Last week: the list shows the weeks up to the last Sunday.
                 var list = SignedIn.OpenFromMenu<FormWerkBrief>("Uitzendkrachten", "Werkbrieven");
-                var grid = list.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().First();
-                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
-                SignedIn.WaitFor(() => ((System.Collections.IEnumerable)grid.DataSource)?.OfType<WerkbriefExtModel>().FirstOrDefault(r => r.pl_id == pl_id));
-                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((WerkbriefExtModel)view.GetRow(i)).pl_id == pl_id);
-                Invoke(list, "psbEdit_Click");
-                var edit = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormWerkbriefEdit>().FirstOrDefault(f => f.Visible));
-                var hours = (DevExpress.XtraGrid.Views.Grid.GridView)edit.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
-                SignedIn.WaitFor(() => hours.RowCount > 0 ? "" : null);
-                hours.SetRowCellValue(0, "wu_ma", 8m);
-                hours.SetRowCellValue(0, "wu_di", 6.5m);
-                Invoke(edit, "psbOk_Click");
-                SignedIn.WaitFor(() => edit.IsDisposed || !edit.Visible ? "" : null);
+                try
+                {
+                    var grid = list.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().First();
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                    SignedIn.WaitFor(() => ((System.Collections.IEnumerable)grid.DataSource)?.OfType<WerkbriefExtModel>().FirstOrDefault(r => r.pl_id == pl_id));
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((WerkbriefExtModel)view.GetRow(i)).pl_id == pl_id);
+                    Invoke(list, "psbEdit_Click");
+                    var edit = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormWerkbriefEdit>().FirstOrDefault(f => f.Visible));
+                    var hours = (DevExpress.XtraGrid.Views.Grid.GridView)edit.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                    SignedIn.WaitFor(() => hours.RowCount > 0 ? "" : null);
+                    hours.SetRowCellValue(0, "wu_ma", 8m);
+                    hours.SetRowCellValue(0, "wu_di", 6.5m);
+                    Invoke(edit, "psbOk_Click");
+                    SignedIn.WaitFor(() => edit.IsDisposed || !edit.Visible ? "" : null);
 
-                WerkBriefModel kept = Await(uren.GetWerkBrief(pl_id, Monday));
-                Assert.Equal((8m, 6.5m, 14.5m), (kept.Uren.Single().wu_ma, kept.pw_di, kept.pw_totaaluren));
-                list.Close();
+                    WerkBriefModel kept = Await(uren.GetWerkBrief(pl_id, Monday.AddDays(-7)));
+                    Assert.Equal((8m, 6.5m, 14.5m), (kept.Uren.Single().wu_ma, kept.pw_di, kept.pw_totaaluren));
+                }
+                finally { list.Close(); }
             });
         }
             [Fact]
@@ -130,6 +134,8 @@ namespace Regelneef.Tests
                 brief.Uren.Single().wu_ma = 7.5m;
                 Assert.True(Await(uren.SaveWerkBrief(brief)));
 
+                // Mono's DataGridView can toggle its scroll bars in every paint with some row counts (a paint loop): none here.
+                SignedIn.WhenShown<FormUrenbrief>(f => f.Controls.Find("grdMain", true).SelectMany(g => g.Controls.OfType<DataGridView>()).ToList().ForEach(g => g.ScrollBars = ScrollBars.None));
                 var form = SignedIn.OpenFromMenu<FormUrenbrief>("Uitzendkrachten", "Urenbrief");
                 var grid = form.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().First();
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
@@ -145,6 +151,28 @@ namespace Regelneef.Tests
                 Assert.Equal(("Klant Briefman", "Briefman", 1, 7.5m), ((string)klant["klant_naam"], (string)uzk["uzk_achternaam"], (int)uzk["uzk_ma_planned"], (decimal)uzk["uzk_totaal_uren"]));
                 layout.Close();
                 form.Close();
+            });
+        }
+
+        [Fact]
+        public void WeekPlanlijst_KeptPlacement_ShowsItsWorkerUnderTheLayoutsCaptionAndItsClientOnItsDays()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                int pl_id = NewPlaatsing("Weekman");
+                var list = SignedIn.OpenFromMenu<FormPlanlijst>("Uitzendkrachten", "Planlijst");
+                try
+                {
+                    Field<DevExpress.XtraTab.XtraTabControl>(list, "tabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(list, "tabWeekPlanlijst");
+                    var week = Field<CtrlWeekPlanlijst>(list, "ctrlWeekPlanlijst");
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(week, "grdMain").MainView;
+                    var kept = SignedIn.WaitFor(() => Enumerable.Range(0, view.RowCount).Select(view.GetRow).OfType<WeekPlanlijstModel>().FirstOrDefault(m => m.d_ma_id == pl_id));
+                    int row = Enumerable.Range(0, view.RowCount).First(i => view.GetRow(i) == kept);
+                    var col = view.Columns["naaminit"];
+                    Assert.Equal(("Uitzendkracht", "Weekman", "Klant Weekman"), (col.Caption, view.GetRowCellValue(row, col), view.GetRowCellValue(row, "d_ma")));
+                }
+                finally { list.Close(); }
             });
         }
     }

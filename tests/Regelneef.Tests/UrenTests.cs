@@ -90,7 +90,7 @@ namespace Regelneef.Tests
             SignedIn.RunUi(() =>
             {
                 SignedIn.Shell();
-                DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+                DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7)).AddDays(-7);
                 int uk_id = Await(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_naam = "Finman", uk_voornaam = "Piet", uk_fi_id = 1 }));
                 int kl_id = Await(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Finklant", kl_fi_id = 1 }));
                 int bt_id = Await(AppRoot.Get<IBtwRepo>().Insert(new BtwModel { bt_oms = "Hoog", bt_perc = 21 }));
@@ -134,7 +134,7 @@ namespace Regelneef.Tests
                 SignedIn.Shell();
                 int uk_id = Await(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_naam = "Urenman", uk_voornaam = "Piet", uk_fi_id = 1 }));
                 int kl_id = Await(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Urenklant", kl_fi_id = 1 }));
-                DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+                DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7)).AddDays(-7);
                 var repo = AppRoot.Get<IUzkPlaatsingRepo>();
                 int pl_id = Await(repo.Insert(new PlaatsingModel { pl_uk_id = uk_id, pl_kl_id = kl_id, pl_start = monday.AddDays(-7) }));
 
