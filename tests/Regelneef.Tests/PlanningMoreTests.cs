@@ -135,7 +135,6 @@ namespace Regelneef.Tests
                 Assert.True(Await(uren.SaveWerkBrief(brief)));
 
                 // Mono's DataGridView can toggle its scroll bars in every paint with some row counts (a paint loop): none here.
-                SignedIn.WhenShown<FormUrenbrief>(f => f.Controls.Find("grdMain", true).SelectMany(g => g.Controls.OfType<DataGridView>()).ToList().ForEach(g => g.ScrollBars = ScrollBars.None));
                 var form = SignedIn.OpenFromMenu<FormUrenbrief>("Uitzendkrachten", "Urenbrief");
                 var grid = form.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().First();
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;

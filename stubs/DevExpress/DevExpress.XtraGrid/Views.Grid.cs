@@ -262,6 +262,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 			if (IndicatorWidth > 0) g.RowHeadersWidth = Math.Max(4, IndicatorWidth);
 			g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
 			g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+			// Columns that fill the width need no horizontal bar; Mono's grid could toggle the two bars for ever while painting.
+			g.ScrollBars = OptionsView.ColumnAutoWidth ? ScrollBars.Vertical : ScrollBars.Both;
 			if (OptionsView.ColumnAutoWidth) { float scale = Math.Min(1f, 60000f / Math.Max(1, gridColumns.Sum(c => Math.Max(1, c.Width)))); foreach (DataGridViewColumn dc in g.Columns) { var c = ColumnAt(dc.Index); if (c != null) { dc.FillWeight = Math.Max(1, c.Width) * scale; if (c.OptionsColumn.FixedWidth) dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.None; } } }
 			g.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
 			if (OptionsView.RowAutoHeight) g.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
