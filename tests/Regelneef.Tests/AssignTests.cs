@@ -107,8 +107,7 @@ namespace Regelneef.Tests
                 Click(list, "psbSearch");
                 var row = (PlanlijstVoorstelModel)Pick(list, "grdMain", "au_uk_id", uk_id);
                 Assert.Equal(("Tuinderij Assign", "Gebeld"), (row.kl_naam, row.vs_oms));
-                var view = (GridView)Find<GridControl>(list, "grdMain").MainView; // its columns come from the list's report layout
-                Assert.Equal(("Tuinderij Assign", "Gebeld"), (view.GetRowCellDisplayText(view.FocusedRowHandle, view.Columns.Single(c => c.Caption == "Klant")), view.GetRowCellDisplayText(view.FocusedRowHandle, view.Columns.Single(c => c.Caption == "Status"))));
+                Assert.Equal(("Tuinderij Assign", "Gebeld"), (Ui.Shown(list, "grvMain", row, "Klant"), Ui.Shown(list, "grvMain", row, "Status"))); // columns of the list's report layout
                 list.Close();
             });
         }

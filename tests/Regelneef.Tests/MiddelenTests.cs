@@ -50,13 +50,6 @@ namespace Regelneef.Tests
             catch (Exception) { throw new Exception(form.GetType().Name + " rows: " + string.Join("; ", Rows(form, grid).Select(r => Value(r, prop)))); }
         }
 
-        /// <summary>The text the grid shows for the row under the column with the caption (a column of the list's report layout).</summary>
-        private static string Shown(object form, object row, string caption, string grid = "grdMain")
-        {
-            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, grid).MainView;
-            return view.GetRowCellDisplayText(Enumerable.Range(0, view.RowCount).First(i => view.GetRow(i) == row), view.Columns.Single(c => c.Caption == caption));
-        }
-
         /// <summary>Focuses the grid row whose property has the value (the row a button then acts on).</summary>
         private static void Focus(Form form, string prop, string value, string grid = "grdMain")
         {
@@ -171,12 +164,12 @@ namespace Regelneef.Tests
                 int dag = (int)(DateTime.Today - Field<WelveVio.CtrlWeek>(bord, "ctrlWeek").StartDate).TotalDays + 1;
                 var info = new PlanningHelper.DagInfoAuto(row.GetPropValue<string>(PlanningHelper.DagInfoNames[dag - 1]));
                 Assert.Equal((1, 1, true), (info.AantalBestuurder, info.AantalMeerijder, info.OverBooked));
-                Assert.Equal("Bus", Shown(bord, row, "Type"));
+                Assert.Equal("Bus", Ui.Shown(bord, "grvMain", row, "Type"));
                 bord.Close();
                 var lijst = SignedIn.OpenFromMenu<FormPlanlijstAuto>("Middelen", "Planlijst auto");
                 var planned = (PlanlijstAutoModel)Row(lijst, "naamvol", "Jan Rijder");
                 Assert.Equal("MD-02-PL", planned.au_kenteken);
-                Assert.Equal(("MD-02-PL", DateTime.Today.ToString("dd-MM-yyyy")), (Shown(lijst, planned, "Kenteken"), Shown(lijst, planned, "Startdatum")));
+                Assert.Equal(("MD-02-PL", DateTime.Today.ToString("dd-MM-yyyy")), (Ui.Shown(lijst, "grvMain", planned, "Kenteken"), Ui.Shown(lijst, "grvMain", planned, "Startdatum")));
                 lijst.Close();
             });
         }
@@ -222,11 +215,11 @@ namespace Regelneef.Tests
                 var row = (PlanbordAccomModel)Row(bord, "ac_naam", "Huize Middel");
                 int dag = (int)(DateTime.Today - Field<WelveVio.CtrlWeek>(bord, "ctrlWeek").StartDate).TotalDays + 1;
                 Assert.Equal(1, row.GetPropValue<int>(PlanningHelper.DagNames[dag - 1]));
-                Assert.Equal("Venlo", Shown(bord, row, "Plaats"));
+                Assert.Equal("Venlo", Ui.Shown(bord, "grvMain", row, "Plaats"));
                 bord.Close();
                 var lijst = SignedIn.OpenFromMenu<FormPlanlijstAccom>("Middelen", "Planlijst huisvesting");
                 var bewoner = (PlanlijstAccomModel)Row(lijst, "naamvol", "Jan Bewoner");
-                Assert.Equal(("Huize Middel", "Huize Middel", "Venlo"), (bewoner.ac_naam, Shown(lijst, bewoner, "Huisvesting"), Shown(lijst, bewoner, "Plaats")));
+                Assert.Equal(("Huize Middel", "Huize Middel", "Venlo"), (bewoner.ac_naam, Ui.Shown(lijst, "grvMain", bewoner, "Huisvesting"), Ui.Shown(lijst, "grvMain", bewoner, "Plaats")));
                 lijst.Close();
             });
         }
@@ -260,7 +253,7 @@ namespace Regelneef.Tests
                 var lijst = SignedIn.OpenFromMenu<FormPlanlijstGoed>("Middelen", "Planlijst bruikleen");
                 var loan = (PlanlijstGoedModel)Row(lijst, "uzknaam", "Jan Lener");
                 Assert.Equal(("Veiligheidshelm", "Helm"), (loan.gd_oms, loan.gs_oms));
-                Assert.Equal(("Veiligheidshelm", "Helm"), (Shown(lijst, loan, "Artikel"), Shown(lijst, loan, "Soort")));
+                Assert.Equal(("Veiligheidshelm", "Helm"), (Ui.Shown(lijst, "grvMain", loan, "Artikel"), Ui.Shown(lijst, "grvMain", loan, "Soort")));
                 lijst.Close();
             });
         }
@@ -279,7 +272,7 @@ namespace Regelneef.Tests
                 Wait(AppRoot.Get<IUzkFietsRepo>().Insert(new UzkFietsModel { uf_fs_id = kept.fs_id, uf_uk_id = NewUzk("Fietser"), uf_start = DateTime.Today }));
                 var lijst = SignedIn.OpenFromMenu<FormPlanlijstFiets>("Middelen", "Planlijst fietsen");
                 var fiets = (PlanlijstFietsModel)Row(lijst, "naamvol", "Jan Fietser");
-                Assert.Equal(("F-17", "F-17", "WTU123"), (fiets.fs_nr, Shown(lijst, fiets, "Fietsnummer"), Shown(lijst, fiets, "Framenummer")));
+                Assert.Equal(("F-17", "F-17", "WTU123"), (fiets.fs_nr, Ui.Shown(lijst, "grvMain", fiets, "Fietsnummer"), Ui.Shown(lijst, "grvMain", fiets, "Framenummer")));
                 lijst.Close();
             });
         }

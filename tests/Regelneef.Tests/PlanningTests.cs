@@ -117,8 +117,7 @@ namespace Regelneef.Tests
                 Assert.Equal("Ziek", row.at_oms);
                 Assert.Equal("Absentman, Piet", row.uzknaam);
                 // The columns come from the list's report layout: the row's values under their captions.
-                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
-                Func<string, string> shown = caption => view.GetRowCellDisplayText(Enumerable.Range(0, view.RowCount).First(i => view.GetRow(i) == row), view.Columns.Single(c => c.Caption == caption));
+                Func<string, string> shown = caption => Ui.Shown(list, "grvMain", row, caption);
                 Assert.Equal(("Absentman, Piet", "Ziek", DateTime.Today.ToString("dd-MM-yyyy")), (shown("Uitzendkracht"), shown("Soort"), shown("Startdatum")));
                 list.Close();
             });
