@@ -72,7 +72,46 @@ api.MapGet("diversen/GetLicCheckInfo", () => Generic.Json(new JsonObject
 
 api.MapPost("webupdate/GetUpdateAction", () => Generic.Json(null));
 
-api.MapPost("smsgateway/send", () => Generic.Json(new JsonObject { ["Success"] = false, ["Code"] = "LIC", ["Description"] = "No SMS licence" }));
+// The SMS provider behind the server (the program's own licence check, AppClass.LicSms, comes first): a message with a number
+// it can take (8 to 15 digits, spaces and dashes aside, a leading +) and a text is sent and kept as the SMS archive and
+// report read it (sms: sender, receiver, the session's user, time, status sent); the answer's Code is its id. A number it
+// cannot take is refused with its kind of error.
+api.MapPost("smsgateway/send", async (HttpContext ctx) =>
+{
+	var m = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+	string receiver = Store.Str(m["Receiver"]) ?? "", text = Store.Str(m["Message"]) ?? "";
+	if (!System.Text.RegularExpressions.Regex.IsMatch(receiver.Replace(" ", "").Replace("-", ""), @"^\+?\d{8,15}$"))
+		return Generic.Json(new JsonObject { ["Success"] = false, ["Code"] = "RECIPIENT", ["Description"] = $"Invalid recipient number: {receiver}" });
+	if (text.Trim() == "")
+		return Generic.Json(new JsonObject { ["Success"] = false, ["Code"] = "MESSAGE", ["Description"] = "No message text" });
+	int usId;
+	lock (sessions) usId = sessions.GetValueOrDefault(TokenOf(ctx));
+	lock (store.Gate)
+	{
+		var now = DateTime.Now.ToString("s");
+		var id = store.Insert("sms", new JsonObject
+		{
+			["sm_id"] = 0, ["sm_guid"] = m["Guid"]?.DeepClone(), ["sm_afzender"] = m["Sender"]?.DeepClone(), ["sm_ontvanger"] = receiver, ["sm_bericht"] = text,
+			["sm_datetime"] = now, ["sm_us_id"] = usId, ["us_naam"] = Store.Str(Store.Get(store.Find("user", usId.ToString()) ?? new JsonObject(), "us_naam")) ?? "",
+			["sm_count"] = text.Length <= 160 ? 1 : (text.Length + 152) / 153, ["sm_status"] = "sent", ["sm_statusDatetime"] = now, ["sm_messageId"] = Guid.NewGuid().ToString(),
+		});
+		return Generic.Json(new JsonObject { ["Success"] = true, ["Code"] = id.ToString(), ["Description"] = "sent" });
+	}
+});
+
+// A status check asks the provider about a message it sent (kept with its messageId): the stand-in's provider reports it
+// delivered. UpdateStatus answers whether it knew the message; AddToStatusQueue's queue is checked at once.
+bool SmsDelivered(string smId)
+{
+	lock (store.Gate)
+	{
+		var sms = store.Find("sms", smId);
+		if (string.IsNullOrEmpty(Store.Str(sms?["sm_messageId"]))) return false;
+		return store.Update("sms", new JsonObject { ["sm_id"] = sms["sm_id"]?.DeepClone(), ["sm_status"] = "delivered", ["sm_statusDatetime"] = DateTime.Now.ToString("s") });
+	}
+}
+api.MapGet("smsgateway/UpdateStatus/{id}", (string id) => Generic.Json(SmsDelivered(id)));
+api.MapGet("smsgateway/AddToStatusQueue/{id}", (string id) => { SmsDelivered(id); return Results.Ok(); });
 
 // WhatsApp: a sent message is kept (with its contact) and announced on the hub as WabMessageNotify.
 foreach (var send in new[] { "SendMessage", "SendTemplateMessage", "SendMediaMessage" })
@@ -96,6 +135,28 @@ api.MapPost("whatsapp/" + send, async (HttpContext ctx) =>
 	}
 	await hub.Clients.All.SendAsync("WabMessageNotify", new { MessageId = messageId, PhoneNr = to, Action = 0 });
 	return Generic.Json(new JsonObject { ["MessageId"] = messageId, ["WabMessageId"] = wmId, ["ErrorMessage"] = null });
+});
+
+// The WhatsApp platform's incoming-message callback (POST /whatsapp/incoming {"From": number, "Text": text}; the platform
+// calls it without a program session): the message is kept as received from its contact (wm_received, in UTC as the platform
+// gives it; a new number becomes a contact) on the first business number, and announced on the hub as WabMessageNotify.
+app.MapPost("/whatsapp/incoming", async (HttpContext ctx) =>
+{
+	var m = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+	var from = Store.Str(m["From"]) ?? "";
+	var messageId = "wamid." + Guid.NewGuid().ToString("N");
+	lock (store.Gate)
+	{
+		if (Contact(from) == null) store.Insert("WabContact", new JsonObject { ["wc_id"] = 0, ["wc_name"] = from, ["wc_phoneId"] = "", ["wc_phoneNr"] = from });
+		store.Insert("WabMessage", new JsonObject
+		{
+			["wm_id"] = 0, ["wm_messageId"] = messageId, ["wm_text"] = Store.Str(m["Text"]) ?? "", ["wm_wc_id"] = Store.Get(Contact(from), "wc_id")?.DeepClone(),
+			["wm_wn_id"] = Store.Get(store.Coll("WabNumber").FirstOrDefault() ?? new JsonObject(), "wn_id")?.DeepClone() ?? 0,
+			["wm_received"] = DateTime.UtcNow.ToString("s") + "Z", ["wm_basedate"] = DateTime.Now.ToString("s"),
+		});
+	}
+	await hub.Clients.All.SendAsync("WabMessageNotify", new { MessageId = messageId, PhoneNr = from, Action = 0 });
+	return Results.Ok();
 });
 
 api.MapPost("whatsapp/MessageGetList", async (HttpContext ctx) =>

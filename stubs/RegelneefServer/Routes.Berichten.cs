@@ -1,5 +1,5 @@
 // Part of the backend stand-in (stubs/RegelneefServer): the routes of SMS and WhatsApp that the generic handler cannot
-// answer from the kept records. Written from the callers (SmsRepoWeb, WabRepoWeb and the screens FormSMSArchief,
+// answer from the kept records. Written from the callers (SmsRepoWeb, WabRepoWeb and the screens FormSMS, FormSMSArchief,
 // FormSMSReport, FormWabNewMessage, FormWabTemplate, FormWabTemplateEdit; ConnectRepoWeb, FormConnect, FormConnectMulti, FormConnectInbox),
 // not from any published server.
 using System.Text.Json.Nodes;
@@ -68,6 +68,24 @@ static partial class Routes
 			}
 			await hub.Clients.All.SendAsync("MessageNotify", new { me_uid = me, ub_uid = ub, Action = 0 });
 			return Generic.Json(0);
+		});
+
+		// FormSMS logs a message the gateway sent under the gateway's Guid (LogSms): the log fills in what the kept message
+		// lacks (the receiver's name, the worker), so each message is kept once; a log of another message is kept as it is.
+		api.MapPost("sms", async (HttpContext ctx) =>
+		{
+			var m = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			var guid = Store.Str(m["sm_guid"]);
+			lock (store.Gate)
+			{
+				var sent = store.Coll("sms").FirstOrDefault(r => !string.IsNullOrEmpty(guid) && Store.Str(r["sm_guid"]) == guid);
+				if (sent == null) return Generic.Json(store.Insert("sms", m));
+				var add = new JsonObject { ["sm_id"] = sent["sm_id"]?.DeepClone() };
+				foreach (var p in m.Where(p => p.Value is JsonValue && Store.Str(p.Value) != "" && string.IsNullOrEmpty(Store.Str(sent[p.Key]))).ToList())
+					add[p.Key] = p.Value.DeepClone();
+				store.Update("sms", add);
+				return Generic.Json(sent["sm_id"]?.DeepClone());
+			}
 		});
 
 		// The SMS archive and report: the kept messages whose sm_datetime lies in [Datum1, Datum2].

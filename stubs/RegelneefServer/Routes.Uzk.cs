@@ -126,6 +126,21 @@ static partial class Routes
 		// uzk/UzkNaam/{uk_id}: the worker's name as the dialogs put it in their title.
 		api.MapGet("uzk/UzkNaam/{id}", (string id) => { lock (store.Gate) return Generic.Json(store.Find("uzk", id) is JsonObject uk ? UzkNaamAvt(uk) : ""); });
 
+		// uzk/GetUzkContactInfoList: the asked kept workers (a list of uk_id) in the asked order, with their name as a receiver
+		// is addressed (voornaam tussen naam), their three phone numbers each with its SMS mark, and their e-mail.
+		api.MapPost("uzk/GetUzkContactInfoList", async (HttpContext ctx) =>
+		{
+			var ids = (await Generic.Body(ctx) as JsonArray ?? new JsonArray()).Select(Store.Str).ToList();
+			lock (store.Gate)
+				return Generic.Json(new JsonArray(ids.Select(id => store.Find("uzk", id)).Where(uk => uk != null).Select(uk => (JsonNode)new JsonObject
+				{
+					["uk_id"] = Store.Get(uk, "uk_id")?.DeepClone(), ["uk_naam"] = string.Join(" ", new[] { "uk_voornaam", "uk_tussen", "uk_naam" }.Select(p => UzkS(uk, p)).Where(s => s != "")),
+					["uk_telefoon1"] = UzkS(uk, "uk_telefoon1"), ["uk_telefoon2"] = UzkS(uk, "uk_telefoon2"), ["uk_telefoon3"] = UzkS(uk, "uk_telefoon3"),
+					["uk_tel1sms"] = UzkS(uk, "uk_tel1sms") == "true", ["uk_tel2sms"] = UzkS(uk, "uk_tel2sms") == "true", ["uk_tel3sms"] = UzkS(uk, "uk_tel3sms") == "true",
+					["uk_email"] = UzkS(uk, "uk_email"),
+				}).ToArray()));
+		});
+
 		// The contract phase (UzkContModel, UzkContInfo) is kept on the worker itself: its uk_cont* dates and uk_fa_id.
 		api.MapGet("uzk/GetUzkContItem/{id}", (string id) => { lock (store.Gate) return Generic.Json(store.Find("uzk", id)?.DeepClone()); });
 		api.MapPatch("uzk/UpdateUzkCont", async (HttpContext ctx) =>

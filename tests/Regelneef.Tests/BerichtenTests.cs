@@ -14,6 +14,9 @@ namespace Regelneef.Tests
     [Collection("Signed in")]
     public class BerichtenTests
     {
+        private readonly SignedIn signedIn;
+        public BerichtenTests(SignedIn signedIn) { this.signedIn = signedIn; }
+
         private static T Field<T>(object form, string name) =>
             (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
 
@@ -43,27 +46,69 @@ namespace Regelneef.Tests
         }
 
         [Fact]
-        public void Sms_RefusedByGateway_LoggedOneInArchiveAndReport()
+        public void Sms_NumberTheProviderCannotTake_RefusedWithItsError()
         {
             SignedIn.RunUi(() =>
             {
                 var sms = SignedIn.OpenFromMenu<FormSMS>("Communicatie", "SMS");
                 Field<Control>(sms, "sleFrom").Text = "Regelneef";
                 Field<Control>(sms, "sleBody").Text = "Morgen om 7 uur beginnen";
-                sms.AddReceiver("Jan Jansen", "0612345678");
+                sms.AddReceiver("Jan Jansen", "0612345");
                 Field<Button>(sms, "PsbSend").PerformClick();
                 object row = Field<System.Collections.IList>(sms, "mainList")[0];
                 Func<string> status = () => (string)row.GetType().GetProperty("StatusOms").GetValue(row);
-                Assert.Equal("No SMS licence", SignedIn.WaitFor(() => status().IsNullOrEmpty() ? null : status()));
+                Assert.Equal("Invalid recipient number: 0612345", SignedIn.WaitFor(() => status().IsNullOrEmpty() ? null : status()));
 
-                // What FormSMS does once the gateway has sent a message: it logs it.
-                Task logged = Call(sms, "LogSms", "0612345678", "Morgen om 7 uur beginnen", 1, null, "Jan Jansen", Guid.NewGuid().ToString());
-                SignedIn.WaitFor(() => logged.IsCompleted ? logged : null).Wait();
+                // On close after a send the user is asked to keep the changed sender name (kept only on Yes).
+                var seen = new List<string>();
+                Answer(DialogResult.No, seen);
+                sms.Close();
+                Assert.Contains("Regelneef", seen.Single());
+            });
+        }
 
+        [Fact]
+        public void Sms_ToTwoWorkersFromTheWorkerList_SentAndShownInArchiveAndReport()
+        {
+            SignedIn.RunUi(() =>
+            {
+                foreach (var (voornaam, nr) in new[] { ("Ada", "0611110001"), ("Bert", "06-11110002") })
+                    Task.Run(() => AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_voornaam = voornaam, uk_naam = "Smslijst", uk_telefoon1 = nr, uk_tel1sms = true })).Wait();
+                // The worker list, searched on the surname, both rows selected, then its SMS button.
+                var list = SignedIn.OpenFromMenu<FormUzk>("Uitzendkrachten", "Uitzendkrachten");
+                var grid = Field<DevExpress.XtraGrid.GridControl>(list, "grdMain");
+                Func<bool> found = () => (grid.DataSource as System.Collections.IEnumerable)?.Cast<IDictionary<string, object>>().Select(r => Convert.ToString(r["uk_naam"])).ToList() is List<string> l && l.Count == 2 && l.All(n => n == "Smslijst");
+                Field<DevExpress.XtraEditors.BaseEdit>(list, "sleNaam").EditValue = "Smslijst";
+                for (int i = 0; !found(); i++)     // a load the list started itself may end after the search: search again
+                {
+                    Field<Button>(list, "psbSearch").PerformClick();
+                    try { SignedIn.WaitFor(() => found() ? "" : null, 3); }
+                    catch (Exception) when (i < 5) { }
+                }
+                var grv = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grvMain");
+                grv.SelectRow(0);
+                grv.SelectRow(1);
+                Field<Button>(list, "psbSms").PerformClick();
+
+                var sms = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormSMS>().FirstOrDefault(f => f.Visible));
+                var rows = Field<System.Collections.IList>(sms, "mainList").Cast<object>().ToList();
+                Func<object, string, string> get = (row, name) => Convert.ToString(row.GetType().GetProperty(name).GetValue(row));
+                Assert.Equal(new[] { ("Ada Smslijst", "0611110001"), ("Bert Smslijst", "06-11110002") }, rows.Select(r => (get(r, "Naam"), get(r, "Telefoonnr"))).OrderBy(r => r));
+                Field<Control>(sms, "sleFrom").Text = "Regelneef";
+                Field<Control>(sms, "sleBody").Text = "Morgen vrij";
+                Field<DevExpress.XtraEditors.CheckEdit>(sms, "chbLogSms").Checked = true;
+                Field<Button>(sms, "PsbSend").PerformClick();
+                SignedIn.WaitFor(() => rows.All(r => get(r, "StatusOms") != "") ? "" : null);
+                var seen = new List<string>();
+                Answer(DialogResult.No, seen);   // keep the sender name?
+                sms.Close();
+                list.Close();
+
+                // Kept once each (the gateway's message with the program's log): sender, receiver, the user, the worker, the time.
                 var archief = SignedIn.OpenFromMenu<FormSMSArchief>("Communicatie", "SMS archief");
-                var kept = SignedIn.WaitFor(() => Field<List<SmsModel>>(archief, "mainList").FirstOrDefault(m => m.sm_ontvanger == "0612345678"));
-                Assert.Equal("Jan Jansen", kept.sm_ontvangernaam);
-                Assert.Equal("Regelneef", kept.sm_afzender);
+                var kept = SignedIn.WaitFor(() => Field<List<SmsModel>>(archief, "mainList").Where(m => m.sm_bericht == "Morgen vrij").OrderBy(m => m.sm_ontvangernaam).ToList() is var l && l.Count == 2 ? l : null);
+                Assert.Equal(new[] { ("Ada Smslijst", "0611110001"), ("Bert Smslijst", "06-11110002") }, kept.Select(m => (m.sm_ontvangernaam, m.sm_ontvanger)));
+                Assert.All(kept, m => Assert.Equal(("Regelneef", "Beheerder", "sent", true, DateTime.Today), (m.sm_afzender, m.us_naam, m.sm_status, m.sm_uk_id.HasValue, m.sm_datetime.Date)));
                 archief.Close();
 
                 var report = SignedIn.OpenFromMenu<FormSMSReport>("Communicatie", "SMS rapport");
@@ -71,15 +116,9 @@ namespace Regelneef.Tests
                 var layout = SignedIn.WaitFor(() => Application.OpenForms.OfType<WelveVio.FormLayout>().FirstOrDefault(f => f.Visible));
                 DataSet ds = Field<DataSet>(layout, "dsReport");
                 Assert.Equal("Beheerder", ds.Tables["Per_gebruiker"].Rows[0]["gebruiker"]);
-                Assert.Equal(1, ds.Tables["Totaal"].Rows[0]["aantal"]);
+                Assert.Equal(2, ds.Tables["Totaal"].Rows[0]["aantal"]);
                 layout.Close();
                 report.Close();
-
-                // On close after a send the user is asked to keep the changed sender name (kept only on Yes).
-                var seen = new List<string>();
-                Answer(DialogResult.No, seen);
-                sms.Close();
-                Assert.Contains("Regelneef", seen.Single());
             });
         }
 
@@ -143,6 +182,56 @@ namespace Regelneef.Tests
                 Assert.Contains("Toch een tekstbericht sturen?", seen.Single());
                 SignedIn.WaitFor(() => Application.OpenForms.OfType<FormWabNewMessage>().Any() ? null : "");
                 Assert.Equal("Morgen om 7 uur beginnen", SignedIn.WaitFor(() => Field<List<WabInboxModel>>(inbox, "mainList").FirstOrDefault(m => m.wc_phoneNr == nr && m.wm_text != "Welkom bij Regelneef")).wm_text);
+                chat.Close();
+                inbox.Close();
+            });
+        }
+
+        /// <summary>What the WhatsApp platform does when a message comes in: it calls the backend's incoming-message callback.</summary>
+        private void Receive(string from, string text)
+        {
+            using (var web = new System.Net.WebClient())
+            {
+                web.Headers[System.Net.HttpRequestHeader.ContentType] = "application/json";
+                web.UploadString(signedIn.Server.Url + "/whatsapp/incoming", "{\"From\":\"" + from + "\",\"Text\":\"" + text + "\"}");
+            }
+        }
+
+        [Fact]
+        public void Wab_ReceivedMessage_PushedToInboxAndChat_FreeReplyAllowed()
+        {
+            SignedIn.RunUi(() =>
+            {
+                const string nr = "+31612340003";
+                Receive(nr, "Goedemorgen");
+                var inbox = SignedIn.OpenFromMenu<FormWabInbox>("Communicatie", "WhatsApp");
+                var inboxRow = SignedIn.WaitFor(() => Field<List<WabInboxModel>>(inbox, "mainList").FirstOrDefault(m => m.wc_phoneNr == nr));
+                Assert.Equal("Goedemorgen", inboxRow.wm_text);
+                Assert.NotNull(inboxRow.wm_received);
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(inbox, "grvMain");
+                view.FocusedRowHandle = view.GetRowHandle(Field<List<WabInboxModel>>(inbox, "mainList").IndexOf(inboxRow));
+                Field<Button>(inbox, "psbOpen").PerformClick();
+                var chat = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormWabChat>().FirstOrDefault(f => f.Visible));
+                Func<List<WabMessageDisplayModel>> shown = () => Field<System.Collections.IEnumerable>(chat, "mainList").Cast<WabMessageDisplayModel>().ToList();
+                SignedIn.WaitFor(() => shown().Any(m => m.Model.wm_text == "Goedemorgen") ? "" : null);
+
+                // A message that comes in while both are open is pushed to them by the hub, shown as incoming.
+                Receive(nr, "Ik ben ziek");
+                Assert.False(SignedIn.WaitFor(() => shown().FirstOrDefault(m => m.Model.wm_text == "Ik ben ziek")).IsOutgoing);
+                SignedIn.WaitFor(() => Field<List<WabInboxModel>>(inbox, "mainList").Any(m => m.wc_phoneNr == nr && m.wm_text == "Ik ben ziek") ? "" : null);
+
+                // Within 24 hours of it, free text needs no template: the text tab stays and the reply is sent without asking.
+                SignedIn.WhenShown<FormWabNewMessage>(message =>
+                {
+                    Assert.False(Field<List<WabMessageReceiverModel>>(message, "receiverList").Single().TemplateNeeded);
+                    var tabs = Field<DevExpress.XtraTab.XtraTabControl>(message, "tabControlMessage");
+                    Assert.Same(Field<DevExpress.XtraTab.XtraTabPage>(message, "tabText"), tabs.SelectedTabPage);
+                    Type(Field<Control>(message, "mleMessage"), "Beterschap");
+                    Field<Button>(message, "psbSend").PerformClick();
+                });
+                Field<Button>(chat, "psbNewMessage").PerformClick();
+                Assert.True(SignedIn.WaitFor(() => shown().FirstOrDefault(m => m.Model.wm_text == "Beterschap")).IsOutgoing);
+                SignedIn.WaitFor(() => Application.OpenForms.OfType<FormWabNewMessage>().Any() ? null : "");
                 chat.Close();
                 inbox.Close();
             });
