@@ -1,8 +1,9 @@
 // Part of the backend stand-in for Regelneef: the request (aanvraag) views the generic handler cannot build. Written
-// from the callers (AanvraagRepoWeb, FormAanvraag, FormPlanlijstVoorstel and the AanvraagExtModel and
+// from the callers (AanvraagRepoWeb, FormAanvraag, FormAanvraagEdit, FormPlanlijstVoorstel and the AanvraagExtModel and
 // PlanlijstVoorstelModel they read): the kept requests joined with their client, status and functions, searched by
 // the list criteria, the proposed temp workers joined with their request, client, worker and last step, a request
-// with its languages, and the workers needed per day of a request (FormAanvraagDat).
+// with its languages, a request's proposed workers with their worker and last step, and the workers needed per day of
+// a request (FormAanvraagDat).
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -67,6 +68,31 @@ static partial class Routes
 			var step = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
 			step["us_datum"] = DateTime.Now.ToString("s");
 			lock (store.Gate) return Generic.Json(store.Insert("AanvraagUzkStap", step));
+		});
+
+		// aanvraag/GetAanvraagUzkList/{av_id}: the proposed workers of a request (tab Voorstel of FormAanvraagEdit) with the
+		// worker's name, branch, lender and connect status, and the step, status, remark and date of the proposal's last step.
+		api.MapGet("aanvraag/GetAanvraagUzkList/{id}", (string id) =>
+		{
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("AanvraagUzk").Where(au => AvS(au, "au_av_id") == id).Select(au =>
+				{
+					var row = (JsonObject)au.DeepClone();
+					var uk = store.Find("uzk", AvS(au, "au_uk_id"));
+					var us = store.Coll("AanvraagUzkStap").Where(s => AvS(s, "us_au_id") == AvS(au, "au_id"))
+						.OrderBy(s => AvS(s, "us_datum")).ThenBy(s => int.TryParse(AvS(s, "us_id"), out var i) ? i : 0).LastOrDefault();
+					var vs = store.Find("VoorstelStatus", AvS(us, "us_vs_id"));
+					if (uk != null) row["uzknaam"] = UzkNaamAvt(uk);
+					row["au_us_id"] = us?["us_id"]?.DeepClone();
+					row["us_datum"] = us?["us_datum"]?.DeepClone();
+					row["us_opm"] = AvS(us, "us_opm");
+					row["vs_oms"] = AvS(vs, "vs_oms");
+					row["vs_forecolor"] = vs?["vs_forecolor"]?.DeepClone() ?? 0;
+					row["fi_naam"] = AvS(store.Find("filiaal", AvS(uk, "uk_fi_id")), "fi_naam");
+					row["ui_naam"] = AvS(store.Find("uitleen", AvS(uk, "uk_ui_id")), "ui_naam");
+					row["connectstatus"] = uk?["connectstatus"]?.DeepClone() ?? 0;
+					return row;
+				})));
 		});
 
 		// aanvraag/GetPlanlijstVoorstel/{orderBy}: a row per step of the proposed temp workers (only the last step of each

@@ -1,7 +1,7 @@
 // Part of the backend stand-in for Regelneef: the planning boards and lists of cars, housing, bicycles and loan goods
 // (uzkauto, uzkaccom, uzkfiets, uzkgoed). Written from the callers (UzkAutoRepoWeb, UzkAccomRepoWeb, UzkFietsRepoWeb,
 // UzkGoedRepoWeb and the Planbord*/Planlijst* models they read): the kept bookings joined with their car, housing,
-// bicycle or item and their temp worker.
+// bicycle or item and their temp worker, also those that overlap a new booking (the edit screens' double-booking checks).
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -115,6 +115,30 @@ static partial class Routes
 		});
 	}
 
+	// <seg>/GetDateRangeOverlap: the kept bookings that keep selects (its item, worker or role as the criteria name them) and
+	// that overlap startDate..endDate (an end of DateTime.MinValue or MaxValue runs on), but the booking the check is for
+	// (its id under idCrit), each joined with its item and worker, so the program's double-booking checks fire.
+	static void Overlap(RouteGroupBuilder api, Store store, string seg, string own, string key, string fk, string ukFk, string start, string end, string idCrit,
+		Func<JsonObject, JsonObject, bool> keep, Action<JsonObject, JsonObject, JsonObject> fill)
+	{
+		DateTime? When(JsonObject r, string p) => DateTime.TryParse(Store.Str(Store.Get(r, p)), out var d) && d.Year > 1 && d.Year < 9999 ? d : null;
+		api.MapPost($"{seg}/GetDateRangeOverlap", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll(seg).Where(b => Num(b, key) != Num(crit, idCrit) && keep(b, crit)
+					&& When(b, start) is DateTime s && (When(crit, "endDate") is not DateTime to || s <= to)
+					&& (When(b, end) is not DateTime e || When(crit, "startDate") is not DateTime from || e >= from)).Select(b =>
+				{
+					var item = Find(store, own, b, fk);
+					var uk = Find(store, "uzk", b, ukFk);
+					var row = Row(b, item, uk);
+					fill(row, b, uk);
+					return row;
+				})));
+		});
+	}
+
 	static partial void Middelen(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
 	{
 		// filiaal/GetAutoFiliaal|GetAccomFiliaal/{id}: the branch of a car or housing, 0 for none, -1 for an unknown one.
@@ -175,6 +199,14 @@ static partial class Routes
 		MetGebruik(api, store, "auto", "au_id", "uzkauto", "ut_au_id", "ut_start", "ut_eind", "au_capaciteit");
 		MetGebruik(api, store, "accom", "ac_id", "uzkaccom", "ua_ac_id", "ua_start", "ua_eind", "ac_capaciteit");
 		MetGebruik(api, store, "goed", "gd_id", "uzkgoed", "ug_gd_id", "ug_start", "ug_eind", null);
+		// The loans of the item, the housing of the worker, and the bookings of the car, role or worker asked (0 or -1: any).
+		Overlap(api, store, "uzkgoed", "goed", "ug_id", "ug_gd_id", "ug_uk_id", "ug_start", "ug_eind", "itemUsageId",
+			(b, c) => Num(b, "ug_gd_id") == Num(c, "itemId"), (row, b, uk) => row["uzknaam"] = NaamVol(uk));
+		Overlap(api, store, "uzkaccom", "accom", "ua_id", "ua_ac_id", "ua_uk_id", "ua_start", "ua_eind", "itemUsageId",
+			(b, c) => Num(b, "ua_uk_id") == Num(c, "itemId"), (row, b, uk) => { });
+		Overlap(api, store, "uzkauto", "auto", "ut_id", "ut_au_id", "ut_uk_id", "ut_start", "ut_eind", "ut_id",
+			(b, c) => new[] { ("ut_au_id", "au_id"), ("ut_ar_id", "ar_id"), ("ut_uk_id", "uk_id") }.All(x => Num(c, x.Item2) <= 0 || Num(b, x.Item1) == Num(c, x.Item2)),
+			(row, b, uk) => { row["ar_oms"] = Num(b, "ut_ar_id") == 1 ? "Bestuurder" : "Meerijder"; row["uk_naam"] = NaamVol(uk); });
 		Planbord(api, store, "uzkauto", "auto", "au_id", "ut_au_id", "ut_start", "ut_eind", b => Num(b, "ut_ar_id") == 1 ? 1 : 1000);
 		Planbord(api, store, "uzkaccom", "accom", "ac_id", "ua_ac_id", "ua_start", "ua_eind", b => 1);
 		Planlijst(api, store, "uzkauto", "auto", "ut_au_id", "ut_uk_id", "ut_start", "ut_eind",

@@ -2,7 +2,7 @@
 // Written from the callers (UzkPlaatsingRepoWeb, UzkAbsentRepoWeb and the screens FormPlanlijst, CtrlPlanlijst_dag,
 // CtrlWeekPlanlijst, FormPlanlijstAbsent, FormUzkPlaatsingMultiEdit, FormUzkPlaatsingLooncompMultiEdit, FormPlanbordUzk): the
 // kept placements (also per day, and per weekday of a week) and absences of a period, joined with their worker and client as
-// the planning lists read them, the three-week board per client, a placement's wage components joined with their component
+// the planning lists read them, the three-week board per request and client, a placement's wage components joined with their component
 // and period, and the day planning (FormDagPlanning, CtrlDagPlanning): the planned days kept per placement and day
 // (PlaatsingDat, pd_dt_id = days since 1900-01-01).
 using System.Text.Json.Nodes;
@@ -215,9 +215,13 @@ static partial class Routes
 			}
 		});
 
-		// The planning board: a row per client with placements in the three weeks from Datum1; per day dagNNinfo (the
-		// 14-character DagInfoPlanbordUzk string: marker, over, under, needed 3, placed 3, request, absent 3, 0) and
-		// dagNNplaatsing (the ids of that day's placements, comma-separated).
+		// The planning board: a row per request (isaanvraag 1) that runs in the three weeks from Datum1 while the settings
+		// put requests on the board (se_aanvraagopplanbord) and its status is active, with its placements (pl_av_id); and a
+		// row per client (av_id 1000000 + kl_id, which the screen takes for no request) with its other placements of the
+		// weeks. Per day dagNNinfo, the 14-character DagInfoPlanbordUzk string: marker (a placed worker is also placed
+		// elsewhere that day), over and under (a request has more or fewer placed than needed), needed 3 (the request's
+		// day (FormAanvraagDat) when it asks per day, else the sum of its functions in its period), placed 3, request,
+		// absent 3 (placed workers absent that day), 0; and dagNNplaatsing (the ids of that day's placements, comma-separated).
 		api.MapPost("uzkplaatsing/GetPlanbord/{**orderBy}", async (HttpContext ctx) =>
 		{
 			var crit = await Generic.Body(ctx);
@@ -225,21 +229,52 @@ static partial class Routes
 			lock (store.Gate)
 			{
 				var periode = new JsonObject { ["Datum1"] = d1.ToString("s"), ["Datum2"] = d1.AddDays(20).ToString("s"), ["KlantNaam"] = crit?["KlantNaam"]?.DeepClone() };
-				var rows = Plaatsingen(periode).GroupBy(r => UzkS(r, "pl_kl_id")).Select(g =>
+				var plaatsingen = Plaatsingen(periode);
+				var aanvragen = UzkS(store.Coll("settings").FirstOrDefault() ?? new JsonObject(), "se_aanvraagopplanbord") != "true" ? new List<JsonObject>()
+					: store.Coll("aanvraag").Where(av => AvInPeriod(av, periode) && AvS(store.Find("AanvraagStatus", AvS(av, "av_as_id")), "as_actief") != "false"
+						&& UzkHas(store.Find("klant", AvS(av, "av_kl_id")) ?? new JsonObject(), "kl_naam", periode, "KlantNaam")).ToList();
+				JsonObject Dagen(JsonObject row, List<JsonObject> pls, JsonObject av)
 				{
-					var row = store.Find("klant", g.Key)?.DeepClone() as JsonObject ?? new JsonObject { ["kl_id"] = int.TryParse(g.Key, out var k) ? k : 0 };
-					row["isaanvraag"] = 0;
-					row["av_id"] = 0;
 					for (int n = 1; n <= 21; n++)
 					{
-						var dag = d1.AddDays(n - 1).ToString("yyyy-MM-dd");
-						var ids = g.Where(r => InPeriod(r, "pl_start", "pl_eind", dag, dag)).Select(r => UzkS(r, "pl_id")).ToList();
-						row[$"dag{n:D2}info"] = $"000000{ids.Count:D3}00000";
-						row[$"dag{n:D2}plaatsing"] = string.Join(",", ids);
+						var dag = d1.AddDays(n - 1);
+						var s = dag.ToString("s");
+						var op = pls.Where(r => InPeriod(r, "pl_start", "pl_eind", s, s)).ToList();
+						int nodig = av == null ? 0 : AvS(av, "av_aantalperdag") == "true"
+							? store.Coll("AanvraagDat").Where(ad => AvS(ad, "ad_av_id") == AvS(av, "av_id") && AvS(ad, "ad_dt_id") == (dag - new DateTime(1900, 1, 1)).Days.ToString()).Sum(ad => int.TryParse(AvS(ad, "ad_nodig"), out var i) ? i : 0)
+							: InPeriod(av, "av_dataanvang", "av_dateind", s, s) ? (int)row["aantalNodig"] : 0;
+						bool elders = op.Any(r => store.Coll("uzkplaatsing").Any(o => UzkS(o, "pl_uk_id") == UzkS(r, "pl_uk_id") && UzkS(o, "pl_id") != UzkS(r, "pl_id") && InPeriod(o, "pl_start", "pl_eind", s, s)));
+						int absent = op.Count(r => store.Coll("uzkabsent").Any(ub => UzkS(ub, "ub_uk_id") == UzkS(r, "pl_uk_id") && InPeriod(ub, "ub_start", "ub_eind", s, s)));
+						row[$"dag{n:D2}info"] = $"{(elders ? 1 : 0)}{(av != null && op.Count > nodig ? 1 : 0)}{(op.Count < nodig ? 1 : 0)}{nodig:D3}{op.Count:D3}{(av != null ? 1 : 0)}{absent:D3}0";
+						row[$"dag{n:D2}plaatsing"] = string.Join(",", op.Select(r => UzkS(r, "pl_id")));
 					}
 					return row;
-				});
-				return Generic.Json(Generic.Arr(rows.OrderBy(r => UzkS(r, "kl_naam"))));
+				}
+				var rows = aanvragen.Select(av =>
+				{
+					var row = store.Find("klant", AvS(av, "av_kl_id"))?.DeepClone() as JsonObject ?? new JsonObject();
+					var st = store.Find("AanvraagStatus", AvS(av, "av_as_id"));
+					var functies = store.Coll("AanvraagFunctie").Where(af => AvS(af, "af_av_id") == AvS(av, "av_id")).ToList();
+					row["isaanvraag"] = 1;
+					row["av_id"] = av["av_id"]?.DeepClone();
+					row["kl_id"] = av["av_kl_id"]?.DeepClone() ?? 0;
+					row["kl_naam"] = AvS(row, "kl_naam");
+					row["aantalNodig"] = functies.Sum(af => int.TryParse(AvS(af, "af_aantal"), out var i) ? i : 0);
+					row["av_aantalperdag"] = AvS(av, "av_aantalperdag") == "true";
+					foreach (var p in new[] { "av_oms", "av_dataanvang", "av_dateind", "av_locatie" }) row[p] = av[p]?.DeepClone();
+					row["as_oms"] = AvS(st, "as_oms");
+					row["as_forecolor"] = st?["as_forecolor"]?.DeepClone() ?? 0;
+					row["av_functies"] = string.Join(", ", functies.Select(af => AvS(af, "fu_oms")));
+					return Dagen(row, plaatsingen.Where(r => UzkS(r, "pl_av_id") == AvS(av, "av_id")).ToList(), av);
+				}).Concat(plaatsingen.Where(r => !aanvragen.Any(av => AvS(av, "av_id") == UzkS(r, "pl_av_id"))).GroupBy(r => UzkS(r, "pl_kl_id")).Select(g =>
+				{
+					int kl = int.TryParse(g.Key, out var k) ? k : 0;
+					var row = store.Find("klant", g.Key)?.DeepClone() as JsonObject ?? new JsonObject { ["kl_id"] = kl };
+					row["isaanvraag"] = 0;
+					row["av_id"] = 1000000 + kl;
+					return Dagen(row, g.ToList(), null);
+				}));
+				return Generic.Json(Generic.Arr(rows.OrderBy(r => UzkS(r, "kl_naam")).ThenBy(r => (int)r["av_id"])));
 			}
 		});
 	}

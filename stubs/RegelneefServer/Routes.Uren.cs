@@ -1,7 +1,8 @@
 // Part of the backend stand-in for Regelneef: the timesheet (werkbrief) routes the generic handler cannot answer.
-// Written from the callers (UrenRepoWeb and the screens FormWerkBrief, FormWerkbriefEdit, CtrlPlanlijst_werkbrief):
-// a placement's timesheet of a week (the kept one, else a new one), kept whole with its hours and wage components,
-// and the list of kept timesheets of a period joined with their worker and client.
+// Written from the callers (UrenRepoWeb and the screens FormWerkBrief, FormWerkbriefEdit, FormWerkBriefGenerator,
+// CtrlPlanlijst_werkbrief): a placement's timesheet of a week (the kept one, else a new one that is kept), kept whole with
+// its hours and wage components, its normal hours filled from the day planning, and the list of kept timesheets of a
+// period joined with their worker and client.
 // The financial documents (FormFinDoc) of chosen timesheets: per client or per timesheet a header, a line per kind of
 // hours, the VAT per rate. Also the layout library (LibLayoutRepoWeb, FormLayout) the hours letter merges into: a layout's bytes are kept
 // with it, its list per base layout shows their size and the name of its group.
@@ -37,7 +38,7 @@ static partial class Routes
 			lock (store.Gate) return Generic.Json(store.Find("liblayout", laId)?["la_image"]?.DeepClone() ?? "");
 		});
 
-		// A timesheet of one placement and a week: the kept one, else a new one (pw_id 0) for that placement.
+		// A timesheet of one placement and a week: the kept one, else a new one for that placement, kept with its id.
 		api.MapGet("uren/GetWerkBrief/{plId:int}/{start}", (int plId, string start) =>
 		{
 			lock (store.Gate)
@@ -46,7 +47,7 @@ static partial class Routes
 				if (kept != null) return Generic.Json(kept.DeepClone());
 				if (store.Find("uzkplaatsing", plId.ToString()) is not JsonObject pl) return Generic.Json(null);
 				var begin = DateTime.Parse(Day(start));
-				return Generic.Json(new JsonObject
+				var pw = new JsonObject
 				{
 					["pw_id"] = 0, ["pl_id"] = plId, ["uk_id"] = pl["pl_uk_id"]?.DeepClone(), ["kl_id"] = pl["pl_kl_id"]?.DeepClone(),
 					["pw_week"] = System.Globalization.ISOWeek.GetWeekOfYear(begin), ["pw_start"] = begin.ToString("s"), ["pw_eind"] = begin.AddDays(6).ToString("s"),
@@ -67,7 +68,9 @@ static partial class Routes
 					["pw_vr_gepland"] = InPeriod(pl, "pl_start", "pl_eind", begin.AddDays(4).ToString("s"), begin.AddDays(4).ToString("s")),
 					["pw_za_gepland"] = InPeriod(pl, "pl_start", "pl_eind", begin.AddDays(5).ToString("s"), begin.AddDays(5).ToString("s")),
 					["pw_zo_gepland"] = InPeriod(pl, "pl_start", "pl_eind", begin.AddDays(6).ToString("s"), begin.AddDays(6).ToString("s")),
-				});
+				};
+				store.Insert("werkbrief", pw);
+				return Generic.Json(pw.DeepClone());
 			}
 		});
 
@@ -83,6 +86,30 @@ static partial class Routes
 			pw.Remove("ChangedProperties"); // the hours and wage-component lines change inside their lists, so all is kept
 			lock (store.Gate)
 				return Generic.Json(UzkS(pw, "pw_id") is "" or "0" ? store.Insert("werkbrief", pw) > 0 : store.Update("werkbrief", pw));
+		});
+
+		// "Uren via dagplanning" (FormWerkBriefGenerator): the normal-hours line (ut_id 1) of a kept timesheet gets the hours of
+		// the days its placement is planned on in that week (PlaatsingDat, pd_code 1), and the week's hour totals follow.
+		api.MapPost("uren/SetWerkbriefNormaleUrenViaDagplanning/{pwId:int}", (int pwId) =>
+		{
+			var dagen = new[] { "ma", "di", "wo", "do", "vr", "za", "zo" };
+			decimal D(JsonObject r, string p) => decimal.TryParse(UzkS(r, p), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : 0;
+			lock (store.Gate)
+			{
+				if (store.Find("werkbrief", pwId.ToString())?.DeepClone() is not JsonObject pw || pw["Uren"] is not JsonArray lines) return Results.Ok();
+				var uren = lines.OfType<JsonObject>().ToList();
+				int week = (DateTime.Parse(Day(pw["pw_start"])) - new DateTime(1900, 1, 1)).Days;
+				foreach (var regel in uren.Where(u => UzkS(u, "ut_id") == "1"))
+					for (int i = 0; i < 7; i++)
+						if (store.Coll("PlaatsingDat").FirstOrDefault(pd => UzkS(pd, "pd_pl_id") == UzkS(pw, "pl_id") && UzkS(pd, "pd_dt_id") == (week + i).ToString() && UzkS(pd, "pd_code") == "1") is JsonObject pd)
+							regel["wu_" + dagen[i]] = D(pd, "pd_uren");
+				foreach (var u in uren) u["wu_totaal"] = dagen.Sum(d => D(u, "wu_" + d));
+				foreach (var d in dagen) pw["pw_" + d] = uren.Sum(u => D(u, "wu_" + d));
+				pw["pw_totaaluren"] = uren.Sum(u => D(u, "wu_totaal"));
+				pw["pw_totaalurendec"] = uren.Where(u => D(u, "ut_id") < 4).Sum(u => D(u, "wu_totaal"));
+				store.Update("werkbrief", pw);
+				return Results.Ok();
+			}
 		});
 
 		// The kept timesheets whose week lies in [StartDat, EindDat], with their worker and client.

@@ -100,7 +100,8 @@ namespace Regelneef.Tests
                 Pick(voorstel, "grdAanvraagUzkStap", "vs_oms", "Gebeld");
                 Click(voorstel, "psbOk");
                 Until(() => !voorstel.Visible);
-                Pick(aanvraag, "grdAanvraagUzk", "au_uk_id", uk_id);
+                var kandidaat = (AanvraagUzkModel)Pick(aanvraag, "grdAanvraagUzk", "vs_oms", "Gebeld");
+                Assert.Equal((uk_id, "Voorstel, Piet"), (kandidaat.au_uk_id, kandidaat.uzknaam));
                 aanvraag.Close();
 
                 var list = SignedIn.OpenFromMenu<FormPlanlijstVoorstel>("Relaties", "Voorstellen");

@@ -259,6 +259,34 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void UzkGoed_LentItemLentAgain_GivesTheOverlapMessageAndIsNotKept()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int gd_id = Wait(AppRoot.Get<IGoedRepo>().Insert(new GoedModel { gd_oms = "Helm open 1" }));
+                Wait(AppRoot.Get<IUzkGoedRepo>().Insert(new UzkGoedModel { ug_gd_id = gd_id, ug_uk_id = NewUzk("Eerstelener"), ug_start = DateTime.Today }));
+                int uk_id = NewUzk("Tweedelener");
+                var list = SignedIn.OpenFromMenu<FormUzk>("Uitzendkrachten", "Uitzendkrachten");
+                Field<Control>(list, "sleNaam").Text = "Tweedelener";
+                Field<Button>(list, "psbSearch").PerformClick();
+                Focus(list, "uk_id", uk_id.ToString());
+                Choose<FormGoed>("gd_oms", "Helm open 1");
+                Field<MenuItem>(list, "mniPlaatsenGoed").PerformClick();
+                var edit = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormUzkGoedMultiEdit>().FirstOrDefault(f => f.Visible));
+                SignedIn.WaitFor(() => Field<System.Data.DataTable>(edit, "uzkgoed").Rows.Count == 1 ? "" : null);
+                Field<Button>(edit, "psbOk").PerformClick();
+                var msg = SignedIn.WaitFor(() => Field<System.Data.DataTable>(edit, "uzkgoedmsg").Rows.Cast<System.Data.DataRow>().Select(r => (string)r["um_msg"]).FirstOrDefault());
+                Assert.Contains(DateTime.Today.ToString("dd-MM-yyyy"), msg);
+                Assert.Contains("Jan Eerstelener", msg);
+                Assert.True(edit.Visible);
+                Assert.DoesNotContain(Wait(AppRoot.Get<IUzkGoedRepo>().GetList()), ug => ug.ug_uk_id == uk_id);
+                SignedIn.WhenShown<Form>(ask => ask.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.Yes).PerformClick());
+                edit.Close();
+                list.Close();
+            });
+        }
+
+        [Fact]
         public void Fiets_NewBicycle_IsKeptListedAndItsLoanOnPlanlijst()
         {
             SignedIn.RunUi(() =>

@@ -122,6 +122,31 @@ namespace Regelneef.Tests
                 Assert.Equal((8m, 8m, 0m, 40m), (kept.pw_ma, kept.pw_vr, kept.pw_za, kept.pw_totaaluren));
             });
         }
+
+        [Fact]
+        public void WerkBriefGenerator_ViaDagplanning_FillsThePlannedDaysWithTheirHours()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int pl_id = NewPlaatsing("Dagplanningman");
+                Await(AppRoot.Get<IUzkPlaatsingRepo>().SaveDagPlanning(new List<PlaatsingModel>(), new List<PlaatsingDatModel>
+                {
+                    new PlaatsingDatModel { pd_pl_id = pl_id, pd_dt_id = Monday.DaysSince1900(), pd_code = 1, pd_uren = 8 },
+                    new PlaatsingDatModel { pd_pl_id = pl_id, pd_dt_id = Monday.AddDays(2).DaysSince1900(), pd_code = 1, pd_uren = 6.5m },
+                }));
+                var gen = new FormWerkBriefGenerator { PlaatsingIds = new List<int> { pl_id }, StartDate = Monday, WeekNr = 1 };
+                gen.SetTarget(SignedIn.Shell(), Screen.PrimaryScreen);
+                gen.Show();
+                Field<DevExpress.XtraEditors.CheckEdit>(gen, "rdbUrenViaDagplanning").Checked = true;
+                SignedIn.WaitFor(() => Field<Control>(gen, "lblPlaatsingCount").Text.Contains("{0") ? null : "");
+                Field<Button>(gen, "psbStart").PerformClick();
+                SignedIn.WaitFor(() => gen.IsDisposed || !gen.Visible ? "" : null);
+
+                WerkBriefModel kept = SignedIn.WaitFor(() => Await(AppRoot.Get<IUrenRepo>().GetWerkBrief(pl_id, Monday)) is var w && w.pw_totaaluren > 0 ? w : null);
+                var normaal = kept.Uren.Single();
+                Assert.Equal((8m, 0m, 6.5m, 14.5m), (normaal.wu_ma, normaal.wu_di, normaal.wu_wo, kept.pw_totaaluren));
+            });
+        }
             [Fact]
         public void Urenbrief_ForAChosenClient_GivesTheLayoutItsWorkersPlannedDaysAndHours()
         {

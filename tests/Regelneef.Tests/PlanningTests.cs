@@ -76,6 +76,42 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void Planbord_ShowsARequestWithItsNeededAndPlacedWorkersPerDay()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                var diversen = AppRoot.Get<IDiversenRepo>();
+                var settings = Await(diversen.GetSettingsItem());
+                settings.se_aanvraagopplanbord = true;
+                Await(diversen.UpdateSettings(settings));
+                try
+                {
+                    DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+                    int kl_id = NewKlant("Oogstklant");
+                    var aanvraag = AppRoot.Get<IAanvraagRepo>();
+                    int av_id = Await(aanvraag.Insert(new AanvraagModel { av_kl_id = kl_id, av_oms = "Oogst", av_dat = monday, av_dataanvang = monday, av_aantalperdag = true }));
+                    Await(aanvraag.SaveAanvraagDatList(new List<AanvraagDatModel> { new AanvraagDatModel { ad_id = -1, ad_av_id = av_id, ad_dt_id = monday.DaysSince1900(), ad_nodig = 2 } }));
+                    Await(AppRoot.Get<IUzkPlaatsingRepo>().Insert(new PlaatsingModel { pl_uk_id = NewUzk("Oogstman"), pl_kl_id = kl_id, pl_av_id = av_id, pl_start = monday }));
+
+                    var bord = SignedIn.OpenFromMenu<FormPlanbordUzk>("Uitzendkrachten", "Planbord");
+                    var grid = bord.Controls.Find("grdMain", true).OfType<DevExpress.XtraGrid.GridControl>().First();
+                    var row = SignedIn.WaitFor(() => ((System.Collections.IEnumerable)grid.DataSource)?.OfType<PlanbordUzkModel>().FirstOrDefault(r => r.av_id == av_id));
+                    Assert.Equal((1, "Oogstklant", "Oogst"), (row.isaanvraag, row.kl_naam, row.av_oms));
+                    var maandag = new DagInfoPlanbordUzk(row.dag01info);
+                    Assert.Equal((true, 2, 1), (maandag.IsAanvraag, maandag.AantalNodig, maandag.AantalGeplaatst));
+                    Assert.Equal((0, 1), (new DagInfoPlanbordUzk(row.dag02info).AantalNodig, new DagInfoPlanbordUzk(row.dag02info).AantalGeplaatst));
+                    bord.Close();
+                }
+                finally
+                {
+                    settings.se_aanvraagopplanbord = false;
+                    Await(diversen.UpdateSettings(settings));
+                }
+            });
+        }
+
+        [Fact]
         public void PlaatsingEdit_EndBeforeStart_IsRefusedWithTheCodesMessage()
         {
             SignedIn.RunUi(() =>

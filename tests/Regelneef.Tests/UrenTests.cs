@@ -140,7 +140,7 @@ namespace Regelneef.Tests
 
                 var uren = AppRoot.Get<IUrenRepo>();
                 WerkBriefModel brief = Await(uren.GetWerkBrief(pl_id, monday));
-                Assert.Equal(0, brief.pw_id);
+                Assert.True(brief.pw_id > 0);
                 brief.pw_ma = 8;
                 Assert.True(Await(uren.SaveWerkBrief(brief)));
                 Assert.Equal(8, Await(uren.GetWerkBrief(pl_id, monday)).pw_ma);
