@@ -65,6 +65,21 @@ static partial class Routes
 				})));
 		});
 
+		// Likewise the root folder of a client, car, housing, mediation, loan good (folder category: Tables 2, 3, 4, 6, 7),
+		// branch or CAO, whose screen roots its document tab at the record's own folder: made when the record is first read.
+		foreach (var (seg, fo, name, fc) in new[] { ("klant", "kl_fo_id", "kl_naam", 2), ("auto", "au_fo_id", "au_kenteken", 3), ("accom", "ac_fo_id", "ac_naam", 4),
+			("bemiddel", "bm_fo_id", "bm_naam", 6), ("goed", "gd_fo_id", "gd_oms", 7), ("filiaal", "fi_fo_id", "fi_naam", 0), ("cao", "ca_fo_id", "ca_oms", 0) })
+			api.MapGet(seg + "/{id:int}", (string id) =>
+			{
+				lock (store.Gate)
+				{
+					var r = store.Find(seg, id);
+					if (r != null && Int(Store.Get(r, fo)) == 0)
+						store.Update(seg, new JsonObject { [store.Key(seg)] = Store.Get(r, store.Key(seg))?.DeepClone(), [fo] = Int(AddFolder(0, 0, Store.Str(Store.Get(r, name)) ?? "", fc: fc)["fo_id"]) });
+					return Generic.Json(r?.DeepClone());
+				}
+			});
+
 		api.MapPost("doc/GetAllFoldersAndDocsFromRoot", async (HttpContext ctx) =>
 		{
 			var crit = await Generic.Body(ctx) as JsonObject;

@@ -27,7 +27,24 @@ static partial class Routes
 			&& KlHas(kl, crit, "Telefoon", "kl_tel") && KlHas(kl, crit, "Kvk", "kl_kvk") && KlHas(kl, crit, "Postcode", "kl_postcode")
 			&& (KlS(crit, "NaamContactpersoon").Trim() == "" || store.Coll("KlantPersoon").Any(kp => KlS(kp, "kp_kl_id") == KlS(kl, "kl_id") && KlHas(kp, crit, "NaamContactpersoon", "kp_naam")))
 			&& (fil.Count == 0 || KlS(kl, "kl_fi_id") == "" || fil.Contains(KlS(kl, "kl_fi_id")))
-			&& (KlS(crit, "InclSlapend") == "true" || KlS(kl, "kl_slapend") != "true")).ToList();
+			&& (KlS(crit, "InclSlapend") == "true" || KlS(kl, "kl_slapend") != "true") && KlantSelect(store, kl, crit)).ToList();
+	}
+
+	// The other criteria of FormKlant: the ticked client types (none ticked: no filter; kl_kt_id 2 a prospect, 3 other,
+	// else a client), the picked branches (branche), levels, groups and functions (one of them), and whether the client
+	// has (or has not) had a contact moment or a running placement in the last HeeftContact_dagen / HeeftPlaatsing_dagen days.
+	static bool KlantSelect(Store store, JsonObject kl, JsonObject crit)
+	{
+		string id = KlS(kl, "kl_id"), kt = KlS(kl, "kl_kt_id");
+		var types = new[] { ("Type_Klant", kt is not ("2" or "3")), ("Type_Prospect", kt == "2"), ("Type_Overig", kt == "3") };
+		bool OneOf(string f, string prop) => KlIds(crit, f) is var want && (want.Count == 0 || want.Contains(KlS(kl, prop)));
+		bool Is(string f, bool has) => KlS(crit, f) is not ("true" or "false") || (KlS(crit, f) == "true") == has;
+		DateTime Since(string f) => DateTime.Today.AddDays(-Num(crit, f));
+		return (!types.Any(t => KlS(crit, t.Item1) == "true") || types.Any(t => KlS(crit, t.Item1) == "true" && t.Item2))
+			&& OneOf("BrancheIds", "kl_br_id") && OneOf("NiveauIds", "kl_kn_id") && OneOf("KlantGroepIds", "kl_kf_id")
+			&& (KlIds(crit, "FunctieIds") is var fu && (fu.Count == 0 || store.Coll("KlantFunctie").Any(kf => KlS(kf, "kf_kl_id") == id && fu.Contains(KlS(kf, "kf_fu_id")))))
+			&& Is("HeeftContact", store.Coll("KlantContact").Any(kc => KlS(kc, "kc_kl_id") == id && Dat(kc, "kc_datum") >= Since("HeeftContact_dagen")))
+			&& Is("HeeftPlaatsing", store.Coll("uzkplaatsing").Any(pl => KlS(pl, "pl_kl_id") == id && Covers(pl, "pl_start", "pl_eind", Since("HeeftPlaatsing_dagen"), DateTime.Today)));
 	}
 
 	static partial void Klant(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)

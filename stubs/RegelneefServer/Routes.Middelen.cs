@@ -115,8 +115,35 @@ static partial class Routes
 		});
 	}
 
+	// <seg>/GetUzk<..>SummaryModel/{uk_id}: a worker's own bookings (FormUzkEdit's car, housing, bicycle and loan goods
+	// tabs), newest first, joined with their item; isactueel when it runs today, dagen its days (an open one up to today).
+	static void Summary(RouteGroupBuilder api, Store store, string seg, string own, string fk, string ukFk, string start, string end, Action<JsonObject, JsonObject, JsonObject> fill)
+	{
+		api.MapGet($"{seg}/GetUzk{char.ToUpper(seg[3]) + seg[4..]}SummaryModel/{{uk}}", (string uk) =>
+		{
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll(seg).Where(b => Store.Str(Store.Get(b, ukFk)) == uk && Dat(b, start) != null).OrderByDescending(b => Dat(b, start)).Select(b =>
+				{
+					var item = Find(store, own, b, fk);
+					var row = Row(b, item);
+					row["isactueel"] = Covers(b, start, end, DateTime.Today, DateTime.Today);
+					row["dagen"] = ((Dat(b, end) ?? DateTime.Today) - Dat(b, start).Value).Days + 1;
+					fill(row, b, item ?? new JsonObject());
+					return row;
+				})));
+		});
+	}
+
 	static partial void Middelen(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
 	{
+		Summary(api, store, "uzkauto", "auto", "ut_au_id", "ut_uk_id", "ut_start", "ut_eind", (row, b, au) => row["ar_oms"] = Num(b, "ut_ar_id") == 1 ? "Bestuurder" : "Meerijder");
+		Summary(api, store, "uzkaccom", "accom", "ua_ac_id", "ua_uk_id", "ua_start", "ua_eind", (row, b, ac) => { });
+		Summary(api, store, "uzkfiets", "fiets", "uf_fs_id", "uf_uk_id", "uf_start", "uf_eind", (row, b, fs) => row["fietstype"] = Store.Str(Store.Get(fs, "fs_fietstype")) ?? "");
+		Summary(api, store, "uzkgoed", "goed", "ug_gd_id", "ug_uk_id", "ug_start", "ug_eind", (row, b, gd) =>
+		{
+			row["gs_oms"] = Store.Str(Store.Get(Find(store, "goedsoort", gd, "gd_gs_id") ?? new JsonObject(), "gs_oms"));
+			row["kostenuzk"] = Yes(b, "ug_kostenuzk") ? "Ja" : "Nee";
+		});
 		// filiaal/GetAutoFiliaal|GetAccomFiliaal/{id}: the branch of a car or housing, 0 for none, -1 for an unknown one.
 		foreach (var (own, key) in new[] { ("auto", "au"), ("accom", "ac") })
 			api.MapGet($"filiaal/Get{char.ToUpper(own[0]) + own[1..]}Filiaal/{{id}}", (string id) =>

@@ -17,6 +17,76 @@ static partial class Routes
 	static bool UzkHas(JsonObject r, string prop, JsonObject crit, string field) =>
 		UzkS(crit, field).Trim() is var v && (v == "" || UzkS(r, prop).Contains(v, StringComparison.OrdinalIgnoreCase));
 
+	// A borrowed worker (ingeleend) has a lender; an absent one an absence on the search's base date.
+	static bool UzkIngeleend(JsonObject uk) => UzkS(uk, "uk_ui_id") is not ("" or "0");
+
+	static bool UzkAbsent(Store store, JsonObject uk, JsonObject crit) =>
+		store.Coll("uzkabsent").Any(ub => UzkS(ub, "ub_uk_id") == UzkS(uk, "uk_id") && Covers(ub, "ub_start", "ub_eind", Dat(crit, "BasisDatum") ?? DateTime.Today, Dat(crit, "BasisDatum") ?? DateTime.Today));
+
+	// The selection tabs of FormUzk (GetCrit) beyond its text fields. A list criterion holds when it is empty; the
+	// picked functions, education and certificates each one of them, all of them when combined (..Gecombineerd), the
+	// features all of them; a yes/no criterion (null: no filter) compares the worker's flag or state, a state (placed,
+	// in a car or housing, absent) on the base date; the age is counted on the base date.
+	static bool UzkSelect(Store store, JsonObject uk, JsonObject crit)
+	{
+		string id = UzkS(uk, "uk_id");
+		var day = Dat(crit, "BasisDatum") ?? DateTime.Today;
+		List<string> Ids(string f) => Store.Get(crit, f) is JsonArray a ? a.Select(Store.Str).ToList() : new();
+		bool? YesNo(string f) => UzkS(crit, f) switch { "true" => true, "false" => false, _ => null };
+		bool Is(string f, bool has) => YesNo(f) is not bool want || want == has;
+		IEnumerable<JsonObject> Of(string coll, string fk) => store.Coll(coll).Where(r => UzkS(r, fk) == id);
+		bool Picked(string f, string coll, string fk, string refKey, bool all)
+		{
+			var want = Ids(f);
+			var has = Of(coll, fk).Select(r => UzkS(r, refKey)).ToHashSet();
+			return want.Count == 0 || (all ? want.All(has.Contains) : want.Any(has.Contains));
+		}
+		bool OneOf(string f, string prop) => Ids(f) is var want && (want.Count == 0 || want.Contains(UzkS(uk, prop)));
+		bool From(string f, DateTime? d) => Dat(crit, f) is not DateTime c || d >= c;
+		bool Until(string f, DateTime? d) => Dat(crit, f) is not DateTime c || d <= c;
+		bool During(string coll, string fk, string start, string end, DateTime from, DateTime to) => Of(coll, fk).Any(r => Covers(r, start, end, from, to));
+
+		var born = Dat(uk, "uk_geboorte");
+		int? age = born is DateTime b ? day.Year - b.Year - (day < b.AddYears(day.Year - b.Year) ? 1 : 0) : null;
+		int min = Num(crit, "LeeftijdMin"), max = Num(crit, "LeeftijdMax");
+		var lastPlaced = Of("uzkplaatsing", "pl_uk_id").Select(pl => Dat(pl, "pl_start")).Max();
+		var land = store.Find("land", UzkS(uk, "uk_la_idadr")) is JsonObject la ? UzkS(la, "la_naam") : UzkS(uk, "la_naamadr");
+		var talen = store.Coll("UzkTaalInfo").Where(t => UzkS(t, "_parent") == id).ToList();
+		var kenmerken = store.Coll("UzkKenmerk").Where(k => UzkS(k, "_parent") == id && UzkS(k, "used") == "true").Select(k => UzkS(k, "km_id")).ToHashSet();
+		string[] dagen = { "zo", "ma", "di", "wo", "do", "vr", "za" };
+		bool Available(DateTime d) => Yes(uk, "uk_besperdag") ? Of("UzkBes", "ub_uk_id").Any(ub => Dat(ub, "ub_dat") == d) : Yes(uk, "uk_bes" + dagen[(int)d.DayOfWeek]);
+		DateTime van = Dat(crit, "BeschikbaarDatum1") ?? day, tot = Dat(crit, "BeschikbaarDatum2") ?? van;
+
+		return (min <= 0 || age >= min) && (max <= 0 || age <= max) && (Dat(crit, "GeboorteDatum") is not DateTime gd || born == gd)
+			&& (UzkS(crit, "KlantNaam").Trim() is var kn && (kn == "" || Of("uzkplaatsing", "pl_uk_id").Any(pl =>
+				UzkS(store.Find("klant", UzkS(pl, "pl_kl_id")) ?? new JsonObject(), "kl_naam").Contains(kn, StringComparison.OrdinalIgnoreCase))))
+			&& (UzkS(crit, "Land").Trim() is var ln && (ln == "" || land.Contains(ln, StringComparison.OrdinalIgnoreCase)))
+			&& Picked("FunctieIds", "UzkFunctie", "uf_uk_id", "uf_fu_id", Yes(crit, "FunctieGecombineerd"))
+			&& Picked("OpleidIds", "UzkOpleid", "uo_uk_id", "uo_op_id", Yes(crit, "OpleidGecombineerd"))
+			&& Picked("CertiIds", "UzkCerti", "uc_uk_id", "uc_cr_id", Yes(crit, "CertiGecombineerd"))
+			&& Ids("KenmerkIds").All(kenmerken.Contains)
+			&& OneOf("NiveauIds", "uk_un_id") && OneOf("NatioIds", "uk_na_id") && OneOf("UitleenIds", "uk_ui_id") && OneOf("BeschikbaarIds", "uk_bb_id")
+			&& OneOf("InschrijfRedenIds", "uk_ir_id") && OneOf("DossierLocatieIds", "uk_dl_id") && OneOf("RelatieBeheerderIds", "uk_us_idrelbeh")
+			// A language asked for in speech (Woord) or writing (Geschrift) is one the worker has that way.
+			&& ((Store.Get(crit, "TaalInfo") as JsonObject)?["Items"] as JsonArray ?? new JsonArray()).OfType<JsonObject>()
+				.Where(t => Yes(t, "Woord") || Yes(t, "Geschrift")).All(t => talen.Any(h => UzkS(h, "Ta_id") == UzkS(t, "Ta_id")
+					&& (!Yes(t, "Woord") || Yes(h, "Woord")) && (!Yes(t, "Geschrift") || Yes(h, "Geschrift"))))
+			&& (Dat(crit, "OngeplandOp") is not DateTime op || !During("uzkplaatsing", "pl_uk_id", "pl_start", "pl_eind", op, op))
+			&& From("IngeschrevenNa", Dat(uk, "uk_inschrijfdat")) && Until("IngeschrevenVoor", Dat(uk, "uk_inschrijfdat"))
+			&& From("LaatsteContactNa", Dat(uk, "uk_laatstcontact")) && Until("LaatsteContactVoor", Dat(uk, "uk_laatstcontact"))
+			&& From("LaatstePlaatsingNa", lastPlaced) && Until("LaatstePlaatsingVoor", lastPlaced)
+			&& new[] { "A", "B", "C", "D", "BE", "CE", "DE", "T" }.All(r => Is("Rijbewijs_" + r, Yes(uk, "uk_rbw_" + r.ToLower())))
+			&& Is("EigenVervoer", Yes(uk, "uk_eigenvervoer")) && Is("GeslachtMan", Yes(uk, "uk_man"))
+			&& Is("IsActief", During("uzkplaatsing", "pl_uk_id", "pl_start", "pl_eind", day, day))
+			&& Is("InAuto", During("uzkauto", "ut_uk_id", "ut_start", "ut_eind", day, day))
+			&& Is("InAccom", During("uzkaccom", "ua_uk_id", "ua_start", "ua_eind", day, day))
+			&& Is("IdChecked", Yes(uk, "uk_idchecked")) && Is("InschrijvingChecked", Yes(uk, "uk_inschecked"))
+			&& Is("Inschrijver", Yes(uk, "uk_inschrijver")) && Is("KalenderRegistratie", Yes(uk, "uk_besperdag"))
+			&& Is("Ingeleend", UzkIngeleend(uk)) && Is("Absent", UzkAbsent(store, uk, crit))
+			// Available in the period: a day of it in the worker's calendar (per day) or on one of its weekdays.
+			&& Is("Beschikbaar", Enumerable.Range(0, Math.Max(0, (tot - van).Days + 1)).Any(d => Available(van.AddDays(d))));
+	}
+
 	static partial void Uzk(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
 	{
 		// The report layouts (rep) that every list builds its columns from (WelveVio.Rep, RepRepoWeb), answered from the
@@ -105,13 +175,16 @@ static partial class Routes
 					merge.Contains(UzkS(uk, "uk_id")) ||
 					!Yes("SelectNone")
 					&& (fil.Count == 0 || UzkS(uk, "uk_fi_id") == "" || fil.Contains(UzkS(uk, "uk_fi_id")))
-					&& (UzkHas(uk, "uk_naam", crit, "Naam") || UzkHas(uk, "uk_voornaam", crit, "Naam"))
+					// Select all ignores the selection tabs (FormUzk disables them), not the exclusions.
+					&& (Yes("SelectAll") || (UzkHas(uk, "uk_naam", crit, "Naam") || UzkHas(uk, "uk_voornaam", crit, "Naam"))
 					&& UzkHas(uk, "uk_voornaam", crit, "RoepNaam") && UzkHas(uk, "uk_persnr", crit, "PersoneelsNummer")
 					&& UzkHas(uk, "uk_sofinr", crit, "BsnNummer") && UzkHas(uk, "uk_telefoon1", crit, "Telefoon")
 					&& UzkHas(uk, "uk_email", crit, "Email") && UzkHas(uk, "uk_plaats", crit, "Woonplaats")
 					&& UzkHas(uk, "uk_postcode", crit, "Postcode") && UzkHas(uk, "uk_reknr", crit, "BankRekeningNummer")
+					&& (!Yes("Slapend") || UzkS(uk, "uk_slapend") == "true") && (!Yes("Geblokkeerd") || UzkS(uk, "uk_blok") == "true")
+					&& UzkSelect(store, uk, crit))
 					&& !(Yes("NegeerSlapenden") && UzkS(uk, "uk_slapend") == "true") && !(Yes("NegeerGeblokkeerden") && UzkS(uk, "uk_blok") == "true")
-					&& (!Yes("Slapend") || UzkS(uk, "uk_slapend") == "true") && (!Yes("Geblokkeerd") || UzkS(uk, "uk_blok") == "true"))
+					&& !(Yes("NegeerIngeleenden") && UzkIngeleend(uk)) && !(Yes("NegeerAbsenten") && UzkAbsent(store, uk, crit)))
 					.Select(uk =>
 					{
 						var row = (JsonObject)uk.DeepClone();
@@ -151,6 +224,62 @@ static partial class Routes
 			lock (store.Gate)
 				return Generic.Json(store.Find("uzk", id) is not JsonObject uk ? -1 : int.TryParse(UzkS(uk, "uk_fi_id"), out var fi) ? fi : 0);
 		});
+
+		// FormUzkEdit's checks on save: uzk/PersoneelsnummerEldersInGebruik/{persnr}/{uk_id}/{fi_id} whether another kept
+		// worker has the personnel number (within branch fi_id, -100 for all branches); uzk/BsnEldersInGebruik/{bsn}/{uk_id}/{fi_id}
+		// another worker with the BSN (null for none), zelfdeadmin when its branch has the administration of branch fi_id;
+		// uzk/GetOpenPlanningInfo/{uk_id} the worker's placements, cars, housing, bicycles and loan goods not ended before today.
+		string AdmOf(string fi) => UzkS(store.Find("filiaal", fi) ?? new JsonObject(), "fi_af_id") is var af && af != "0" ? af : "";
+		api.MapGet("uzk/PersoneelsnummerEldersInGebruik/{nr}/{uk}/{fi}", (string nr, string uk, string fi) =>
+		{
+			lock (store.Gate)
+				return Generic.Json(store.Coll("uzk").Any(w => UzkS(w, "uk_id") != uk && UzkS(w, "uk_persnr").Trim().Equals(nr.Trim(), StringComparison.OrdinalIgnoreCase)
+					&& (fi == "-100" || UzkS(w, "uk_fi_id") == fi)));
+		});
+		api.MapGet("uzk/BsnEldersInGebruik/{bsn}/{uk}/{fi}", (string bsn, string uk, string fi) =>
+		{
+			lock (store.Gate)
+			{
+				var other = store.Coll("uzk").Where(w => UzkS(w, "uk_id") != uk && UzkS(w, "uk_sofinr").Trim() == bsn.Trim())
+					.OrderBy(w => AdmOf(UzkS(w, "uk_fi_id")) == AdmOf(fi) ? 0 : 1).FirstOrDefault();
+				if (other == null) return Generic.Json(null);
+				var af = store.Find("adm", AdmOf(UzkS(other, "uk_fi_id"))) ?? new JsonObject();
+				return Generic.Json(new JsonObject
+				{
+					["zelfdeadmin"] = AdmOf(UzkS(other, "uk_fi_id")) == AdmOf(fi), ["uk_persnr"] = UzkS(other, "uk_persnr"), ["uk_naam"] = UzkNaamAvt(other),
+					["fi_naam"] = UzkS(store.Find("filiaal", UzkS(other, "uk_fi_id")) ?? new JsonObject(), "fi_naam"),
+					["af_id"] = int.TryParse(UzkS(af, "af_id"), out var afId) ? afId : 0, ["af_oms"] = UzkS(af, "af_oms"),
+				});
+			}
+		});
+		api.MapGet("uzk/GetOpenPlanningInfo/{uk}", (string uk) =>
+		{
+			int Open(string coll, string fk, string end) => store.Coll(coll).Count(r => UzkS(r, fk) == uk && (Dat(r, end) is not DateTime e || e >= DateTime.Today));
+			lock (store.Gate)
+				return Generic.Json(new JsonObject
+				{
+					["PlaatsingCount"] = Open("uzkplaatsing", "pl_uk_id", "pl_eind"), ["UzkAutoCount"] = Open("uzkauto", "ut_uk_id", "ut_eind"),
+					["UzkAccomCount"] = Open("uzkaccom", "ua_uk_id", "ua_eind"), ["UzkFietsCount"] = Open("uzkfiets", "uf_uk_id", "uf_eind"),
+					["UzkGoedCount"] = Open("uzkgoed", "ug_uk_id", "ug_eind"),
+				});
+		});
+
+		// The current certificates of a worker as the CV's merge data reads them (FormCV.AddCertiColumnsToDataTable): the
+		// columns are those of the kept certificate types with a code, uzk_cert_<code>_nr and uzk_cert_<code>_geldigtot as
+		// the type keeps a number or a validity; one row under the UZK_CERT_.. names with the number and validity of the
+		// worker's certificate of each type that is valid longest (null where it has none).
+		List<(string Col, string Cr, string Field)> CertiColumns() => store.Coll("certi").Where(cr => UzkS(cr, "cr_code").Trim() != "")
+			.SelectMany(cr => new[] { ("nr", "cr_nr_active", "uc_nr"), ("geldigtot", "cr_geldigtot_active", "uc_geldigtot") }
+				.Where(c => UzkS(cr, c.Item2) == "true").Select(c => ("uzk_cert_" + UzkS(cr, "cr_code").Trim().ToUpper() + "_" + c.Item1, UzkS(cr, "cr_id"), c.Item3))).ToList();
+		api.MapGet("uzk/GetUzkCertiActualColumnsList", () => { lock (store.Gate) return Generic.Json(new JsonArray(CertiColumns().Select(c => (JsonNode)c.Col).ToArray())); });
+		JsonObject CertiActual(string uk)
+		{
+			var row = new JsonObject();
+			foreach (var (col, cr, field) in CertiColumns())
+				row[col.Replace("uzk_cert", "UZK_CERT")] = store.Coll("UzkCerti").Where(uc => UzkS(uc, "uc_uk_id") == uk && UzkS(uc, "uc_cr_id") == cr)
+					.OrderByDescending(uc => Dat(uc, "uc_geldigtot") ?? DateTime.MaxValue).Select(uc => Store.Get(uc, field)?.DeepClone()).FirstOrDefault();
+			return row;
+		}
 
 		// uzk/GetCV/{uk_id}/{us_id}: the worker's CV: its personal data, education, experience and certificates, with the
 		// branch of the worker and the user who makes it.
@@ -199,7 +328,7 @@ static partial class Routes
 					["certi_id"] = c["uc_id"]?.DeepClone(), ["certi_uk_id"] = c["uc_uk_id"]?.DeepClone(), ["certi_naam"] = UzkS(c, "cr_oms"),
 					["certi_nr"] = UzkS(c, "uc_nr"),
 				}).ToArray());
-				cv["CertiActualList"] = new JsonArray();
+				cv["CertiActualList"] = new JsonArray(CertiActual(uk));
 				return Generic.Json(cv);
 			}
 		});

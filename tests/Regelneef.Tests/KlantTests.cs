@@ -239,6 +239,41 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void KlantEdit_DocumentUploadedInItsArchive_IsKeptAndListed()
+        {
+            SignedIn.RunUi(() =>
+            {
+                AppClass.Instance.RegelneefArchief = true;
+                int kl_id = Kept(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Archief Klant", kl_plaats = "Breda", kl_fi_id = 1 }));
+                var edit = OpenKlant(kl_id);
+                Tab(edit, "tabDocs");
+                const System.Reflection.BindingFlags any = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                var ctrl = (CtrlDocExplorerV2)typeof(FormKlantEdit).GetField("ctrlDocExplorer", any).GetValue(edit);
+                var root = SignedIn.WaitFor(() => (FolderModel)typeof(CtrlDocExplorerV2).GetField("RootFolder", any).GetValue(ctrl));
+                Assert.Equal("Archief Klant", root.fo_name);
+
+                // The add button hands the files chosen in its file dialog to UploadFileList, then reloads (as for a worker's archive).
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + "-offerte.txt");
+                System.IO.File.WriteAllBytes(file, new byte[] { 5, 6, 7 });
+                var uploadType = typeof(CtrlDocExplorerV2).GetNestedType("UploadFileModel", any);
+                var uploads = (IList)Activator.CreateInstance(typeof(System.Collections.Generic.List<>).MakeGenericType(uploadType));
+                object upload = Activator.CreateInstance(uploadType);
+                uploadType.GetProperty("Folder").SetValue(upload, root);
+                uploadType.GetProperty("FilenameWithPath").SetValue(upload, file);
+                uploads.Add(upload);
+                Kept((Task)typeof(CtrlDocExplorerV2).GetMethod("UploadFileList", any).Invoke(ctrl, new object[] { uploads }));
+                Kept(ctrl.GetData());
+
+                var kept = Kept(AppRoot.Get<IDocRepo>().GetDocByName(root.fo_id, System.IO.Path.GetFileName(file)));
+                Assert.Equal(3, kept.do_size);
+                Assert.Equal(root.fo_id, Kept(AppRoot.Get<IKlantRepo>().GetItem(kl_id)).kl_fo_id);
+                var tree = (DevExpress.XtraTreeList.TreeList)typeof(CtrlDocExplorerV2).GetField("treeList", any).GetValue(ctrl);
+                Assert.Equal(kept.do_name, ((FolderDocNode)tree.GetDataRecordByNode(SignedIn.WaitFor(() => tree.FindNodeByKeyID(kept.do_id)))).Doc.do_name);
+                edit.Close();
+            });
+        }
+
+        [Fact]
         public void KvkCheck_FromTheClient_ShowsTheRegisterDataOfTheNumber()
         {
             SignedIn.RunUi(() =>

@@ -108,6 +108,50 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void UzkEdit_PersonnelNumberOfAnotherWorker_GivesTheMessageAndIsNotKept()
+        {
+            SignedIn.RunUi(() =>
+            {
+                Wait(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_fi_id = 1, uk_voornaam = "Ria", uk_naam = "Eerstenummer", uk_persnr = "P-4471" }));
+                var list = SignedIn.OpenFromMenu<FormUzk>("Uitzendkrachten", "Uitzendkrachten");
+                Click(list, "psbNew");
+                var edit = Shown<FormUzkEdit>();
+                Type(edit, "sleUk_voornaam", "Tom");
+                Type(edit, "sleUk_naam", "Tweedenummer");
+                Type(edit, "sleUk_persnr", "P-4471");
+                string message = null;
+                Box(() => Click(edit, "psbOk"), box => { message = string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text)); box.Close(); });
+                // The check runs across all branches (se_persnrcheck 0): the program's own message names Regelneef.
+                Assert.Contains("persnr al gebruikt binnen Regelneef", SignedIn.WaitFor(() => message));
+                Assert.True(edit.Visible);
+                Assert.DoesNotContain(Wait(AppRoot.Get<IUzkRepo>().GetList()), u => u.uk_naam == "Tweedenummer");
+
+                Type(edit, "sleUk_persnr", "P-4472");
+                Click(edit, "psbOk");
+                SignedIn.WaitFor(() => edit.IsDisposed || !edit.Visible ? "" : null);
+                Assert.Equal("P-4472", Wait(AppRoot.Get<IUzkRepo>().GetList()).Single(u => u.uk_naam == "Tweedenummer").uk_persnr);
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void Uzk_SearchOnBirthDate_FindsOnlyTheWorkerBornThatDay()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var repo = AppRoot.Get<IUzkRepo>();
+                int born = Wait(repo.Insert(new UzkModel { uk_fi_id = 1, uk_voornaam = "Lies", uk_naam = "Geboortedag", uk_geboorte = new DateTime(1990, 4, 12) }));
+                Wait(repo.Insert(new UzkModel { uk_fi_id = 1, uk_voornaam = "Joop", uk_naam = "Geboortedag", uk_geboorte = new DateTime(1985, 9, 3) }));
+                var list = SignedIn.OpenFromMenu<FormUzk>("Uitzendkrachten", "Uitzendkrachten");
+                Type(list, "sleUk_geboorte", new DateTime(1990, 4, 12));
+                Search(list, "Geboortedag");
+                // The list's first load (everyone) may have shown both: the search's answer shows the one born that day.
+                SignedIn.WaitFor(() => Rows(list, "grdMain").Where(r => Prop(r, "uk_naam") != "").Select(r => Prop(r, "uk_id")).SequenceEqual(new[] { born.ToString() }) ? "" : null);
+                list.Close();
+            });
+        }
+
+        [Fact]
         public void Uzk_KeptWorker_IsFoundAndShownInCv()
         {
             SignedIn.RunUi(() =>
