@@ -1,5 +1,6 @@
 // Stand-in for the Regelneef backend, part of the settings and administration job; written from the callers
-// (UserLevelRepoWeb, FormUserLevelEdit, UserPerm), not from any published server.
+// (UserLevelRepoWeb, FormUserLevelEdit, UserPerm, RegelneefApiKeyRepoWeb, the required fields of DiversenRepoWeb read by
+// FormKlantEdit, FormUzkEdit and FormUzkPlaatsingMultiEdit), not from any published server.
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -20,15 +21,33 @@ static partial class Routes
 			}
 		});
 		ApiKeys(api, store);
+
+		// The required fields of one screen (rf_rt_id 1 client, 2 worker, 3 placement): those ticked in the settings'
+		// list (CtrlReqField, kept as ReqField by SaveReqFieldList), in their order.
+		api.MapGet("diversen/GetReqFieldSimple/{rtId}", (string rtId) =>
+		{
+			lock (store.Gate)
+				return Generic.Json(new JsonArray(store.Coll("ReqField").Where(rf => Store.Str(rf["rf_rt_id"]) == rtId && Store.Str(rf["rf_req"]) == "true")
+					.OrderBy(rf => int.TryParse(Store.Str(rf["rf_order"]), out var order) ? order : 0)
+					.Select(rf => (JsonNode)new JsonObject { ["rf_field"] = rf["rf_field"]?.DeepClone(), ["rf_oms"] = rf["rf_oms"]?.DeepClone(), ["rf_omsEn"] = rf["rf_omsEn"]?.DeepClone() }).ToArray()));
+		});
 	}
 
-	// API keys: the key is shown once at its creation; a revoked key stays, with the reason, and answers 204.
+	// API keys: the key is shown once at its creation; a revoked key stays, with the reason, and answers 204. Who
+	// created, changed or revoked it is the signed-in caller; the names are read from the users when answered.
 	static void ApiKeys(RouteGroupBuilder api, Store store)
 	{
+		JsonObject Named(JsonObject key)
+		{
+			var copy = (JsonObject)key.DeepClone();
+			foreach (var who in new[] { "CreatedBy", "ModifiedBy", "RevokedBy" })
+				copy[who + "UserName"] = Store.Str(store.Find("user", Store.Str(key[who + "UserId"]) ?? "")?["us_naam"]);
+			return copy;
+		}
 		api.MapGet("api-keys", (bool includeRevoked) =>
 		{
 			lock (store.Gate)
-				return Generic.Json(Generic.Arr(store.Coll("apikey").Where(k => includeRevoked || k["RevokedAt"] == null)));
+				return Generic.Json(new JsonArray(store.Coll("apikey").Where(k => includeRevoked || k["RevokedAt"] == null).Select(k => (JsonNode)Named(k)).ToArray()));
 		});
 		api.MapPost("api-keys", async (HttpContext ctx) =>
 		{
@@ -39,10 +58,13 @@ static partial class Routes
 				["Id"] = 0, ["PublicKeyId"] = publicId, ["Name"] = request["Name"]?.DeepClone(), ["IsLegacy"] = false,
 				["CanRead"] = request["CanRead"]?.DeepClone(), ["CanWrite"] = request["CanWrite"]?.DeepClone(),
 				["CanImportInbox"] = request["CanImportInbox"]?.DeepClone(), ["IsEnabled"] = request["IsEnabled"]?.DeepClone(),
-				["CreatedAt"] = DateTimeOffset.Now.ToString("o"),
+				["CreatedAt"] = DateTimeOffset.Now.ToString("o"), ["CreatedByUserId"] = ctx.Items["us_id"] as int?,
 			};
-			lock (store.Gate) store.Insert("apikey", key);
-			return Generic.Json(new JsonObject { ["Key"] = key.DeepClone(), ["ApiKey"] = $"rn_{publicId}_{Guid.NewGuid():N}" });
+			lock (store.Gate)
+			{
+				store.Insert("apikey", key);
+				return Generic.Json(new JsonObject { ["Key"] = Named(key), ["ApiKey"] = $"rn_{publicId}_{Guid.NewGuid():N}" });
+			}
 		});
 		api.MapPatch("api-keys/{id}", async (HttpContext ctx, string id) =>
 		{
@@ -53,7 +75,8 @@ static partial class Routes
 				if (key == null) return Results.NotFound();
 				foreach (var change in changes.Where(c => c.Value != null)) key[change.Key] = change.Value.DeepClone();
 				key["ModifiedAt"] = DateTimeOffset.Now.ToString("o");
-				return Generic.Json(key.DeepClone());
+				key["ModifiedByUserId"] = ctx.Items["us_id"] as int?;
+				return Generic.Json(Named(key));
 			}
 		});
 		api.MapDelete("api-keys/{id}", (HttpContext ctx, string id) =>
@@ -64,6 +87,7 @@ static partial class Routes
 				if (key == null) return Results.NotFound();
 				key["RevokedAt"] = DateTimeOffset.Now.ToString("o");
 				key["RevokeReason"] = ctx.Request.Query["reason"].ToString();
+				key["RevokedByUserId"] = ctx.Items["us_id"] as int?;
 				key["IsEnabled"] = false;
 				return Results.NoContent();
 			}

@@ -60,34 +60,6 @@ static partial class Routes
 			}
 		});
 
-		// diversen/GetContactList/{orderBy}: the contact moments of the period (Datum1..Datum2) in FormContact, here those
-		// of clients (contacttype "klant", objectid the client), whose branch is one of FiliaalIds.
-		api.MapPost("diversen/GetContactList/{**orderBy}", async (HttpContext ctx) =>
-		{
-			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
-			var fil = KlIds(crit, "FiliaalIds");
-			DateTime? Dt(JsonObject r, string p) => DateTime.TryParse(KlS(r, p), out var d) ? d : null;
-			lock (store.Gate)
-			{
-				var rows = new List<JsonObject>();
-				foreach (var kc in store.Coll("KlantContact"))
-				{
-					var kl = store.Find("klant", KlS(kc, "kc_kl_id")) ?? new JsonObject();
-					if (Dt(kc, "kc_datum") is not DateTime d || Dt(crit, "Datum1") is DateTime d1 && d < d1 || Dt(crit, "Datum2") is DateTime d2 && d > d2
-						|| fil.Count > 0 && KlS(kl, "kl_fi_id") != "" && !fil.Contains(KlS(kl, "kl_fi_id"))) continue;
-					rows.Add(new JsonObject
-					{
-						["co_id"] = rows.Count + 1, ["contacttype"] = "Klant", ["contacttypeid"] = 1, ["objectid"] = kc["kc_kl_id"]?.DeepClone() ?? 0,
-						["contactid"] = kc["kc_id"]?.DeepClone() ?? 0, ["naam"] = KlS(kl, "kl_naam"), ["plaats"] = KlS(kc, "kc_plaats"), ["memo"] = KlS(kc, "kc_memo"),
-						["contactsoort"] = KlS(store.Find("ContactSoort", KlS(kc, "kc_cs_id")) ?? new JsonObject(), "cs_oms"),
-						["us_id"] = kc["kc_us_id"]?.DeepClone() ?? 0, ["us_naam"] = KlS(kc, "us_naam"), ["datum"] = kc["kc_datum"]?.DeepClone(),
-						["fi_naam"] = KlS(store.Find("filiaal", KlS(kl, "kl_fi_id")) ?? new JsonObject(), "fi_naam"),
-					});
-				}
-				return Generic.Json(Generic.Arr(rows));
-			}
-		});
-
 		// klant/GetKlantTarieven/{kl_id}: the client's tariffs, its percentage groups and the percentages of its tariffs.
 		api.MapGet("klant/GetKlantTarieven/{id}", (string id) =>
 		{

@@ -1,6 +1,6 @@
 // Part of the backend stand-in: the routes of the intermediaries, lenders, CAO, actions and signals screens that the
 // generic handler cannot answer, written from the callers (ActieRepoWeb, FormActie, CtrlActieAlert, EvalRepoWeb, FormEval,
-// VerloopRepoWeb, FormVerloop, FormVerloopEdit).
+// VerloopRepoWeb, FormVerloop, FormVerloopEdit), and the contact moments overview (DiversenRepoWeb.GetContactList, FormContact).
 // Actions are kept in the "actie" collection as ActieModel records; their views are built from them here.
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
@@ -121,6 +121,7 @@ static partial class Routes
 		}
 		Evaluaties(api, store);
 		Verloop(api, store);
+		Contacten(api, store);
 		api.MapPost("actie", (HttpContext ctx) => Kept(ctx, "actie"));
 		api.MapPatch("actie", (HttpContext ctx) => Kept(ctx, "actie"));
 		api.MapDelete("actie/{id}", (HttpContext ctx, string id) => Kept(ctx, "actie/" + id));
@@ -272,6 +273,66 @@ static partial class Routes
 				int vp = 0;
 				foreach (var row in rows) row["vp_id"] = ++vp;
 				return Generic.Json(Generic.Arr(rows.OrderBy(r => Store.Str(r["datum"])).ThenBy(r => ActieInt(r, "vp_id"))));
+			}
+		});
+	}
+
+	// The contact moments FormContact lists, per kind its detail button opens (ActieTypeEnum of the remark): the kept
+	// remarks (id <p>_id, date <p>_datum, user <p>_us_id), the field naming their record, the text, the kind of contact
+	// (its id field, collection and name), and the record's collection, name, place (the contact's own for a client) and
+	// branch (a request's is its client's, an intermediary has none).
+	static readonly (int Type, string Kind, string Coll, string P, string Ref, string Memo, string Soort, string SoortColl, string SoortNaam, string Owner, string Name, string Plaats, string Fil)[] ContactBronnen =
+	{
+		(1, "Klant", "KlantContact", "kc", "kc_kl_id", "kc_memo", "kc_cs_id", "contactsoort", "cs_oms", "klant", "kl_naam", "kc_plaats", "kl_fi_id"),
+		(2, "Uzk", "UzkOpmerk", "uo", "uo_uk_id", "uo_opm", null, null, null, "uzk", "uk_naam", "uk_plaats", "uk_fi_id"),
+		(4, "Accom", "AccomOpmerk", "ao", "ao_ac_id", "ao_opm", null, null, null, "accom", "ac_naam", "ac_plaats", "ac_fi_id"),
+		(5, "Auto", "AutoOpmerk", "ao", "ao_au_id", "ao_opm", null, null, null, "auto", "au_kenteken", null, "au_fi_id"),
+		(6, "Aanvraag", "AanvraagOpmerk", "ao", "ao_av_id", "ao_opm", "ao_os_id", "aanvraagopmerksoort", "os_oms", "aanvraag", "av_oms", "av_locatie", null),
+		(7, "Bemiddel", "BemiddelOpmerk", "bo", "bo_bm_id", "bo_opm", null, null, null, "bemiddel", "bm_naam", "bm_plaats", null),
+	};
+
+	// diversen/GetContactList/{orderBy}: the contact moments of the period (Datum1..Datum2) of every kind above, and the
+	// sent SMS (kept by FormSMS in "sms"; one to a worker is his, another names no record) unless ExclSms, whose record's
+	// branch is one of FiliaalIds (a record without a branch is everyone's).
+	static void Contacten(RouteGroupBuilder api, Store store)
+	{
+		api.MapPost("diversen/GetContactList/{**orderBy}", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			var fil = (Store.Get(crit, "FiliaalIds") as JsonArray)?.Select(Store.Str).ToList() ?? new List<string>();
+			DateTime? Dt(JsonObject r, string p) => DateTime.TryParse(Store.Str(Store.Get(r, p)), out var d) ? d : null;
+			string S(JsonObject r, string p) => r == null || p == null ? "" : Store.Str(Store.Get(r, p)) ?? "";
+			lock (store.Gate)
+			{
+				var rows = new List<JsonObject>();
+				void Add(JsonObject c, string p, string datum, int type, string kind, int objectId, string naam, string plaats, string fiId, string memo, string soort)
+				{
+					if (Dt(c, datum) is not DateTime d || Dt(crit, "Datum1") is DateTime d1 && d < d1 || Dt(crit, "Datum2") is DateTime d2 && d > d2
+						|| fil.Count > 0 && fiId != "" && !fil.Contains(fiId)) return;
+					var us = store.Find("user", S(c, p + "_us_id"));
+					rows.Add(new JsonObject
+					{
+						["co_id"] = rows.Count + 1, ["contacttype"] = kind, ["contacttypeid"] = type, ["objectid"] = objectId, ["contactid"] = ActieInt(c, p + "_id"),
+						["naam"] = naam, ["plaats"] = plaats, ["memo"] = memo, ["contactsoort"] = soort, ["us_id"] = ActieInt(c, p + "_us_id"),
+						["us_naam"] = us == null ? S(c, "us_naam") : S(us, "us_naam"), ["datum"] = d, ["fi_naam"] = S(store.Find("filiaal", fiId), "fi_naam"),
+					});
+				}
+				foreach (var b in ContactBronnen)
+					foreach (var c in store.Coll(b.Coll))
+					{
+						var owner = store.Find(b.Owner, S(c, b.Ref));
+						var fiId = b.Fil != null ? S(owner, b.Fil) : b.Owner == "aanvraag" ? S(store.Find("klant", S(owner, "av_kl_id")), "kl_fi_id") : "";
+						Add(c, b.P, b.P + "_datum", b.Type, b.Kind, ActieInt(c, b.Ref), S(owner, b.Name), S(b.Plaats?.StartsWith(b.P + "_") == true ? c : owner, b.Plaats),
+							fiId, S(c, b.Memo), b.Soort == null ? "" : S(store.Find(b.SoortColl, S(c, b.Soort)), b.SoortNaam));
+					}
+				if (!ActieBool(Store.Get(crit, "ExclSms")))
+					foreach (var sm in store.Coll("sms"))
+					{
+						var uk = store.Find("uzk", S(sm, "sm_uk_id"));
+						Add(sm, "sm", "sm_datetime", 2, uk == null ? "Sms" : "Uzk", uk == null ? 0 : ActieInt(sm, "sm_uk_id"),
+							uk == null ? S(sm, "sm_ontvangernaam") : S(uk, "uk_naam"), S(uk, "uk_plaats"), S(uk, "uk_fi_id"), S(sm, "sm_bericht"), "SMS");
+					}
+				return Generic.Json(Generic.Arr(rows.OrderBy(r => (DateTime)r["datum"])));
 			}
 		});
 	}

@@ -154,6 +154,33 @@ sealed class Store
 		return recs.ToList();
 	}
 
+	// The records whose names other records join, by the prefix of their fields: fg_oms of a function's group, bu_naam of
+	// a branch's bureau, af_code/af_oms of its administration, ul_oms of a user's level, fi_naam of a branch, as_oms of a
+	// request's status.
+	static readonly Dictionary<string, string> Joined = new(StringComparer.OrdinalIgnoreCase)
+	{
+		["fg"] = "functiegroep", ["bu"] = "bureau", ["af"] = "adm", ["ul"] = "userlevel", ["fi"] = "filiaal", ["as"] = "aanvraagstatus",
+	};
+
+	/// <summary>Fills the names an answered record joins from the records it names, as the real server's views do, not
+	/// as they were sent: a field <p>_x beside one <own>_<p>_id (or _uid) takes x of the record that id names; with no
+	/// id set a text names nothing.</summary>
+	public void Join(JsonNode answer)
+	{
+		foreach (var r in answer is JsonArray a ? a.OfType<JsonObject>() : answer is JsonObject o ? new[] { o } : [])
+			foreach (var (pre, coll) in Joined)
+			{
+				var fks = r.Select(p => p.Key).Where(k => Regex.IsMatch(k, $"^[A-Za-z]+_{pre}_u?id$", RegexOptions.IgnoreCase)).ToList();
+				if (fks.Count != 1) continue;
+				var id = Get(r, fks[0]);
+				var named = Meaningful(id) ? Find(coll, Str(id)) : null;
+				if (named == null && Meaningful(id)) continue;
+				foreach (var f in r.Select(p => p.Key).Where(k => k.StartsWith(pre + "_", StringComparison.OrdinalIgnoreCase) && k != Key(coll)).ToList())
+					if (named != null && named.ContainsKey(f)) r[f] = named[f]?.DeepClone();
+					else if (named == null && r[f] is JsonValue v && v.TryGetValue(out string _)) r[f] = "";
+			}
+	}
+
 	/// <summary>Save<Sub>List/{parent}: the posted list replaces the parent's child records; without a
 	/// parent each item is updated or added.</summary>
 	public void SaveList(string coll, string seg, string parentId, JsonArray items)
@@ -255,6 +282,7 @@ static class Generic
 				("Get", "item") when arg != null && store.Find(coll, arg) is JsonObject found => found.DeepClone(),
 				_ => Default(shape, name),
 			};
+			if (shape is "list" or "item") store.Join(result);
 		}
 		return shape == "void" ? Results.Ok() : Json(Fit(result, shape, name));
 	}

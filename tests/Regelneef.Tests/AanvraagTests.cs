@@ -83,7 +83,7 @@ namespace Regelneef.Tests
         {
             int kl_id = Kept(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = klant, kl_fi_id = 1 }));
             int fu_id = Kept(AppRoot.Get<IFunctieRepo>().Insert(new FunctieModel { fu_oms = "Chauffeur" }));
-            int av_id = Kept(AppRoot.Get<IAanvraagRepo>().Insert(new AanvraagModel { av_kl_id = kl_id, av_oms = "Heftruckchauffeur", av_dat = DateTime.Today, av_dataanvang = DateTime.Today }));
+            int av_id = Kept(AppRoot.Get<IAanvraagRepo>().Insert(new AanvraagModel { av_kl_id = kl_id, av_as_id = 1, av_oms = "Heftruckchauffeur", av_dat = DateTime.Today, av_dataanvang = DateTime.Today }));
             Kept(AppRoot.Get<IAanvraagRepo>().InsertAanvraagFunctie(new AanvraagFunctieModel { af_av_id = av_id, af_fu_id = fu_id, fu_oms = "Chauffeur", af_aantal = 1 }));
             return av_id;
         }

@@ -70,7 +70,7 @@ namespace Regelneef.Tests
         private static int NewAanvraag(string klant)
         {
             int kl_id = Kept(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = klant, kl_fi_id = 1 }));
-            return Kept(AppRoot.Get<IAanvraagRepo>().Insert(new AanvraagModel { av_kl_id = kl_id, av_oms = "Heftruck", av_dat = DateTime.Today, av_dataanvang = DateTime.Today }));
+            return Kept(AppRoot.Get<IAanvraagRepo>().Insert(new AanvraagModel { av_kl_id = kl_id, av_as_id = 1, av_oms = "Heftruck", av_dat = DateTime.Today, av_dataanvang = DateTime.Today }));
         }
 
         [Fact]

@@ -101,6 +101,45 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void PlaatsingEdit_OrderNumberTickedRequiredInTheSettings_IsRefusedWithItsMessage()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var settings = SignedIn.OpenFromMenu<FormSettings>("Beheer", "Instellingen");
+                var tab = settings.Controls.Find("tabReqField", true).OfType<DevExpress.XtraTab.XtraTabPage>().Single();
+                ((DevExpress.XtraTab.XtraTabControl)tab.Parent).SelectedTabPage = tab;
+                var reqFields = settings.Controls.Find("ctrlReqField", true).Single();
+                int row = Ui.Rows<ReqFieldModel>(reqFields, "grvReqField", r => r.Any(f => f.rf_field == "PL_ORDERNR")).FindIndex(f => f.rf_rt_id == 3 && f.rf_field == "PL_ORDERNR");
+                Ui.Field<DevExpress.XtraGrid.Views.Base.ColumnView>(reqFields, "grvReqField").SetRowCellValue(row, "rf_req", true);
+                settings.Controls.Find("psbOk", true).OfType<Button>().Single().PerformClick();
+                SignedIn.WaitFor(() => settings.IsDisposed || !settings.Visible ? settings : null);
+                try
+                {
+                    int uk_id = NewUzk("Zonderorder");
+                    var edit = Await(FormUzkPlaatsingMultiEdit.CreateOrActivate(FormUzkPlaatsingMultiEdit.FormUzkPlaatsingMultiEdit_MutMode.Insert, Screen.PrimaryScreen));
+                    Await(edit.AddUzkForInsert(new List<int> { uk_id }).ContinueWith(t => t.Exception));
+                    var slePl_start = edit.Controls.Find("slePl_start", true).OfType<DevExpress.XtraEditors.BaseEdit>().Single();
+                    slePl_start.EditValue = DateTime.Today;
+                    slePl_start.DoValidate();
+                    edit.Controls.Find("psbOk", true).OfType<Button>().Single().PerformClick();
+
+                    var msgs = Table(edit, "plaatsingmsg");
+                    var msg = SignedIn.WaitFor(() => msgs.Rows.Count > 0 ? string.Join(" | ", msgs.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["pm_msg"])) : null);
+                    Assert.Contains(edit.Controls.Find("txtPl_ordernr", true).Single().Text, msg);
+                    Assert.DoesNotContain(Await(AppRoot.Get<IUzkPlaatsingRepo>().GetList()), p => p.pl_uk_id == uk_id);
+                    CloseUnsaved(edit);
+                }
+                finally
+                {
+                    var repo = AppRoot.Get<IDiversenRepo>();
+                    var list = Await(repo.GetReqFieldList());
+                    list.Single(f => f.rf_rt_id == 3 && f.rf_field == "PL_ORDERNR").rf_req = false;
+                    Await(repo.SaveReqFieldList(list));
+                }
+            });
+        }
+
+        [Fact]
         public void Absentie_KeptForWorker_IsShownInAbsentieLijst()
         {
             SignedIn.RunUi(() =>

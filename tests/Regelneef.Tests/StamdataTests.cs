@@ -39,6 +39,41 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void Functie_MovedToAnotherGroup_ShowsItsNewGroupInTheListAndWhenReopened()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var groepen = AppRoot.Get<IFunctieGroepRepo>();
+                int oud = AsyncHelpers.RunSync(() => groepen.Insert(new FunctieGroepModel { fg_oms = "Logistiek" }));
+                int nieuw = AsyncHelpers.RunSync(() => groepen.Insert(new FunctieGroepModel { fg_oms = "Productie" }));
+                int fu_id = AsyncHelpers.RunSync(() => AppRoot.Get<IFunctieRepo>().Insert(new FunctieModel { fu_oms = "Orderpicker", fu_fg_id = oud }));
+
+                var list = SignedIn.OpenFromMenu<FormFunctie>("Tabellen", "Functie");
+                FormFunctieEdit Edit()
+                {
+                    Ui.Field<ColumnView>(list, "grvMain").FocusedRowHandle = Ui.Rows<FunctieModel>(list, "grvMain", r => r.Any(f => f.fu_id == fu_id)).FindIndex(f => f.fu_id == fu_id);
+                    return Ui.Open<FormFunctieEdit>(list, "psbEdit");
+                }
+                var edit = Edit();
+                SignedIn.WhenShown<FormFunctieGroep>(pick =>
+                {
+                    Ui.Field<ColumnView>(pick, "grvMain").FocusedRowHandle = Ui.Rows<FunctieGroepModel>(pick, "grvMain", r => r.Any(g => g.fg_id == nieuw)).FindIndex(g => g.fg_id == nieuw);
+                    Ui.Click(pick, "psbSelect");
+                });
+                var groep = Ui.Field<OurButtonEdit>(edit, "slbFg_oms");
+                groep.PerformClick(groep.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().First(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis));
+                SignedIn.WaitFor(() => groep.Text == "Productie" ? groep : null);
+                Ui.Ok(edit);
+
+                Ui.Rows<FunctieModel>(list, "grvMain", r => r.Any(f => f.fu_id == fu_id && f.fg_oms == "Productie"));
+                edit = Edit();
+                Assert.Equal("Productie", SignedIn.WaitFor(() => Ui.Field<OurButtonEdit>(edit, "slbFg_oms").Text is var t && t != "" ? t : null));
+                edit.Close();
+                list.Close();
+            });
+        }
+
+        [Fact]
         public void CheckDateType_AddedForCars_IsNotListedForHousing()
         {
             SignedIn.RunUi(() =>
