@@ -77,6 +77,7 @@ namespace Regelneef.Tests
 				Control<SimpleButton>(list, "psbNew").PerformClick();
 				var grid = Control<GridControl>(list, "grdMain");
 				SignedIn.WaitFor(() => ((IEnumerable<AdmModel>)grid.DataSource).FirstOrDefault(a => a.af_code == "30" && a.af_oms == "Uitzend Noord"));
+				SignedIn.WaitFor(() => Application.OpenForms.OfType<FormAdmEdit>().Any() ? null : list); // its screen closed after OK
 				list.Close();
 
 				var settings = SignedIn.OpenFromMenu<FormSettings>("Beheer", "Instellingen");

@@ -105,12 +105,19 @@ namespace Regelneef.Tests
                 {
                     Assert.True(AppClass.Instance.LicReadOnly);
                     Assert.False(AppClass.Instance.LicSms);
+                    FormAppShell.Instance.Close(); // a main window opened behind the licence check
                     var levels = SignedIn.OpenFromMenu<FormUserLevel>("Beheer", "Gebruikersniveaus");
                     Assert.False(Control<SimpleButton>(levels, "psbNew").Visible);
                     levels.Close();
+                    var communicatie = SignedIn.Shell().MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(g => g.Text == "Communicatie");
+                    Assert.False(communicatie.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "SMS").Enabled);
                 });
             }
-            finally { SignedIn.SignIn(); }
+            finally
+            {
+                SignedIn.RunUi(() => FormAppShell.Instance.Close());
+                SignedIn.SignIn();
+            }
         }
 
         [Fact]

@@ -197,6 +197,27 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void ImportUzk_ImportedWithoutValidatingFirst_AddsTheRows()
+        {
+            string file = TempFile("import-uzk.csv");
+            File.WriteAllText(file, "BSN;Roepnaam;Achternaam;Geboortedatum;Email\n234567892;Nina;Directimport;03-04-1992;nina@csv.test\n");
+            SignedIn.RunUi(() =>
+            {
+                var form = SignedIn.OpenFromMenu<FormImportUzk>("Import en export", "Import uitzendkrachten");
+                form.Controls.Find("cmbImportFiliaal", true).OfType<DevExpress.XtraEditors.LookUpEdit>().Single().EditValue = 1; // Hoofdkantoor
+                Await(Call(form, "ReadCsv", file));
+                string told = null, result = null;
+                Answer(DialogResult.Yes, t => { told = t; Answer(DialogResult.OK, r => result = r); });
+                Call(form, "psbImport_Click", null, EventArgs.Empty); // "Importeren" at once, "Valideren" not pressed
+                SignedIn.WaitFor(() => result);
+                Assert.True(told.Contains(": 1"), told);
+                var kept = Result(AppRoot.Get<IUzkRepo>().GetSimpleListByBSN(new List<string> { "234567892" }));
+                Assert.Equal("Directimport", Assert.Single(kept).uk_naam);
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void ImportUzk_ExcelAndXml_FillTheGridToReview()
         {
             string xlsx = TempFile("import-uzk.xlsx"), xml = TempFile("import-uzk.xml");

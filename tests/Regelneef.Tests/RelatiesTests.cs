@@ -241,6 +241,7 @@ namespace Regelneef.Tests
                 list.GetType().GetMethod("grdMain_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, new KeyEventArgs(Keys.G) });
                 SignedIn.WaitFor(() => AsyncHelpers.RunSync(() => repo.GetItem(row.actieid)).ac_gereed ? "" : null);
                 Assert.DoesNotContain(AsyncHelpers.RunSync(() => repo.GetActieAlertList(AppClass.Instance.UserId)), a => a.actieid == row.actieid);
+                SignedIn.WaitFor(() => panel.Visible ? null : panel); // the last due action done: the panel hides
                 list.Close();
             });
         }

@@ -107,12 +107,13 @@ namespace Regelneef
             return group;
         }
 
-        private void Add(ToolStripMenuItem group, string caption, string permKey, Func<Form> create)
+        private ToolStripMenuItem Add(ToolStripMenuItem group, string caption, string permKey, Func<Form> create)
         {
             ToolStripMenuItem item = new ToolStripMenuItem(caption);
             item.Enabled = permKey == null || userPerm.GetItem(permKey).Enabled;
             item.Click += (s, e) => OpenScreen(create);
             group.DropDownItems.Add(item);
+            return item;
         }
 
         private void BuildMenu()
@@ -151,7 +152,7 @@ namespace Regelneef
             Add(acties, "Signalering", PermString.FORMVERLOOP, () => new FormVerloop());
 
             ToolStripMenuItem communicatie = Group("Communicatie");
-            Add(communicatie, "SMS", PermString.FORMSMS, () => new FormSMS());
+            Add(communicatie, "SMS", PermString.FORMSMS, () => new FormSMS()).Enabled &= AppClass.Instance.LicSms;
             Add(communicatie, "SMS archief", PermString.FORMSMSARCHIEF, () => new FormSMSArchief());
             Add(communicatie, "SMS rapport", PermString.FORMSMSREPORT, () => new FormSMSReport());
             Add(communicatie, "WhatsApp", PermString.WAB_ENABLED, () => new FormWabInbox());

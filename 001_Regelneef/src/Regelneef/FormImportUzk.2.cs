@@ -16,7 +16,7 @@ public partial class FormImportUzk : FormAppBase2
     /// and its error list. Reference lists and candidate persons are loaded once before the loop,
     /// so each row is checked against the same data.
     /// </summary>
-    private async void DoValidate()
+    private async System.Threading.Tasks.Task DoValidate()
     {
         pnlInfo.Text = SoltaZaStrings.Valideren + "...";
         using (new HourGlass())

@@ -34,7 +34,7 @@ namespace Regelneef
             {
                 // Validation runs again right before importing so the summary reflects the current
                 // grid. Any remaining error blocks the import.
-                psbValidate_Click(null, null); // also gets the importSummary
+                await DoValidate(); // also gets the importSummary
 
                 if (this.importSummary.ErrorCount > 0)
                 {

@@ -411,7 +411,7 @@ namespace Regelneef
                     // Revalidation runs only for small lists, since it covers the whole list after
                     // each edit.
                     if (mainList.Count < 100)
-                        DoValidate();
+                        await DoValidate();
                 }
             }
         }
@@ -448,12 +448,12 @@ namespace Regelneef
             Application.DoEvents();
         }
 
-        private void cmbUzkImportKey_SelectedIndexChanged(object sender, EventArgs e)
+        private async void cmbUzkImportKey_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Only user changes revalidate; programmatic changes of the selection while loading do
             // not.
             if (cmbUzkImportKey.Focused)
-                DoValidate();
+                await DoValidate();
         }
 
         /// <summary>

@@ -89,9 +89,9 @@ namespace Regelneef
             AcceptSelection();
         }
 
-        private void psbValidate_Click(object sender, EventArgs e)
+        private async void psbValidate_Click(object sender, EventArgs e)
         {
-            DoValidate();
+            await DoValidate();
         }
 
         private void RefreshSummary()

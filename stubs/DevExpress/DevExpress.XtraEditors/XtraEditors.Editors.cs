@@ -95,7 +95,9 @@ namespace DevExpress.XtraEditors
 		protected virtual void OnEditValueChanged() { EditValueChanged?.Invoke(this, EventArgs.Empty); properties.RaiseEditValueChanged(this, EventArgs.Empty); }
 		void ShowEditValue() { updating = true; try { UpdateInner(); } finally { updating = false; } }
 		protected virtual void UpdateInner() { }
-		protected virtual void ApplyProperties() { Enabled = properties.Enabled; }
+		// Properties.Enabled is handed on when it changes; an editor's own Enabled (from code or its resources) stays otherwise.
+		protected virtual void ApplyProperties() { if (properties.Enabled != enabledApplied) Enabled = enabledApplied = properties.Enabled; }
+		bool enabledApplied = true;
 		public virtual string DisplayText => properties.GetDisplayText(editValue);
 		public override string Text { get => DisplayText; set => EditValue = value; }
 		public virtual void Reset() => EditValue = null;

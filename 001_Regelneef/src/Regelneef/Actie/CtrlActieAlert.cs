@@ -83,9 +83,9 @@ namespace Regelneef.Actie
             // still works.
             if (mainList == null) Setup();
             List<ActieAlertModel> actieAlertList = await AppRoot.Get<IActieRepo>().GetActieAlertList(AppClass.Instance.UserId);
-            // When nothing comes back, mainList is left as it is. Only the count check below
-            // decides whether the panel hides.
-            if (actieAlertList.IsNullOrEmpty() == false)
+            // When the call fails (null), mainList is left as it is; an empty answer empties it.
+            // Only the count check below decides whether the panel hides.
+            if (actieAlertList != null)
             {
                 bool doUpdateList = ListShouldRefresh(actieAlertList, mainList);
                 if (doUpdateList)
