@@ -31,6 +31,31 @@ static partial class Routes
 					.OrderBy(rf => int.TryParse(Store.Str(rf["rf_order"]), out var order) ? order : 0)
 					.Select(rf => (JsonNode)new JsonObject { ["rf_field"] = rf["rf_field"]?.DeepClone(), ["rf_oms"] = rf["rf_oms"]?.DeepClone(), ["rf_omsEn"] = rf["rf_omsEn"]?.DeepClone() }).ToArray()));
 		});
+
+		// The number counters (CounterRepoWeb; FormAdmEdit, the client screen's and worker screen's generated numbers), kept
+		// per key as Counter records (ct_id, ct_key, ct_counter): Set keeps the value, View shows it (0 for a key not kept),
+		// Get hands out the next number and keeps it.
+		JsonObject Counter(string key) => store.Coll("counter").FirstOrDefault(c => Store.Str(c["ct_key"]) == key);
+		void KeepCounter(string key, int value)
+		{
+			if (Counter(key) is JsonObject c) store.Update("counter", new JsonObject { ["ct_id"] = c["ct_id"]?.DeepClone(), ["ct_counter"] = value });
+			else store.Insert("counter", new JsonObject { ["ct_id"] = 0, ["ct_key"] = key, ["ct_counter"] = value });
+		}
+		int CounterOf(string key) => int.TryParse(Store.Str(Counter(key)?["ct_counter"]), out var n) ? n : 0;
+		api.MapGet("counter/View/{key}", (string key) => { lock (store.Gate) return Generic.Json(CounterOf(key)); });
+		api.MapPost("counter/Set/{key}/{value:int}", (string key, int value) => { lock (store.Gate) KeepCounter(key, value); return Results.Ok(); });
+		api.MapGet("counter/Get/{key}", (string key) =>
+		{
+			lock (store.Gate)
+			{
+				int next = CounterOf(key) + 1;
+				KeepCounter(key, next);
+				return Generic.Json(next);
+			}
+		});
+
+		// The users counted against the licence (FormUser): those with a login, the active ones.
+		api.MapGet("user/GetLoginCount", () => { lock (store.Gate) return Generic.Json(store.Coll("user").Count(u => Store.Str(u["us_actief"]) == "true")); });
 	}
 
 	// API keys: the key is shown once at its creation; a revoked key stays, with the reason, and answers 204. Who

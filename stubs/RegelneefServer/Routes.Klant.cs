@@ -142,5 +142,58 @@ static partial class Routes
 			lock (store.Gate)
 				return Generic.Json(store.Find("klant", id) is not JsonObject kl ? -1 : int.TryParse(KlS(kl, "kl_fi_id"), out var fi) ? fi : 0);
 		});
+
+		// klant/VulLegePostAdressen (the settings): a client with an empty postal address and a visiting address gets the
+		// visiting address as its postal address, as the client screen's button fills it; the answer is the number filled.
+		api.MapPost("klant/VulLegePostAdressen", () =>
+		{
+			string[] adres = { "kl_adres", "kl_huisnr", "kl_toev", "kl_postcode", "kl_plaats" }, post = { "kl_post_straat", "kl_post_huisnr", "kl_post_toev", "kl_post_postcode", "kl_post_plaats" };
+			lock (store.Gate)
+			{
+				var leeg = store.Coll("klant").Where(kl => post.All(p => KlS(kl, p).Trim() == "") && adres.Any(p => KlS(kl, p).Trim() != "")).ToList();
+				foreach (var kl in leeg)
+				{
+					var upd = new JsonObject { ["kl_id"] = kl["kl_id"]?.DeepClone() };
+					for (int i = 0; i < post.Length; i++) upd[post[i]] = KlS(kl, adres[i]);
+					store.Update("klant", upd);
+				}
+				return Generic.Json(leeg.Count);
+			}
+		});
+
+		// klant/VulKlantFunctieVia{Aanvraag,Plaatsing} (the settings): each client gets the functions of its requests
+		// (AanvraagFunctie) or placements it does not have yet, as KlantFunctie; the answer is the number added.
+		int VulKlantFunctie(IEnumerable<(string Kl, string Fu)> gebruikt)
+		{
+			int added = 0;
+			foreach (var (kl, fu) in gebruikt.Where(g => g.Kl is not ("" or "0") && g.Fu is not ("" or "0")).Distinct().ToList())
+			{
+				if (store.Coll("KlantFunctie").Any(kf => KlS(kf, "kf_kl_id") == kl && KlS(kf, "kf_fu_id") == fu) || store.Find("functie", fu) is not JsonObject f) continue;
+				store.Insert("KlantFunctie", new JsonObject { ["kf_id"] = 0, ["kf_kl_id"] = int.Parse(kl), ["kf_fu_id"] = int.Parse(fu), ["fu_readcode"] = KlS(f, "fu_readcode"), ["fu_oms"] = KlS(f, "fu_oms") });
+				added++;
+			}
+			return added;
+		}
+		api.MapPost("klant/VulKlantFunctieViaAanvraag", () =>
+		{
+			lock (store.Gate)
+				return Generic.Json(VulKlantFunctie(store.Coll("AanvraagFunctie").Select(af => (KlS(store.Find("aanvraag", KlS(af, "af_av_id")) ?? new JsonObject(), "av_kl_id"), KlS(af, "af_fu_id")))));
+		});
+		api.MapPost("klant/VulKlantFunctieViaPlaatsing", () =>
+		{
+			lock (store.Gate) return Generic.Json(VulKlantFunctie(store.Coll("uzkplaatsing").Select(pl => (KlS(pl, "pl_kl_id"), KlS(pl, "pl_fu_id")))));
+		});
+
+		// klantgroepfin/MakeDefault/{kf_id} (FormKlantGroepFin): that financial client group becomes the default, the others not.
+		api.MapPost("klantgroepfin/MakeDefault/{id}", (string id) =>
+		{
+			lock (store.Gate)
+			{
+				if (store.Find("klantgroepfin", id) == null) return Generic.Json(false);
+				foreach (var g in store.Coll("klantgroepfin").ToList())
+					store.Update("klantgroepfin", new JsonObject { ["kf_id"] = g["kf_id"]?.DeepClone(), ["kf_default"] = KlS(g, "kf_id") == id });
+				return Generic.Json(true);
+			}
+		});
 	}
 }

@@ -122,8 +122,9 @@ static partial class Routes
 		Evaluaties(api, store);
 		Verloop(api, store);
 		Contacten(api, store);
-		api.MapPost("actie", (HttpContext ctx) => Kept(ctx, "actie"));
-		api.MapPatch("actie", (HttpContext ctx) => Kept(ctx, "actie"));
+		// The return type named, so they are route handlers whose answer is written (not request delegates that drop it).
+		api.MapPost("actie", Task<IResult> (HttpContext ctx) => Kept(ctx, "actie"));
+		api.MapPatch("actie", Task<IResult> (HttpContext ctx) => Kept(ctx, "actie"));
 		api.MapDelete("actie/{id}", (HttpContext ctx, string id) => Kept(ctx, "actie/" + id));
 	}
 

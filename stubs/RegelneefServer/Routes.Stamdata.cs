@@ -41,5 +41,26 @@ static partial class Routes
 				return Generic.Json(Generic.Arr(store.Coll("Log").Where(l => At(l["lg_datetime"]) >= from && At(l["lg_datetime"]) <= to
 					&& Has(l["lg_type"], type) && Has(l["lg_message"], message)).OrderByDescending(l => At(l["lg_datetime"]))));
 		});
+
+		// functie/FunctieRemap/{van}/{naar}: every kept record that names the function van (a worker's, client's and request's
+		// functions, placements, experience, evaluations) names naar instead, with naar's code and name; a worker or client
+		// that already has naar keeps it once. False when either function is not kept.
+		api.MapPost("functie/FunctieRemap/{van}/{naar}", (string van, string naar) =>
+		{
+			lock (store.Gate)
+			{
+				if (store.Find("functie", van) == null || store.Find("functie", naar) is not JsonObject fu) return Generic.Json(false);
+				foreach (var (coll, field, owner) in new[] { ("UzkFunctie", "uf_fu_id", "uf_uk_id"), ("KlantFunctie", "kf_fu_id", "kf_kl_id"), ("AanvraagFunctie", "af_fu_id", null),
+					("uzkplaatsing", "pl_fu_id", null), ("UzkErvaring", "ue_fu_id", null), ("eval", "ev_fu_id", null) })
+					foreach (var r in store.Coll(coll).Where(r => Store.Str(r[field]) == van).ToList())
+					{
+						if (owner != null && store.Coll(coll).Any(o => Store.Str(o[owner]) == Store.Str(r[owner]) && Store.Str(o[field]) == naar)) { store.Delete(coll, Store.Str(r[store.Key(coll)])); continue; }
+						var upd = new JsonObject { [store.Key(coll)] = r[store.Key(coll)]?.DeepClone(), [field] = int.Parse(naar) };
+						foreach (var f in new[] { "fu_code", "fu_readcode", "fu_oms" }.Where(r.ContainsKey)) upd[f] = fu[f]?.DeepClone();
+						store.Update(coll, upd);
+					}
+				return Generic.Json(true);
+			}
+		});
 	}
 }

@@ -232,6 +232,100 @@ static partial class Routes
 					["fa_maxweken"] = int.TryParse(UzkS(fa, "fa_maxweken"), out var mw) ? mw : 0, ["uk_contweken"] = int.TryParse(UzkS(uk, "uk_contweken"), out var cw) ? cw : 0 });
 			}
 		});
+		// uzk/GetFaseList: the kept contract phases (Fase) of the branch organisation posted (BrancheOrgEnum: 1 NBBU, 2 ABU).
+		api.MapPost("uzk/GetFaseList", async (HttpContext ctx) =>
+		{
+			var bo = Store.Str(await Generic.Body(ctx));
+			lock (store.Gate) return Generic.Json(Generic.Arr(store.Coll("Fase").Where(fa => UzkS(fa, "fa_bo_id") == bo)));
+		});
+
+		// The settings' actions on the kept workers. SetInschrijvers: a worker never placed (no uzkplaatsing) is ticked as
+		// registrant (uk_inschrijver); the answer is the number ticked. SetSmsMarkers: a phone number that is a mobile number
+		// as the program tells one (FormUzkEditMulti: its digits and + start with 06, 00316 or 316) is ticked for SMS.
+		api.MapPost("uzk/SetInschrijvers", () =>
+		{
+			lock (store.Gate)
+			{
+				var nieuw = store.Coll("uzk").Where(uk => !Yes(uk, "uk_inschrijver") && !store.Coll("uzkplaatsing").Any(pl => UzkS(pl, "pl_uk_id") == UzkS(uk, "uk_id"))).ToList();
+				foreach (var uk in nieuw) store.Update("uzk", new JsonObject { ["uk_id"] = uk["uk_id"]?.DeepClone(), ["uk_inschrijver"] = true });
+				return Generic.Json(nieuw.Count);
+			}
+		});
+		api.MapPost("uzk/SetSmsMarkers", () =>
+		{
+			static bool Mobiel(string nr) => new string(nr.Where(c => char.IsDigit(c) || c == '+').ToArray()) is var n && (n.StartsWith("06") || n.StartsWith("00316") || n.StartsWith("316"));
+			lock (store.Gate)
+			{
+				foreach (var uk in store.Coll("uzk").ToList())
+				{
+					var upd = new JsonObject { ["uk_id"] = uk["uk_id"]?.DeepClone() };
+					foreach (var i in new[] { 1, 2, 3 }.Where(i => !Yes(uk, $"uk_tel{i}sms") && Mobiel(UzkS(uk, $"uk_telefoon{i}")))) upd[$"uk_tel{i}sms"] = true;
+					if (upd.Count > 1) store.Update("uzk", upd);
+				}
+				return Generic.Json(true);
+			}
+		});
+
+		// The book year's leave (FormBoekjaarEdit), kept on the worker: VerlofTransportSaldo carries each worker's balance
+		// over as its transport (total: standard plus transport); VerlofVerbruikRefresh/{year} counts its used leave as
+		// the holiday hours (ut_id 4, UrenType.VakantieDagen) of its kept timesheets of that year, and its balance as the
+		// total less that.
+		decimal Verlof(JsonObject r, string p) => decimal.TryParse(UzkS(r, p), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : 0;
+		api.MapPost("uzk/VerlofTransportSaldo", () =>
+		{
+			lock (store.Gate)
+				foreach (var uk in store.Coll("uzk").ToList())
+					store.Update("uzk", new JsonObject { ["uk_id"] = uk["uk_id"]?.DeepClone(), ["uk_verloftransport"] = Verlof(uk, "uk_verlofsaldo"),
+						["uk_verloftotaal"] = Verlof(uk, "uk_verlofstandaard") + Verlof(uk, "uk_verlofsaldo") });
+			return Generic.Json(true);
+		});
+		api.MapPost("uzk/VerlofVerbruikRefresh/{jaar:int}", (int jaar) =>
+		{
+			var dagen = new[] { "ma", "di", "wo", "do", "vr", "za", "zo" };
+			lock (store.Gate)
+			{
+				foreach (var uk in store.Coll("uzk").ToList())
+				{
+					decimal verbruik = store.Coll("werkbrief").Where(pw => UzkS(pw, "uk_id") == UzkS(uk, "uk_id") && Dat(pw, "pw_start")?.Year == jaar)
+						.SelectMany(pw => (pw["Uren"] as JsonArray ?? new JsonArray()).OfType<JsonObject>()).Where(u => UzkS(u, "ut_id") == "4").Sum(u => dagen.Sum(d => Verlof(u, "wu_" + d)));
+					decimal totaal = Verlof(uk, "uk_verlofstandaard") + Verlof(uk, "uk_verloftransport");
+					store.Update("uzk", new JsonObject { ["uk_id"] = uk["uk_id"]?.DeepClone(), ["uk_verloftotaal"] = totaal, ["uk_verlofverbruik"] = verbruik, ["uk_verlofsaldo"] = totaal - verbruik });
+				}
+				return Generic.Json(true);
+			}
+		});
+
+		// RegelConnect invitations (FormConnect, RcInviteModel): a connected worker (uk_ub_uid) answers 20; else the worker
+		// keeps an invite code and link and the invited status (9), and its chat an "invitation sent" message (100) with the
+		// address it went to; 0. A cancelled invitation (RcInviteCancelModel) drops the code and link, with its message (101).
+		// The stand-in mails nothing.
+		api.MapPost("connect/Invite", async (HttpContext ctx) =>
+		{
+			var m = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			lock (store.Gate)
+			{
+				if (store.Find("uzk", Store.Str(m["Uk_id"]) ?? "") is not JsonObject uk) return Generic.Json(new JsonObject { ["ResultCode"] = 10, ["Url"] = null });
+				if (UzkS(uk, "uk_ub_uid") != "") return Generic.Json(new JsonObject { ["ResultCode"] = 20, ["Url"] = null });
+				var code = Guid.NewGuid().ToString("N")[..8].ToUpperInvariant();
+				var url = $"{ctx.Request.Scheme}://{ctx.Request.Host}/connect/invite/{code}";
+				store.Update("uzk", new JsonObject { ["uk_id"] = uk["uk_id"]?.DeepClone(), ["uk_rcinvitecode"] = code, ["uk_rcinviteurl"] = url, ["connectstatus"] = 9 });
+				store.Insert("UzkMessage", new JsonObject { ["um_id"] = 0, ["um_uid"] = Guid.NewGuid().ToString(), ["um_uk_id"] = uk["uk_id"]?.DeepClone(), ["um_mt_id"] = 100,
+					["um_text"] = UzkS(uk, "uk_email"), ["um_sender"] = 1, ["um_senddate"] = DateTime.Now.ToString("s") });
+				return Generic.Json(new JsonObject { ["ResultCode"] = 0, ["Url"] = url });
+			}
+		});
+		api.MapPost("connect/InviteCancel", async (HttpContext ctx) =>
+		{
+			var m = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			lock (store.Gate)
+			{
+				if (store.Find("uzk", Store.Str(m["Uk_id"]) ?? "") is not JsonObject uk || UzkS(uk, "uk_rcinvitecode") == "") return Generic.Json(false);
+				store.Update("uzk", new JsonObject { ["uk_id"] = uk["uk_id"]?.DeepClone(), ["uk_rcinvitecode"] = null, ["uk_rcinviteurl"] = null, ["connectstatus"] = -1 });
+				store.Insert("UzkMessage", new JsonObject { ["um_id"] = 0, ["um_uid"] = Guid.NewGuid().ToString(), ["um_uk_id"] = uk["uk_id"]?.DeepClone(), ["um_mt_id"] = 101,
+					["um_text"] = "", ["um_sender"] = 1, ["um_senddate"] = DateTime.Now.ToString("s") });
+				return Generic.Json(true);
+			}
+		});
 
 		// filiaal/GetUzkFiliaal/{uk_id}: the branch of the kept worker, 0 without one (the own branch), -1 for no worker.
 		api.MapGet("filiaal/GetUzkFiliaal/{id}", (string id) =>

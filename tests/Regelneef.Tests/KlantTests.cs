@@ -84,6 +84,44 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void Klant_GeneratedDebtorNumber_FollowsTheAdministrationsCounter()
+        {
+            SignedIn.RunUi(() =>
+            {
+                // The head office's branch numbers its clients in an administration of its own; the program reads its
+                // branches once (AppLists), so here again as after a new start.
+                int af_id = Kept(AppRoot.Get<IAdmRepo>().Insert(new AdmModel { af_code = "70", af_oms = "Debiteuren" }));
+                var filialen = AppRoot.Get<IFiliaalRepo>();
+                var branch = Kept(filialen.GetItem(1));
+                branch.fi_af_id = af_id;
+                Kept(filialen.Update(branch));
+                AppClass.Instance.AppLists = new AppLists();
+                int kl_id = Kept(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Drukkerij Vos", kl_plaats = "Zeist", kl_fi_id = 1 }));
+
+                var list = SignedIn.OpenFromMenu<FormAdm>("Beheer", "Administraties");
+                SignedIn.WhenShown<FormAdmEdit>(adm =>
+                {
+                    var counter = Find<DevExpress.XtraEditors.BaseEdit>(adm, "sleCounterDebnr");
+                    SignedIn.WaitFor(() => counter.EditValue is int ? "" : null); // the kept counter is shown
+                    Ui.Click(adm, "lnkCounterDebnrEdit");
+                    counter.EditValue = 500;
+                    Click(adm, "psbOk");
+                });
+                Focus(list, "grdMain", Row(list, "grdMain", (AdmModel a) => a.af_id == af_id));
+                Click(list, "psbEdit");
+                SignedIn.WaitFor(() => Application.OpenForms.OfType<FormAdmEdit>().Any() ? null : list);
+                list.Close();
+
+                var edit = OpenKlant(kl_id);
+                Ui.Click(edit, "psbGenerateDebnr"); // "Genereren" (shown when the settings generate debtor numbers)
+                SignedIn.WaitFor(() => Find<Control>(edit, "sleKl_debnr").Text == "501" ? "" : null);
+                Click(edit, "psbOk");
+                Closed(edit);
+                Assert.Equal("501", Kept(AppRoot.Get<IKlantRepo>().GetItem(kl_id)).kl_debnr);
+            });
+        }
+
+        [Fact]
         public void Klant_AddedClient_IsKeptListedAndShownAgain()
         {
             SignedIn.RunUi(() =>

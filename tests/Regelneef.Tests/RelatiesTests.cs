@@ -20,9 +20,9 @@ namespace Regelneef.Tests
 
         public static T Field<T>(Control form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
 
-        /// <summary>Clicks a button as the user does (its Click handlers), also one hidden on a tab page not shown.</summary>
+        /// <summary>Clicks a button (or link) as the user does (its Click handlers), also one hidden on a tab page not shown.</summary>
         public static void Click(Form form, string button) =>
-            typeof(Control).GetMethod("OnClick", Any).Invoke(Field<Button>(form, button), new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod("OnClick", Any).Invoke(Field<Control>(form, button), new object[] { EventArgs.Empty });
 
         /// <summary>Clicks the button and waits for the form of type T it opens.</summary>
         public static T Open<T>(Form form, string button) where T : Form
@@ -242,6 +242,31 @@ namespace Regelneef.Tests
                 SignedIn.WaitFor(() => AsyncHelpers.RunSync(() => repo.GetItem(row.actieid)).ac_gereed ? "" : null);
                 Assert.DoesNotContain(AsyncHelpers.RunSync(() => repo.GetActieAlertList(AppClass.Instance.UserId)), a => a.actieid == row.actieid);
                 SignedIn.WaitFor(() => panel.Visible ? null : panel); // the last due action done: the panel hides
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void Actie_EditedAction_IsKept_AndItsScreenCloses()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var repo = AppRoot.Get<IActieRepo>();
+                // The category the new-action test also names (a new action takes the first); moved a week on, the action is not due.
+                AsyncHelpers.RunSync(() => repo.InsertActieCat(new ActieCatModel { ct_oms = "Terugbellen", ct_at_id = (int)ActieTypeEnum.Alg }));
+                var list = SignedIn.OpenFromMenu<FormActie>("Acties", "Acties");
+                var edit = Ui.Open<FormActieEdit>(list, "PsbNew");
+                Ui.Field<OurMemoEdit>(edit, "sleAc_memo").Text = "Offerte nabellen";
+                Ui.Ok(edit);
+                var rows = Ui.Rows<ActieSummaryModel>(list, "grvMain", r => r.Any(a => a.memo == "Offerte nabellen"));
+
+                Ui.Field<ColumnView>(list, "grvMain").FocusedRowHandle = rows.FindIndex(a => a.memo == "Offerte nabellen");
+                edit = Ui.Open<FormActieEdit>(list, "psbEditActie");
+                Ui.Field<OurMemoEdit>(edit, "sleAc_memo").Text = "Offerte nabellen, volgende week";
+                Ui.Field<BaseEdit>(edit, "sleAc_datum").EditValue = DateTime.Today.AddDays(7);
+                Ui.Ok(edit); // saved, it closes without a notice
+                var kept = AsyncHelpers.RunSync(() => repo.GetItem(rows.Single(a => a.memo == "Offerte nabellen").actieid));
+                Assert.Equal(("Offerte nabellen, volgende week", DateTime.Today.AddDays(7)), (kept.ac_memo, kept.ac_datum));
                 list.Close();
             });
         }
