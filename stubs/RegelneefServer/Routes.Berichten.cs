@@ -210,5 +210,18 @@ static partial class Routes
 			foreach (var t in gone) await Notify(t, "");
 			return Generic.Json(gone.Count > 0);
 		});
+
+		// A file to send (FormWabNewMessage): kept on the platform as WabMedia under a media id; its mime type follows the name.
+		api.MapPost("whatsapp/Upload", async (HttpContext ctx) =>
+		{
+			var m = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			var name = Store.Str(m["FileName"]) ?? "";
+			var mime = new Microsoft.AspNetCore.StaticFiles.FileExtensionContentTypeProvider().TryGetContentType(name, out var t) ? t : "application/octet-stream";
+			var media = Guid.NewGuid().ToString("N");
+			int id;
+			lock (store.Gate)
+				id = store.Insert("WabMedia", new JsonObject { ["wd_id"] = 0, ["wd_mediaId"] = media, ["wd_wn_id"] = m["NumberId"]?.DeepClone() ?? 0, ["wd_filename"] = name, ["wd_mimetype"] = mime, ["wd_data"] = m["FileImage"]?.DeepClone() });
+			return Generic.Json(new JsonObject { ["MediaId"] = media, ["WabDocId"] = id.ToString(), ["MimeType"] = mime, ["ErrorMessage"] = null, ["FileName"] = name });
+		});
 	}
 }

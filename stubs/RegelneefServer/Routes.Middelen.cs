@@ -2,6 +2,7 @@
 // (uzkauto, uzkaccom, uzkfiets, uzkgoed). Written from the callers (UzkAutoRepoWeb, UzkAccomRepoWeb, UzkFietsRepoWeb,
 // UzkGoedRepoWeb and the Planbord*/Planlijst* models they read): the kept bookings joined with their car, housing,
 // bicycle or item and their temp worker, also those that overlap a new booking (the edit screens' double-booking checks).
+// Also the car reports (AutoRepoWeb, ExcelReports) and the day planning of cars (FormDagPlanningAuto).
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -252,6 +253,126 @@ static partial class Routes
 		{
 			row["gs_oms"] = Store.Str(Store.Get(Find(store, "goedsoort", gd, "gd_gs_id") ?? new JsonObject(), "gs_oms"));
 			row["kostenuzk"] = Yes(b, "ug_kostenuzk") ? "Ja" : "Nee";
+		});
+
+		// The car reports to Excel (FormAuto, ExcelReports) of the posted cars: auto/GetAutoKostenReport their kept costs with their
+		// kind; auto/GetAutoStandReport their readings in [startDatum, eindDatum] with the car, its lessor and the drivers of that
+		// day; auto/GetAutoKostenPerSoortReport per car its fuel (the readings' amounts) and other costs of the period, in total and
+		// per kind of cost the period has (after the car's own six fields, as the report reads them).
+		JsonObject Ref(string coll, JsonObject r, string fk) => store.Find(coll, AvS(r, fk));
+		DateTime When(JsonObject r, string p) => DateTime.TryParse(AvS(r, p), out var d) ? d : DateTime.MinValue;
+		decimal Dec(JsonObject r, string p) => decimal.TryParse(AvS(r, p), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : 0;
+		string Soort(JsonObject ak) => AvS(store.Find("autokostensoort", AvS(ak, "ak_ks_id")), "ks_oms") is var ks && ks != "" ? ks : AvS(ak, "ks_oms") is var own && own != "" ? own : "Overig";
+		JsonObject Car(string id) => Row(store.Find("auto", id) is JsonObject au ? new JsonObject { ["au_id"] = Num(au, "au_id") } : null, store.Find("auto", id));
+		IEnumerable<string> Drivers(string au, DateTime day) => store.Coll("uzkauto").Where(ut => AvS(ut, "ut_au_id") == au && Num(ut, "ut_ar_id") == 1 && Covers(ut, "ut_start", "ut_eind", day, day))
+			.Select(ut => NaamVol(Ref("uzk", ut, "ut_uk_id")));
+		api.MapPost("auto/GetAutoKostenReport", async (HttpContext ctx) =>
+		{
+			var ids = (await Generic.Body(ctx) as JsonArray)?.Select(Store.Str).ToList() ?? new List<string>();
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(ids.Where(id => store.Find("auto", id) != null).SelectMany(id => store.Coll("AutoKosten").Where(ak => AvS(ak, "ak_au_id") == id).OrderBy(ak => When(ak, "ak_datum"))
+					.Select(ak => Merge(new JsonObject { ["ks_oms"] = Soort(ak), ["ak_bedrag"] = Dec(ak, "ak_bedrag") }, "", Row(Car(id), ak), "au_id au_kenteken au_autonr ak_datum ak_opmerk")))));
+		});
+		api.MapPost("auto/GetAutoStandReport", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(Ids(crit, "AutoIds").Select(id => id.ToString()).Where(id => store.Find("auto", id) != null).SelectMany(id => store.Coll("AutoStand")
+					.Where(st => AvS(st, "as_au_id") == id && When(st, "as_datum") >= When(crit, "startDatum") && When(st, "as_datum") <= When(crit, "eindDatum")).OrderBy(st => When(st, "as_datum")).Select(st =>
+					{
+						var au = Car(id);
+						var row = Merge(new JsonObject(), "", Row(au, st), "au_id au_kenteken au_autonr au_type au_capaciteit au_tankpas as_datum as_stand as_liters as_bedrag");
+						row["av_naam"] = AvS(Ref("autoverhuur", au, "au_av_id"), "av_naam");
+						row["bestuurders"] = string.Join(", ", Drivers(id, When(st, "as_datum").Date));
+						return row;
+					}))));
+		});
+		api.MapPost("auto/GetAutoKostenPerSoortReport", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			bool InPeriode(JsonObject r, string p) => When(r, p) >= When(crit, "startDatum") && When(r, p) <= When(crit, "eindDatum");
+			lock (store.Gate)
+			{
+				var ids = Ids(crit, "AutoIds").Select(id => id.ToString()).Where(id => store.Find("auto", id) != null).ToList();
+				var kosten = store.Coll("AutoKosten").Where(ak => ids.Contains(AvS(ak, "ak_au_id")) && InPeriode(ak, "ak_datum")).ToList();
+				var soorten = kosten.Select(Soort).Distinct().OrderBy(k => k).ToList();
+				return Generic.Json(Generic.Arr(ids.Select(id =>
+				{
+					var eigen = kosten.Where(ak => AvS(ak, "ak_au_id") == id).ToList();
+					var tank = store.Coll("AutoStand").Where(st => AvS(st, "as_au_id") == id && InPeriode(st, "as_datum")).Sum(st => Dec(st, "as_bedrag"));
+					var row = Merge(new JsonObject(), "", Car(id), "au_id au_kenteken au_autonr au_type");
+					row["Totaal"] = tank + eigen.Sum(ak => Dec(ak, "ak_bedrag"));
+					row["Tankkosten"] = tank;
+					foreach (var k in soorten) row[k] = eigen.Where(ak => Soort(ak) == k).Sum(ak => Dec(ak, "ak_bedrag"));
+					return row;
+				})));
+			}
+		});
+
+		// The day planning of cars (FormDagPlanningAuto, from a day of the placement board): uzkauto/GetAutoPlannerKlantInfo/{kl}/{av}
+		// the client's name and the request's description; GetAutoPlannerPlaatsingList/{date} per posted placement its worker (address,
+		// driving licences) and the car he is booked in that day; GetAutoPlannerAutoList/{date} the cars in use with that day's
+		// bookings (passengers * 1000 + drivers) and who sits in them, with his licences and the client he is placed at that day
+		// (plaatsinginfo); GetAutoPlannerGebruikList/{au}/{date} the car's bookings of that day with the worker's placement that day.
+		DateTime Dag(string date) => DateTime.Parse(date[..10]);
+		string Adres(JsonObject uk) => string.Join(", ", new[] { string.Join(" ", new[] { "uk_adres", "uk_huisnr", "uk_toev" }.Select(p => AvS(uk, p)).Where(v => v != "")),
+			string.Join(" ", new[] { "uk_postcode", "uk_plaats" }.Select(p => AvS(uk, p)).Where(v => v != "")) }.Where(v => v != ""));
+		string Rijbewijs(JsonObject uk) => uk == null ? "" : string.Join(", ", new[] { "A", "B", "C", "D", "BE", "CE", "DE", "T" }.Where(c => Yes(uk, "uk_rbw_" + c.ToLower())));
+		JsonObject PlaatsingOp(string uk, DateTime day) => store.Coll("uzkplaatsing").FirstOrDefault(pl => AvS(pl, "pl_uk_id") == uk && Covers(pl, "pl_start", "pl_eind", day, day));
+		IEnumerable<JsonObject> InAuto(DateTime day) => store.Coll("uzkauto").Where(ut => Covers(ut, "ut_start", "ut_eind", day, day));
+		api.MapGet("uzkauto/GetAutoPlannerKlantInfo/{kl}/{av}", (string kl, string av) =>
+		{
+			lock (store.Gate)
+				return Generic.Json(store.Find("klant", kl) is not JsonObject k ? null : new JsonObject { ["kl_naam"] = AvS(k, "kl_naam"), ["av_oms"] = AvS(store.Find("aanvraag", av), "av_oms") });
+		});
+		api.MapPost("uzkauto/GetAutoPlannerPlaatsingList/{date}", async (HttpContext ctx, string date) =>
+		{
+			var ids = (await Generic.Body(ctx) as JsonArray)?.Select(Store.Str).ToList() ?? new List<string>();
+			var day = Dag(date);
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(ids.Select(id => store.Find("uzkplaatsing", id)).Where(pl => pl != null).Select(pl =>
+				{
+					var uk = Ref("uzk", pl, "pl_uk_id");
+					var ut = InAuto(day).FirstOrDefault(b => AvS(b, "ut_uk_id") == AvS(pl, "pl_uk_id"));
+					var au = Ref("auto", ut, "ut_au_id");
+					return new JsonObject
+					{
+						["pl_id"] = Num(pl, "pl_id"), ["pl_uk_id"] = Num(pl, "pl_uk_id"), ["uzknaam"] = UzkNaamAvt(uk ?? new JsonObject()), ["uzkadres"] = Adres(uk), ["rijbewijs"] = Rijbewijs(uk),
+						["auto"] = au == null ? "" : (AvS(au, "au_kenteken") + " " + AvS(au, "au_autonr")).Trim(), ["au_id"] = au == null ? null : Num(au, "au_id"),
+					};
+				}).OrderBy(r => AvS(r, "uzknaam"))));
+		});
+		api.MapGet("uzkauto/GetAutoPlannerAutoList/{date}", (string date) =>
+		{
+			var day = Dag(date);
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("auto").Where(au => !Yes(au, "au_slapend")).Select(au =>
+				{
+					var bookings = InAuto(day).Where(ut => AvS(ut, "ut_au_id") == AvS(au, "au_id")).ToList();
+					return new JsonObject
+					{
+						["au_id"] = Num(au, "au_id"), ["dag01"] = bookings.Sum(ut => Num(ut, "ut_ar_id") == 1 ? 1 : 1000), ["dag01info"] = "", ["bezetting"] = "", ["vrij"] = 0, ["code"] = "",
+						["plaatsinginfo"] = string.Join("\r\n", bookings.Select(ut => Ref("uzk", ut, "ut_uk_id")).Where(uk => uk != null).Select(uk =>
+							$"{NaamVol(uk)} ({Rijbewijs(uk)}) - {AvS(Ref("klant", PlaatsingOp(AvS(uk, "uk_id"), day), "pl_kl_id"), "kl_naam")}")),
+						["au_kenteken"] = AvS(au, "au_kenteken"), ["au_autonr"] = AvS(au, "au_autonr"), ["au_capaciteit"] = Num(au, "au_capaciteit"),
+					};
+				}).OrderBy(r => AvS(r, "au_kenteken"))));
+		});
+		api.MapGet("uzkauto/GetAutoPlannerGebruikList/{au}/{date}", (string au, string date) =>
+		{
+			var day = Dag(date);
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(InAuto(day).Where(ut => AvS(ut, "ut_au_id") == au).Select(ut =>
+				{
+					var uk = Ref("uzk", ut, "ut_uk_id");
+					var pl = PlaatsingOp(AvS(ut, "ut_uk_id"), day);
+					return new JsonObject
+					{
+						["ut_id"] = Num(ut, "ut_id"), ["uzknaam"] = UzkNaamAvt(uk ?? new JsonObject()), ["ar_oms"] = Num(ut, "ut_ar_id") == 1 ? "Bestuurder" : "Meerijder", ["ut_ar_id"] = Num(ut, "ut_ar_id"),
+						["kl_naam"] = AvS(Ref("klant", pl, "pl_kl_id"), "kl_naam"), ["av_oms"] = AvS(Ref("aanvraag", pl, "pl_av_id"), "av_oms"),
+						["ut_start"] = Store.Get(ut, "ut_start")?.DeepClone(), ["ut_eind"] = Store.Get(ut, "ut_eind")?.DeepClone(), ["uzkadres"] = Adres(uk),
+					};
+				}).OrderBy(r => Num(r, "ut_ar_id")).ThenBy(r => AvS(r, "uzknaam"))));
 		});
 	}
 }

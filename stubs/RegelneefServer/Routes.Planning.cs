@@ -277,5 +277,19 @@ static partial class Routes
 				return Generic.Json(Generic.Arr(rows.OrderBy(r => UzkS(r, "kl_naam")).ThenBy(r => (int)r["av_id"])));
 			}
 		});
+
+		// The recipients of a planning list's Excel "Verzend" (PlanlijstActions, FormPlanlijstAbsent, FormPlanlijstGoed,
+		// PlanlijstAutoActions): <seg>/GetRepEmail answers the e-mail addresses of the posted records' workers (ids bare or as
+		// GetRepEmailCriteria.Ids), and of placements also their clients and the clients' contact persons, each once.
+		foreach (var (seg, ukFk, klFk) in new[] { ("uzkplaatsing", "pl_uk_id", "pl_kl_id"), ("uzkabsent", "ub_uk_id", null), ("uzkgoed", "ug_uk_id", null), ("uzkauto", "ut_uk_id", null) })
+			api.MapPost(seg + "/GetRepEmail", async (HttpContext ctx) =>
+			{
+				var body = await Generic.Body(ctx);
+				var ids = (body as JsonArray ?? (body as JsonObject)?["Ids"] as JsonArray ?? new JsonArray()).Select(Store.Str).ToList();
+				lock (store.Gate)
+					return Generic.Json(new JsonArray(ids.Select(id => store.Find(seg, id)).Where(r => r != null)
+						.SelectMany(r => Adressen(store, store.Find("uzk", UzkS(r, ukFk)), klFk == null ? null : store.Find("klant", UzkS(r, klFk)))).DistinctBy(a => (a.Table, Store.Str(a.Id)))
+						.Select(a => (JsonNode)new JsonObject { ["EmailDisplay"] = $"{a.Name} <{a.Email}>", ["Email"] = a.Email, ["TableType"] = a.Table, ["TableId"] = a.Id?.DeepClone() }).ToArray()));
+			});
 	}
 }

@@ -247,5 +247,65 @@ static partial class Routes
 					return new JsonObject { ["pl_id"] = int.Parse(id), ["pw_id"] = pw?["pw_id"]?.DeepClone(), ["totaalureninwerkbrief"] = pw?["pw_totaaluren"]?.DeepClone() ?? 0 };
 				})));
 		});
+
+		// "Verversen" (FormWerkbriefEdit): the kept timesheet made anew from its placement as it is kept now: its rates, an hours line
+		// per kind of hours of the placement (PlaatsingPerc, the line's source pp_plaatsingpercbron) and a line per wage component
+		// (PlaatsingLoonComp), each keeping what was entered on the line of the same source; the days planned as the day planning
+		// keeps them (PlaatsingDat, pd_code 1), else while the placement runs; and the week's totals. Answers the timesheet's id, 0
+		// when it or its placement is not kept.
+		api.MapPost("uren/RefreshWerkbrief/{pwId:int}", (int pwId) =>
+		{
+			var dagen = new[] { "ma", "di", "wo", "do", "vr", "za", "zo" };
+			decimal D(JsonObject r, string p) => r != null && decimal.TryParse(UzkS(r, p), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : 0;
+			lock (store.Gate)
+			{
+				if (store.Find("werkbrief", pwId.ToString())?.DeepClone() is not JsonObject pw || store.Find("uzkplaatsing", UzkS(pw, "pl_id")) is not JsonObject pl) return Generic.Json(0);
+				var plId = UzkS(pl, "pl_id");
+				var oud = (pw["Uren"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().ToList();
+				var oudLc = (pw["LoonComp"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().ToList();
+				pw["pw_uurloon"] = pl["pl_uurloon"]?.DeepClone();
+				pw["pw_tarief"] = pl["pl_tarief"]?.DeepClone();
+				var uren = store.Coll("PlaatsingPerc").Where(pp => UzkS(pp, "pp_pl_id") == plId).Select(pp =>
+				{
+					var was = oud.FirstOrDefault(u => UzkS(u, "wu_pp_id") == UzkS(pp, "pp_id"));
+					var regel = (JsonObject)pp.DeepClone();
+					regel["wu_id"] = was?["wu_id"]?.DeepClone() ?? 0; regel["wu_pp_id"] = pp["pp_id"]?.DeepClone(); regel["ut_id"] = pp["pp_ut_id"]?.DeepClone(); regel["pp_plaatsingpercbron"] = pp["pp_id"]?.DeepClone();
+					regel["ut_oms"] = store.Find("urentype", UzkS(pp, "pp_ut_id")) is JsonObject ut ? UzkS(ut, "ut_oms") : UzkS(pp, "pp_oms");
+					foreach (var f in dagen.Select(d => "wu_" + d).Append("wu_urenfact").Append("wu_omzetfact")) regel[f] = D(was, f);
+					regel["wu_totaal"] = dagen.Sum(d => D(regel, "wu_" + d));
+					return regel;
+				}).ToList();
+				var looncomp = store.Coll("PlaatsingLoonComp").Where(pc => UzkS(pc, "pc_pl_id") == plId).Select(pc =>
+				{
+					var lc = store.Find("looncomp", UzkS(pc, "pc_lc_id")) ?? new JsonObject();
+					var lp = store.Find("LoonCompPer", UzkS(pc, "pc_lp_id")) ?? new JsonObject();
+					var was = oudLc.FirstOrDefault(w => UzkS(w, "lc_code") == UzkS(lc, "lc_code"));
+					decimal aantal = D(was, "wc_aantal"), loon = D(pc, "pc_loonbedrag") is var l && l != 0 ? l : D(lc, "lc_loonbedrag"), fact = D(pc, "pc_factbedrag") is var f && f != 0 ? f : D(lc, "lc_factbedrag");
+					return new JsonObject
+					{
+						["wc_id"] = was?["wc_id"]?.DeepClone() ?? 0, ["wc_aantal"] = aantal, ["wc_loonbedrag"] = loon, ["wc_factbedrag"] = fact, ["wc_bedrag"] = aantal * loon, ["wc_facttotaal"] = aantal * fact,
+						["lc_code"] = UzkS(lc, "lc_code"), ["lc_oms"] = UzkS(lc, "lc_oms"), ["lc_eenheidoms"] = UzkS(pc, "pc_eenheidoms") is var e && e != "" ? e : UzkS(lc, "lc_eenheidoms"),
+						["lp_id"] = lp["lp_id"]?.DeepClone() ?? 0, ["lp_oms"] = UzkS(lp, "lp_oms"),
+					};
+				}).ToList();
+				pw["Uren"] = new JsonArray(uren.ToArray<JsonNode>());
+				pw["LoonComp"] = new JsonArray(looncomp.ToArray<JsonNode>());
+				var begin = DateTime.Parse(Day(pw["pw_start"]));
+				int week = (begin - new DateTime(1900, 1, 1)).Days;
+				for (int i = 0; i < 7; i++)
+				{
+					var pd = store.Coll("PlaatsingDat").FirstOrDefault(r => UzkS(r, "pd_pl_id") == plId && UzkS(r, "pd_dt_id") == (week + i).ToString());
+					var dag = begin.AddDays(i).ToString("s");
+					pw[$"pw_{dagen[i]}_gepland"] = pd != null ? UzkS(pd, "pd_code") == "1" : InPeriod(pl, "pl_start", "pl_eind", dag, dag);
+					pw["pw_" + dagen[i]] = uren.Sum(u => D(u, "wu_" + dagen[i]));
+				}
+				pw["pw_totaaluren"] = uren.Sum(u => D(u, "wu_totaal"));
+				pw["pw_totaalurendec"] = uren.Where(u => D(u, "ut_id") < 4).Sum(u => D(u, "wu_totaal"));
+				pw["pw_comploon"] = looncomp.Sum(c => D(c, "wc_bedrag"));
+				pw["pw_compfact"] = looncomp.Sum(c => D(c, "wc_facttotaal"));
+				store.Update("werkbrief", pw);
+				return Generic.Json(pwId);
+			}
+		});
 	}
 }

@@ -406,5 +406,41 @@ namespace Regelneef.Tests
                 list.Close();
             });
         }
+
+        [Fact]
+        public void AutoKosten_ListToExcel_HoldsTheCarsKeptCost()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int au_id = Wait(AppRoot.Get<IAutoRepo>().Insert(new AutoModel { au_kenteken = "MD-07-XL", au_type = "Vito" }));
+                int ks_id = Wait(AppRoot.Get<IAutoKostenSoortRepo>().Insert(new AutoKostenSoortModel { ks_oms = "Wasstraat" }));
+                Wait(AppRoot.Get<IAutoRepo>().InsertAutoKosten(new AutoKostenModel { ak_au_id = au_id, ak_ks_id = ks_id, ak_datum = DateTime.Today, ak_bedrag = 17.25m, ak_opmerk = "Poetsbeurt" }));
+                var list = SignedIn.OpenFromMenu<FormAuto>("Middelen", "Auto's");
+                Focus(list, "au_kenteken", "MD-07-XL");
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grvMain");
+                view.ClearSelection();
+                view.SelectRow(view.FocusedRowHandle);
+
+                // The workbook is saved in the user's temp folder and then opened; where no program opens .xlsx the program says so: OK.
+                var before = System.IO.Directory.GetFiles(AppClass.Instance.TempPathUser, "*.xlsx");
+                var open = Application.OpenForms.Cast<Form>().ToList();
+                string file;
+                using (var box = new Timer { Interval = 50 })
+                {
+                    box.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !open.Contains(f))?.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK)?.PerformClick();
+                    box.Start();
+                    Field<MenuItem>(list, "mniExportLijstOverigeKosten").PerformClick();
+                    file = SignedIn.WaitFor(() => System.IO.Directory.GetFiles(AppClass.Instance.TempPathUser, "*.xlsx").Except(before).FirstOrDefault());
+                }
+                using (var book = new ClosedXML.Excel.XLWorkbook(file))
+                {
+                    var cells = book.Worksheet(1).CellsUsed().Select(c => c.GetFormattedString()).ToList();
+                    Assert.Contains("MD-07-XL", cells);
+                    Assert.Contains("Wasstraat", cells);
+                    Assert.Contains("Poetsbeurt", cells);
+                }
+                list.Close();
+            });
+        }
     }
 }

@@ -378,5 +378,45 @@ namespace Regelneef.Tests
                 edit.Close();
             });
         }
+
+        [Fact]
+        public void UzkDocs_MergedIntoAWordLayout_IsADocumentWithTheWorkersName()
+        {
+            SignedIn.RunUi(() =>
+            {
+                KeepWorker("Wim", "Wordmerger", "Hattem");
+                int lg_id = Wait(AppRoot.Get<ILibLayoutRepo>().InsertLayoutGroep(new LayoutGroepModel { lg_bl_id = 10, lg_naam = "Uitzendkrachten" }));
+                var list = SignedIn.OpenFromMenu<FormUzk>("Uitzendkrachten", "Uitzendkrachten");
+                Search(list, "Wordmerger");
+                Click(list, "psbDocs");
+                var layout = Shown<WelveVio.FormLayout>();
+
+                // A Word layout of the worker documents (base layout 10), filled (as its import does) with the merge-code document
+                // the program writes for the data it got.
+                string template = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "uzkdocs-" + Guid.NewGuid().ToString("N") + ".docx");
+                new WelveVio.MergeCodeFile().Write(Field<System.Data.DataSet>(layout, "dsReport"), template, "Uitzendkracht");
+                int la_id = Wait(AppRoot.Get<ILibLayoutRepo>().Insert(new LayoutModel { la_bl_id = 10, la_lg_id = lg_id, la_lt_id = (int)LayoutTypeEnum.Word, la_naam = "Uitzendkracht" }));
+                Wait(layout.LayoutFileToDB(la_id, template).ContinueWith(t => ""));
+                Wait(layout.GetData().ContinueWith(t => ""));
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(layout, "grdMain").MainView;
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => (view.GetRow(i) as LayoutModel)?.la_id == la_id);
+                view.SelectRow(view.FocusedRowHandle);
+
+                // Started to a file in the user's temp folder, which is then opened; where no program opens .docx the program says so: OK.
+                string output = AppClass.Instance.TempPathUser + WelveVio.OF.GetUniqueFileName(AppClass.Instance.TempPathUser, "Uitzendkracht.docx");
+                var open = Application.OpenForms.Cast<Form>().ToList();
+                using (var box = new Timer { Interval = 50 })
+                {
+                    box.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !open.Contains(f))?.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK)?.PerformClick();
+                    box.Start();
+                    Click(layout, "psbStart");
+                    SignedIn.WaitFor(() => System.IO.File.Exists(output) ? "" : null);
+                }
+                using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(output, false))
+                    Assert.Contains("Wim Wordmerger", doc.MainDocumentPart.Document.Body.InnerText);
+                layout.Close();
+                list.Close();
+            });
+        }
     }
 }
