@@ -170,17 +170,24 @@ api.MapPost("whatsapp/MessageGetList", async (HttpContext ctx) =>
 	}
 });
 
-// The inbox: per contact its last message (the later id when two share a second).
-api.MapPost("whatsapp/MessageGetInboxList", () =>
+// The inbox (WabInboxListCriteria): per contact its last message (the later id when two share a second) of the period
+// [Datum1, Datum2] when given; a contact is in the branch of the worker with its number (one with none is everyone's).
+api.MapPost("whatsapp/MessageGetInboxList", async (HttpContext ctx) =>
 {
+	var crit = await Generic.Body(ctx);
+	DateTime? Date(JsonNode n) => DateTime.TryParse(Store.Str(n), out var d) && d.Year > 1 ? d : null;
+	string Digits(JsonNode n) => new string((Store.Str(n) ?? "").Where(char.IsDigit).ToArray());
 	lock (store.Gate)
 		return Generic.Json(new JsonArray(store.Coll("WabContact").Select(c =>
 		{
-			var last = store.Coll("WabMessage").Where(r => Store.Str(r["wm_wc_id"]) == Store.Str(c["wc_id"])).OrderBy(r => Store.Str(r["wm_basedate"])).ThenBy(r => (int?)r["wm_id"]).LastOrDefault();
+			var last = store.Coll("WabMessage").Where(r => Store.Str(r["wm_wc_id"]) == Store.Str(c["wc_id"])
+				&& !(Date(r["wm_basedate"]) < Date(crit?["Datum1"])) && !(Date(r["wm_basedate"]) > Date(crit?["Datum2"]))).OrderBy(r => Store.Str(r["wm_basedate"])).ThenBy(r => (int?)r["wm_id"]).LastOrDefault();
+			var uk = store.Coll("uzk").FirstOrDefault(u => Digits(c["wc_phoneNr"]) != "" && new[] { "uk_telefoon1", "uk_telefoon2", "uk_telefoon3" }.Any(t => Digits(Store.Get(u, t)) == Digits(c["wc_phoneNr"])));
+			if (Date(crit?["Datum1"]) != null && last == null || !Routes.InFiliaal(crit, Store.Str(Store.Get(uk ?? new JsonObject(), "uk_fi_id")))) return null;
 			var row = (JsonObject)c.DeepClone();
 			if (last != null) foreach (var p in last) row[p.Key] = p.Value?.DeepClone();
 			return (JsonNode)row;
-		}).ToArray()));
+		}).Where(r => r != null).ToArray()));
 });
 
 api.MapGet("whatsapp/MessageGetItemByMessageId/{id}", (string id) =>

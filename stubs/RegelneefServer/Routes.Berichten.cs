@@ -21,15 +21,19 @@ static partial class Routes
 		});
 
 		// The RegelConnect inbox (GetInboxListCriteria): the messages workers sent (um_sender 2) in [Datum1, Datum2], unhandled
-		// ones only unless IncludeHandled, with the worker's name and link; combined, one row a worker with all its ids.
+		// ones only unless IncludeHandled, of the workers of the picked branches and account manager (RelatiebeheerderId), with
+		// the worker's name and link; combined, one row a worker with all its ids.
 		api.MapPost("connect/GetInboxList", async (HttpContext ctx) =>
 		{
 			var crit = await Generic.Body(ctx);
 			DateTime Date(JsonNode n) => DateTime.TryParse(Store.Str(n), out var d) ? d : DateTime.MinValue;
+			JsonObject Uzk(JsonObject m) => store.Find("uzk", Store.Str(m["um_uk_id"]) ?? "") ?? new JsonObject();
+			var relBeh = Store.Str(crit?["RelatiebeheerderId"]);
 			lock (store.Gate)
 			{
 				var rows = store.Coll("UzkMessage").Where(m => Store.Str(m["um_sender"]) == "2" && Date(m["um_senddate"]) >= Date(crit?["Datum1"]) && Date(m["um_senddate"]) <= Date(crit?["Datum2"])
-					&& (crit?["IncludeHandled"]?.GetValue<bool>() == true || m["um_handleDate"] == null)).OrderBy(m => Date(m["um_senddate"])).ThenBy(m => (int?)m["um_id"]).Select(m =>
+					&& (crit?["IncludeHandled"]?.GetValue<bool>() == true || m["um_handleDate"] == null)
+					&& InFiliaal(crit, UzkS(Uzk(m), "uk_fi_id")) && (relBeh is null or "" or "0" || UzkS(Uzk(m), "uk_us_idrelbeh") == relBeh)).OrderBy(m => Date(m["um_senddate"])).ThenBy(m => (int?)m["um_id"]).Select(m =>
 				{
 					var uk = store.Find("uzk", Store.Str(m["um_uk_id"])) ?? new JsonObject();
 					var row = (JsonObject)m.DeepClone();

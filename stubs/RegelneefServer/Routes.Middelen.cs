@@ -34,19 +34,22 @@ static partial class Routes
 	static JsonObject Find(Store store, string coll, JsonObject r, string fk) => store.Find(coll, Store.Str(Store.Get(r, fk)) ?? "");
 
 	// uzk<seg>/GetPlanbord/{orderBy}: a row per car or housing with for each of 21 days from Datum1 the bookings of that
-	// day (cars: passengers * 1000 + drivers, housing: occupants).
+	// day (cars: passengers * 1000 + drivers, housing: occupants). The picked branches (FiliaalIds) are those of the car or
+	// housing (FiliaalAuto, FiliaalAccom), else those of the booked workers (<x>_uk_id), whose bookings alone are counted.
 	static void Planbord(RouteGroupBuilder api, Store store, string seg, string own, string key, string fk, string start, string end, Func<JsonObject, int> count)
 	{
 		api.MapPost($"{seg}/GetPlanbord/{{**orderBy}}", async (HttpContext ctx) =>
 		{
 			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
 			var datum1 = Dat(crit, "Datum1") ?? DateTime.Today;
+			bool eigen = Yes(crit, "Filiaal" + char.ToUpper(own[0]) + own[1..]);
 			lock (store.Gate)
 			{
 				var rows = new List<JsonObject>();
-				foreach (var m in store.Coll(own).Where(m => Yes(crit, "InclSlapend") || !Yes(m, key[..2] + "_slapend")))
+				foreach (var m in store.Coll(own).Where(m => (Yes(crit, "InclSlapend") || !Yes(m, key[..2] + "_slapend")) && (!eigen || InFiliaal(crit, UzkS(m, key[..2] + "_fi_id")))))
 				{
-					var bookings = store.Coll(seg).Where(b => Num(b, fk) == Num(m, key)).ToList();
+					var bookings = store.Coll(seg).Where(b => Num(b, fk) == Num(m, key)
+						&& (eigen || InFiliaal(crit, UzkS(Find(store, "uzk", b, fk[..3] + "uk_id") ?? new JsonObject(), "uk_fi_id")))).ToList();
 					var row = Row(m, Find(store, "filiaal", m, key[..2] + "_fi_id"), Find(store, "autoverhuur", m, "au_av_id"));
 					row["slapend"] = Yes(m, key[..2] + "_slapend") ? "S" : "";
 					for (int d = 0; d < 21; d++)
@@ -61,8 +64,8 @@ static partial class Routes
 		});
 	}
 
-	// uzk<seg>/GetPlanlijst/{orderBy}: the bookings in the period Datum1..Datum2 (a single Datum when given), joined
-	// with their item and temp worker.
+	// uzk<seg>/GetPlanlijst/{orderBy}: the bookings in the period Datum1..Datum2 (a single Datum when given) of the workers
+	// of the picked branches (FiliaalIds), joined with their item and temp worker.
 	static void Planlijst(RouteGroupBuilder api, Store store, string seg, string own, string fk, string ukFk, string start, string end,
 		Func<JsonObject, JsonObject, bool> keep, Action<JsonObject, JsonObject, JsonObject> fill)
 	{
@@ -78,6 +81,7 @@ static partial class Routes
 				{
 					var item = Find(store, own, b, fk);
 					var uk = Find(store, "uzk", b, ukFk);
+					if (!InFiliaal(crit, UzkS(uk ?? new JsonObject(), "uk_fi_id"))) continue;
 					var row = Row(b, item, uk);
 					row["naamvol"] = NaamVol(uk);
 					row["uzknaam"] = NaamVol(uk);
@@ -93,6 +97,8 @@ static partial class Routes
 
 	// <seg>/GetListMetGebruik/{orderBy}: the kept cars, housing or goods with their use on GebruikDatum (bezetting, and
 	// for cars and housing the places left, vrij), without the empty values the list's whole-number fields cannot take.
+	// The picks: their branch (FiliaalIds), a part of the plate, car number or rental company's name (FormAuto) or of the
+	// postcode (FormAccom, as text: no distances), and the kind of good (FormGoed, GoedSoortId).
 	static void MetGebruik(RouteGroupBuilder api, Store store, string own, string key, string seg, string fk, string start, string end, string cap)
 	{
 		api.MapPost($"{own}/GetListMetGebruik/{{**orderBy}}", async (HttpContext ctx) =>
@@ -108,6 +114,8 @@ static partial class Routes
 					row["slapend"] = Yes(m, key[..2] + "_slapend") ? "S" : "";
 					row["bezetting"] = store.Coll(seg).Count(b => Num(b, fk) == Num(m, key) && Covers(b, start, end, day, day));
 					row["vrij"] = Num(m, cap) - Num(row, "bezetting");
+					if (!InFiliaal(crit, UzkS(m, key[..2] + "_fi_id")) || !UzkHas(row, "au_kenteken", crit, "Kenteken") || !UzkHas(row, "au_autonr", crit, "AutoNummer")
+						|| !UzkHas(row, "av_naam", crit, "Verhuurder") || !UzkHas(row, "ac_postcode", crit, "Postcode") || Num(crit, "GoedSoortId") > 0 && Num(m, "gd_gs_id") != Num(crit, "GoedSoortId")) continue;
 					if (!Yes(crit, "AlleenVrij") || Num(row, "vrij") > 0) rows.Add(row);
 				}
 				return Generic.Json(Generic.Arr(rows));
@@ -237,7 +245,8 @@ static partial class Routes
 		Planbord(api, store, "uzkauto", "auto", "au_id", "ut_au_id", "ut_start", "ut_eind", b => Num(b, "ut_ar_id") == 1 ? 1 : 1000);
 		Planbord(api, store, "uzkaccom", "accom", "ac_id", "ua_ac_id", "ua_start", "ua_eind", b => 1);
 		Planlijst(api, store, "uzkauto", "auto", "ut_au_id", "ut_uk_id", "ut_start", "ut_eind",
-			(b, c) => (Yes(c, "InclMeerijders") || Num(b, "ut_ar_id") == 1) && (Ids(c, "AutoIds").Count == 0 || Ids(c, "AutoIds").Contains(Num(b, "ut_au_id"))),
+			(b, c) => (Yes(c, "InclMeerijders") || Num(b, "ut_ar_id") == 1) && (Ids(c, "AutoIds").Count == 0 || Ids(c, "AutoIds").Contains(Num(b, "ut_au_id")))
+				&& (Num(c, "AutoVerhuurId") <= 0 || Num(Find(store, "auto", b, "ut_au_id") ?? new JsonObject(), "au_av_id") == Num(c, "AutoVerhuurId")),
 			(row, b, au) =>
 			{
 				row["ut_startdat"] = Store.Get(b, "ut_start")?.DeepClone();
@@ -248,7 +257,7 @@ static partial class Routes
 		Planlijst(api, store, "uzkaccom", "accom", "ua_ac_id", "ua_uk_id", "ua_start", "ua_eind",
 			(b, c) => Ids(c, "AccomIds").Count == 0 || Ids(c, "AccomIds").Contains(Num(b, "ua_ac_id")), (row, b, ac) => { });
 		Planlijst(api, store, "uzkfiets", "fiets", "uf_fs_id", "uf_uk_id", "uf_start", "uf_eind", (b, c) => true, (row, b, fs) => { });
-		Planlijst(api, store, "uzkgoed", "goed", "ug_gd_id", "ug_uk_id", "ug_start", "ug_eind", (b, c) => true, (row, b, gd) =>
+		Planlijst(api, store, "uzkgoed", "goed", "ug_gd_id", "ug_uk_id", "ug_start", "ug_eind", (b, c) => Ids(c, "GoedIds").Count == 0 || Ids(c, "GoedIds").Contains(Num(b, "ug_gd_id")), (row, b, gd) =>
 		{
 			row["gs_oms"] = Store.Str(Store.Get(Find(store, "goedsoort", gd, "gd_gs_id") ?? new JsonObject(), "gs_oms"));
 			row["kostenuzk"] = Yes(b, "ug_kostenuzk") ? "Ja" : "Nee";

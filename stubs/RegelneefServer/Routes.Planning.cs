@@ -29,6 +29,17 @@ static partial class Routes
 	static HashSet<string> Ids(JsonNode crit, string name) =>
 		crit?[name] is JsonArray a && a.Count > 0 ? a.Select(Store.Str).ToHashSet() : null;
 
+	// The branch criterion of a list (FiliaalIds, or the list named; none picked: every branch): the record's branch is
+	// picked, or it has none (a record without a branch is everyone's, as in the worker and client searches).
+	internal static bool InFiliaal(JsonNode crit, string fi, string name = "FiliaalIds") =>
+		Ids(crit, name) is not HashSet<string> fil || fi is null or "" or "0" || fil.Contains(fi);
+
+	// The branch of a placement (or timesheet) row as the planning lists take it: its client's (FiliaalKlant), or also its
+	// worker's (FiliaalKlantPlusEigen), else its worker's.
+	static bool PlInFiliaal(JsonNode crit, JsonObject r) => Store.Str(crit?["FiliaalKlant"]) == "true"
+		? InFiliaal(crit, UzkS(r, "kl_fi_id")) || Store.Str(crit?["FiliaalKlantPlusEigen"]) == "true" && InFiliaal(crit, UzkS(r, "uk_fi_id"))
+		: InFiliaal(crit, UzkS(r, "uk_fi_id"));
+
 	// A record with the fields of its worker (uk_*, uzknaam) and client (kl_*) that it does not fill itself.
 	static JsonObject WithUzkKlant(Store store, JsonObject r, string ukProp, string klProp)
 	{
@@ -43,7 +54,7 @@ static partial class Routes
 
 	static partial void Planning(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
 	{
-		// The placements that touch [Datum1, Datum2], narrowed by the ids and names of the criteria.
+		// The placements that touch [Datum1, Datum2], narrowed by the ids, names and branches of the criteria.
 		List<JsonObject> Plaatsingen(JsonNode crit) => store.Coll("uzkplaatsing")
 			.Where(r => InPeriod(r, "pl_start", "pl_eind", crit?["Datum1"], crit?["Datum2"]))
 			.Where(r => Ids(crit, "PlaatsingIds")?.Contains(UzkS(r, "pl_id")) ?? true)
@@ -51,7 +62,11 @@ static partial class Routes
 			.Where(r => Ids(crit, "KlantIds")?.Contains(UzkS(r, "pl_kl_id")) ?? true)
 			.Select(r => WithUzkKlant(store, r, "pl_uk_id", "pl_kl_id"))
 			.Where(r => UzkHas(r, "kl_naam", crit as JsonObject ?? new JsonObject(), "KlantNaam") && UzkHas(r, "uzknaam", crit as JsonObject ?? new JsonObject(), "UzkNaam"))
+			.Where(r => PlInFiliaal(crit, r))
 			.ToList();
+		// A day the day planning plans the placement on (PlaatsingDat, pd_code 1).
+		bool Gepland(JsonObject r, DateTime d) => store.Coll("PlaatsingDat").Any(pd => UzkS(pd, "pd_pl_id") == UzkS(r, "pl_id")
+			&& UzkS(pd, "pd_dt_id") == (d - new DateTime(1900, 1, 1)).Days.ToString() && UzkS(pd, "pd_code") == "1");
 
 		api.MapPost("uzkplaatsing/GetPlanlijst/{**orderBy}", async (HttpContext ctx) =>
 		{
@@ -60,8 +75,10 @@ static partial class Routes
 			var week = Day(crit?["PlaatsingWeekStart"]);
 			// RecordsPerDag: a row per day of the placement in the period, with its date (dt_datum) and planned code (pd_code).
 			bool perDag = Store.Str(crit?["RecordsPerDag"]) == "true";
-			lock (store.Gate) return Generic.Json(Generic.Arr(Plaatsingen(crit).Select(r => { if (week != "") r["pw_id"] = store.Coll("werkbrief").Where(w => UzkS(w, "pl_id") == UzkS(r, "pl_id") && Day(w["pw_start"]) == week).Select(w => w["pw_id"]?.DeepClone()).FirstOrDefault(); return r; })
-				.SelectMany(r => !perDag ? new[] { r } : PlDagen(r, crit?["Datum1"], crit?["Datum2"]).Select(d =>
+			// ActiefVolgensDagPlanning: a placement counts only on the days its day planning plans it.
+			bool dagPlan = Store.Str(crit?["ActiefVolgensDagPlanning"]) == "true";
+			lock (store.Gate) return Generic.Json(Generic.Arr(Plaatsingen(crit).Where(r => !dagPlan || PlDagen(r, crit?["Datum1"], crit?["Datum2"]).Any(d => Gepland(r, d))).Select(r => { if (week != "") r["pw_id"] = store.Coll("werkbrief").Where(w => UzkS(w, "pl_id") == UzkS(r, "pl_id") && Day(w["pw_start"]) == week).Select(w => w["pw_id"]?.DeepClone()).FirstOrDefault(); return r; })
+				.SelectMany(r => !perDag ? new[] { r } : PlDagen(r, crit?["Datum1"], crit?["Datum2"]).Where(d => !dagPlan || Gepland(r, d)).Select(d =>
 				{
 					var row = (JsonObject)r.DeepClone();
 					row["dt_datum"] = d.ToString("s");
@@ -196,7 +213,8 @@ static partial class Routes
 					}))));
 		});
 
-		// The absences that touch [Datum1, Datum2], with their worker and the description of their type.
+		// The absences that touch [Datum1, Datum2], with their worker and the description of their type; of the workers of the
+		// picked branches, and with AlleenActieven of those with a placement in that period.
 		api.MapPost("uzkabsent/GetPlanlijst/{**orderBy}", async (HttpContext ctx) =>
 		{
 			var crit = await Generic.Body(ctx);
@@ -205,6 +223,9 @@ static partial class Routes
 				var rows = store.Coll("uzkabsent")
 					.Where(r => InPeriod(r, "ub_start", "ub_eind", crit?["Datum1"], crit?["Datum2"]))
 					.Where(r => Ids(crit, "UzkIds")?.Contains(UzkS(r, "ub_uk_id")) ?? true)
+					.Where(r => InFiliaal(crit, UzkS(store.Find("uzk", UzkS(r, "ub_uk_id")) ?? new JsonObject(), "uk_fi_id")))
+					.Where(r => Store.Str(crit?["AlleenActieven"]) != "true" || store.Coll("uzkplaatsing").Any(pl => UzkS(pl, "pl_uk_id") == UzkS(r, "ub_uk_id")
+						&& InPeriod(pl, "pl_start", "pl_eind", crit?["Datum1"], crit?["Datum2"])))
 					.Select(r =>
 					{
 						var row = WithUzkKlant(store, r, "ub_uk_id", null);
@@ -228,11 +249,14 @@ static partial class Routes
 			var d1 = DateTime.Parse(Day(crit?["Datum1"]) is var d && d != "" ? d : DateTime.Today.ToString("yyyy-MM-dd"));
 			lock (store.Gate)
 			{
-				var periode = new JsonObject { ["Datum1"] = d1.ToString("s"), ["Datum2"] = d1.AddDays(20).ToString("s"), ["KlantNaam"] = crit?["KlantNaam"]?.DeepClone() };
+				// The placements in the picked branches of their client (FiliaalKlant) or worker; a request in its client's.
+				var periode = new JsonObject { ["Datum1"] = d1.ToString("s"), ["Datum2"] = d1.AddDays(20).ToString("s"), ["KlantNaam"] = crit?["KlantNaam"]?.DeepClone(),
+					["FiliaalIds"] = crit?["FiliaalIds"]?.DeepClone(), ["FiliaalKlant"] = crit?["FiliaalKlant"]?.DeepClone() };
 				var plaatsingen = Plaatsingen(periode);
 				var aanvragen = UzkS(store.Coll("settings").FirstOrDefault() ?? new JsonObject(), "se_aanvraagopplanbord") != "true" ? new List<JsonObject>()
 					: store.Coll("aanvraag").Where(av => AvInPeriod(av, periode) && AvS(store.Find("AanvraagStatus", AvS(av, "av_as_id")), "as_actief") != "false"
-						&& UzkHas(store.Find("klant", AvS(av, "av_kl_id")) ?? new JsonObject(), "kl_naam", periode, "KlantNaam")).ToList();
+						&& UzkHas(store.Find("klant", AvS(av, "av_kl_id")) ?? new JsonObject(), "kl_naam", periode, "KlantNaam")
+						&& InFiliaal(periode, AvS(store.Find("klant", AvS(av, "av_kl_id")), "kl_fi_id"))).ToList();
 				JsonObject Dagen(JsonObject row, List<JsonObject> pls, JsonObject av)
 				{
 					for (int n = 1; n <= 21; n++)

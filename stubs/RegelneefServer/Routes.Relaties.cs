@@ -51,7 +51,8 @@ static partial class Routes
 	static partial void Relaties(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
 	{
 		// FormActie's list: the actions of the chosen taker (-1 or a negative id: all) and creator, open only unless
-		// asked, of the ticked object kinds (general actions always), optionally of one object.
+		// asked, of the ticked object kinds (general actions always), optionally of one object (ObjectFilterId) of the
+		// kind ObjectFilterType (a client's actions, of its own or of its contacts, are not a car's with the same id).
 		api.MapPost("actie/GetActieSummaryList", async (HttpContext ctx) =>
 		{
 			var c = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
@@ -67,7 +68,8 @@ static partial class Routes
 						&& (usFrom <= 0 || ActieInt(a, "ac_us_id") == usFrom)
 						&& (ActieBool(Store.Get(c, "inclGereed")) || !ActieBool(Store.Get(a, "ac_gereed")))
 						&& (i < 0 || incl[i] == null || ActieBool(Store.Get(c, incl[i])))
-						&& (filterType <= 0 || i >= 0 && ActieTypes[i].ObjRef != null && ActieInt(a, ActieTypes[i].ObjRef) == filterId);
+						&& (filterType <= 0 || i >= 0 && (ActieTypes[i].Type == filterType || ActieTypes[i].Pair == filterType)
+							&& ActieTypes[i].ObjRef != null && ActieInt(a, ActieTypes[i].ObjRef) == filterId);
 				});
 				return Generic.Json(Generic.Arr(list.Select(a => ActieView(store, a))));
 			}
@@ -227,7 +229,9 @@ static partial class Routes
 
 	// The signal report: every watched date of a signalled type (or of a type the user changed locally) that lies
 	// between vt_dagen_na days ago and vt_dagen_voor days ahead, with the status kept for it (Verloop: ve_vt_id, the
-	// owner's ve_<id> and ve_datum); "open only" leaves out the signals at the last status (done).
+	// owner's ve_<id> and ve_datum); "open only" leaves out the signals at the last status (done). Owners in the picked
+	// branches (filiaalIds; a car's in autoFiliaalIds); "active only" (alleenActieven) keeps the owners at work today:
+	// a client with a running placement, a lender with one of its workers placed, a car in use.
 	static void Verloop(RouteGroupBuilder api, Store store)
 	{
 		api.MapPost("verloop/GetVerloopRapport", async (HttpContext ctx) =>
@@ -235,6 +239,14 @@ static partial class Routes
 			var c = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
 			bool Flag(JsonObject r, string f) => ActieBool(Store.Get(r, f));
 			var custom = (Store.Get(c, "verloopTypesCustom") as JsonArray)?.OfType<JsonObject>().ToList() ?? new List<JsonObject>();
+			bool Now(JsonObject r, string start, string end) => Covers(r, start, end, DateTime.Today, DateTime.Today);
+			bool Actief(string owner, int id) => owner switch
+			{
+				"klant" => store.Coll("uzkplaatsing").Any(pl => ActieInt(pl, "pl_kl_id") == id && Now(pl, "pl_start", "pl_eind")),
+				"uitleen" => store.Coll("uzkplaatsing").Any(pl => ActieInt(store.Find("uzk", ActieInt(pl, "pl_uk_id").ToString()) ?? new JsonObject(), "uk_ui_id") == id && Now(pl, "pl_start", "pl_eind")),
+				"auto" => store.Coll("uzkauto").Any(ut => ActieInt(ut, "ut_au_id") == id && Now(ut, "ut_start", "ut_eind")),
+				_ => true,
+			};
 			lock (store.Gate)
 			{
 				int laatste = store.Coll("VerloopStatus").Select(s => ActieInt(s, "vs_id")).DefaultIfEmpty(0).Max();
@@ -252,6 +264,8 @@ static partial class Routes
 						var owner = store.Find(bron.Owner, ownerId.ToString());
 						string pre = bron.Id[..3];
 						if (owner == null || !Flag(c, "ookSlapend") && Flag(owner, pre + "slapend") || !Flag(c, "ookGeblokkeerden") && Flag(owner, pre + "blok")) continue;
+						if (!InFiliaal(c, Store.Str(Store.Get(owner, pre + "fi_id")), bron.Owner == "auto" ? "autoFiliaalIds" : "filiaalIds")
+							|| Flag(c, "alleenActieven") && !Actief(bron.Owner, ownerId)) continue;
 						var ve = store.Coll("verloop").LastOrDefault(v => ActieInt(v, "ve_vt_id") == ActieInt(kept, "vt_id") && ActieInt(v, "ve_" + bron.Id) == ownerId
 							&& DateTime.TryParse(Store.Str(Store.Get(v, "ve_datum")), out var d) && d.Date == datum.Date);
 						var vs = ve == null ? null : store.Find("VerloopStatus", ActieInt(ve, "ve_vs_id").ToString());

@@ -112,7 +112,8 @@ static partial class Routes
 			}
 		});
 
-		// The kept timesheets whose week lies in [StartDat, EindDat], with their worker and client.
+		// The kept timesheets whose week lies in [StartDat, EindDat], with their worker and client, in the picked branches as
+		// the planning list takes them (FiliaalKlant, FiliaalKlantPlusEigen).
 		api.MapPost("uren/GetWerkbriefExtList/{**orderBy}", async (HttpContext ctx) =>
 		{
 			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
@@ -129,7 +130,7 @@ static partial class Routes
 						row.Remove("LoonComp");
 						return row;
 					})
-					.Where(r => UzkHas(r, "kl_naam", crit, "KlantNaam") && UzkHas(r, "uzknaam", crit, "UzkNaam"));
+					.Where(r => UzkHas(r, "kl_naam", crit, "KlantNaam") && UzkHas(r, "uzknaam", crit, "UzkNaam") && PlInFiliaal(crit, r));
 				return Generic.Json(Generic.Arr(rows.OrderBy(r => UzkS(r, "pw_start")).ThenBy(r => UzkS(r, "uzknaam"))));
 			}
 		});

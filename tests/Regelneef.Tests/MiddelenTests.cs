@@ -114,6 +114,22 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void Auto_SearchedByPartOfThePlate_ListsOnlyThatCar()
+        {
+            SignedIn.RunUi(() =>
+            {
+                Wait(AppRoot.Get<IAutoRepo>().Insert(new AutoModel { au_kenteken = "ZK-01-AB", au_type = "Caddy" }));
+                Wait(AppRoot.Get<IAutoRepo>().Insert(new AutoModel { au_kenteken = "ZK-02-CD", au_type = "Caddy" }));
+                var list = SignedIn.OpenFromMenu<FormAuto>("Middelen", "Auto's");
+                Row(list, "au_kenteken", "ZK-02-CD");
+                SignedIn.Type(Field<Control>(list, "sleAu_kenteken"), "zk-01");
+                Field<Button>(list, "psbSearch").PerformClick();
+                SignedIn.WaitFor(() => Rows(list).Select(r => Value(r, "au_kenteken")).ToList() is var shown && shown.SequenceEqual(new[] { "ZK-01-AB" }) ? shown : null);
+                list.Close();
+            });
+        }
+
+        [Fact]
         public void AutoEdit_MileageAndRemark_AreKeptAndShownOnTheCar()
         {
             SignedIn.RunUi(() =>

@@ -56,11 +56,11 @@ namespace Regelneef.Tests
         }
             private static DateTime Monday => DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
 
-        /// <summary>A placement since last week with a normal-hours line (ut_id 1).</summary>
-        private static int NewPlaatsing(string naam)
+        /// <summary>A placement since last week with a normal-hours line (ut_id 1), its worker and client in the branch.</summary>
+        private static int NewPlaatsing(string naam, int fi = 1)
         {
-            int uk_id = Await(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_naam = naam, uk_voornaam = "Piet", uk_fi_id = 1 }));
-            int kl_id = Await(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Klant " + naam, kl_fi_id = 1 }));
+            int uk_id = Await(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_naam = naam, uk_voornaam = "Piet", uk_fi_id = fi }));
+            int kl_id = Await(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Klant " + naam, kl_fi_id = fi }));
             var repo = AppRoot.Get<IUzkPlaatsingRepo>();
             int pl_id = Await(repo.Insert(new PlaatsingModel { pl_uk_id = uk_id, pl_kl_id = kl_id, pl_start = Monday.AddDays(-7) }));
             Await(repo.InsertPlaatsingPerc(new PlaatsingPercModel { pp_pl_id = pl_id, pp_ut_id = 1, pp_oms = "Normale uren" }));
@@ -175,6 +175,40 @@ namespace Regelneef.Tests
                 Assert.Equal(("Klant Briefman", "Briefman", 1, 7.5m), ((string)klant["klant_naam"], (string)uzk["uzk_achternaam"], (int)uzk["uzk_ma_planned"], (decimal)uzk["uzk_totaal_uren"]));
                 layout.Close();
                 form.Close();
+            });
+        }
+
+        [Fact]
+        public void PlanlijstAndPlanbord_PickedBranch_ShowOnlyItsPlacements()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                // A second branch the user gets rights to; the program reads the user's branch rights again.
+                int west = Await(AppRoot.Get<IFiliaalRepo>().Insert(new FiliaalModel { fi_naam = "Filiaal West" }));
+                Await(AppRoot.Get<IUserRepo>().SetFiliaalRechtenVoorActieveGebruikers(west));
+                typeof(AppClass).GetField("filRechten", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(AppClass.Instance, new FiliaalRechten());
+                int oost = NewPlaatsing("Oostpiet"), westPl = NewPlaatsing("Westpiet", west);
+
+                // Once the screen has loaded (every branch), only the new branch ticked and searched again.
+                void Pick<T>(Form form, Func<List<T>> shown, T own, T other) where T : IEquatable<T>
+                {
+                    SignedIn.WaitFor(() => shown() is List<T> rows && rows.Contains(own) ? rows : null);
+                    var lsb = Ui.Field<CtrlFiliaal>(form, "CtrlFiliaal").lsbFiliaal;
+                    for (int i = 0; i < lsb.ItemCount; i++) lsb.SetItemChecked(i, ((WelveVio.OurCheckedListBoxItem)lsb.GetItem(i)).IdValue == west);
+                    Ui.Field<Button>(form, "psbSearch").PerformClick();
+                    SignedIn.WaitFor(() => shown() is List<T> rows && rows.Contains(other) && !rows.Contains(own) ? rows : null);
+                }
+                var list = SignedIn.OpenFromMenu<FormPlanlijst>("Uitzendkrachten", "Planlijst");
+                var grid = Ui.Field<DevExpress.XtraGrid.GridControl>(list, "grdMain");
+                Pick(list, () => ((System.Collections.IEnumerable)grid.DataSource)?.Cast<dynamic>().Where(r => ((IDictionary<string, object>)r).ContainsKey("uzknaam"))
+                    .Select(r => (int)r.pl_id).ToList(), oost, westPl);
+                list.Close();
+
+                var bord = SignedIn.OpenFromMenu<FormPlanbordUzk>("Uitzendkrachten", "Planbord");
+                var bordGrid = Ui.Field<DevExpress.XtraGrid.GridControl>(bord, "grdMain");
+                Pick(bord, () => ((System.Collections.IEnumerable)bordGrid.DataSource)?.OfType<PlanbordUzkModel>().Select(r => r.kl_naam).ToList(), "Klant Oostpiet", "Klant Westpiet");
+                bord.Close();
             });
         }
 
