@@ -30,6 +30,7 @@ app.Use(async (ctx, next) =>
 	var path = ctx.Request.Path;
 	bool known;
 	lock (sessions) if (known = sessions.TryGetValue(TokenOf(ctx), out var usId)) ctx.Items["us_id"] = usId; // the caller, for the API keys' "created by"
+	if (known && !HttpMethods.IsGet(ctx.Request.Method)) Store.Caller.Value = (int)ctx.Items["us_id"]; // the user of the change log's entries
 	if (known || !path.StartsWithSegments("/api/regelneef") || path.StartsWithSegments("/api/regelneef/session") || path.StartsWithSegments("/api/regelneef/blob"))
 		await next();
 	else

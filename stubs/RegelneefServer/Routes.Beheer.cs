@@ -1,6 +1,7 @@
 // Stand-in for the Regelneef backend, part of the settings and administration job; written from the callers
 // (UserLevelRepoWeb, FormUserLevelEdit, UserPerm, RegelneefApiKeyRepoWeb, the required fields of DiversenRepoWeb read by
-// FormKlantEdit, FormUzkEdit and FormUzkPlaatsingMultiEdit), not from any published server.
+// FormKlantEdit, FormUzkEdit and FormUzkPlaatsingMultiEdit, the change log of UserLogRepoWeb read by FormUserLogReport),
+// not from any published server.
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -30,6 +31,57 @@ static partial class Routes
 				return Generic.Json(new JsonArray(store.Coll("ReqField").Where(rf => Store.Str(rf["rf_rt_id"]) == rtId && Store.Str(rf["rf_req"]) == "true")
 					.OrderBy(rf => int.TryParse(Store.Str(rf["rf_order"]), out var order) ? order : 0)
 					.Select(rf => (JsonNode)new JsonObject { ["rf_field"] = rf["rf_field"]?.DeepClone(), ["rf_oms"] = rf["rf_oms"]?.DeepClone(), ["rf_omsEn"] = rf["rf_omsEn"]?.DeepClone() }).ToArray()));
+		});
+
+		// The change log (Store keeps an entry for each save of a session) as FormUserLogReport asks it: the entries of the table
+		// and record and of the changed table and record asked (an empty name or an id below 0: all), of [Date1, Date2], of the
+		// user (UserId > 0) and of the branches (FiliaalIds: the owner's branch), newest first; with the tables' descriptions and
+		// the change in English when asked, the owner's current description and the user's name.
+		api.MapPost("userlog/GetReportList", async (HttpContext ctx) =>
+		{
+			var c = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			string S(JsonNode n) => Store.Str(n) ?? "";
+			bool Is(JsonObject r, string name, string id, string table, string record) =>
+				(S(c[name]) == "" || S(r[table]) == S(c[name])) && (!int.TryParse(S(c[id]), out var i) || i < 0 || S(r[record]) == i.ToString());
+			DateTime At(JsonNode n, DateTime none) => DateTime.TryParse(S(n), out var d) ? d : none;
+			var fil = (c["FiliaalIds"] as JsonArray)?.Select(S).ToHashSet();
+			bool en = S(c["English"]) == "true";
+			string Desc(JsonNode table) => LogTables.TryGetValue(S(table), out var d) ? (en ? d.En : d.Nl) : S(table);
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("userlog")
+					.Where(r => Is(r, "TableName", "TableId", "ul_tablename", "ul_recordId") && Is(r, "ChangeTableName", "ChangeTableId", "ul_changetablename", "ul_changerecordId"))
+					.Where(r => At(r["ul_datetime"], DateTime.MinValue) >= At(c["Date1"], DateTime.MinValue) && At(r["ul_datetime"], DateTime.MinValue) <= At(c["Date2"], DateTime.MaxValue))
+					.Where(r => (int.TryParse(S(c["UserId"]), out var us) ? us : 0) <= 0 || S(r["ul_us_id"]) == S(c["UserId"]))
+					.Where(r => fil == null || fil.Contains(S(r["ul_fi_id"])))
+					.OrderByDescending(r => S(r["ul_datetime"])).ThenByDescending(r => (int)r["ul_id"])
+					.Select(r =>
+					{
+						var row = (JsonObject)r.DeepClone();
+						row["ul_tablenameDesc"] = Desc(r["ul_tablename"]);
+						row["ul_changetablenameDesc"] = Desc(r["ul_changetablename"]);
+						row["ul_changeDesc"] = S(r[en ? "ul_changeDescEn" : "ul_changeDesc"]);
+						var owner = store.Find(Store.CollOf(S(r["ul_tablename"])), S(r["ul_recordId"]));
+						row["ul_recordDescCurrent"] = owner == null ? S(r["ul_recordDesc"]) : store.Describe(Store.CollOf(S(r["ul_tablename"])), owner);
+						row["us_naam"] = S(store.Find("user", S(r["ul_us_id"]))?["us_naam"]);
+						return row;
+					})));
+		});
+		// The entries kept without a description of their record or owner get it from the kept record; answers how many.
+		api.MapPost("userlog/FillMissingRecordDescriptions", () =>
+		{
+			lock (store.Gate)
+			{
+				int filled = 0;
+				foreach (var r in store.Coll("userlog"))
+					foreach (var (desc, table, id) in new[] { ("ul_recordDesc", "ul_tablename", "ul_recordId"), ("ul_changerecordDesc", "ul_changetablename", "ul_changerecordId") })
+						if ((Store.Str(r[desc]) ?? "") == "" && store.Find(Store.CollOf(Store.Str(r[table]) ?? ""), Store.Str(r[id]) ?? "") is JsonObject rec
+							&& store.Describe(Store.CollOf(Store.Str(r[table])), rec) is var d && d != "")
+						{
+							r[desc] = d;
+							filled++;
+						}
+				return Generic.Json(filled);
+			}
 		});
 	}
 
@@ -93,6 +145,15 @@ static partial class Routes
 			}
 		});
 	}
+
+	// The tables the change log's screens name, in Dutch and English.
+	static readonly Dictionary<string, (string Nl, string En)> LogTables = new()
+	{
+		["klant"] = ("Klant", "Client"), ["klantpersoon"] = ("Contactpersoon", "Contact person"), ["klantcontact"] = ("Contact", "Contact"),
+		["uzk"] = ("Medewerker", "Employee"), ["uzkcerti"] = ("Certificaat", "Certificate"), ["uzkopmerk"] = ("Contact", "Contact"),
+		["uzkabsent"] = ("Absentie", "Absence"), ["uzkauto"] = ("Autogebruik", "Car use"), ["uzkaccom"] = ("Accommodatiegebruik", "Housing use"),
+		["uzkgoed"] = ("Bruikleen", "Loan"), ["plaatsing"] = ("Plaatsing", "Placement"), ["user"] = ("Gebruiker", "User"), ["userlevel"] = ("Gebruikersniveau", "User level"),
+	};
 
 	static JsonObject Denied(JsonObject row, string ulId)
 	{

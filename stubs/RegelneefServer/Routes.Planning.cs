@@ -196,6 +196,41 @@ static partial class Routes
 					}))));
 		});
 
+		// The planning overview (CtrlPlanningOverview): per asked placement its worker and the 56 days from Datum1, dagNN 1
+		// where the kept day planning plans that day.
+		api.MapPost("uzkplaatsing/GetDagPlanningOverview", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx);
+			int d1 = (DateTime.Parse(Day(crit?["Datum1"])) - new DateTime(1900, 1, 1)).Days;
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr((crit?["PlaatsingIds"] as JsonArray ?? new JsonArray()).Select(id => store.Find("uzkplaatsing", Store.Str(id))).Where(pl => pl != null).Select(pl =>
+				{
+					var row = new JsonObject { ["pl_id"] = pl["pl_id"]?.DeepClone(), ["uk_id"] = pl["pl_uk_id"]?.DeepClone() ?? 0 };
+					var gepland = store.Coll("PlaatsingDat").Where(pd => UzkS(pd, "pd_pl_id") == UzkS(pl, "pl_id") && UzkS(pd, "pd_code") == "1").Select(pd => UzkS(pd, "pd_dt_id")).ToHashSet();
+					for (int n = 1; n <= 56; n++) row[$"dag{n:D2}"] = gepland.Contains((d1 + n - 1).ToString()) ? 1 : 0;
+					return row;
+				})));
+		});
+		// The markers of the asked workers' days in [startDate, eindDate] (CtrlPlanningOverview, CtrlDagPlanning): "AB" on a
+		// day of a kept absence, "EL" on a day planned in another placement than those asked; dt_id is the day since 1900.
+		api.MapPost("uzkplaatsing/GetUzkDagMarkerOverigList", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx);
+			var uks = Ids(crit, "uzkIds") ?? new HashSet<string>();
+			var pls = Ids(crit, "plaatsingIds") ?? new HashSet<string>();
+			int van = (DateTime.Parse(Day(crit?["startDate"])) - new DateTime(1900, 1, 1)).Days, tot = (DateTime.Parse(Day(crit?["eindDate"])) - new DateTime(1900, 1, 1)).Days;
+			JsonObject Marker(string uk, int dt, string soort) => new() { ["uk_id"] = int.Parse(uk), ["dt_id"] = dt, ["soort"] = soort };
+			lock (store.Gate)
+			{
+				var absent = store.Coll("uzkabsent").Where(ub => uks.Contains(UzkS(ub, "ub_uk_id"))).SelectMany(ub => Enumerable.Range(van, tot - van + 1)
+					.Where(dt => InPeriod(ub, "ub_start", "ub_eind", Datum(dt.ToString()).ToString("s"), Datum(dt.ToString()).ToString("s"))).Select(dt => Marker(UzkS(ub, "ub_uk_id"), dt, "AB")));
+				var elders = store.Coll("PlaatsingDat").Where(pd => UzkS(pd, "pd_code") == "1" && !pls.Contains(UzkS(pd, "pd_pl_id")) && int.TryParse(UzkS(pd, "pd_dt_id"), out var dt) && dt >= van && dt <= tot)
+					.Select(pd => (pd, pl: store.Find("uzkplaatsing", UzkS(pd, "pd_pl_id")))).Where(x => x.pl != null && uks.Contains(UzkS(x.pl, "pl_uk_id")))
+					.Select(x => Marker(UzkS(x.pl, "pl_uk_id"), int.Parse(UzkS(x.pd, "pd_dt_id")), "EL"));
+				return Generic.Json(Generic.Arr(absent.Concat(elders)));
+			}
+		});
+
 		// The absences that touch [Datum1, Datum2], with their worker and the description of their type.
 		api.MapPost("uzkabsent/GetPlanlijst/{**orderBy}", async (HttpContext ctx) =>
 		{

@@ -52,25 +52,51 @@ static partial class Routes
 	{
 		// FormActie's list: the actions of the chosen taker (-1 or a negative id: all) and creator, open only unless
 		// asked, of the ticked object kinds (general actions always), optionally of one object.
+		static bool Wanted(JsonObject c, JsonObject a)
+		{
+			int usId = ActieInt(c, "us_id"), usFrom = ActieInt(c, "us_idFrom"), filterType = ActieInt(c, "ObjectFilterType"), filterId = ActieInt(c, "ObjectFilterId");
+			var incl = new[] { "inclKlant", "inclUzk", null, "inclAccom", "inclAuto", "inclAanvraag", "inclBemiddel" };
+			int type = ActieInt(a, "ct_at_id");
+			int i = Array.FindIndex(ActieTypes, x => x.Type == type || x.Pair == type);
+			return (usId <= 0 || ActieInt(a, "ac_us_idactie") == usId)
+				&& (usFrom <= 0 || ActieInt(a, "ac_us_id") == usFrom)
+				&& (ActieBool(Store.Get(c, "inclGereed")) || !ActieBool(Store.Get(a, "ac_gereed")))
+				&& (i < 0 || incl[i] == null || ActieBool(Store.Get(c, incl[i])))
+				&& (filterType <= 0 || i >= 0 && ActieTypes[i].ObjRef != null && ActieInt(a, ActieTypes[i].ObjRef) == filterId);
+		}
 		api.MapPost("actie/GetActieSummaryList", async (HttpContext ctx) =>
 		{
 			var c = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
-			int usId = ActieInt(c, "us_id"), usFrom = ActieInt(c, "us_idFrom"), filterType = ActieInt(c, "ObjectFilterType"), filterId = ActieInt(c, "ObjectFilterId");
-			var incl = new[] { "inclKlant", "inclUzk", null, "inclAccom", "inclAuto", "inclAanvraag", "inclBemiddel" };
 			lock (store.Gate)
-			{
-				var list = store.Coll("actie").Where(a =>
+				return Generic.Json(Generic.Arr(store.Coll("actie").Where(a => Wanted(c, a)).Select(a => ActieView(store, a))));
+		});
+
+		// FormActie's report (button Rapport): the actions the list's flags choose, as ActieDetailModel: the list's fields, done
+		// as bit and as text, and the details of the object: a client's contact moment (kc_*, its kind cs_oms; without one the
+		// client's own kl_* as kc_*) and branche (br_oms), a worker's address and first phone (uk_*, telefoon), a housing (ac_*),
+		// a car (au_*), a request (av_oms).
+		string[] detail = { "kc_naam", "kc_adres", "kc_huisnr", "kc_toev", "kc_postcode", "kc_plaats", "kc_contactpersoon", "kc_tel", "kc_telmobiel", "kc_fax", "kc_email",
+			"uk_naam", "uk_adres", "uk_huisnr", "uk_toev", "uk_postcode", "uk_plaats", "ac_naam", "ac_plaats", "ac_code", "ac_tel", "au_type", "au_kenteken", "au_autonr", "av_oms" };
+		api.MapPost("actie/GetActieDetailList", async (HttpContext ctx) =>
+		{
+			var c = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			bool en = Store.Str(c["LangCode"])?.StartsWith("en") == true;
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("actie").Where(a => Wanted(c, a)).Select(a =>
 				{
-					int type = ActieInt(a, "ct_at_id");
-					int i = Array.FindIndex(ActieTypes, x => x.Type == type || x.Pair == type);
-					return (usId <= 0 || ActieInt(a, "ac_us_idactie") == usId)
-						&& (usFrom <= 0 || ActieInt(a, "ac_us_id") == usFrom)
-						&& (ActieBool(Store.Get(c, "inclGereed")) || !ActieBool(Store.Get(a, "ac_gereed")))
-						&& (i < 0 || incl[i] == null || ActieBool(Store.Get(c, incl[i])))
-						&& (filterType <= 0 || i >= 0 && ActieTypes[i].ObjRef != null && ActieInt(a, ActieTypes[i].ObjRef) == filterId);
-				});
-				return Generic.Json(Generic.Arr(list.Select(a => ActieView(store, a))));
-			}
+					var row = ActieView(store, a);
+					var t = ActieTypes.FirstOrDefault(x => x.Type == (int)row["actietypeid"] || x.Pair == (int)row["actietypeid"]);
+					var obj = (t.Coll == null ? null : store.Find(t.Coll, Store.Str(row["objectid"]))) ?? new JsonObject();
+					var kc = t.Name == "KLANT" ? store.Find("KlantContact", Store.Str(row["contactid"])) : null;
+					foreach (var f in detail)
+						row[f] = Store.Str(!f.StartsWith("kc_") ? Store.Get(obj, f) : kc == null ? Store.Get(obj, "kl_" + f[3..]) : Store.Get(kc, f)) ?? "";
+					row["cs_oms"] = Store.Str(store.Find("contactsoort", Store.Str(kc?["kc_cs_id"]) ?? "")?["cs_oms"]) ?? "";
+					row["br_oms"] = t.Name == "KLANT" ? Store.Str(store.Find("branche", Store.Str(obj["kl_br_id"]) ?? "")?["br_oms"]) ?? "" : "";
+					row["telefoon"] = Store.Str(obj["uk_telefoon1"]) ?? "";
+					row["gereedbit"] = (bool)row["gereed"];
+					row["gereed"] = (bool)row["gereedbit"] ? (en ? "Yes" : "Ja") : (en ? "No" : "Nee");
+					return row;
+				})));
 		});
 
 		// The main window's alert panel: the user's open actions that are due and not yet dismissed.

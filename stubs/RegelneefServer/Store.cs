@@ -76,6 +76,7 @@ sealed class Store
 		var own = rec.FirstOrDefault(p => p.Key.Equals(k, StringComparison.OrdinalIgnoreCase)).Key ?? k;
 		rec[own] = id;
 		list.Add(rec);
+		Log(coll, null, rec);
 		Save();
 		return id;
 	}
@@ -86,7 +87,9 @@ sealed class Store
 		if (old == null) return false;
 		// A model that names its changed properties (ChangedProperties) changes only those, as the real server's update does.
 		var changed = (Get(rec, "ChangedProperties") as JsonArray)?.Select(Str).ToHashSet(StringComparer.OrdinalIgnoreCase);
+		var before = (JsonObject)old.DeepClone();
 		foreach (var p in rec.ToList()) if (changed == null || changed.Count == 0 || changed.Contains(p.Key)) old[p.Key] = p.Value?.DeepClone();
+		Log(coll, before, old);
 		Save();
 		return true;
 	}
@@ -94,7 +97,7 @@ sealed class Store
 	public bool Delete(string coll, string id)
 	{
 		var r = Find(coll, id);
-		if (r != null) { Coll(coll).Remove(r); Save(); }
+		if (r != null) { Coll(coll).Remove(r); Log(coll, r, null); Save(); }
 		return r != null;
 	}
 
@@ -189,17 +192,77 @@ sealed class Store
 		var fk = ParentProp(coll, seg, recs.FirstOrDefault() ?? Coll(coll).FirstOrDefault());
 		if (parentId != null)
 		{
-			Coll(coll).RemoveAll(r => fk != null ? Str(Get(r, fk)) == parentId : Str(Get(r, "_parent")) == parentId);
+			Predicate<JsonObject> mine = r => fk != null ? Str(Get(r, fk)) == parentId : Str(Get(r, "_parent")) == parentId;
+			var before = Coll(coll).FindAll(mine);
+			Coll(coll).RemoveAll(mine);
+			muted = true;
 			foreach (var r in recs)
 			{
 				if (fk != null) { r[fk] = int.TryParse(parentId, out var p) ? p : parentId; Insert(coll, r, true); }
 				else { r["_parent"] = parentId; Coll(coll).Add(r); }
 			}
+			muted = false;
+			// Logged as what the new list changes: records added, changed and left out.
+			var k = Key(coll) ?? "";
+			JsonObject Same(List<JsonObject> l, JsonObject x) => l.FirstOrDefault(y => Str(Get(y, k)) is string id && id == Str(Get(x, k)));
+			foreach (var r in recs) Log(coll, Same(before, r), r);
+			foreach (var b in before.Where(b => Same(recs, b) == null)) Log(coll, b, null);
 		}
 		else
 			foreach (var r in recs)
 				if (!Update(coll, r)) Insert(coll, r, true);
 		Save();
+	}
+
+	// The change log the real server writes (userlog, read by FormUserLogReport): an entry for each insert, update and delete
+	// that a program session makes (Caller: the session's user, set by Program.cs for a call that is not a GET), with the
+	// record's table and id and description, its owner (a worker's record by its <x>_uk_id, else a client's by its <x>_kl_id,
+	// else the record itself) and the owner's branch, the user, the time and, for an update, its own fields (<prefix>_*) that
+	// changed, with old and new value.
+	public static readonly AsyncLocal<int> Caller = new();
+	bool muted;
+
+	public static string Table(string coll) => coll.Equals("uzkplaatsing", StringComparison.OrdinalIgnoreCase) ? "plaatsing" : coll.ToLowerInvariant();
+	public static string CollOf(string table) => table == "plaatsing" ? "uzkplaatsing" : table;
+
+	/// <summary>A record's description: its own name (with first name), description, subject, number plate, code, reason
+	/// or remark, else a name it joins (cr_oms of a certificate), else its own start date or date (a placement, an absence).</summary>
+	public string Describe(string coll, JsonObject rec)
+	{
+		if (rec == null) return "";
+		var pre = Key(coll, rec)?.Split('_')[0] + "_";
+		string S(string p) => Str(Get(rec, p))?.Trim() ?? "";
+		if (S(pre + "naam") != "") return string.Join(" ", new[] { pre + "voornaam", pre + "tussen", pre + "naam" }.Select(S).Where(s => s != ""));
+		return new[] { "oms", "omschrijving", "onderwerp", "kenteken", "code", "reden", "opm" }.Select(f => S(pre + f))
+			.Concat(rec.Where(p => Regex.IsMatch(p.Key, "_(naam|oms)$")).Select(p => S(p.Key)))
+			.Concat(new[] { "start", "datum" }.Select(f => DateTime.TryParse(S(pre + f), out var d) ? d.ToString("dd-MM-yyyy") : "")).FirstOrDefault(s => s != "") ?? "";
+	}
+
+	void Log(string coll, JsonObject before, JsonObject after)
+	{
+		var rec = after ?? before;
+		if (muted || Caller.Value <= 0 || coll.Equals("userlog", StringComparison.OrdinalIgnoreCase)) return;
+		var key = Key(coll, rec);
+		var pre = key?.Split('_')[0] + "_";
+		var changes = before == null || after == null ? null : after.Where(p => p.Key.StartsWith(pre, StringComparison.OrdinalIgnoreCase)
+			&& p.Value is not JsonArray and not JsonObject && Str(p.Value) != Str(Get(before, p.Key))).Select(p => $"{p.Key}: {Str(Get(before, p.Key))} -> {Str(p.Value)}").ToList();
+		if (changes is { Count: 0 }) return;
+		var table = Table(coll);
+		var fk = table is "uzk" or "klant" ? null : new[] { "uk", "kl" }.Select(o => rec.Select(p => p.Key).FirstOrDefault(k => Regex.IsMatch(k, $"^[A-Za-z]+_{o}_id$", RegexOptions.IgnoreCase)))
+			.FirstOrDefault(k => k != null && Int(Get(rec, k)) > 0);
+		var ownerTable = fk == null ? table : Regex.IsMatch(fk, "_uk_id$", RegexOptions.IgnoreCase) ? "uzk" : "klant";
+		var owner = fk == null ? rec : Find(ownerTable, Str(Get(rec, fk)));
+		var text = changes == null ? null : string.Join("\n", changes);
+		var log = Coll("userlog");
+		log.Add(new JsonObject
+		{
+			["ul_id"] = log.Select(r => Int(r["ul_id"])).DefaultIfEmpty(0).Max() + 1, ["ul_datetime"] = DateTime.Now.ToString("s"), ["ul_us_id"] = Caller.Value,
+			["ul_tablename"] = ownerTable, ["ul_recordId"] = fk == null ? Int(Get(rec, key)) : Int(Get(rec, fk)), ["ul_recordDesc"] = Describe(CollOf(ownerTable), owner),
+			["ul_changetablename"] = table, ["ul_changerecordId"] = Int(Get(rec, key)), ["ul_changerecordDesc"] = Describe(coll, rec),
+			["ul_changeDesc"] = text ?? (before == null ? "Toegevoegd" : "Verwijderd"), ["ul_changeDescEn"] = text ?? (before == null ? "Added" : "Deleted"),
+			["ul_fi_id"] = owner == null ? null : Get(owner, owner.Select(p => p.Key).FirstOrDefault(k => Regex.IsMatch(k, "^[A-Za-z]+_fi_id$", RegexOptions.IgnoreCase)))?.DeepClone(),
+			["ul_ip"] = "",
+		});
 	}
 }
 

@@ -291,5 +291,38 @@ namespace Regelneef.Tests
                 edit.Close();
             });
         }
+
+        [Fact]
+        public void KlantPersoon_ChangedContactPerson_ShowsTheChangedFieldInItsHistory()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var repo = AppRoot.Get<IKlantRepo>();
+                int kl_id = Kept(repo.Insert(new KlantModel { kl_naam = "Schilder Bos", kl_fi_id = 1 }));
+                Kept(repo.InsertKlantPersoon(new KlantPersoonModel { kp_kl_id = kl_id, kp_naam = "Jan Bos" }));
+                var edit = OpenKlant(kl_id);
+                Tab(edit, "tabKlantPersoon");
+                FormKlantPersoonEdit Persoon()
+                {
+                    Focus(edit, "grdKlantPersoon", Row(edit, "grdKlantPersoon", (KlantPersoonModel p) => p.kp_kl_id == kl_id));
+                    Click(edit, "psbKlantPersoonEdit");
+                    return Shown<FormKlantPersoonEdit>();
+                }
+                var persoon = Persoon();
+                Type(persoon, "sleKp_Naam", "Jan van den Bos");
+                Click(persoon, "psbOk");
+                Closed(persoon);
+
+                persoon = Persoon();
+                Click(persoon, "psbUserLog");
+                var log = Shown<FormUserLogReport>();
+                var rows = SignedIn.WaitFor(() => Rows(log, "grdMain").Cast<UserLogReportModel>().ToList() is var r && r.Count == 2 ? r : null);
+                Assert.Equal(("Contactpersoon", "Jan van den Bos", "kp_naam: Jan Bos -> Jan van den Bos"), (rows[0].ul_changetablenameDesc, rows[0].ul_changerecordDesc, rows[0].ul_changeDesc));
+                Assert.Equal(("Jan Bos", "Toegevoegd"), (rows[1].ul_changerecordDesc, rows[1].ul_changeDesc));
+                log.Close();
+                persoon.Close();
+                edit.Close();
+            });
+        }
     }
 }

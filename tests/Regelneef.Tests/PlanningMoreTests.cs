@@ -199,5 +199,35 @@ namespace Regelneef.Tests
                 finally { list.Close(); }
             });
         }
+
+        [Fact]
+        public void PlanningOverview_ShowsAPlannedDayAsPlanned_AndAnAbsentDayAsAbsent()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                int pl_id = NewPlaatsing("Overzichtman");
+                var repo = AppRoot.Get<IUzkPlaatsingRepo>();
+                Await(repo.SaveDagPlanning(new List<PlaatsingModel>(), new List<PlaatsingDatModel> { new PlaatsingDatModel { pd_pl_id = pl_id, pd_dt_id = Monday.AddDays(1).DaysSince1900(), pd_code = 1 } }));
+                Await(AppRoot.Get<IUzkAbsentRepo>().Insert(new UzkAbsentModel { ub_uk_id = Await(repo.GetItem(pl_id)).pl_uk_id, ub_start = Monday.AddDays(2), ub_eind = Monday.AddDays(2) }));
+
+                var list = SignedIn.OpenFromMenu<FormPlanlijst>("Uitzendkrachten", "Planlijst");
+                try
+                {
+                    Field<DevExpress.XtraTab.XtraTabControl>(list, "tabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(list, "tabPlanningOverview");
+                    var overview = Field<CtrlPlanningOverview>(list, "ctrlPlanningOverview");
+                    var days = (System.Collections.IDictionary)typeof(CtrlPlanningOverview).GetField("planningDict", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(overview);
+                    object P(object dag, string name) => dag.GetType().GetProperty(name).GetValue(dag);
+                    (bool, bool) Dag(DateTime d)
+                    {
+                        var dag = SignedIn.WaitFor(() => days.Values.Cast<object>().FirstOrDefault(x => (int)P(x, "Pl_id") == pl_id && (DateTime)P(x, "Datum") == d));
+                        return ((bool)P(dag, "IsGepland"), (bool)P(dag, "IsAbsent"));
+                    }
+                    Assert.Equal((true, false), Dag(Monday.AddDays(1)));
+                    Assert.Equal((false, true), Dag(Monday.AddDays(2)));
+                }
+                finally { list.Close(); }
+            });
+        }
     }
 }

@@ -245,5 +245,29 @@ namespace Regelneef.Tests
                 list.Close();
             });
         }
+
+        [Fact]
+        public void ActieReport_OfTheOpenActions_HoldsTheOpenActionsOnly()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var repo = AppRoot.Get<IActieRepo>();
+                int us_id = AppClass.Instance.UserId;
+                // The open action is due next week: no alert of other tests' actions waits for it.
+                AsyncHelpers.RunSync(() => repo.Insert(new ActieModel { ct_at_id = (int)ActieTypeEnum.Alg, ac_memo = "Rooster rondsturen", ac_us_idactie = us_id, ac_datum = DateTime.Today.AddDays(7) }));
+                AsyncHelpers.RunSync(() => repo.Insert(new ActieModel { ct_at_id = (int)ActieTypeEnum.Alg, ac_memo = "Rooster gemaild", ac_us_idactie = us_id, ac_datum = DateTime.Today, ac_gereed = true }));
+                var list = SignedIn.OpenFromMenu<FormActie>("Acties", "Acties");
+                Ui.Field<OurCheckBox>(list, "chbAlleenOpenstaand").Checked = true;
+                Ui.Rows<ActieSummaryModel>(list, "grvMain", r => r.Any(a => a.memo == "Rooster rondsturen"));
+
+                var layout = Ui.Open<FormLayout>(list, "psbReport");
+                var ds = (System.Data.DataSet)typeof(FormLayout).GetField("dsReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(layout);
+                var memos = ds.Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => (string)r["memo"]).ToList();
+                Assert.Contains("Rooster rondsturen", memos);
+                Assert.DoesNotContain("Rooster gemaild", memos);
+                layout.Close();
+                list.Close();
+            });
+        }
     }
 }
