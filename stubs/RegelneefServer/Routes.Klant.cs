@@ -142,5 +142,55 @@ static partial class Routes
 			lock (store.Gate)
 				return Generic.Json(store.Find("klant", id) is not JsonObject kl ? -1 : int.TryParse(KlS(kl, "kl_fi_id"), out var fi) ? fi : 0);
 		});
+
+		// klant/GetEmailList: the e-mail addresses of the asked clients (KlantIds) by listType: 1 the client's own (kl_email),
+		// 2 its contact persons', 3 both, 4 its correspondence person's (kp_corr); each once, empty ones left out.
+		api.MapPost("klant/GetEmailList", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			var ids = KlIds(crit, "KlantIds");
+			int type = Num(crit, "listType");
+			lock (store.Gate)
+			{
+				var own = type is 1 or 3 ? store.Coll("klant").Where(kl => ids.Contains(KlS(kl, "kl_id"))).Select(kl => KlS(kl, "kl_email")) : [];
+				var persons = type is 2 or 3 or 4 ? store.Coll("KlantPersoon").Where(kp => ids.Contains(KlS(kp, "kp_kl_id")) && (type != 4 || Yes(kp, "kp_corr"))).Select(kp => KlS(kp, "kp_email")) : [];
+				return Generic.Json(new JsonArray(own.Concat(persons).Select(e => e.Trim()).Where(e => e != "").Distinct(StringComparer.OrdinalIgnoreCase).Select(e => (JsonNode)e).ToArray()));
+			}
+		});
+
+		// klant/KlantPersoonMakeCorr/{kl_id}/{kp_id}: the person becomes the client's correspondence person (kp_corr) and its other
+		// persons no longer are; klant/GetKlantPersoonCorrItem/{kl_id}: that person, null for none.
+		api.MapPost("klant/KlantPersoonMakeCorr/{kl}/{kp}", (string kl, string kp) =>
+		{
+			lock (store.Gate)
+			{
+				var persons = store.Coll("KlantPersoon").Where(p => KlS(p, "kp_kl_id") == kl).ToList();
+				if (!persons.Any(p => KlS(p, "kp_id") == kp)) return Generic.Json(false);
+				foreach (var p in persons) store.Update("KlantPersoon", new JsonObject { ["kp_id"] = Num(p, "kp_id"), ["kp_corr"] = KlS(p, "kp_id") == kp });
+				return Generic.Json(true);
+			}
+		});
+		api.MapGet("klant/GetKlantPersoonCorrItem/{kl}", (string kl) =>
+		{
+			lock (store.Gate) return Generic.Json(store.Coll("KlantPersoon").FirstOrDefault(p => KlS(p, "kp_kl_id") == kl && Yes(p, "kp_corr"))?.DeepClone());
+		});
+
+		// klant/GetKlantCaoInfo/{kl_id}: what a placement takes from its client: its VAT code (kl_bt_id, with bt_oms) and the
+		// weekly hours (ca_uren) of its first kept CAO (KlantCao) that is not sleeping and still valid; null for no client.
+		api.MapGet("klant/GetKlantCaoInfo/{id}", (string id) =>
+		{
+			lock (store.Gate)
+			{
+				if (store.Find("klant", id) is not JsonObject kl) return Generic.Json(null);
+				var bt = store.Find("btw", KlS(kl, "kl_bt_id"));
+				var ca = store.Coll("KlantCao").Where(kc => KlS(kc, "kc_kl_id") == id).Select(kc => store.Find("cao", KlS(kc, "kc_ca_id")) ?? kc)
+					.FirstOrDefault(ca => !Yes(ca, "ca_slapend") && (Dat(ca, "ca_geldigtot") is not DateTime g || g >= DateTime.Today));
+				return Generic.Json(new JsonObject
+				{
+					["kl_id"] = Num(kl, "kl_id"), ["bt_id"] = bt == null ? null : Num(bt, "bt_id"), ["bt_oms"] = bt == null ? "" : KlS(bt, "bt_oms"),
+					["ca_uren"] = ca?["ca_uren"]?.DeepClone() ?? 0,
+				});
+			}
+		});
 	}
 }

@@ -277,5 +277,55 @@ static partial class Routes
 				return Generic.Json(Generic.Arr(rows.OrderBy(r => UzkS(r, "kl_naam")).ThenBy(r => (int)r["av_id"])));
 			}
 		});
+
+		// The GET form of the other placements (the day planning's tooltips): the worker's other placements planned on {date},
+		// with the description of their request.
+		api.MapGet("uzkplaatsing/GetOverigePlaatsingenList/{date}/{uk:int}/{pl:int}", (string date, int uk, int pl) =>
+		{
+			var dt = (DateTime.ParseExact(date, "yyyy-MM-ddTHHmmss", null).Date - new DateTime(1900, 1, 1)).Days.ToString();
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("PlaatsingDat").Where(r => UzkS(r, "pd_dt_id") == dt && UzkS(r, "pd_code") == "1" && UzkS(r, "pd_pl_id") != pl.ToString())
+					.Select(r => (r, pl: store.Find("uzkplaatsing", UzkS(r, "pd_pl_id")))).Where(x => x.pl != null && UzkS(x.pl, "pl_uk_id") == uk.ToString())
+					.Select(x => new JsonObject { ["pl_id"] = x.pl["pl_id"]?.DeepClone(), ["kl_naam"] = UzkS(store.Find("klant", UzkS(x.pl, "pl_kl_id")) ?? new JsonObject(), "kl_naam"),
+						["av_oms"] = UzkS(store.Find("aanvraag", UzkS(x.pl, "pl_av_id")) ?? new JsonObject(), "av_oms"), ["pd_tijden"] = UzkS(x.r, "pd_tijden"), ["dt_datum"] = Datum(dt).ToString("s") })));
+		});
+		// uzkabsent/GetUzkAbsentIds: the kept absences of the asked workers (uzkIds) that cover the date.
+		api.MapPost("uzkabsent/GetUzkAbsentIds", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx);
+			var uks = Ids(crit, "uzkIds") ?? new HashSet<string>();
+			lock (store.Gate)
+				return Generic.Json(new JsonArray(store.Coll("uzkabsent").Where(r => uks.Contains(UzkS(r, "ub_uk_id")) && InPeriod(r, "ub_start", "ub_eind", crit?["date"], crit?["date"]))
+					.Select(r => (JsonNode)int.Parse(UzkS(r, "ub_id"))).ToArray()));
+		});
+		// uzkplaatsing/GetPlaatsingLocaties/{kl_id}/{limit}/{maanden}: the client's kept placement locations (pl_locatie) each once,
+		// of the placements running in the last {maanden} months (0: all), latest first, at most {limit} (0: all).
+		api.MapGet("uzkplaatsing/GetPlaatsingLocaties/{kl}/{limit:int}/{maanden:int}", (string kl, int limit, int maanden) =>
+		{
+			var since = maanden > 0 ? DateTime.Today.AddMonths(-maanden).ToString("s") : null;
+			lock (store.Gate)
+			{
+				var locs = store.Coll("uzkplaatsing").Where(r => UzkS(r, "pl_kl_id") == kl && UzkS(r, "pl_locatie").Trim() != "" && InPeriod(r, "pl_start", "pl_eind", since, null))
+					.OrderByDescending(r => Day(r["pl_start"])).Select(r => UzkS(r, "pl_locatie").Trim()).Distinct(StringComparer.OrdinalIgnoreCase);
+				return Generic.Json(new JsonArray((limit > 0 ? locs.Take(limit) : locs).Select(l => (JsonNode)l).ToArray()));
+			}
+		});
+		// uzkplaatsing/CheckWerkbriefBuitenPlaatsingPeriode: of the placement's kept timesheets the first day with hours before
+		// Date1 and the last one after Date2 (null for none), so a placement is not made shorter than its hours.
+		api.MapPost("uzkplaatsing/CheckWerkbriefBuitenPlaatsingPeriode", async (HttpContext ctx) =>
+		{
+			var crit = await Generic.Body(ctx) as JsonObject ?? new JsonObject();
+			DateTime d1 = Dat(crit, "Date1") ?? DateTime.MinValue, d2 = Dat(crit, "Date2") ?? DateTime.MaxValue;
+			lock (store.Gate)
+			{
+				var uren = store.Coll("werkbrief").Where(w => UzkS(w, "pl_id") == UzkS(crit, "Pl_id") && Day(w["pw_start"]) != "").SelectMany(w => dagen.Select((d, i) =>
+					decimal.TryParse(UzkS(w, "pw_" + d), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var h) && h != 0
+						? DateTime.Parse(Day(w["pw_start"])).AddDays(i) : (DateTime?)null)).Where(d => d != null).ToList();
+				return Generic.Json(new JsonObject
+				{
+					["WerkbriefDatumOudst"] = uren.Where(d => d < d1).Min()?.ToString("s"), ["WerkbriefDatumNieuwst"] = uren.Where(d => d > d2).Max()?.ToString("s"),
+				});
+			}
+		});
 	}
 }

@@ -120,6 +120,7 @@ static partial class Routes
 			return result;
 		}
 		Evaluaties(api, store);
+		UitleenTarieven(api, store);
 		Verloop(api, store);
 		Contacten(api, store);
 		api.MapPost("actie", (HttpContext ctx) => Kept(ctx, "actie"));
@@ -351,5 +352,22 @@ static partial class Routes
 			if ((a = store.Find("actie", id)) != null) store.Update("actie", new JsonObject { ["ac_id"] = int.Parse(id), [field] = value });
 		if (a != null) await Notify(hub, a, null);
 		return Results.Ok();
+	}
+
+	// uitleen/GetUitleenTariefSelectList: the kept tariffs (UitleenTarief) of the asked lenders (UitleenIds) that are not
+	// sleeping, with the lender's name, for the tariff picker (FormUitleenTariefSelect).
+	static void UitleenTarieven(RouteGroupBuilder api, Store store)
+	{
+		api.MapPost("uitleen/GetUitleenTariefSelectList", async (HttpContext ctx) =>
+		{
+			var ids = (Store.Get(await Generic.Body(ctx) as JsonObject ?? new JsonObject(), "UitleenIds") as JsonArray)?.Select(Store.Str).ToHashSet() ?? new HashSet<string>();
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("UitleenTarief").Where(ut => ids.Contains(Store.Str(Store.Get(ut, "ut_ui_id"))) && !ActieBool(Store.Get(ut, "ut_slapend")))
+					.Select(ut => new JsonObject
+					{
+						["ut_id"] = ActieInt(ut, "ut_id"), ["ui_naam"] = Store.Str(Store.Get(store.Find("uitleen", Store.Str(Store.Get(ut, "ut_ui_id"))) ?? new JsonObject(), "ui_naam")) ?? "",
+						["ut_tariefoms"] = Store.Str(Store.Get(ut, "ut_tariefoms")) ?? "", ["ut_tarief"] = Store.Get(ut, "ut_tarief")?.DeepClone() ?? 0,
+					})));
+		});
 	}
 }

@@ -23,6 +23,11 @@ static partial class Routes
 	static bool UzkAbsent(Store store, JsonObject uk, JsonObject crit) =>
 		store.Coll("uzkabsent").Any(ub => UzkS(ub, "ub_uk_id") == UzkS(uk, "uk_id") && Covers(ub, "ub_start", "ub_eind", Dat(crit, "BasisDatum") ?? DateTime.Today, Dat(crit, "BasisDatum") ?? DateTime.Today));
 
+	// Available on a day: with availability per day (uk_besperdag) a day of the worker's calendar (UzkBes), else a ticked weekday (uk_bes<dag>).
+	static bool UzkBeschikbaar(Store store, JsonObject uk, DateTime d) => Yes(uk, "uk_besperdag")
+		? store.Coll("UzkBes").Any(ub => UzkS(ub, "ub_uk_id") == UzkS(uk, "uk_id") && Dat(ub, "ub_dat") == d)
+		: Yes(uk, "uk_bes" + new[] { "zo", "ma", "di", "wo", "do", "vr", "za" }[(int)d.DayOfWeek]);
+
 	// The selection tabs of FormUzk (GetCrit) beyond its text fields. A list criterion holds when it is empty; the
 	// picked functions, education and certificates each one of them, all of them when combined (..Gecombineerd), the
 	// features all of them; a yes/no criterion (null: no filter) compares the worker's flag or state, a state (placed,
@@ -53,8 +58,7 @@ static partial class Routes
 		var land = store.Find("land", UzkS(uk, "uk_la_idadr")) is JsonObject la ? UzkS(la, "la_naam") : UzkS(uk, "la_naamadr");
 		var talen = store.Coll("UzkTaalInfo").Where(t => UzkS(t, "_parent") == id).ToList();
 		var kenmerken = store.Coll("UzkKenmerk").Where(k => UzkS(k, "_parent") == id && UzkS(k, "used") == "true").Select(k => UzkS(k, "km_id")).ToHashSet();
-		string[] dagen = { "zo", "ma", "di", "wo", "do", "vr", "za" };
-		bool Available(DateTime d) => Yes(uk, "uk_besperdag") ? Of("UzkBes", "ub_uk_id").Any(ub => Dat(ub, "ub_dat") == d) : Yes(uk, "uk_bes" + dagen[(int)d.DayOfWeek]);
+		bool Available(DateTime d) => UzkBeschikbaar(store, uk, d);
 		DateTime van = Dat(crit, "BeschikbaarDatum1") ?? day, tot = Dat(crit, "BeschikbaarDatum2") ?? van;
 
 		return (min <= 0 || age >= min) && (max <= 0 || age <= max) && (Dat(crit, "GeboorteDatum") is not DateTime gd || born == gd)
@@ -345,6 +349,137 @@ static partial class Routes
 				}).ToArray());
 				cv["CertiActualList"] = new JsonArray(CertiActual(uk));
 				return Generic.Json(cv);
+			}
+		});
+
+		// The worker's own tabs (FormUzkEdit): uzkplaatsing/GetPlaatsingSummary/{uk_id} its kept placements, newest first, with
+		// their client, function and latest evaluation, isactueel when running today and dagen their days (an open one up to
+		// today); its absences with their type the same way; and aanvraag/GetAanvraagUzkSummaryModel/{uk_id} the requests it is
+		// proposed for, with their client (and its branch) and status and the proposal's last step, isactueel when the request runs today.
+		api.MapGet("uzkplaatsing/GetPlaatsingSummary/{uk}", (string uk) =>
+		{
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("uzkplaatsing").Where(pl => UzkS(pl, "pl_uk_id") == uk && Dat(pl, "pl_start") != null)
+					.OrderByDescending(pl => Dat(pl, "pl_start")).Select(pl =>
+				{
+					var kl = Find(store, "klant", pl, "pl_kl_id") ?? new JsonObject();
+					var ev = store.Coll("eval").Where(e => UzkS(e, "ev_pl_id") == UzkS(pl, "pl_id")).OrderBy(e => UzkS(e, "ev_datinvoer")).LastOrDefault();
+					var row = Row(pl);
+					row["uk_id"] = Num(pl, "pl_uk_id"); row["kl_id"] = Num(pl, "pl_kl_id"); row["kl_naam"] = UzkS(kl, "kl_naam"); row["kl_plaats"] = UzkS(kl, "kl_plaats");
+					row["fu_oms"] = UzkS(Find(store, "functie", pl, "pl_fu_id") ?? new JsonObject(), "fu_oms");
+					row["isactueel"] = Covers(pl, "pl_start", "pl_eind", DateTime.Today, DateTime.Today);
+					row["dagen"] = ((Dat(pl, "pl_eind") ?? DateTime.Today) - Dat(pl, "pl_start").Value).Days + 1;
+					row["ev_dat"] = ev?["ev_dat"]?.DeepClone(); row["ev_datinvoer"] = ev?["ev_datinvoer"]?.DeepClone();
+					return row;
+				})));
+		});
+		Summary(api, store, "uzkabsent", "absenttype", "ub_at_id", "ub_uk_id", "ub_start", "ub_eind", (row, b, at) => { });
+		api.MapGet("aanvraag/GetAanvraagUzkSummaryModel/{uk}", (string uk) =>
+		{
+			var today = new JsonObject { ["Datum1"] = DateTime.Today.ToString("s"), ["Datum2"] = DateTime.Today.ToString("s") };
+			lock (store.Gate)
+				return Generic.Json(Generic.Arr(store.Coll("AanvraagUzk").Where(au => AvS(au, "au_uk_id") == uk).Select(au => (au, av: store.Find("aanvraag", AvS(au, "au_av_id"))))
+					.Where(x => x.av != null).Select(x =>
+				{
+					var kl = store.Find("klant", AvS(x.av, "av_kl_id"));
+					var st = store.Find("AanvraagStatus", AvS(x.av, "av_as_id"));
+					var us = store.Coll("AanvraagUzkStap").Where(s => AvS(s, "us_au_id") == AvS(x.au, "au_id"))
+						.OrderBy(s => AvS(s, "us_datum")).ThenBy(s => Num(s, "us_id")).LastOrDefault();
+					var vs = store.Find("VoorstelStatus", AvS(us, "us_vs_id"));
+					// The model's dates take no null: a request without a date or a proposal without a step leaves them out.
+					var row = Row(new JsonObject { ["us_datum"] = us?["us_datum"]?.DeepClone(), ["av_dat"] = x.av["av_dat"]?.DeepClone() });
+					row["vs_oms"] = AvS(vs, "vs_oms"); row["vs_forecolor"] = Num(vs ?? new JsonObject(), "vs_forecolor");
+					row["kl_naam"] = AvS(kl, "kl_naam"); row["fi_naam"] = AvS(store.Find("filiaal", AvS(kl, "kl_fi_id")), "fi_naam");
+					row["as_oms"] = AvS(st, "as_oms"); row["as_forecolor"] = Num(st ?? new JsonObject(), "as_forecolor");
+					row["av_id"] = Num(x.av, "av_id"); row["au_id"] = Num(x.au, "au_id"); row["isactueel"] = AvInPeriod(x.av, today);
+					return row;
+				}).OrderByDescending(r => AvS(r, "us_datum"))));
+		});
+
+		// The checks before a placement, absence, housing, loan or timesheet is kept. uzk/IsGeblokkeerd/{uk_id}: the worker is
+		// blocked (uk_blok). uzkplaatsing/GetUzkPlaatsingValidModel/{auto}/{accom}: per asked kept worker sleeping, blocked,
+		// registrant only, ID checked, ID (passport) valid until before today, and, borrowed from a lender or through an
+		// intermediary, its KvK extract without a date or older than six months; with auto or accom True whether a car or housing
+		// booking of the worker still runs (not ended before today); and its proposals whose last step has an active status (vs_actief).
+		api.MapGet("uzk/IsGeblokkeerd/{uk}", (string uk) => { lock (store.Gate) return Generic.Json(store.Find("uzk", uk) is JsonObject w && Yes(w, "uk_blok")); });
+		api.MapPost("uzkplaatsing/GetUzkPlaatsingValidModel/{auto}/{accom}", async (HttpContext ctx, string auto, string accom) =>
+		{
+			var ids = (await Generic.Body(ctx) as JsonArray ?? new JsonArray()).Select(Store.Str).Distinct().ToList();
+			bool Runs(string coll, string fk, string end, string uk) => store.Coll(coll).Any(r => UzkS(r, fk) == uk && (Dat(r, end) is not DateTime e || e >= DateTime.Today));
+			lock (store.Gate)
+				return Generic.Json(new JsonArray(ids.Select(id => store.Find("uzk", id)).Where(uk => uk != null).Select(uk =>
+				{
+					string id = UzkS(uk, "uk_id");
+					var kvk = store.Find("uitleen", UzkS(uk, "uk_ui_id")) ?? store.Find("bemiddel", UzkS(uk, "uk_bm_id"));
+					var kvkDat = kvk == null ? null : Dat(kvk, "ui_kvkafgiftedatum") ?? Dat(kvk, "bm_kvkafgiftedatum");
+					var voorstellen = store.Coll("AanvraagUzk").Where(au => AvS(au, "au_uk_id") == id).Select(au =>
+					{
+						var us = store.Coll("AanvraagUzkStap").Where(s => AvS(s, "us_au_id") == AvS(au, "au_id")).OrderBy(s => AvS(s, "us_datum")).ThenBy(s => Num(s, "us_id")).LastOrDefault();
+						var vs = store.Find("VoorstelStatus", AvS(us, "us_vs_id"));
+						var kl = store.Find("klant", AvS(store.Find("aanvraag", AvS(au, "au_av_id")), "av_kl_id"));
+						return vs == null || !Yes(vs, "vs_actief") ? null : new JsonObject { ["uk_id"] = Num(uk, "uk_id"), ["kl_id"] = kl == null ? -1 : Num(kl, "kl_id"), ["Klantnaam"] = AvS(kl, "kl_naam"), ["Status"] = AvS(vs, "vs_oms") };
+					}).Where(v => v != null).ToList();
+					return (JsonNode)new JsonObject
+					{
+						["uk_id"] = Num(uk, "uk_id"), ["Slapend"] = Yes(uk, "uk_slapend"), ["Geblokkeerd"] = Yes(uk, "uk_blok"), ["IdChecked"] = Yes(uk, "uk_idchecked"),
+						["Inschrijver"] = Yes(uk, "uk_inschrijver"), ["IdVerlopen"] = Dat(uk, "uk_paspoortgeldig") < DateTime.Today,
+						["KvkGeenDatum"] = kvk != null && kvkDat == null, ["KvkVerlopen"] = kvkDat < DateTime.Today.AddMonths(-6),
+						["HeeftAutoGebruik"] = auto == "True" && Runs("uzkauto", "ut_uk_id", "ut_eind", id), ["HeeftAccomGebruik"] = accom == "True" && Runs("uzkaccom", "ua_uk_id", "ua_eind", id),
+						["HeeftVoorstel"] = voorstellen.Count > 0, ["Voorstellen"] = Generic.Arr(voorstellen),
+					};
+				}).ToArray()));
+		});
+		// uzkabsent/GetDateRangeOverlap: the worker's other absences that overlap the new one, with their type.
+		Overlap(api, store, "uzkabsent", "absenttype", "ub_id", "ub_at_id", "ub_uk_id", "ub_start", "ub_eind", "itemUsageId",
+			(b, c) => Num(b, "ub_uk_id") == Num(c, "itemId"), (row, b, uk) => { });
+
+		// filiaal/Get<..>FiliaalBaseList: per asked worker, placement, absence, housing or car booking the branch of its worker
+		// (fi_id, fi_naam), for the branch-rights checks (PlanningHelper); one whose worker has no kept branch gives none.
+		foreach (var (name, coll, fk) in new[] { ("Uzk", "uzk", "uk_id"), ("UzkPlaatsing", "uzkplaatsing", "pl_uk_id"), ("UzkAbsent", "uzkabsent", "ub_uk_id"),
+			("UzkAccom", "uzkaccom", "ua_uk_id"), ("UzkAuto", "uzkauto", "ut_uk_id") })
+			api.MapPost($"filiaal/Get{name}FiliaalBaseList", async (HttpContext ctx) =>
+			{
+				var ids = (await Generic.Body(ctx) as JsonArray ?? new JsonArray()).Select(Store.Str).ToList();
+				lock (store.Gate)
+					return Generic.Json(new JsonArray(ids.Select(id => store.Find(coll, id)).Where(r => r != null)
+						.Select(r => Find(store, "filiaal", Find(store, "uzk", r, fk) ?? new JsonObject(), "uk_fi_id")).Where(fi => fi != null)
+						.Select(fi => (JsonNode)new JsonObject { ["fi_id"] = Num(fi, "fi_id"), ["fi_naam"] = UzkS(fi, "fi_naam") }).ToArray()));
+			});
+
+		// uzk/GetNietBeschikbareDatums/{uk_id}: the asked days (days since 1900) the worker is not available on.
+		api.MapPost("uzk/GetNietBeschikbareDatums/{uk}", async (HttpContext ctx, string uk) =>
+		{
+			var days = (await Generic.Body(ctx) as JsonArray ?? new JsonArray()).Select(d => new DateTime(1900, 1, 1).AddDays(int.Parse(Store.Str(d)))).ToList();
+			lock (store.Gate)
+				return Generic.Json(store.Find("uzk", uk) is not JsonObject w ? new JsonArray()
+					: new JsonArray(days.Where(d => !UzkBeschikbaar(store, w, d)).Select(d => (JsonNode)d.ToString("s")).ToArray()));
+		});
+		// uzk/GetUzkZonderFunctieList/{fu_id}: the asked workers that do not have the kept function among theirs (UzkFunctie);
+		// none for no function (0).
+		api.MapPost("uzk/GetUzkZonderFunctieList/{fu}", async (HttpContext ctx, string fu) =>
+		{
+			var ids = (await Generic.Body(ctx) as JsonArray ?? new JsonArray()).Select(Store.Str).ToList();
+			lock (store.Gate)
+				return Generic.Json(new JsonArray(ids.Where(id => store.Find("functie", fu) != null && !store.Coll("UzkFunctie").Any(uf => UzkS(uf, "uf_uk_id") == id && UzkS(uf, "uf_fu_id") == fu))
+					.Select(id => (JsonNode)int.Parse(id)).ToArray()));
+		});
+
+		// The worker's experience in its order (ue_order, then as kept); uzk/SetUzkErvaringOrder/{uk_id}/{ue_id}/{order} moves the
+		// row one place up (an order below its own, as the screen's up button asks) or down, and numbers the rows 10, 20, ... anew.
+		List<JsonObject> Ervaring(string uk) => store.Coll("UzkErvaring").Where(ue => UzkS(ue, "ue_uk_id") == uk).OrderBy(ue => Num(ue, "ue_order")).ThenBy(ue => Num(ue, "ue_id")).ToList();
+		api.MapGet("uzk/GetUzkErvaringList/{uk}", (string uk) => { lock (store.Gate) return Generic.Json(Generic.Arr(Ervaring(uk))); });
+		api.MapPost("uzk/SetUzkErvaringOrder/{uk}/{ue}/{order:int}", (string uk, string ue, int order) =>
+		{
+			lock (store.Gate)
+			{
+				var rows = Ervaring(uk);
+				int i = rows.FindIndex(r => UzkS(r, "ue_id") == ue);
+				if (i < 0) return Generic.Json(false);
+				var moved = rows[i];
+				rows.RemoveAt(i);
+				rows.Insert(Math.Clamp(i + Math.Sign(order - Num(moved, "ue_order")), 0, rows.Count), moved);
+				for (int n = 0; n < rows.Count; n++) store.Update("UzkErvaring", new JsonObject { ["ue_id"] = Num(rows[n], "ue_id"), ["ue_order"] = (n + 1) * 10 });
+				return Generic.Json(true);
 			}
 		});
 	}

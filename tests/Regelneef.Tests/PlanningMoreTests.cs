@@ -56,10 +56,10 @@ namespace Regelneef.Tests
         }
             private static DateTime Monday => DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
 
-        /// <summary>A placement since last week with a normal-hours line (ut_id 1).</summary>
+        /// <summary>A placement since last week with a normal-hours line (ut_id 1), of a worker whose ID was checked.</summary>
         private static int NewPlaatsing(string naam)
         {
-            int uk_id = Await(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_naam = naam, uk_voornaam = "Piet", uk_fi_id = 1 }));
+            int uk_id = Await(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_naam = naam, uk_voornaam = "Piet", uk_fi_id = 1, uk_idchecked = true }));
             int kl_id = Await(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Klant " + naam, kl_fi_id = 1 }));
             var repo = AppRoot.Get<IUzkPlaatsingRepo>();
             int pl_id = Await(repo.Insert(new PlaatsingModel { pl_uk_id = uk_id, pl_kl_id = kl_id, pl_start = Monday.AddDays(-7) }));

@@ -21,7 +21,9 @@ namespace Regelneef.Tests
             return task.Result;
         }
 
-        private static int NewUzk(string naam) => Await(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_naam = naam, uk_voornaam = "Piet", uk_fi_id = 1 }));
+        // A worker whose ID was checked and who is available every weekday, so a placement's checks warn of nothing.
+        private static int NewUzk(string naam) => Await(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_naam = naam, uk_voornaam = "Piet", uk_fi_id = 1, uk_idchecked = true,
+            uk_besma = true, uk_besdi = true, uk_beswo = true, uk_besdo = true, uk_besvr = true, uk_besza = true, uk_beszo = true }));
         private static int NewKlant(string naam) => Await(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = naam, kl_fi_id = 1 }));
 
         [Fact]

@@ -176,5 +176,35 @@ namespace Regelneef.Tests
                 list.Close();
             });
         }
+
+        [Fact]
+        public void Klant_EmailMenu_FindsTheClientsAndItsContactPersonsAddresses()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var repo = AppRoot.Get<IKlantRepo>();
+                int kl = Wait(repo.Insert(new KlantModel { kl_naam = "Mailbedrijf Post", kl_plaats = "Ede", kl_fi_id = 1, kl_email = "info@mailbedrijf.nl" }));
+                Wait(repo.InsertKlantPersoon(new KlantPersoonModel { kp_kl_id = kl, kp_naam = "Anna Post", kp_email = "anna@mailbedrijf.nl" }));
+                var list = SignedIn.OpenFromMenu<FormKlant>("Relaties", "Klanten");
+                SignedIn.Type(Field<Control>(list, "sleKl_naam"), "Mailbedrijf");
+                Field<Button>(list, "psbSearch").PerformClick();
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grvMain").SelectRow((int)SignedIn.WaitFor(() =>
+                    Rows(list, "grdMain").Cast<KlantModel>().ToList().FindIndex(k => k.kl_id == kl) is int i && i >= 0 ? (object)i : null));
+                // E-mail > general and contact persons: the addresses go to a mail (mailto). This machine has no mail program
+                // (no opener on the path), so the program offers them on the clipboard.
+                string path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", System.IO.Path.GetTempPath());
+                try
+                {
+                    Clipboard.Clear();
+                    AnswerBox(DialogResult.Yes);
+                    Field<ToolStripMenuItem>(list, "mniEmailAlgPersoon").PerformClick();
+                    string mail = SignedIn.WaitFor(() => Clipboard.GetText() is var t && t != "" ? t : null);
+                    Assert.Equal(new[] { "anna@mailbedrijf.nl", "info@mailbedrijf.nl" }, mail.Split(';').OrderBy(m => m));
+                }
+                finally { Environment.SetEnvironmentVariable("PATH", path); }
+                list.Close();
+            });
+        }
     }
 }

@@ -378,5 +378,47 @@ namespace Regelneef.Tests
                 edit.Close();
             });
         }
+
+        [Fact]
+        public void Uzk_Dossier_PlacementShowsOnThePlacementsTab()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int uk = KeepWorker("Wim", "Plaatstab", "Almelo");
+                int kl = Wait(AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Metaal Tabbers", kl_plaats = "Hengelo", kl_fi_id = 1 }));
+                Wait(AppRoot.Get<IUzkPlaatsingRepo>().Insert(new PlaatsingModel { pl_uk_id = uk, pl_kl_id = kl, pl_start = DateTime.Today.AddDays(-9), pl_locatie = "Hal 2" }));
+                var edit = OpenDossier(uk, "Plaatstab", "tabPlaatsing");
+                var row = SignedIn.WaitFor(() => Rows(edit, "grdPlaatsing").OfType<PlaatsingSummaryModel>().FirstOrDefault());
+                Assert.Equal(("Metaal Tabbers", "Hengelo", "Hal 2", true, 10), (row.kl_naam, row.kl_plaats, row.pl_locatie, row.isactueel, row.dagen));
+                edit.Close();
+            });
+        }
+
+        [Fact]
+        public void Uzk_BlockedWorkerPlacedFromTheList_IsRefusedWithTheProgramsMessage()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int uk = Wait(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_fi_id = 1, uk_voornaam = "Bob", uk_naam = "Geblokkeerde", uk_blok = true, uk_idchecked = true }));
+                var list = SignedIn.OpenFromMenu<FormUzk>("Uitzendkrachten", "Uitzendkrachten");
+                Search(list, "Geblokkeerde");
+                // Plaatsen > bij klant: the branch check of the selected worker, then the placement editor with the worker.
+                Field<MenuItem>(list, "mniPlaatsenKlant").PerformClick();
+                var edit = Shown<FormUzkPlaatsingMultiEdit>();
+                var plaatsing = Field<System.Data.DataTable>(edit, "plaatsing");
+                SignedIn.WaitFor(() => plaatsing.Rows.Count == 1 ? "" : null);
+                var start = Field<DevExpress.XtraEditors.BaseEdit>(edit, "slePl_start");
+                start.EditValue = DateTime.Today;
+                start.DoValidate();
+                Click(edit, "psbOk");
+                var msgs = Field<System.Data.DataTable>(edit, "plaatsingmsg");
+                SignedIn.WaitFor(() => msgs.Rows.Cast<System.Data.DataRow>().Any(r => (string)r["pm_msg"] == "Form uzk plaatsing multi edit uzk nog blok") ? "" : null);
+                Assert.True(edit.Visible);
+                Assert.DoesNotContain(Wait(AppRoot.Get<IUzkPlaatsingRepo>().GetList()), p => p.pl_uk_id == uk);
+                Box(() => Click(edit, "psbCancel"), box => box.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.Yes).PerformClick());
+                SignedIn.WaitFor(() => edit.IsDisposed || !edit.Visible ? "" : null);
+                list.Close();
+            });
+        }
     }
 }
