@@ -273,10 +273,10 @@ static class Generic
 	{
 		["uzk/BsnEldersInGebruik"] = "item", ["doc/UpdateDocName"] = "item", ["aanvraag/GetAanvraagExportList"] = "item",
 		["connect/GetInboxSummary"] = "item", ["diversen/RegelTransCheckFile"] = "item", ["sms/SmsReport"] = "item",
-		["counter/Get"] = "int", ["doc/GetFolderId"] = "int", ["rep/GetDefaultRepForUser"] = "int", ["goed/GoedLocInsert"] = "int",
+		["doc/GetFolderId"] = "int", ["rep/GetDefaultRepForUser"] = "int", ["goed/GoedLocInsert"] = "int",
 		["whatsapp/TemplateRefresh"] = "bool", ["whatsapp/TemplateDelete"] = "bool", ["klant/KlantPersoonMakeCorr"] = "bool",
 		["rep/Copy"] = "bool", ["uzk/InsertUzkCertiWithChecks"] = "bool", ["uzk/InsertUzkKenmerk"] = "bool", ["uzk/VerlofVerbruikRefresh"] = "bool",
-		["counter/Set"] = "void", ["diversen/PlanDatExtend"] = "void", ["diversen/PlanDatCheck"] = "void", ["actie/SetActieAlsOnGezien"] = "void",
+		["diversen/PlanDatExtend"] = "void", ["diversen/PlanDatCheck"] = "void", ["actie/SetActieAlsOnGezien"] = "void",
 		["actie/SetActieGereed"] = "void", ["actie/SetActiesAlsGezien"] = "void", ["liblayout/SaveLayoutBytes"] = "void",
 		["uren/SetWerkbriefNormaleUrenViaDagplanning"] = "void", ["folder/UpdateFolderParent"] = "void", ["smsgateway/AddToStatusQueue"] = "void",
 		["api-keys/"] = "item",
