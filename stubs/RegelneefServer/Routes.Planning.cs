@@ -189,14 +189,16 @@ static partial class Routes
 
 		// The checks of the planned days (dates: days since 1900): the worker's other placements planned on them, and his absences.
 		DateTime Datum(string dt) => new DateTime(1900, 1, 1).AddDays(int.Parse(dt));
+		// The worker's other placements planned on the dates, with their client and the description of their request.
+		JsonArray Overige(ICollection<string> dates, int uk, int pl) =>
+			Generic.Arr(store.Coll("PlaatsingDat").Where(r => dates.Contains(UzkS(r, "pd_dt_id")) && UzkS(r, "pd_code") == "1" && UzkS(r, "pd_pl_id") != pl.ToString())
+				.Select(r => (r, pl: store.Find("uzkplaatsing", UzkS(r, "pd_pl_id")))).Where(x => x.pl != null && UzkS(x.pl, "pl_uk_id") == uk.ToString())
+				.Select(x => new JsonObject { ["pl_id"] = x.pl["pl_id"]?.DeepClone(), ["kl_naam"] = UzkS(store.Find("klant", UzkS(x.pl, "pl_kl_id")) ?? new JsonObject(), "kl_naam"),
+					["av_oms"] = UzkS(store.Find("aanvraag", UzkS(x.pl, "pl_av_id")) ?? new JsonObject(), "av_oms"), ["pd_tijden"] = UzkS(x.r, "pd_tijden"), ["dt_datum"] = Datum(UzkS(x.r, "pd_dt_id")).ToString("s") }));
 		api.MapPost("uzkplaatsing/GetOverigePlaatsingenList/{uk:int}/{pl:int}", async (HttpContext ctx, int uk, int pl) =>
 		{
 			var dates = (await Generic.Body(ctx) as JsonArray)?.Select(Store.Str).ToHashSet() ?? new HashSet<string>();
-			lock (store.Gate)
-				return Generic.Json(Generic.Arr(store.Coll("PlaatsingDat").Where(r => dates.Contains(UzkS(r, "pd_dt_id")) && UzkS(r, "pd_code") == "1" && UzkS(r, "pd_pl_id") != pl.ToString())
-					.Select(r => (r, pl: store.Find("uzkplaatsing", UzkS(r, "pd_pl_id")))).Where(x => x.pl != null && UzkS(x.pl, "pl_uk_id") == uk.ToString())
-					.Select(x => new JsonObject { ["pl_id"] = x.pl["pl_id"]?.DeepClone(), ["kl_naam"] = UzkS(store.Find("klant", UzkS(x.pl, "pl_kl_id")) ?? new JsonObject(), "kl_naam"),
-						["av_oms"] = "", ["pd_tijden"] = UzkS(x.r, "pd_tijden"), ["dt_datum"] = Datum(UzkS(x.r, "pd_dt_id")).ToString("s") })));
+			lock (store.Gate) return Generic.Json(Overige(dates, uk, pl));
 		});
 		api.MapPost("uzkabsent/GetUzkAbsentSimpleList", async (HttpContext ctx) =>
 		{
@@ -351,16 +353,11 @@ static partial class Routes
 						.Select(a => (JsonNode)new JsonObject { ["EmailDisplay"] = $"{a.Name} <{a.Email}>", ["Email"] = a.Email, ["TableType"] = a.Table, ["TableId"] = a.Id?.DeepClone() }).ToArray()));
 			});
 
-		// The GET form of the other placements (the day planning's tooltips): the worker's other placements planned on {date},
-		// with the description of their request.
+		// The GET form of the other placements (the day planning's tooltips): those planned on {date}.
 		api.MapGet("uzkplaatsing/GetOverigePlaatsingenList/{date}/{uk:int}/{pl:int}", (string date, int uk, int pl) =>
 		{
 			var dt = (DateTime.ParseExact(date, "yyyy-MM-ddTHHmmss", null).Date - new DateTime(1900, 1, 1)).Days.ToString();
-			lock (store.Gate)
-				return Generic.Json(Generic.Arr(store.Coll("PlaatsingDat").Where(r => UzkS(r, "pd_dt_id") == dt && UzkS(r, "pd_code") == "1" && UzkS(r, "pd_pl_id") != pl.ToString())
-					.Select(r => (r, pl: store.Find("uzkplaatsing", UzkS(r, "pd_pl_id")))).Where(x => x.pl != null && UzkS(x.pl, "pl_uk_id") == uk.ToString())
-					.Select(x => new JsonObject { ["pl_id"] = x.pl["pl_id"]?.DeepClone(), ["kl_naam"] = UzkS(store.Find("klant", UzkS(x.pl, "pl_kl_id")) ?? new JsonObject(), "kl_naam"),
-						["av_oms"] = UzkS(store.Find("aanvraag", UzkS(x.pl, "pl_av_id")) ?? new JsonObject(), "av_oms"), ["pd_tijden"] = UzkS(x.r, "pd_tijden"), ["dt_datum"] = Datum(dt).ToString("s") })));
+			lock (store.Gate) return Generic.Json(Overige(new[] { dt }, uk, pl));
 		});
 		// uzkabsent/GetUzkAbsentIds: the kept absences of the asked workers (uzkIds) that cover the date.
 		api.MapPost("uzkabsent/GetUzkAbsentIds", async (HttpContext ctx) =>
