@@ -309,7 +309,9 @@ static partial class Routes
 				{
 					var eigen = kosten.Where(ak => AvS(ak, "ak_au_id") == id).ToList();
 					var tank = store.Coll("AutoStand").Where(st => AvS(st, "as_au_id") == id && InPeriode(st, "as_datum")).Sum(st => Dec(st, "as_bedrag"));
-					var row = Merge(new JsonObject(), "", Car(id), "au_id au_kenteken au_autonr au_type");
+					// The report reads the kinds by position, after these six: each is answered, also when empty.
+					var row = new JsonObject { ["au_id"] = Num(Car(id), "au_id") };
+					foreach (var p in new[] { "au_kenteken", "au_autonr", "au_type" }) row[p] = AvS(Car(id), p);
 					row["Totaal"] = tank + eigen.Sum(ak => Dec(ak, "ak_bedrag"));
 					row["Tankkosten"] = tank;
 					foreach (var k in soorten) row[k] = eigen.Where(ak => Soort(ak) == k).Sum(ak => Dec(ak, "ak_bedrag"));

@@ -455,6 +455,25 @@ namespace Regelneef.Tests
                     Assert.Contains("Wasstraat", cells);
                     Assert.Contains("Poetsbeurt", cells);
                 }
+
+                // Excel > total costs, for this year (the date dialog's start): the car has no car number and keeps its kind's column.
+                before = System.IO.Directory.GetFiles(AppClass.Instance.TempPathUser, "*.xlsx");
+                open = Application.OpenForms.Cast<Form>().ToList();
+                using (var box = new Timer { Interval = 50 })
+                {
+                    box.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !open.Contains(f))?.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK)?.PerformClick();
+                    box.Start();
+                    SignedIn.WhenShown<WelveVio.FormDateSelect>(d => Field<Button>(d, "psbOk").PerformClick());
+                    Field<MenuItem>(list, "mniExportLijstAutoTotaleKosten").PerformClick();
+                    file = SignedIn.WaitFor(() => System.IO.Directory.GetFiles(AppClass.Instance.TempPathUser, "*.xlsx").Except(before).FirstOrDefault());
+                }
+                using (var book = new ClosedXML.Excel.XLWorkbook(file))
+                {
+                    var sheet = book.Worksheet(1);
+                    var kind = sheet.CellsUsed().Single(c => c.GetFormattedString() == "Wasstraat");
+                    var car = sheet.CellsUsed().Single(c => c.GetFormattedString() == "MD-07-XL");
+                    Assert.Equal(17.25, sheet.Cell(car.Address.RowNumber, kind.Address.ColumnNumber).GetDouble());
+                }
                 list.Close();
             });
         }

@@ -460,5 +460,30 @@ namespace Regelneef.Tests
                 list.Close();
             });
         }
+
+        [Fact]
+        public void Uzk_GroupAvailableInAPeriod_AsksThePeriodAndFindsOnlyTheAvailableWorker()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var repo = AppRoot.Get<IUzkRepo>();
+                int monday = Wait(repo.Insert(new UzkModel { uk_fi_id = 1, uk_voornaam = "Mia", uk_naam = "Periodebeschikbaar", uk_besma = true }));
+                Wait(repo.Insert(new UzkModel { uk_fi_id = 1, uk_voornaam = "Ton", uk_naam = "Periodebeschikbaar", uk_besdi = true }));
+                DateTime day = DateTime.Today.AddDays(7 - ((int)DateTime.Today.DayOfWeek + 6) % 7);
+                var list = SignedIn.OpenFromMenu<FormUzk>("Uitzendkrachten", "Uitzendkrachten");
+                // Ticking "Groep beschikbaar" asks the period in the date dialog, which opens empty the first time.
+                Answer<WelveVio.FormDateSelect>(() => Field<DevExpress.XtraEditors.CheckEdit>(list, "chbGroepBeschikbaar").Checked = true, d =>
+                {
+                    Assert.Equal("", Field<Control>(d, "sleDate1").Text);
+                    Type(d, "sleDate1", day);
+                    Type(d, "sleDate2", day);
+                    Click(d, "psbOk");
+                });
+                Assert.True(Field<DevExpress.XtraEditors.CheckEdit>(list, "chbGroepBeschikbaar").Checked);
+                Search(list, "Periodebeschikbaar");
+                SignedIn.WaitFor(() => Rows(list, "grdMain").Where(r => Prop(r, "uk_naam") != "").Select(r => Prop(r, "uk_id")).SequenceEqual(new[] { monday.ToString() }) ? "" : null);
+                list.Close();
+            });
+        }
     }
 }
