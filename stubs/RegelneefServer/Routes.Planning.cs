@@ -340,9 +340,11 @@ static partial class Routes
 		});
 
 		// The recipients of a planning list's Excel "Verzend" (PlanlijstActions, FormPlanlijstAbsent, FormPlanlijstGoed,
-		// PlanlijstAutoActions): <seg>/GetRepEmail answers the e-mail addresses of the posted records' workers (ids bare or as
-		// GetRepEmailCriteria.Ids), and of placements also their clients and the clients' contact persons, each once.
-		foreach (var (seg, ukFk, klFk) in new[] { ("uzkplaatsing", "pl_uk_id", "pl_kl_id"), ("uzkabsent", "ub_uk_id", null), ("uzkgoed", "ug_uk_id", null), ("uzkauto", "ut_uk_id", null) })
+		// PlanlijstAutoActions, PlanlijstAccomActions) and of a worker's sign request (FormSignRequestDownload): <seg>/GetRepEmail
+		// answers the e-mail addresses of the posted records' workers (ids bare or as GetRepEmailCriteria.Ids), and of placements
+		// also their clients and the clients' contact persons, each once.
+		foreach (var (seg, ukFk, klFk) in new[] { ("uzkplaatsing", "pl_uk_id", "pl_kl_id"), ("uzkabsent", "ub_uk_id", null), ("uzkgoed", "ug_uk_id", null), ("uzkauto", "ut_uk_id", null),
+			("uzkaccom", "ua_uk_id", null), ("uzk", "uk_id", null) })
 			api.MapPost(seg + "/GetRepEmail", async (HttpContext ctx) =>
 			{
 				var body = await Generic.Body(ctx);
