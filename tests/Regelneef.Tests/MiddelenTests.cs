@@ -438,17 +438,19 @@ namespace Regelneef.Tests
                 view.SelectRow(view.FocusedRowHandle);
 
                 // The workbook is saved in the user's temp folder and then opened; where no program opens .xlsx the program says so: OK.
-                var before = System.IO.Directory.GetFiles(AppClass.Instance.TempPathUser, "*.xlsx");
-                var open = Application.OpenForms.Cast<Form>().ToList();
-                string file;
-                using (var box = new Timer { Interval = 50 })
+                string Workbook(string menu)
                 {
-                    box.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !open.Contains(f))?.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK)?.PerformClick();
-                    box.Start();
-                    Field<MenuItem>(list, "mniExportLijstOverigeKosten").PerformClick();
-                    file = SignedIn.WaitFor(() => System.IO.Directory.GetFiles(AppClass.Instance.TempPathUser, "*.xlsx").Except(before).FirstOrDefault());
+                    var before = System.IO.Directory.GetFiles(AppClass.Instance.TempPathUser, "*.xlsx");
+                    var open = Application.OpenForms.Cast<Form>().ToList();
+                    using (var box = new Timer { Interval = 50 })
+                    {
+                        box.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !open.Contains(f))?.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK)?.PerformClick();
+                        box.Start();
+                        Field<MenuItem>(list, menu).PerformClick();
+                        return SignedIn.WaitFor(() => System.IO.Directory.GetFiles(AppClass.Instance.TempPathUser, "*.xlsx").Except(before).FirstOrDefault());
+                    }
                 }
-                using (var book = new ClosedXML.Excel.XLWorkbook(file))
+                using (var book = new ClosedXML.Excel.XLWorkbook(Workbook("mniExportLijstOverigeKosten")))
                 {
                     var cells = book.Worksheet(1).CellsUsed().Select(c => c.GetFormattedString()).ToList();
                     Assert.Contains("MD-07-XL", cells);
@@ -457,17 +459,8 @@ namespace Regelneef.Tests
                 }
 
                 // Excel > total costs, for this year (the date dialog's start): the car has no car number and keeps its kind's column.
-                before = System.IO.Directory.GetFiles(AppClass.Instance.TempPathUser, "*.xlsx");
-                open = Application.OpenForms.Cast<Form>().ToList();
-                using (var box = new Timer { Interval = 50 })
-                {
-                    box.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !open.Contains(f))?.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK)?.PerformClick();
-                    box.Start();
-                    SignedIn.WhenShown<WelveVio.FormDateSelect>(d => Field<Button>(d, "psbOk").PerformClick());
-                    Field<MenuItem>(list, "mniExportLijstAutoTotaleKosten").PerformClick();
-                    file = SignedIn.WaitFor(() => System.IO.Directory.GetFiles(AppClass.Instance.TempPathUser, "*.xlsx").Except(before).FirstOrDefault());
-                }
-                using (var book = new ClosedXML.Excel.XLWorkbook(file))
+                SignedIn.WhenShown<WelveVio.FormDateSelect>(d => Field<Button>(d, "psbOk").PerformClick());
+                using (var book = new ClosedXML.Excel.XLWorkbook(Workbook("mniExportLijstAutoTotaleKosten")))
                 {
                     var sheet = book.Worksheet(1);
                     var kind = sheet.CellsUsed().Single(c => c.GetFormattedString() == "Wasstraat");
