@@ -126,7 +126,7 @@ namespace Regelneef
             }
 
             if (DrawStatusLine)
-                e.Cache.FillRectangle(brush, new Rectangle(e.Bounds.Location.X + 1, e.Bounds.Location.Y + 2, 3, e.Bounds.Bottom - 8));
+                e.Cache.FillRectangle(brush, new Rectangle(e.Bounds.Location.X + 1, e.Bounds.Location.Y + 2, 3, e.Bounds.Height - 8));
         }
 
         public static void DrawHeaderPanelButtonConnectSign(RowIndicatorCustomDrawEventArgs e)
