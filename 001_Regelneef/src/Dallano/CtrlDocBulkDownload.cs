@@ -286,10 +286,10 @@ namespace Regelneef
                     EntFolderId = auto.au_fo_id,
                     EntId = auto.au_id
                 };
-                // FirstOrDefault returns null when the branch id is not in the branch list, and
-                // reading fi_naam then throws and ends the whole fill.
+                // FirstOrDefault returns null when the branch id is not in the branch list; the
+                // branch name then stays empty.
                 if (auto.au_fi_id.HasValue)
-                    model.EntFiliaal = filialen.FirstOrDefault(m => m.fi_id == auto.au_fi_id.Value).fi_naam;
+                    model.EntFiliaal = filialen.Where(m => m.fi_id == auto.au_fi_id.Value).Select(m => m.fi_naam).FirstOrDefault() ?? "";
                 List.Add(model);
             }
             grvMain.RefreshData();
@@ -313,7 +313,7 @@ namespace Regelneef
                     EntId = accom.ac_id
                 };
                 if (accom.ac_fi_id.HasValue)
-                    model.EntFiliaal = filialen.FirstOrDefault(m => m.fi_id == accom.ac_fi_id.Value).fi_naam;
+                    model.EntFiliaal = filialen.Where(m => m.fi_id == accom.ac_fi_id.Value).Select(m => m.fi_naam).FirstOrDefault() ?? "";
                 List.Add(model);
             }
             grvMain.RefreshData();
@@ -337,7 +337,7 @@ namespace Regelneef
                     EntId = uitleen.ui_id
                 };
                 if (uitleen.ui_fi_id.HasValue)
-                    model.EntFiliaal = filialen.FirstOrDefault(m => m.fi_id == uitleen.ui_fi_id.Value).fi_naam;
+                    model.EntFiliaal = filialen.Where(m => m.fi_id == uitleen.ui_fi_id.Value).Select(m => m.fi_naam).FirstOrDefault() ?? "";
                 List.Add(model);
             }
             grvMain.RefreshData();

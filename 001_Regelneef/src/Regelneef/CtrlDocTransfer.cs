@@ -189,7 +189,7 @@ namespace Regelneef
                     EntFolderId = auto.au_fo_id,
                     EntId = auto.au_id,
                 };
-                if (auto.au_fi_id != null) model.EntFiliaal = filialen.FirstOrDefault(m => m.fi_id == auto.au_fi_id.Value).fi_naam;
+                if (auto.au_fi_id != null) model.EntFiliaal = filialen.FirstOrDefault(m => m.fi_id == auto.au_fi_id.Value)?.fi_naam ?? "";
                 if (auto.au_map.IsNotNullOrWhiteSpace())
                 {
                     int fi_id = (auto.au_fi_id == null) ? -1 : (int)auto.au_fi_id;
@@ -217,7 +217,7 @@ namespace Regelneef
                     EntFolderId = accom.ac_fo_id,
                     EntId = accom.ac_id,
                 };
-                if (accom.ac_fi_id != null) model.EntFiliaal = filialen.FirstOrDefault(m => m.fi_id == accom.ac_fi_id.Value).fi_naam;
+                if (accom.ac_fi_id != null) model.EntFiliaal = filialen.FirstOrDefault(m => m.fi_id == accom.ac_fi_id.Value)?.fi_naam ?? "";
                 if (accom.ac_map.IsNotNullOrWhiteSpace())
                 {
                     int fi_id = (accom.ac_fi_id == null) ? -1 : (int)accom.ac_fi_id;
@@ -245,7 +245,7 @@ namespace Regelneef
                     EntFolderId = uitleen.ui_fo_id,
                     EntId = uitleen.ui_id,
                 };
-                if (uitleen.ui_fi_id != null) model.EntFiliaal = filialen.FirstOrDefault(m => m.fi_id == uitleen.ui_fi_id.Value).fi_naam;
+                if (uitleen.ui_fi_id != null) model.EntFiliaal = filialen.FirstOrDefault(m => m.fi_id == uitleen.ui_fi_id.Value)?.fi_naam ?? "";
                 if (uitleen.ui_map.IsNotNullOrWhiteSpace())
                 {
                     int fi_id = (uitleen.ui_fi_id == null) ? -1 : (int)uitleen.ui_fi_id;
