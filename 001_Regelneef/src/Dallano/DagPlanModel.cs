@@ -586,8 +586,8 @@ namespace Regelneef
 		}
 
 		/// <summary>
-		/// Every setter calls this. It does not invoke PropertyChanged; it only sets the dirty flag
-		/// on the placement. initcode and IsInitialized are left out, so changing them never counts
+		/// Every setter calls this. It sets the dirty flag on the placement and then invokes
+		/// PropertyChanged. initcode and IsInitialized are left out, so changing them never counts
 		/// as an edit.
 		/// </summary>
 		private void OnPropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -597,6 +597,11 @@ namespace Regelneef
 			if (this.IsInitialized && e.PropertyName != "IsInitialized" && e.PropertyName != "initcode" && !this.plaatsing.PlaatsingChanged)
 			{
 				this.plaatsing.PlaatsingChanged = true;
+			}
+			PropertyChangedEventHandler handler = this._propertyChanged;
+			if (handler != null)
+			{
+				handler(sender, e);
 			}
 		}
 
