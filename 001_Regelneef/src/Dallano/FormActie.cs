@@ -565,6 +565,7 @@ namespace Regelneef
         psbReport.Visible = false;
         label3.Visible = false;
         chbPerUser.Checked = false;
+        await this.SetPerUserControls();
       }
       else
       { 
