@@ -31,11 +31,11 @@ namespace Regelneef {
         }
 
         /// <summary>
-        /// Runs on every close, including after OK; an empty or whitespace-only box marks the close
+        /// Runs on every close, including after OK; an empty or whitespace-only submitted key marks the close
         /// as user-stopped.
         /// </summary>
         private void Form2FA_FormClosed(object sender, FormClosedEventArgs e) {
-            if (sleKey.Text.IsNullOrWhiteSpace()) StoppedByUser = true;
+            if (EnteredKey.IsNullOrWhiteSpace()) StoppedByUser = true;
         }
 
         /// <summary>
