@@ -1635,7 +1635,7 @@ if (fieldModel.bf_code.StartsWith("UNB_"))
     {
       if (e.Column == this.colbf_naamUsed)
       {
-        RepFieldModel rm = this.grvRepField.GetRow(e.ListSourceRowIndex) as RepFieldModel;
+        RepFieldModel rm = this.grvRepField.GetRow(this.grvRepField.GetRowHandle(e.ListSourceRowIndex)) as RepFieldModel;
         // A column with a custom type shows its custom value in quotes after the name, for example
         // "Name 'value'". An empty value shows as "Name ''".
         if (rm != null && rm.bf_customType.IsNotNullOrWhiteSpace())

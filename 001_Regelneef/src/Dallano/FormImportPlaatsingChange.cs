@@ -312,9 +312,8 @@ namespace Regelneef {
 
           /* nieuwe uurloon bedragen overnemen */
           foreach (var percUpdateItem in im.PercList) {
-            // Here the match is on type and pp_tariefperc, while validation matched on
-            // pp_uurloonperc; SingleOrDefault throws if two perc rows match.
-            var perc = plaatsingpercList.Where(m => m.pp_ut_id.Equals((int)percUpdateItem.im_urenType) & m.pp_tariefperc.Equals(percUpdateItem.im_percentage)).SingleOrDefault();
+            // The match is on type id and pp_uurloonperc, the same as in validation.
+            var perc = plaatsingpercList.Where(m => m.pp_ut_id.Equals(percUpdateItem.im_urenType.Equals(UrenType.OverUren) ? 2 : 3) && m.pp_uurloonperc.Equals(percUpdateItem.im_percentage)).FirstOrDefault();
             if (perc != null) perc.pp_tarief = percUpdateItem.im_bedrag;
           }
           await plaatsingRepo.SavePlaatsingPercList(pl_id, plaatsingpercList);
@@ -385,7 +384,7 @@ namespace Regelneef {
       if (e.Column.Tag != null) {
         var colMap = e.Column.Tag as ExcelColumnMap;
         if (colMap != null) {
-          var row = grvMain.GetRow(e.ListSourceRowIndex) as ImportPlaatsingChangeModel;
+          var row = grvMain.GetRow(grvMain.GetRowHandle(e.ListSourceRowIndex)) as ImportPlaatsingChangeModel;
           if (row != null) {
             // A dynamic column shows the amount whose percentage matches its header, regardless of
             // hours type, so "TA O125" and "TA T125" show the same value for a row.

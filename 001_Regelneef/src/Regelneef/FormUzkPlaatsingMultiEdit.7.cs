@@ -426,7 +426,7 @@ namespace Regelneef
 
         private void grvPlaatsingLoonComp_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
         {
-            DataRowView drv = (DataRowView)(sender as GridView).GetRow(e.ListSourceRowIndex);
+            DataRowView drv = (DataRowView)(sender as GridView).GetRow((sender as GridView).GetRowHandle(e.ListSourceRowIndex));
             if (e.Column == colpc_aantalauto && drv!=null)
                 if (drv["lp_oms"].ToString().ToUpper() != "EENHEID") e.DisplayText = "";
         }
