@@ -459,7 +459,12 @@ namespace Regelneef
                     result.Add(reader.Context.HeaderRecord);
                     while (reader.Read())
                     {
-                        result.Add(reader.Context.Record);
+                        // Rows shorter than the header are padded with empty cells.
+                        string[] record = reader.Context.Record;
+                        int headerLength = result[0].Length;
+                        if (record.Length < headerLength)
+                            record = record.Concat(Enumerable.Repeat("", headerLength - record.Length)).ToArray();
+                        result.Add(record);
                     }
                 }
             }
