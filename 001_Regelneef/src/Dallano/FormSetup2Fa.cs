@@ -18,9 +18,10 @@ namespace Regelneef {
             // to match, the group is empty.
             var x = Regex.Match(loginResult.mfaQrCode, @"data:image/(?<type>.+?),(?<data>.+)").Groups["data"].Value;
             var buffer = Convert.FromBase64String(x);
-            // The stream is disposed right after the Bitmap is built from it.
-            using (MemoryStream ms = new MemoryStream(buffer)) {
-                this.picQrCode.Image = new System.Drawing.Bitmap(ms);
+            // The stream is disposed after the Bitmap built from it has been copied.
+            using (MemoryStream ms = new MemoryStream(buffer))
+            using (var decoded = new System.Drawing.Bitmap(ms)) {
+                this.picQrCode.Image = new System.Drawing.Bitmap(decoded);
             }
 
             sleSetupCode.Text = loginResult.mfaSetupCode;
