@@ -590,13 +590,16 @@ public class FormWabInbox : FormAppBase2
     }
 
     /// <summary>
-    /// Unlike the other filter handlers, this one has no focus check. It reloads on every text
-    /// change, including the assignment in BeforeShow.
+    /// Like the other filter handlers, this one acts only while its control has focus, so the
+    /// assignment in BeforeShow does not start a reload.
     /// </summary>
     private async void sleDate_TextChanged(object sender, System.EventArgs e)
     {
-        chbDate.Checked = true;
-        await GetData();
+        if (sleDate.Focused)
+        {
+            chbDate.Checked = true;
+            await GetData();
+        }
     }
 
     private async void psbUzkEdit_Click(object sender, System.EventArgs e)
