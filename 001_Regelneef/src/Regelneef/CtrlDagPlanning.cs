@@ -538,10 +538,11 @@ namespace Regelneef {
                     isEldersGepland = overigList.Any(m => m.uk_id.Equals(dagplanning.plaatsing.pl_uk_id) && m.dt_id.Equals(curDate.DaysSince1900()) && m.soort.Equals("EL"));
                     if (isEldersGepland == false) {
                         // A double booking is also detected in memory. It applies when another
-                        // placement of the same worker in this list has the same weekday planned,
-                        // so unsaved edits show up before anything is saved.
+                        // placement of the same worker in this list has the same weekday planned
+                        // in the same week, so unsaved edits show up before anything is saved.
                         isEldersGepland = this.dagplanningList.Exists(m =>
-                            m.plaatsing.pl_uk_id.Equals(dagplanning.plaatsing.pl_uk_id)
+                            m.weekstartdat.Equals(dagplanning.weekstartdat)
+                            && m.plaatsing.pl_uk_id.Equals(dagplanning.plaatsing.pl_uk_id)
                             && m.plaatsing.Equals(dagplanning.plaatsing) == false
                             && m.GetInfo(weekDagCode).IsGepland);
                     }
@@ -735,9 +736,9 @@ namespace Regelneef {
                                 int pl_id = dagplanning.plaatsing.pl_id;
                                 int uk_id = dagplanning.plaatsing.pl_uk_id;
                                 List<PlanningHelper.DagPlanningEdited> listEdited = new List<PlanningHelper.DagPlanningEdited>();
-                                // The other placements of the same worker are passed in so the
-                                // tooltip can show their unsaved times and planned state.
-                                foreach (DagPlanModel dp in this.DagPlanningList.Where(m => m.plaatsing.pl_uk_id.Equals(uk_id) && m.plaatsing.Equals(dagplanning.plaatsing) == false)) {
+                                // The other placements of the same worker in the same week are passed
+                                // in so the tooltip can show their unsaved times and planned state.
+                                foreach (DagPlanModel dp in this.DagPlanningList.Where(m => m.weekstartdat.Equals(weekStartDat) && m.plaatsing.pl_uk_id.Equals(uk_id) && m.plaatsing.Equals(dagplanning.plaatsing) == false)) {
                                     listEdited.Add(new PlanningHelper.DagPlanningEdited() {
                                         pl_id = dp.plaatsing.pl_id,
                                         kl_naam = dp.plaatsing.kl_naam_aanvraag,
