@@ -56,10 +56,12 @@ namespace Regelneef
             this.docType = docType;
             this.refId = refId;
             this.perms = perms;
-            // A null filiaalRecht leaves the earlier filRecht in place, so a second Setup without
-            // a value keeps the old branch right.
+            // A null filiaalRecht clears the earlier filRecht, so a second Setup without
+            // a value drops the old branch right.
             if (filiaalRecht != null)
                 this.filRecht = filiaalRecht.Value;
+            else
+                this.filRecht = null;
 
             // Registered with docType as the token, so only messages sent for this doc type arrive
             // here. Setup does no unregister first, so calling it again may register a second
