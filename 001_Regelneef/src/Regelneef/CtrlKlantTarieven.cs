@@ -342,6 +342,7 @@ namespace Regelneef
                     if (!klantTariefEditColList.Any(m => m.id == i))
                     {
                         fieldName = $"perc_{i:D2}";
+                        foreach (var row in klantTariefEditList) row.SetPropValue(fieldName, 0.0M);
                         klantTariefEditColList.Add(new KlantTariefEditColModel
                         {
                             id = i,
