@@ -93,7 +93,7 @@ namespace Regelneef
             this.grvPlaatsingPerc.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.grvPlaatsingPerc.OptionsBehavior.AllowIncrementalSearch = false;
             // Soft-deleted rows are only hidden by this filter. They stay in the table, so the
-            // recalculation, validation and copy loops still visit them.
+            // recalculation and copy loops still visit them.
             this.colpp_deleted.FilterInfo = new ColumnFilterInfo("[pp_deleted] = false");
         }
 
@@ -125,8 +125,10 @@ namespace Regelneef
 
             foreach (DataRow row in plaatsingperc.Rows)
             {
-                // Every row needs all four values non-zero. One zero makes the whole set invalid,
-                // and an empty table counts as valid.
+                // Every row that is not deleted needs all four values non-zero. One zero makes the
+                // whole set invalid, and an empty table counts as valid.
+                if (true.Equals(row["pp_deleted"]))
+                    continue;
                 valid = (OF.ConvertToDecimal(row["pp_uurloonperc"]) != 0 && OF.ConvertToDecimal(row["pp_uurloon"]) != 0
                     && OF.ConvertToDecimal(row["pp_tariefperc"]) != 0 && OF.ConvertToDecimal(row["pp_tarief"]) != 0);
                 if (!valid)
@@ -237,7 +239,7 @@ namespace Regelneef
             bool ask = false;
             foreach (DataRow row in plaatsingperc.Rows)
             {
-                decimal tariefperc = (decimal)row["pp_tariefperc"];
+                decimal tariefperc = OF.ConvertToDecimal(row["pp_tariefperc"]);
                 // The user is asked only when at least one row has a positive wage percentage that
                 // the copy would overwrite with a different value.
                 if (row["pp_uurloonperc"] != DBNull.Value && (decimal)row["pp_uurloonperc"] > 0 && ((decimal)row["pp_uurloonperc"] != tariefperc))
@@ -254,8 +256,7 @@ namespace Regelneef
             {
                 foreach (DataRow row in plaatsingperc.Rows)
                 {
-                    decimal tariefperc = (decimal)row["pp_tariefperc"];
-                    row["pp_uurloonperc"] = tariefperc;
+                    row["pp_uurloonperc"] = row["pp_tariefperc"];
                 }
                 // With AutoRecalc off, the copied percentages leave the wage amounts as they were
                 // until a recalculation is run.
@@ -319,11 +320,13 @@ namespace Regelneef
                 foreach (DataRow row in plaatsingperc.Rows)
                 {
                     // A positive percentage with a zero amount means the amount was never worked
-                    // out. The first such row ends the scan.
-                    if ((decimal)row["pp_uurloonperc"] > 0 && (decimal)row["pp_uurloon"] == 0)
+                    // out. The first such row ends the scan; deleted rows are skipped.
+                    if (true.Equals(row["pp_deleted"]))
+                        continue;
+                    if (OF.ConvertToDecimal(row["pp_uurloonperc"]) > 0 && OF.ConvertToDecimal(row["pp_uurloon"]) == 0)
                         result = true;
                     if (result == false)
-                        if ((decimal)row["pp_tariefperc"] > 0 && (decimal)row["pp_tarief"] == 0)
+                        if (OF.ConvertToDecimal(row["pp_tariefperc"]) > 0 && OF.ConvertToDecimal(row["pp_tarief"]) == 0)
                             result = true;
 
                     if (result)
