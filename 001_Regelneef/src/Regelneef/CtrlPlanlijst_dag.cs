@@ -488,7 +488,7 @@ namespace Regelneef
             // The data source is cleared so GetData rebuilds the dummy list for the new column
             // set; keeping the old binding would leave columns of the previous report layout.
             grdMain.DataSource = null;
-            await GetData();
+            if (doValidate()) await GetData();
 
             Application.DoEvents();  
         }

@@ -1015,7 +1015,7 @@ namespace Regelneef
 
             CreateColumns();
 
-            await GetData();
+            if (doValidate()) await GetData();
 
             Application.DoEvents();
         }

@@ -546,7 +546,7 @@ namespace Regelneef
             // first; without it each layout change would append a second copy of every field.
             grvMain.Columns.Clear();
             CreateColumns();
-            await GetData();
+            if (doValidate()) await GetData();
             Application.DoEvents();
         }
 

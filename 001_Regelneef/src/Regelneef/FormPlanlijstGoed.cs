@@ -924,7 +924,7 @@ namespace Regelneef
             // them before the data is fetched again.
             grvMain.Columns.Clear();
             CreateColumns();
-            await GetData();
+            if (doValidate()) await GetData();
             Application.DoEvents();
         }
 
