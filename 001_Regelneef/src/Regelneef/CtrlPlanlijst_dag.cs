@@ -137,6 +137,7 @@ namespace Regelneef
                         mniUzkPlaatsingMultiEdit_insertAndCopy.Enabled = false;
                         mniDeletePlaatsing.Enabled = false;
                         psbDagPlanning.Enabled = false;
+                        mniUzkPlaatsingLooncompMultiEdit.Enabled = false;
                     }
                     else
                     {
