@@ -151,7 +151,8 @@ namespace Regelneef {
           Messenger.Default.Register<OurRefreshMessage>(this, "ACTIE", HandleRefreshMessage);
 
           // A missing edit right disables the matching menu items. Without the placement right
-          // both placement buttons are off; with it but without edit, the plan and unplan buttons
+          // both placement buttons and the plan and unplan buttons are off; with it but without
+          // edit, the plan and unplan buttons
           // are off too, which also disables toggling by choosing a cell.
           var up = new UserPerm();
           {
@@ -180,6 +181,8 @@ namespace Regelneef {
             if (!upi.Enabled) {
               psbMultiPlaatsing.Enabled = false;
               psbDagPlanning.Enabled = false;
+              psbPlan.Enabled = false;
+              psbUnplan.Enabled = false;
             }
             else {
               if (!upi.Edit) {
@@ -390,7 +393,7 @@ namespace Regelneef {
     /// <summary>
     /// Builds one DagInfo per placement per day (1..aantalDagen) in planningDict. A full refresh
     /// clears the whole dictionary; otherwise only the days of the given placements are removed
-    /// first, so the Add calls below never meet an existing key.
+    /// first, and each entry below replaces any existing one with the same key.
     /// </summary>
     private async Task RefreshPlanning(List<object> plaatsingList, bool fullRefresh) {
       var pl_idList = plaatsingList.Select(x => (int)((dynamic)x).pl_id).ToList();
@@ -437,7 +440,7 @@ namespace Regelneef {
               di.IsAbsent = true;
           }
               
-          planningDict.Add(MakeDictKey(di.Pl_id, di.DagNr), di);
+          planningDict[MakeDictKey(di.Pl_id, di.DagNr)] = di;
         }
       }
 
@@ -752,7 +755,7 @@ namespace Regelneef {
         // The local state is updated without reloading, so the grid, the footer and the cached
         // tooltip must all be refreshed by hand.
         foreach (var dagInfo in dagInfoList)
-          dagInfo.IsGepland = setToPlanned;
+          dagInfo.IsGepland = !dagInfo.IsGepland;
         grdMain.RefreshDataSource();
 
         RefreshSummary();
