@@ -1016,8 +1016,8 @@ namespace Regelneef
       var grdview = grvMain;
       GridHitInfo hi = grdview.CalcHitInfo(grdview.GridControl.PointToClient(Control.MousePosition));
       
-      // Only a click on a column header starts Connect, not a click on a data row.
-      if (hi.HitTest == GridHitTest.Column)
+      // Only a click on the corner button starts Connect, not a click on a data row.
+      if (hi.HitTest == GridHitTest.ColumnButton)
       {
         await RegelConnect();
       }

@@ -651,11 +651,11 @@ namespace Regelneef
         {
             GridView grdview = grvMain;
             GridControl gridControl = grdview.GridControl;
-            // Uses the current mouse position rather than e.Location; a click on a column header
-            // starts messaging for the selected rows.
+            // Uses the current mouse position rather than e.Location; a click on the corner
+            // button starts messaging for the selected rows.
             GridHitInfo hi = grdview.CalcHitInfo(gridControl.PointToClient(Control.MousePosition));
 
-            if (hi.HitTest == GridHitTest.Column)
+            if (hi.HitTest == GridHitTest.ColumnButton)
             {
                 await RegelConnect();
             }
@@ -688,7 +688,7 @@ namespace Regelneef
                         WeekPlanlijstModel model = view.GetRow(hitInfo.RowHandle) as WeekPlanlijstModel;
                         // Only status 10 gets a tooltip; other statuses clear the cached info so
                         // no stale tooltip is shown.
-                        if (model.connectstatus == 10)
+                        if (model != null && model.connectstatus == 10)
                         {
                             int uk_id = model.uk_id;
                             ToolTipInfo toolTipInfo = await ConnectHelpers.ConnectToolTip(uk_id);
