@@ -672,7 +672,7 @@ namespace Regelneef
             this.pl_DpBasisZo_tijden = "";
         }
         /// <summary>
-        /// Despite its name, this handler only maintains the PlaatsingChanged flag. Every setter
+        /// This handler maintains the PlaatsingChanged flag and raises PropertyChanged. Every setter
         /// calls it after storing the new value, and only when the value actually differs from the
         /// old one.
         /// </summary>
@@ -696,6 +696,11 @@ namespace Regelneef
                 {
                     PlaatsingChanged = true;
                 }
+            }
+            System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChanged;
+            if (handler != null)
+            {
+                handler(sender, e);
             }
         }
         /// <summary>
