@@ -247,7 +247,7 @@ namespace Regelneef.Diversen
                     model.Telefoon1 = telefoons[0].Raw.CleanTelNumber();
                     model.Telefoon2 = telefoons[1].Raw.CleanTelNumber();
                 }
-                else
+                else if (telefoons.Count >= 3)
                 {
                     model.Telefoon1 = telefoons[0].Raw.CleanTelNumber();
                     model.Telefoon2 = telefoons[1].Raw.CleanTelNumber();
