@@ -72,7 +72,7 @@ namespace Regelneef
 			var path = "";
 			if (fullPath.StartsWith(@"\") && basePath.StartsWith(@"\"))
 			{
-				if (fullPath.StartsWith(basePath))
+				if (fullPath.StartsWith(basePath) && (fullPath.Length == basePath.Length || basePath.EndsWith(@"\") || fullPath[basePath.Length] == '\\'))
 				{
 					path = fullPath.Substring(basePath.Length);
 					if (path.StartsWith(@"\"))
