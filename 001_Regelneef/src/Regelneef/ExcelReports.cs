@@ -201,9 +201,9 @@ namespace Regelneef {
 
                     // Only the first row is used to find the extra column names, so every row is
                     // expected to have the same keys in the same order. An empty result list
-                    // throws here.
-                    IDictionary<string, object> dict = (IDictionary<string, object>)listRows[0];
-                    if (dict.Keys.Count >= 6) {
+                    // adds no extra columns.
+                    IDictionary<string, object> dict = listRows.Count > 0 ? (IDictionary<string, object>)listRows[0] : null;
+                    if (dict != null && dict.Keys.Count >= 6) {
                         // Keys from index 6 on become extra decimal columns, each headed by its
                         // own key name. The first six keys are not added this way.
                         for (int i = 6; i < dict.Keys.Count; i++) {
