@@ -84,11 +84,10 @@ namespace Regelneef
                 if (components != null)
                 {
                     components.Dispose();
-
-                    // Unregistering here means a closed form no longer receives "ACTIE" messages;
-                    // it runs only when components is not null.
-                    Messenger.Default.Unregister(this);
                 }
+
+                // Unregistering here means a closed form no longer receives "ACTIE" messages.
+                Messenger.Default.Unregister(this);
             }
             base.Dispose(disposing);
         }
@@ -487,9 +486,9 @@ namespace Regelneef
                 {
                     if (c.ColumnEdit is RepositoryItemProgressBar progEdit)
                     {
-                        // The "%" format specifier multiplies by 100 when displaying, so the value
-                        // shown is a hundred times the stored bezettingperc.
-                        progEdit.DisplayFormat.FormatString = "#.0%";
+                        // The "%" sign is quoted as a literal, so the stored bezettingperc is shown
+                        // as is, without being multiplied by 100.
+                        progEdit.DisplayFormat.FormatString = "#.0'%'";
                         progEdit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                         progEdit.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.UltraFlat;
                         progEdit.LookAndFeel.UseDefaultLookAndFeel = false;

@@ -77,8 +77,8 @@ namespace Regelneef
                 if (components != null)
                 {
                     components.Dispose();
-                    Messenger.Default.Unregister(this);
                 }
+                Messenger.Default.Unregister(this);
             }
             base.Dispose(disposing);
         }

@@ -77,8 +77,8 @@ namespace Regelneef
         }
 
         /// <summary>
-        /// Messenger registrations are removed along with the components, so a closed form no
-        /// longer receives refresh messages.
+        /// Messenger registrations are removed on dispose, so a closed form no longer receives
+        /// refresh messages.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -87,8 +87,8 @@ namespace Regelneef
                 if (components != null)
                 {
                     components.Dispose();
-                    Messenger.Default.Unregister(this);
                 }
+                Messenger.Default.Unregister(this);
             }
 
             base.Dispose(disposing);

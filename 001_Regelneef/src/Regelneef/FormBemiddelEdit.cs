@@ -110,8 +110,9 @@ namespace Regelneef
             if (disposing && (components != null))
             {
                 components.Dispose();
-                Messenger.Default.Unregister(this);
             }
+            if (disposing)
+                Messenger.Default.Unregister(this);
             base.Dispose(disposing);
         }
 

@@ -219,9 +219,10 @@ namespace Regelneef.Actie
             if (disposing && components != null)
             {
                 components.Dispose();
-                // Unregister so the messenger no longer calls into a disposed control.
-                Messenger.Default.Unregister(this);
             }
+            // Unregister so the messenger no longer calls into a disposed control.
+            if (disposing)
+                Messenger.Default.Unregister(this);
             base.Dispose(disposing);
         }
 
