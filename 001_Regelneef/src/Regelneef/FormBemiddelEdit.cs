@@ -1029,7 +1029,7 @@ namespace Regelneef
         /// </summary>
         private void sleBm_email_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
         {
-            string sEmail = e.EditValue.ToString();
+            string sEmail = e.EditValue?.ToString() ?? "";
             if (sEmail.Length > 0)
             {
                 RNMail rnMail = new RNMail();
