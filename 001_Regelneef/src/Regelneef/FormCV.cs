@@ -77,9 +77,9 @@ namespace Regelneef
                     sleuzk_paspoortgeldig.EditValue = null;
             }
 
-            grdUzkOpleid.DataSource = model.OpleidList;
-            grdUzkErvaring.DataSource = model.ErvaringList;
-            grdUzkCerti.DataSource= model.CertiList;
+            grdUzkOpleid.DataSource = model?.OpleidList;
+            grdUzkErvaring.DataSource = model?.ErvaringList;
+            grdUzkCerti.DataSource= model?.CertiList;
 
             grdUzkOpleid.EmbeddedNavigator.Width = 100;
             grdUzkErvaring.EmbeddedNavigator.Width = 100;
