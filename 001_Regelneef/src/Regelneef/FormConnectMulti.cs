@@ -148,7 +148,7 @@ namespace Regelneef {
             progressBarControl.Properties.Maximum = mainList.Count;
             progressBarControl.Properties.Step = 1;
             using (var hg = new HourGlass()) {
-              foreach (var msgTo in mainList) {
+              foreach (var msgTo in mainList.ToList()) {
                 totalCount++;
                 progressBarControl.PerformStep();
                 var msg = new UzkMessageModel();
