@@ -331,6 +331,7 @@ namespace Regelneef
 
 		private async Task GetData()
 		{
+			if (!(sleStartDatum.EditValue is DateTime) || !(sleEindDatum.EditValue is DateTime)) return;
 			var crit = new DiversenRepoGetContactListCriteria();
 			crit.Datum1 = (DateTime)sleStartDatum.EditValue;
 			// The end date is widened by 1439 minutes (23:59) so contacts logged at any time on
