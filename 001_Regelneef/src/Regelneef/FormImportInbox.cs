@@ -288,10 +288,11 @@ namespace Regelneef
             {
             }
 
-            // fo_name carries the local path back to the caller; if the download failed it is left
-            // unchanged and the selection is still accepted.
-            if (File.Exists(targetFile))
-                doc.fo_name = targetFile;
+            // fo_name carries the local path back to the caller; if the download failed the
+            // selection is not accepted.
+            if (!File.Exists(targetFile))
+                return;
+            doc.fo_name = targetFile;
 
             this.AcceptSelection();
         }
