@@ -73,7 +73,7 @@ public partial class FormImportUzk : FormAppBase2
                     {
                         if (!im.im_persnr.IsNullOrWhiteSpace())
                         {
-                            UzkSimpleModel uzkSimple = uzkSimpleList.Where(m => m.uk_persnr.TrimEnd().Equals(im.im_persnr, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
+                            UzkSimpleModel uzkSimple = uzkSimpleList.Where(m => m.uk_persnr.TrimEnd().Equals(im.im_persnr.TrimEnd(), StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
                             if (uzkSimple != null)
                             {
                                 im.im_uk_id = uzkSimple.uk_id;
@@ -86,7 +86,7 @@ public partial class FormImportUzk : FormAppBase2
                     // choice.
                     if (im.im_importstatus == ImportUzkStatusEnum.Undefined)
                     {
-                        UzkSimpleModel? uzkNameBirthMatch = uzkSimpleListByNameAndBirth.Where(m => m.uk_naam.TrimEnd().Equals(im.im_naam, StringComparison.OrdinalIgnoreCase) && m.uk_geboorte.Equals(im.im_geboorte)).FirstOrDefault();
+                        UzkSimpleModel? uzkNameBirthMatch = uzkSimpleListByNameAndBirth.Where(m => m.uk_naam.TrimEnd().Equals(im.im_naam?.TrimEnd(), StringComparison.OrdinalIgnoreCase) && m.uk_geboorte.Equals(im.im_geboorte)).FirstOrDefault();
                         if (uzkNameBirthMatch != null)
                             im.im_importstatus = ImportUzkStatusEnum.BetaamMaarNaamIs;
                         else
