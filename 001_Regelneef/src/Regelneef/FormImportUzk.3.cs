@@ -24,6 +24,8 @@ namespace Regelneef
 {
     public partial class FormImportUzk : FormAppBase2
     {
+        private int lastUpdatedImportUkId;
+
         private async void psbImport_Click(object sender, EventArgs e)
         {
             bool proceed = true;
@@ -161,7 +163,7 @@ namespace Regelneef
                 if (updCount == 1 && insCount == 0)
                 {
                     if (OF.YesNoBox(caption, RegelneefStrings.FormImportUzk_BijgewerkteUzkOpenen, true))
-                        await FormUzkEdit.StartForm(mainList[0].im_uk_id.Value, this.CurrentScreen);
+                        await FormUzkEdit.StartForm(this.lastUpdatedImportUkId, this.CurrentScreen);
                 }
                 else if (updCount > 1 && insCount == 0)
                 {
@@ -174,7 +176,7 @@ namespace Regelneef
                 else if (updCount == 0 && insCount == 1)
                 {
                     if (OF.YesNoBox(caption, RegelneefStrings.FormImportUzk_DirectNieuweUzkOpenen, true))
-                        await FormUzkEdit.StartForm(mainList[0].im_uk_id.Value, this.CurrentScreen);
+                        await FormUzkEdit.StartForm(mainList.First(m => m.im_isinserted == true).im_uk_id.Value, this.CurrentScreen);
                 }
                 else
                 {
@@ -555,7 +557,10 @@ namespace Regelneef
 
                 // A worker counts once, however many fields, functions or notes changed.
                 if (updated)
+                {
                     updCount++;
+                    this.lastUpdatedImportUkId = importUzk.im_uk_id.Value;
+                }
 
             }
 
