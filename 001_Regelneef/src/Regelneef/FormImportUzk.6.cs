@@ -85,7 +85,7 @@ namespace Regelneef
 				
 				// Alle kolommen bij langs gaan
 				int colNr = 1;
-				int colNrMax = workSheet.UsedRange.Columns.Length;
+				int colNrMax = workSheet.UsedRange.LastColumn;
 				while (colNr <= colNrMax)
 				{
 					// Header cells are read from row 1 only; an empty header is skipped and counts
