@@ -161,9 +161,9 @@ namespace Regelneef
                     // fetch cost grows with the number of certificate columns that were filled in.
                     var certiList = await this.GetCertiList();
                     // The match ignores case but is otherwise exact. Column names were built from
-                    // cr_oms after TrimEnd, so a type whose cr_oms has trailing spaces will not
-                    // match here and keeps cr_id 0.
-                    var certi = certiList.Where(m => m.cr_oms.Equals(certificaat.colnaam, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
+                    // cr_oms after TrimEnd, so cr_oms is trimmed the same way before it is compared
+                    // here.
+                    var certi = certiList.Where(m => m.cr_oms.TrimEnd().Equals(certificaat.colnaam, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
                     if (certi != null)
                     {
                         certificaat.cr_id = certi.cr_id;
