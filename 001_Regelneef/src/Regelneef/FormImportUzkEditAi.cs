@@ -255,15 +255,31 @@ public partial class FormImportUzkEdit : FormAppBase2
         aIChatModel.Prompt = "The following is an address. It probably is street name, street number and optional extension.\r\nbut it might be containing less or extra info (like postal code, city or country) \r\nThat extra should be ignored.\r\n\r\n" + adres + "\r\n\r\nGive me a json with three items: \"Street\", \"HouseNumber\", \"Extension\", whith values you find in the given adresss. \r\nNo explanation. Nothing else than this json.";
         AIChatModel cm = aIChatModel;
         string suggestion = await diversenRepo.AIChat(cm);
+        if (suggestion == null)
+        {
+            return null;
+        }
         // The model may wrap its JSON in a markdown code fence, so the fence markers are stripped
         // before parsing; any other surrounding text still makes deserialization fail.
         string cleanedJson = suggestion.Replace("```json", "").Replace("```", "").Trim();
-        Address address = JsonConvert.DeserializeObject<Address>(cleanedJson);
+        Address address;
+        try
+        {
+            address = JsonConvert.DeserializeObject<Address>(cleanedJson);
+        }
+        catch (JsonException)
+        {
+            return null;
+        }
+        if (address == null)
+        {
+            return null;
+        }
         // Each part is cut to the max length of the visiting-address editors, also when splitting
         // the alternate address, so both address blocks share these limits.
-        address.Street = address.Street.Left(slbIm_adres.Properties.MaxLength);
-        address.HouseNumber = address.HouseNumber.Left(sleIm_huisnr.Properties.MaxLength);
-        address.Extension = address.Extension.Left(sleIm_toev.Properties.MaxLength);
+        address.Street = address.Street?.Left(slbIm_adres.Properties.MaxLength);
+        address.HouseNumber = address.HouseNumber?.Left(sleIm_huisnr.Properties.MaxLength);
+        address.Extension = address.Extension?.Left(sleIm_toev.Properties.MaxLength);
         return address;
     }
 
@@ -291,7 +307,7 @@ public partial class FormImportUzkEdit : FormAppBase2
             uzkOpleid.OpleidId = selectedItem.op_id;
             // The editor is closed and the row updated before refreshing, so the grid shows the
             // picked name instead of the value in the open cell editor.
-            view.CloseEditor();
+            view.HideEditor();
             view.UpdateCurrentRow();
             grdOpleid.RefreshDataSource();
         }

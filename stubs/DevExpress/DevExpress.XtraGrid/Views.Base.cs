@@ -388,6 +388,8 @@ namespace DevExpress.XtraGrid.Views.Base
 		}
 		public void ShowEditor() => ShownGrid?.BeginEdit(true);
 		public void CloseEditor() { var g = ShownGrid; if (g != null && g.IsCurrentCellInEditMode) g.EndEdit(); }
+		// Closes the cell editor and drops what was typed in it.
+		public void HideEditor() { var g = ShownGrid; if (g != null && g.IsCurrentCellInEditMode) { g.CancelEdit(); g.EndEdit(); } }
 		public void BestFitColumns() => ShownGrid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
 		public void BestFitColumns(bool useRowsLimit) => BestFitColumns();
 
