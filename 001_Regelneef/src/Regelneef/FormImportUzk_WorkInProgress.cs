@@ -313,8 +313,6 @@ namespace Regelneef
                 if (RecordCount > 0)
                 {
                     proceed = OF.YesNoBox(Text, RegelneefStrings.FormImportKlant_GegevensWordenVerwDoorgaan, true);
-                    if (proceed)
-                        DeleteAll();
                 }
 
                 if (proceed)
@@ -346,6 +344,8 @@ namespace Regelneef
                             // The transport model is kept only after a successful read, so later
                             // steps refer to the export that was actually imported. The break
                             // stops further offers once one export has been loaded.
+                            if (RecordCount > 0)
+                                DeleteAll();
                             ReadFreepack161(fileName);
                             currentRegelTransModel = regelTransModel;
                             break;
