@@ -138,7 +138,7 @@ namespace Regelneef
                         string val = workSheet.Range[startIndex, i, startIndex, i].Text;
                         // The length range matches what CheckExcelOverwerk expects: the type
                         // letter sits at index 3 and the percentage starts at index 4.
-                        if (val != null && !val.Contains("N100") && val.Length >= 7 && val.Length <= 10
+                        if (val != null && !val.Contains("N100") && val.Length >= 6 && val.Length <= 10
                             && PlanningHelper.WeekdagCodes.Contains(val.Substring(0, 2).ToLower()))
                         {
                             exCols.Add(new ExcelColumnMap() { ColName = val, ColNumber = i, IsOverwerk = true });
