@@ -1211,9 +1211,8 @@ namespace Regelneef
         void CreatePersoonColumns() {
             int i = 0;
             foreach (RepFieldModel fr in repPersoon.RepFieldList) {
-                // Columns are built through rep rather than repPersoon, with field definitions
-                // from repPersoon.
-                GridColumn gc = rep.RepGridColumn(fr);
+                // Columns are built through repPersoon, with field definitions from repPersoon.
+                GridColumn gc = repPersoon.RepGridColumn(fr);
                 gc.VisibleIndex = i++;
                 grvPersoon.Columns.Add(gc);
             }
