@@ -180,14 +180,14 @@ public partial class FormKlantEdit : FormAppBase2, IMapSupport
 
 			// The branch right is worked out here only when the caller did not set it through
 			// FilRecht. A new customer always gets write rights. An existing one gets the right
-			// for its branch, and kl_fi_id must have a value, because .Value throws on null.
+			// for its branch, or write rights like a new one when kl_fi_id is empty.
 			if (filRecht == FiliaalRecht.Onbekend)
 			{
 				if (IsAppend)
 					filRecht = FiliaalRecht.Schrijven;
 				else
 				{
-					filRecht = AppClass.Instance.FilRechten.KlantViaFiliaal(model.kl_fi_id.Value);
+					filRecht = model.kl_fi_id.HasValue ? AppClass.Instance.FilRechten.KlantViaFiliaal(model.kl_fi_id.Value) : FiliaalRecht.Schrijven;
 					UserPermItem = UserPermItem.ForFiliaal(filRecht);
 				}
 			}
