@@ -168,10 +168,10 @@ namespace Regelneef
             {
                 foreach (int kl_id in KlantIds)
                 {
-                    // GetItem's result is used without a null check here, unlike in
-                    // CheckFiliaalRechten, so a record that no longer exists stops the loop at
-                    // this point. Records already saved earlier in the loop stay saved.
+                    // As in CheckFiliaalRechten, a record that no longer exists is skipped, so the
+                    // loop goes on with the remaining records.
                     var klant = await repo.GetItem(kl_id);
+                    if (klant == null) continue;
                     // A fresh set is made per record, so only the fields marked red on the form
                     // are listed as changed for Update. Fields that were not touched keep their
                     // stored values.

@@ -241,7 +241,9 @@ namespace Regelneef
         foreach (int uk_id in UzkIds)
         {
           // Each worker is loaded fresh, so fields that are not red keep that worker's own value.
+          // A worker that no longer exists is skipped.
           UzkModel uzk = await repo.GetItem(uk_id);
+          if (uzk == null) continue;
           // Starts empty for every worker. Only fields this dialog actually sets are listed as
           // changed.
           uzk.ChangedProperties = new HashSet<string>();
