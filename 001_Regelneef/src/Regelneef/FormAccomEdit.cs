@@ -571,7 +571,7 @@ namespace Regelneef
     private void sleAc_email_OpenLink(object sender, OpenLinkEventArgs e)
     {
       // An empty address opens no mail window.
-      string email = e.EditValue.ToString();
+      string email = Convert.ToString(e.EditValue);
       if (email.Length > 0)
       {
         RNMail mail = new RNMail();

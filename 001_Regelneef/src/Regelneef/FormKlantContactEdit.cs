@@ -325,7 +325,7 @@ namespace Regelneef
         {
 
             // Opens a new mail to the address in the field. An empty field does nothing.
-            string email = e.EditValue.ToString();
+            string email = Convert.ToString(e.EditValue);
             if (email.Length > 0)
             {
                 RNMail mail = new RNMail();

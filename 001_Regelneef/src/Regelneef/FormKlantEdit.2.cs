@@ -142,7 +142,7 @@ namespace Regelneef
 		/// </summary>
 		private void sleKl_email_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
 		{
-			string s=e.EditValue.ToString();
+			string s=Convert.ToString(e.EditValue);
 
 			if (s.Length>0)
 			{

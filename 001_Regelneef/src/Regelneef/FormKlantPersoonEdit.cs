@@ -383,7 +383,7 @@ namespace Regelneef
         private void sleKp_email_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
         {
             // EditValue is converted to text and only a non-empty address opens a new mail.
-            var val = e.EditValue.ToString();
+            var val = Convert.ToString(e.EditValue);
             if (val.Length > 0)
             {
                 var mail = new RNMail();

@@ -594,8 +594,8 @@ namespace Regelneef
 
         private void sleUk_email_OpenLink(object sender, OpenLinkEventArgs e)
         {
-            // EditValue is assumed non-null here; an empty string opens no mail client.
-            string email = e.EditValue.ToString();
+            // An empty or null EditValue gives an empty string, which opens no mail client.
+            string email = Convert.ToString(e.EditValue);
             if (email.Length > 0)
             {
                 RNMail mail = new RNMail();
