@@ -99,6 +99,7 @@ namespace Regelneef
 
                 // The totals go onto the first header row only; with ten selected groups of 40
                 // hours each, uren becomes 400.
+                if (!data.HeaderList.Any()) return;
                 var header = data.HeaderList[0];
                 header.uren = details.Sum(m => m.uren_week);
                 header.fee = details.Sum(m => m.fee_totaal);

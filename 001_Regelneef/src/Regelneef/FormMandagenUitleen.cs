@@ -299,6 +299,7 @@ namespace Regelneef
                                select x;
                 // The first header row is changed in place, so its totals always reflect the
                 // current selection and are recalculated each time the report is made.
+                if (!data.HeaderList.Any()) return;
                 var headerM = data.HeaderList[0];
                 var details = detailsQ.ToList();
                 headerM.kosten = details.Sum(m => m.kosten_week);
