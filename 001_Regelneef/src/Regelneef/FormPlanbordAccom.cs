@@ -1222,6 +1222,7 @@ namespace Regelneef
 				this.mniUzkAccomMultiEdit_insert.Enabled = false;
 				this.mniUzkAccomMultiEdit_insertAndCopy.Enabled = false;
 				this.mniDeletePlaatsing.Enabled = false;
+				this.grdMain.AllowDrop = false;
 			} else {
 				if (!upi.Edit) {
 					this.mniUzkAccomMultiEdit_edit.Enabled = false;

@@ -126,6 +126,7 @@ namespace Regelneef
                     mniDeletePlaatsing.Enabled = false;
 
                     psbDagPlanner.Enabled = false;
+                    grdMain.AllowDrop = false;
                 }
                 else
                 {
