@@ -32,6 +32,8 @@ namespace Regelneef
 							// the tooltip covers the placement's week rather than only the focused
 							// day.
 							var toolTipInfo = await PlaatsingToolTip(pl_id: pl_id, uk_id: uk_id, focusedDate.PreviousDayOfWeek(DayOfWeek.Monday));
+							if (toolTipController_lastRowHandle != hitInfo.RowHandle || !object.ReferenceEquals(toolTipController_lastColumn, hitInfo.Column) || toolTipController_lastWasIndicator)
+								return;
 							toolTipControllerInfo = new ToolTipControlInfo(new DevExpress.XtraGrid.GridToolTipInfo(view, new DevExpress.XtraGrid.Views.Base.CellToolTipInfo(hitInfo.RowHandle, hitInfo.Column, "Text")), toolTipInfo.Text);
 							toolTipControllerInfo.Title = toolTipInfo.Title;
 							// The font is set on the shared controller appearance, so the other
@@ -50,6 +52,8 @@ namespace Regelneef
 								int pl_id = (int)dag.pl_id;
 								int uk_id = (int)dag.pl_uk_id;
 								ToolTipInfo toolTipInfo = await PlanningHelper.DagPlanningToolTip(focusedDate, (string)dag.naaminit, dagInfo.IsAbsent, dagInfo.IsOokEldersGepland, uk_id, pl_id, "");
+								if (toolTipController_lastRowHandle != hitInfo.RowHandle || !object.ReferenceEquals(toolTipController_lastColumn, hitInfo.Column) || toolTipController_lastWasIndicator)
+									return;
 								toolTipControllerInfo = new ToolTipControlInfo(new DevExpress.XtraGrid.GridToolTipInfo(view, new DevExpress.XtraGrid.Views.Base.CellToolTipInfo(hitInfo.RowHandle, hitInfo.Column, "Text")), toolTipInfo.Text);
 								toolTipControllerInfo.Title = toolTipInfo.Title;
 								toolTipController.Appearance.Font = null;
@@ -85,6 +89,8 @@ namespace Regelneef
 						{
 							int uk_id = (int)m.pl_uk_id;
 							var toolTipInfo = await ConnectHelpers.ConnectToolTip(uk_id: uk_id);
+							if (toolTipController_lastRowHandle != hitInfo.RowHandle || !toolTipController_lastWasIndicator)
+								return;
 							toolTipControllerInfo = new ToolTipControlInfo(new DevExpress.XtraGrid.GridToolTipInfo(view, new DevExpress.XtraGrid.Views.Base.CellToolTipInfo(hitInfo.RowHandle, hitInfo.Column, "Text")), toolTipInfo.Text);
 							toolTipControllerInfo.Title = toolTipInfo.Title;
 							toolTipController.Appearance.Font = null;
