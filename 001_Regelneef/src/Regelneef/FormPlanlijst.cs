@@ -1174,6 +1174,7 @@ namespace Regelneef
                     mniUzkPlaatsingMultiEdit_insertAndCopy.Enabled = false;
                     mniDeletePlaatsing.Enabled = false;
                     psbDagPlanning.Enabled = false; // mag ook niets
+                    mniUzkPlaatsingLooncompMultiEdit.Enabled = false;
                 }
                 else
                 {
@@ -1279,7 +1280,9 @@ namespace Regelneef
             PlaatsingRepoGetPlanlijstCriteria crit = new PlaatsingRepoGetPlanlijstCriteria();
             // The casts assume both date fields hold a value. doValidate checks this for the
             // search button, but GetData is also called after showing the form, on week navigation
-            // and on refresh messages without that check.
+            // and on refresh messages without that check, so it returns early when either is empty.
+            if (sleStartDatum.EditValue == null || sleEindDatum.EditValue == null)
+                return;
             crit.Datum1 = (DateTime)sleStartDatum.EditValue;
             crit.Datum2 = (DateTime)sleEindDatum.EditValue;
             if (sleDatumOverig.EditValue != null)
