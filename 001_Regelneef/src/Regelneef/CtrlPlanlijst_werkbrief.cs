@@ -826,13 +826,13 @@ namespace Regelneef
         }
 
         /// <summary>
-        /// A click on a column header also starts a connect for the selected workers.
+        /// A click on the indicator corner of the header starts a connect for the selected workers.
         /// </summary>
         private async void grdMain_MouseClick(object sender, MouseEventArgs e)
         {
             var grdview = grvMain;
             GridHitInfo hi = grdview.CalcHitInfo(grdview.GridControl.PointToClient(Control.MousePosition));
-            if (hi.HitTest == GridHitTest.Column) await RegelConnect();
+            if (hi.HitTest == GridHitTest.ColumnButton) await RegelConnect();
         }
 
         /// <summary>

@@ -2514,14 +2514,14 @@ namespace Regelneef
         }
 
         /// <summary>
-        /// A click on a column header also triggers connect for the selected rows.
+        /// A click on the indicator corner of the header triggers connect for the selected rows.
         /// </summary>
         private async void grdAanvraagUzk_MouseClick(object sender, MouseEventArgs e)
         {
             GridView grdview = this.grvAanvraagUzk;
             GridHitInfo hi = grdview.CalcHitInfo((grdview.GridControl).PointToClient(Control.MousePosition));
 
-            if (hi.HitTest == GridHitTest.Column)
+            if (hi.HitTest == GridHitTest.ColumnButton)
                 await RegelConnect();
         }
 

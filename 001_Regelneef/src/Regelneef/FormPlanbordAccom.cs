@@ -2055,7 +2055,8 @@ namespace Regelneef
       int connectStatus = -1;
       if (e.Info.IsRowIndicator) {
 				var model = (sender as GridView).GetRow(e.RowHandle) as PlanlijstAccomModel;
-				connectStatus = model.connectstatus;
+				if (model != null)
+					connectStatus = model.connectstatus;
 			}
 			ConnectHelpers.DrawRowIndicatorRegelConnect(connectStatus, e);
 		}
@@ -2069,7 +2070,7 @@ namespace Regelneef
 		{
       var grdview = grvUzkAccom;
       var hi = grdview.CalcHitInfo(grdview.GridControl.PointToClient(Control.MousePosition));
-			if (hi.HitTest == GridHitTest.Column) await RegelConnect();
+			if (hi.HitTest == GridHitTest.ColumnButton) await RegelConnect();
 		}
 
 		private async Task RegelConnect()

@@ -2181,7 +2181,8 @@ namespace Regelneef
             if (e.Info.IsRowIndicator)
             {
                 PlanlijstAutoModel mod = ((GridView)sender).GetRow(e.RowHandle) as PlanlijstAutoModel;
-                status = mod.connectstatus;
+                if (mod != null)
+                    status = mod.connectstatus;
             }
             ConnectHelpers.DrawRowIndicatorRegelConnect(status, e);
         }
@@ -2195,7 +2196,7 @@ namespace Regelneef
         {
             GridView grdview = grvPlaatsing;
             GridHitInfo hi = grdview.CalcHitInfo(grdview.GridControl.PointToClient(Control.MousePosition));
-            if (hi.HitTest == GridHitTest.Column) await RegelConnect();
+            if (hi.HitTest == GridHitTest.ColumnButton) await RegelConnect();
         }
 
         private async Task RegelConnect()

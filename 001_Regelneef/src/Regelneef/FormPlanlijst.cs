@@ -1911,10 +1911,11 @@ namespace Regelneef
         private async void grdMain_MouseClick(object sender, MouseEventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridView grdview = grvMain;
-            // Only a click on a column header opens RegelConnect; clicks on cells do nothing here.
+            // Only a click on the indicator corner of the header opens RegelConnect; clicks on cells
+            // do nothing here.
             GridHitInfo hi = grdview.CalcHitInfo(grdview.GridControl.PointToClient(Control.MousePosition));
 
-            if (hi.HitTest == GridHitTest.Column)
+            if (hi.HitTest == GridHitTest.ColumnButton)
                 await RegelConnect();
         }
 

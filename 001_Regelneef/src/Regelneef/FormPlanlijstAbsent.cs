@@ -150,9 +150,10 @@ namespace Regelneef
         #region Main Methods
         private async Task GetData()
         {
+            if (!(this.sleStartDatum.EditValue is DateTime) || !(this.sleEindDatum.EditValue is DateTime) || !(this.sleDatumOverig.EditValue is DateTime))
+                return;
             UzkAbsentRepoGetPlanlijstCriteria crit = new UzkAbsentRepoGetPlanlijstCriteria();
-            // These casts assume the editors hold a date. BeforeShow fills them, and a search goes
-            // through doValidate first.
+            // These casts are safe: GetData returns above when an editor holds no date.
             crit.Datum1 = (DateTime)this.sleStartDatum.EditValue;
             crit.Datum2 = (DateTime)this.sleEindDatum.EditValue;
             crit.DatumOverig = (DateTime)this.sleDatumOverig.EditValue;
@@ -622,7 +623,8 @@ namespace Regelneef
             {
                 GridView view = (GridView)sender;
                 var model = view.GetRow(e.RowHandle) as PlanlijstAbsentModel;
-                connectStatus = model.connectstatus;
+                if (model != null)
+                    connectStatus = model.connectstatus;
             }
             ConnectHelpers.DrawRowIndicatorRegelConnect(connectStatus, e);
         }
@@ -636,8 +638,8 @@ namespace Regelneef
         {
             GridView grdview = this.grvMain;
             GridHitInfo hi = grdview.CalcHitInfo(this.grdMain.PointToClient(MousePosition));
-            // A click on a column header also starts a connect for the selected rows.
-            if (hi.HitTest == GridHitTest.Column)
+            // A click on the indicator corner of the header starts a connect for the selected rows.
+            if (hi.HitTest == GridHitTest.ColumnButton)
                 await RegelConnect();
         }
 

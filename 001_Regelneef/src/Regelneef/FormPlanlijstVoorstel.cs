@@ -692,7 +692,8 @@ namespace Regelneef
             if (e.Info.IsRowIndicator)
             {
                 PlanlijstVoorstelModel m = ((DevExpress.XtraGrid.Views.Grid.GridView)sender).GetRow(e.RowHandle) as PlanlijstVoorstelModel;
-                connectStatus = m.connectstatus;
+                if (m != null)
+                    connectStatus = m.connectstatus;
             }
             ConnectHelpers.DrawRowIndicatorRegelConnect(connectStatus, e);
         }

@@ -171,7 +171,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 				case DataGridViewHitTestType.Cell: hi.RowHandle = h.RowIndex; hi.HitTest = GridHitTest.RowCell; break;
 				case DataGridViewHitTestType.RowHeader: hi.RowHandle = h.RowIndex; hi.HitTest = GridHitTest.RowIndicator; break;
 				case DataGridViewHitTestType.ColumnHeader: hi.HitTest = GridHitTest.Column; break;
-				case DataGridViewHitTestType.TopLeftHeader: hi.HitTest = GridHitTest.ColumnPanel; break;
+				case DataGridViewHitTestType.TopLeftHeader: hi.HitTest = GridHitTest.ColumnButton; break;
 				case DataGridViewHitTestType.HorizontalScrollBar: hi.HitTest = GridHitTest.HScrollBar; break;
 				case DataGridViewHitTestType.VerticalScrollBar: hi.HitTest = GridHitTest.VScrollBar; break;
 				default: hi.HitTest = GridHitTest.EmptyRow; break;
