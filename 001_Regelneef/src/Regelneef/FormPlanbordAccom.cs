@@ -2096,7 +2096,7 @@ namespace Regelneef
 							toolTipController_lastWasIndicator = true;
 							var model = view.GetRow(hitInfo.RowHandle) as PlanlijstAccomModel;
 
-							if (model.connectstatus == 10) {
+							if (model != null && model.connectstatus == 10) {
 								int uk_id = model.ua_uk_id;
 								ToolTipInfo toolTipInfo = await ConnectHelpers.ConnectToolTip(uk_id);
 								toolTipControllerInfo = new ToolTipControlInfo(new GridToolTipInfo(view, new CellToolTipInfo(hitInfo.RowHandle, hitInfo.Column, "Text")), toolTipInfo.Text);

@@ -2222,7 +2222,7 @@ namespace Regelneef
                         toolTipController_lastWasIndicator = true;
                         PlanlijstAutoModel model = view.GetRow(hitInfo.RowHandle) as PlanlijstAutoModel;
                         // Only rows with connect status 10 get a tooltip.
-                        if (model.connectstatus == 10)
+                        if (model != null && model.connectstatus == 10)
                         {
                             int uk_id = model.ut_uk_id;
                             ToolTipInfo toolTipInfo = await ConnectHelpers.ConnectToolTip(uk_id);

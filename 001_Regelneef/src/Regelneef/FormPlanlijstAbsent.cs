@@ -679,7 +679,7 @@ namespace Regelneef
                             var model = view.GetRow(hitInfo.RowHandle) as PlanlijstAbsentModel;
                             // Only connect status 10 gets a tooltip. Any other status clears the
                             // cached one.
-                            if (model.connectstatus == 10)
+                            if (model != null && model.connectstatus == 10)
                             {
                                 int uk_id = model.ub_uk_id;
                                 var toolTipInfo = await ConnectHelpers.ConnectToolTip(uk_id);

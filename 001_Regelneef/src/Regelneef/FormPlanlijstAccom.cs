@@ -669,11 +669,12 @@ namespace Regelneef
         }
 
         /// <summary>
-        /// Builds the criteria from the editors and loads the rows in the report's sort order. The
-        /// casts throw if a date editor is empty, so callers validate first.
+        /// Builds the criteria from the editors and loads the rows in the report's sort order. When
+        /// a date editor is empty nothing is loaded.
         /// </summary>
         private async Task GetData()
         {
+            if (!(sleStartDatum.EditValue is DateTime) || !(sleEindDatum.EditValue is DateTime) || !(sleDatumOverig.EditValue is DateTime)) return;
             UzkAccomRepoGetPlanlijstCriteria crit = new UzkAccomRepoGetPlanlijstCriteria();
             crit.Datum1 = (DateTime)sleStartDatum.EditValue;
             crit.Datum2 = (DateTime)sleEindDatum.EditValue;
@@ -724,8 +725,8 @@ namespace Regelneef
         }
 
         /// <summary>
-        /// Checks start and end date in turn and stops at the first empty one, so only one message
-        /// is shown.
+        /// Checks start, end and other date in turn and stops at the first empty one, so only one
+        /// message is shown; an empty other date gets the focus without a message.
         /// </summary>
         private bool doValidate()
         {
@@ -743,6 +744,12 @@ namespace Regelneef
                 OF.InfoBox(Text, FieldRequiredMsg(SoltaZaStrings.Einddatum));
                 res = false;
                 sleEindDatum.Focus();
+            }
+
+            if (res && sleDatumOverig.Text == "")
+            {
+                res = false;
+                sleDatumOverig.Focus();
             }
 
             return res;
@@ -949,7 +956,7 @@ namespace Regelneef
             if (e.Info.IsRowIndicator)
             {
                 PlanlijstAccomModel model = ((DevExpress.XtraGrid.Views.Grid.GridView)sender).GetRow(e.RowHandle) as PlanlijstAccomModel;
-                status = model.connectstatus;
+                if (model != null) status = model.connectstatus;
             }
 
             ConnectHelpers.DrawRowIndicatorRegelConnect(status, e);
@@ -1008,7 +1015,7 @@ namespace Regelneef
 
                             // Only connectstatus 10 gets a tooltip; every other status clears the
                             // cached info so no tooltip from an earlier row is shown.
-                            if (model.connectstatus == 10)
+                            if (model != null && model.connectstatus == 10)
                             {
                                 int uk_id = model.ua_uk_id;
                                 // The handler is async void, so e.Info is assigned after this

@@ -743,7 +743,7 @@ namespace Regelneef
                         PlanlijstVoorstelModel model = view.GetRow(hitInfo.RowHandle) as PlanlijstVoorstelModel;
                         // Only rows with connect status 10 get a tooltip. Any other status caches
                         // null, so no tooltip is shown for that row.
-                        if (model.connectstatus == 10)
+                        if (model != null && model.connectstatus == 10)
 
                         {
                             int uk_id = model.au_uk_id;
