@@ -735,10 +735,10 @@ namespace Regelneef
         {
             UzkAutoRepoGetPlanlijstCriteria crit = new UzkAutoRepoGetPlanlijstCriteria();
             // Direct casts: these throw if an editor is empty; psbSearch_Click validates start and
-            // end first, but DatumOverig is not validated.
+            // end first. DatumOverig is not validated and falls back to today when empty.
             crit.Datum1 = (DateTime)sleStartDatum.EditValue;
             crit.Datum2 = (DateTime)sleEindDatum.EditValue;
-            crit.DatumOverig = (DateTime)sleDatumOverig.EditValue;
+            crit.DatumOverig = sleDatumOverig.EditValue is DateTime datumOverig ? datumOverig : DateTime.Today;
             crit.FiliaalIds = this.CtrlFiliaal.CheckedValueList;   
             crit.InclMeerijders = chbInclusiefMeerijders.Checked;
             crit.AutoVerhuurId = av_id;
@@ -918,8 +918,9 @@ namespace Regelneef
                     List<AutoMetGebruikModel> list = newForm.GetSelectedList<AutoMetGebruikModel>();
                     autoDisplayString = list.OrderBy(m => m.au_kenteken).Select(m => m.au_kenteken).ToInList();
                     List<int> idList = list.Select(m => m.au_id).ToList();
-                    // Ids are appended, not replacing the earlier ones, while the display text
-                    // shows only this selection; a repeated pick can add duplicate ids.
+                    // Ids replace the earlier ones, so the filter matches the display text of
+                    // this selection.
+                    autoValueList.Clear();
                     foreach (int id in idList) autoValueList.Add(id);
 
                     slbAutos.Text = autoDisplayString; 
@@ -937,8 +938,8 @@ namespace Regelneef
         public void SetAutos(string displayString, List<int> valueList)
         {
             autoDisplayString = displayString ;
-            // Appends to the current list, same as the picker; call with an empty list beforehand
-            // or the delete button to start fresh.
+            // Appends to the current list; call with an empty list beforehand or the delete button
+            // to start fresh.
             valueList.ForEach(item => autoValueList.Add(item));
             slbAutos.Text = displayString;
         }
