@@ -2503,7 +2503,7 @@ namespace Regelneef
             if (e.Info.IsRowIndicator)
             {
                 AanvraagUzkModel m = (sender as GridView).GetRow(e.RowHandle) as AanvraagUzkModel;
-                connectstatus = m.connectstatus;
+                if (m != null) connectstatus = m.connectstatus;
             }
             ConnectHelpers.DrawRowIndicatorRegelConnect(connectstatus, e);
         }
@@ -2559,7 +2559,7 @@ namespace Regelneef
                             toolTipController_lastWasIndicator = true;
 
                             AanvraagUzkModel model = view.GetRow(hitInfo.RowHandle) as AanvraagUzkModel;
-                            if (model.connectstatus == 10)
+                            if (model != null && model.connectstatus == 10)
                             {
                                 int uk_id = model.au_uk_id.GetValueOrDefault(-1);
                                 ToolTipInfo toolTipInfo = await ConnectHelpers.ConnectToolTip(uk_id);

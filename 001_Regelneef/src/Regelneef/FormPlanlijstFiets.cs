@@ -374,6 +374,8 @@ namespace Regelneef
 
         private async void psbEdit_Click(object sender, EventArgs e)
         {
+            if (!psbEdit.Enabled)
+                return;
             try
             {
                 // The button is disabled while the edit form opens so a second click cannot start

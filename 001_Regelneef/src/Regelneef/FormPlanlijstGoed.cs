@@ -666,6 +666,8 @@ namespace Regelneef
         /// </summary>
         async void psbEditUzk_Click(object sender, EventArgs e)
         {
+            if (!psbEditUzk.Enabled)
+                return;
             try
             {
                 psbEditUzk.Enabled = false;
@@ -711,6 +713,12 @@ namespace Regelneef
                 result = false;
                 this.sleEindDatum.Focus();
             }
+            if (result && sleDatumOverig.EditValue == null)
+            {
+                OF.InfoBox(Text, FieldRequiredMsg(labelControl1.Text));
+                result = false;
+                this.sleDatumOverig.Focus();
+            }
 
             return result;
         }
@@ -728,7 +736,8 @@ namespace Regelneef
 
         async void grdMain_OurDataRefresh(object sender, EventArgs e)
         {
-            await GetData();
+            if (sleStartDatum.EditValue is DateTime && sleEindDatum.EditValue is DateTime && sleDatumOverig.EditValue is DateTime)
+                await GetData();
         }
 
         void CreateColumns()
@@ -1038,7 +1047,8 @@ namespace Regelneef
             if (e.Info.IsRowIndicator)
             {
                 PlanlijstGoedModel model = ((GridView)sender).GetRow(((RowObjectCustomDrawEventArgs)e).RowHandle) as PlanlijstGoedModel;
-                connectstatus = model.connectstatus;
+                if (model is not null)
+                    connectstatus = model.connectstatus;
             }
             ConnectHelpers.DrawRowIndicatorRegelConnect(connectstatus, e);
         }
@@ -1090,7 +1100,7 @@ namespace Regelneef
                         PlanlijstGoedModel model = view.GetRow(hitInfo.RowHandle) as PlanlijstGoedModel;
                         // Only connectstatus 10 gets a tooltip. For any other status the cache is
                         // cleared, so no text from an earlier row is shown.
-                        if (model.connectstatus == 10)
+                        if (model is not null && model.connectstatus == 10)
                         {
                             int uk_id = model.ug_uk_id;
                             ToolTipInfo toolTipInfo = await ConnectHelpers.ConnectToolTip(uk_id);
