@@ -47,6 +47,7 @@ namespace Regelneef
         private DevExpress.Utils.ToolTipController toolTipController;
         private WelveVio.ctrlRepExcel ctrlRepExcel;
         private string selCritlist = "";
+        private bool uzkViewOrEdit = false;
         private System.ComponentModel.IContainer components = null;
 
         public FormPlanlijstVoorstel()
@@ -399,8 +400,10 @@ namespace Regelneef
             Text = StringFactory.Overzicht(SoltaZaStrings.Voorstellen);
             WelveVio.UserPerm up = new WelveVio.UserPerm();
             UserPermItem upi = up.GetItem("FORMUZK");
+            uzkViewOrEdit = upi.ViewOrEdit;
             // Without view or edit rights on the UZK form, the edit button is disabled.
-            // Double-clicking a row is still wired to the same handler through OurChoose.
+            // Double-clicking a row goes to the same handler through OurChoose, which checks the
+            // same right.
             if (!upi.ViewOrEdit)
             {
                 psbEditUzk.Enabled = false;
@@ -454,6 +457,7 @@ namespace Regelneef
 
         private async void psbEdit_Click(object sender, EventArgs e)
         {
+            if (!uzkViewOrEdit) return;
             try
             {
                 // The button stays disabled while the edit form opens, which prevents a second
@@ -644,7 +648,7 @@ namespace Regelneef
             {
                 // An empty status text keeps the default color. Only non-empty cells take the
                 // row's stored color.
-                if (e.CellValue.ToString().Length > 0)
+                if (Convert.ToString(e.CellValue).Length > 0)
                 {
                     PlanlijstVoorstelModel m = ((DevExpress.XtraGrid.Views.Grid.GridView)sender).GetRow(e.RowHandle) as PlanlijstVoorstelModel;
                     if (m != null) e.Appearance.ForeColor = Color.FromArgb(m.as_forecolor);
@@ -652,7 +656,7 @@ namespace Regelneef
             }
             else if (e.Column.FieldName == "vs_oms")
             {
-                if (e.CellValue.ToString().Length > 0)
+                if (Convert.ToString(e.CellValue).Length > 0)
                 {
                     PlanlijstVoorstelModel m = ((DevExpress.XtraGrid.Views.Grid.GridView)sender).GetRow(e.RowHandle) as PlanlijstVoorstelModel;
                     if (m != null) e.Appearance.ForeColor = Color.FromArgb(m.vs_forecolor);
