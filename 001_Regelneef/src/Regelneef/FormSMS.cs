@@ -309,7 +309,7 @@ namespace Regelneef
 
                     using (new HourGlass())
                     {
-                        foreach (SmsToModel smsTo in mainList)
+                        foreach (SmsToModel smsTo in mainList.ToList())
                         {
                             totalCount++;
 
