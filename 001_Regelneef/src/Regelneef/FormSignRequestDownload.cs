@@ -260,7 +260,7 @@ namespace Regelneef {
         private async void psbToClipboard_Click(object sender, EventArgs e) {
             if (!this.grdFiles.GetSelectedObjects<DownloadFileModel>(this.grvFiles).IsNullOrEmpty() || this.chbZip.Checked) {
                 System.Collections.Specialized.StringCollection paths = new System.Collections.Specialized.StringCollection();
-                // With zip, the clipboard gets the single archive, or an empty path when zipping
+                // With zip, the clipboard gets the single archive, or nothing when zipping
                 // failed.
                 if (this.chbZip.Checked) SelectResultFilesInGrid();
                 var downloadedFiles = await this.DownloadSelectedFiles(AppFunctions.CreateUserTempFolder());
@@ -268,6 +268,7 @@ namespace Regelneef {
                     paths.AddRange(downloadedFiles.ToArray());
                 } else {
                     string zipFile = this.MoveFilesToZipFile(downloadedFiles);
+                    if (zipFile.IsNullOrWhiteSpace()) return;
                     paths.Add(zipFile);
                 }
                 Clipboard.SetFileDropList(paths);
@@ -282,11 +283,11 @@ namespace Regelneef {
                 using (new HourGlass()) {
                     foreach (var f in selectedFiles) {
                         var fileBytes = await this.repo.DownloadFile(f.uid);
+                        if (fileBytes == null) continue;
                         // Files are named from the grid, so a file name edited by the user is the
                         // name written to disk.
                         var filenameFull = Path.Combine(targetFolder, f.GetFileName());
-                        // Every selected row is added to the result even if its download returned
-                        // nothing.
+                        // Only rows whose download returned data are added to the result.
                         OF.ByteArrayToFile(fileBytes, filenameFull);
                         downloadedFiles.Add(filenameFull);
                     }
@@ -355,6 +356,7 @@ namespace Regelneef {
                         s.Close();
                     }
                 } catch (Exception ex) {
+                    if (File.Exists(resultFile)) File.Delete(resultFile);
                     WelveVio.OF.InfoBox(SoltaZa.SoltaZaStrings.Foutmelding, 
                         string.Format(SoltaZa.SoltaZaStrings.ProbleemBijSchrijvenVan_0_1, resultFile, ex.Message));
                 }
