@@ -514,7 +514,7 @@ namespace Regelneef
                     Name = sleReceiverName.Text,
                     Email = sleReceiverEmail.Text,
                     SignType = (int)cmbReceiverSignType.EditValue!,
-                    SignNeeded = cmbReceiverSignType.EditValue!.Equals(1),
+                    SignNeeded = cmbReceiverSignType.EditValue!.Equals(1) || cmbReceiverSignType.EditValue!.Equals(11),
                     PhoneNumber = sleSms.Visible ? sleSms.Text : "",
                     Language = (string)cmbLanguage.EditValue!
                 });
