@@ -470,14 +470,16 @@ namespace Regelneef
             {
                 if (e.NewValue.Equals(false)) //	Niet door code!
                 {
-                    // The count comes from the repository for MainId, so the dialog is awaited
-                    // inside a Changing event; the cancel flag is only read after this await
-                    // completes.
+                    // The count comes from the repository for MainId and is awaited, so the change
+                    // is held back first; once allowed, the box is unticked from code with this
+                    // handler detached.
+                    e.Cancel = true;
                     int aantalDagen = await repo.GetUzkBesCount(MainId);
-                    if (aantalDagen > 0)
+                    if (aantalDagen <= 0 || OF.YesNoWarningBox(RegelneefStrings.FormUzkEdit_BeschikbaarheidViaKalender, string.Format(RegelneefStrings.FormUzkEdit_KalenderData_0_GaatVerlorenBijUitvinkenDoorgaan, aantalDagen)))
                     {
-                        if (!OF.YesNoWarningBox(RegelneefStrings.FormUzkEdit_BeschikbaarheidViaKalender, string.Format(RegelneefStrings.FormUzkEdit_KalenderData_0_GaatVerlorenBijUitvinkenDoorgaan, aantalDagen)))
-                            e.Cancel = true;
+                        chbUk_besperdag.EditValueChanging -= chbUk_besperdag_EditValueChanging;
+                        chbUk_besperdag.Checked = false;
+                        chbUk_besperdag.EditValueChanging += chbUk_besperdag_EditValueChanging;
                     }
                 }
             }
