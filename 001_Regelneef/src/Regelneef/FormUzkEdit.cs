@@ -628,7 +628,7 @@ namespace Regelneef
                     {
                         int? fi_id = null;
                         if (AppClass.Instance.AppSet.se_persnrcheck == 1)
-                            fi_id = model.uk_fi_id.Value;
+                            fi_id = model.uk_fi_id;
                         // The record's own id is passed so that the worker's existing number does
                         // not count as a duplicate.
                         if (await repo.PersoneelsnummerEldersInGebruik(model.uk_persnr, model.uk_id, fi_id))
