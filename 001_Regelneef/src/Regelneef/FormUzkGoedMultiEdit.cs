@@ -197,10 +197,11 @@ namespace Regelneef
 				foreach (GoedMetGebruikModel goedSelected in list)
 				{
 					// New rows get a temporary key of gd_id + 1000000 so that each one has a ug_id
-					// for the primary key and the message relation before it is saved. Picking the
-					// same item twice gives the same key, and the uzkgoed table's unique
-					// constraint on ug_id then rejects the second row.
+					// for the primary key and the message relation before it is saved. When that
+					// key is already in the uzkgoed table, the next free number is used, so the
+					// same item can be picked more than once.
 					int ug_id = goedSelected.gd_id + 1000000;
+					while (this.uzkgoed.Rows.Find(ug_id) != null) ug_id++;
 					DataRow drNew = this.uzkgoed.NewRow();
 					drNew["ug_id"] = ug_id;
 					drNew["ug_gd_id"] = goedSelected.gd_id;
