@@ -154,112 +154,113 @@ namespace Regelneef
                             case "PL_EIND":
                                 // Codes are upper case. The column lookup on the DataRow ignores
                                 // case, so "PL_EIND" reaches the pl_eind column.
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_EIND", txtPl_eind.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_EIND", txtPl_eind.Text, true);
                                 break;
                             case "KL_NAAM":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_KL_ID", txtKl_naam.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_KL_ID", txtKl_naam.Text, true);
                                 break;
                             case "AV_OMS":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_AV_ID", txtAv_oms.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_AV_ID", txtAv_oms.Text, true);
                                 break;
                             case "PL_ORDERNR":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_ORDERNR", txtPl_ordernr.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_ORDERNR", txtPl_ordernr.Text, true);
                                 break;
                             case "PL_CONTACTPERSOON":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_CONTACTPERSOON", txtPl_contactpersoon.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_CONTACTPERSOON", txtPl_contactpersoon.Text, true);
                                 break;
                             case "PL_LOCATIE":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_LOCATIE", txtPl_locatie.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_LOCATIE", txtPl_locatie.Text, true);
                                 break;
                             case "FU_OMS":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_FU_ID", txtFu_oms.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_FU_ID", txtFu_oms.Text, true);
                                 break;
                             case "PL_WERK":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_WERK", txtPl_werk.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_WERK", txtPl_werk.Text, true);
                                 break;
                             case "PL_WERKTIJDEN":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_WERKTIJDEN", txtPl_werktijden.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_WERKTIJDEN", txtPl_werktijden.Text, true);
                                 break;
                             case "PL_OPMERK":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_OPMERK", txtPl_opmerk.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_OPMERK", txtPl_opmerk.Text, true);
                                 break;
                             case "PL_EVALUATIE":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_EVALUATIE", txtPl_evaluatie.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_EVALUATIE", txtPl_evaluatie.Text, true);
                                 break;
                             case "PL_FT_ID":
                                 // With se_isnbbu set, job group, level and periodic checks are
                                 // skipped. The ABU check further down is skipped under the same
                                 // setting.
                                 if (AppClass.Instance.AppSet.se_isnbbu) break;
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_FT_ID", lblPl_ft_id.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_FT_ID", lblPl_ft_id.Text, true);
                                 break;
                             case "PL_FUNCTIEGROEP_ABC":
                                 if (AppClass.Instance.AppSet.se_isnbbu) break;
 
                                 // The A, B and C levels are tested in that order, and testing
                                 // stops at the first empty one.
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_FUNCTIEGROEP_A", lblPl_functiegroep_abc.Text, true);
-                                if (isValid)
-                                    isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_FUNCTIEGROEP_B", lblPl_functiegroep_abc.Text, true);
+                                var abcValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_FUNCTIEGROEP_A", lblPl_functiegroep_abc.Text, true);
+                                if (abcValid)
+                                    abcValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_FUNCTIEGROEP_B", lblPl_functiegroep_abc.Text, true);
 
-                                if (isValid)
-                                    isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_FUNCTIEGROEP_C", lblPl_functiegroep_abc.Text, true);
+                                if (abcValid)
+                                    abcValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_FUNCTIEGROEP_C", lblPl_functiegroep_abc.Text, true);
 
+                                isValid &= abcValid;
                                 break;
                             case "PL_FUNCTIEGROEP":
                                 if (AppClass.Instance.AppSet.se_isnbbu) break;
 
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_FUNCTIEGROEP", lblPl_functiegroep.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_FUNCTIEGROEP", lblPl_functiegroep.Text, true);
                                 break;
                             case "PL_PERIODIEK":
                                 if (AppClass.Instance.AppSet.se_isnbbu) break;
 
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_PERIODIEK", lblPl_periodiek.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_PERIODIEK", lblPl_periodiek.Text, true);
                                 break;
                             case "BM_NAAM":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_BM_ID", txtBm_naam.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_BM_ID", txtBm_naam.Text, true);
                                 break;
                             case "UI_NAAM":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_UI_ID", txtUi_naam.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_UI_ID", txtUi_naam.Text, true);
                                 break;
                             case "PL_UURLOON":
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_UURLOON", txtPl_uurloon.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_UURLOON", txtPl_uurloon.Text, true);
                                 break;
                             case "PL_TOESLAGLOON":
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_TOESLAGLOON", txtPl_toeslagloon.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_TOESLAGLOON", txtPl_toeslagloon.Text, true);
                                 break;
                             case "PL_NETTOVERG":
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_NETTOVERG", txtPl_nettoverg.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_NETTOVERG", txtPl_nettoverg.Text, true);
                                 break;
                             case "PL_KOSTPRIJS":
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_KOSTPRIJS", txtPl_kostprijs.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_KOSTPRIJS", txtPl_kostprijs.Text, true);
                                 break;
                             case "PL_TARIEF":
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_TARIEF", txtPl_tarief.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_TARIEF", txtPl_tarief.Text, true);
                                 break;
                             case "BT_OMS":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_BT_ID", txtBt_oms.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_BT_ID", txtBt_oms.Text, true);
                                 break;
                             case "BV_OMS":
-                                isValid = CustomReqField_TextTest(drPlaatsingCopy, "PL_BV_ID", txtBv_oms.Text, true);
+                                isValid &= CustomReqField_TextTest(drPlaatsingCopy, "PL_BV_ID", txtBv_oms.Text, true);
                                 break;
                             case "PL_EIGTRANS":
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_EIGTRANS", txtPl_eigtrans.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_EIGTRANS", txtPl_eigtrans.Text, true);
                                 break;
                             case "PL_EIGACCOM":
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_EIGACCOM", txtPl_eigaccom.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_EIGACCOM", txtPl_eigaccom.Text, true);
                                 break;
                             case "PL_EIGPBM":
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_EIGPBM", txtPl_eigpbm.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_EIGPBM", txtPl_eigpbm.Text, true);
                                 break;
                             case "PL_AFSTANDWOONWERK":
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_AFSTANDWOONWERK", txtPl_afstandwoonwerk.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_AFSTANDWOONWERK", txtPl_afstandwoonwerk.Text, true);
                                 break;
                             case "PL_KMVERG":
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_KMVERG", txtPl_kmverg.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_KMVERG", txtPl_kmverg.Text, true);
                                 break;
                             case "PL_REISURENVERG":
-                                isValid = CustomReqField_DecimalTest(drPlaatsingCopy, "PL_REISURENVERG", txtPl_reisurenverg.Text, true);
+                                isValid &= CustomReqField_DecimalTest(drPlaatsingCopy, "PL_REISURENVERG", txtPl_reisurenverg.Text, true);
                                 break;
                             // The start date is always required and is already checked in the date
                             // section, so the configured code adds nothing.
