@@ -529,7 +529,7 @@ namespace Regelneef
                         {
                             // The request's location fills pl_locatie only when the row has no
                             // location yet, so an entered location is kept.
-                            if (((string)CurrentRow["pl_locatie"]).IsNullOrWhiteSpace())
+                            if (string.IsNullOrWhiteSpace(CurrentRow["pl_locatie"] as string))
                             {
                                 cmbPl_locatie.Text = aanvraagFull.av_locatie;
                                 CurrentRow["pl_locatie"] = aanvraagFull.av_locatie;
