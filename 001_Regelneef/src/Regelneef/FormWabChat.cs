@@ -94,9 +94,8 @@ namespace Regelneef
                 if (oldest != null)
                     crit.OlderThan = oldest.Model.wm_basedate;
                 var newListBase = await wabRepo.MessageGetList(crit);
-                // This page is not re-sorted here, so it is prepended in the order the repository
-                // returns it.
-                var newList = newListBase.Select(m => new WabMessageDisplayModel(m)).ToList();
+                // This page is sorted oldest first, so it is prepended in chronological order.
+                var newList = newListBase.Select(m => new WabMessageDisplayModel(m)).OrderBy(m => m.Model.wm_basedate).ToList();
                 this.AddFromNewList(itemsView, this.mainList, newList);
                 CheckLoadMoreButton(newList.Count);
             }
