@@ -715,6 +715,13 @@ namespace Regelneef
                 lblWt_bodyText.Focus();
                 OF.InfoBox(Text, FieldRequiredMsg(lblWt_bodyText.Text));
             }
+            if (isValid == true && (model.wt_headerFormat == "Image" || model.wt_headerFormat == "Document")
+                && model.wt_headerHandle.IsNullOrWhiteSpace() && selectedFile.IsNullOrWhiteSpace())
+            {
+                isValid = false;
+                psbSelectFile.Focus();
+                OF.InfoBox(Text, FieldRequiredMsg(lblHeader.Text));
+            }
 
             if (isValid == true)
             {
@@ -1078,10 +1085,11 @@ namespace Regelneef
             var button = grdButtons.GetFocusedObject(grvButtons) as WabTemplateButtonModel;
             if (button != null)
             {
-                // Deleting a button doesn't refresh the preview and doesn't mark the row as
-                // changed.
+                // Deleting a button refreshes the preview and marks the row as changed.
                 model.Buttons.Remove(button);
                 grdButtons.RefreshDataSource();
+                ctrlMessagePreview.UpdatePreview();
+                CurrentRowIsChangedCustom = true;
             }
         }
 
@@ -1090,6 +1098,7 @@ namespace Regelneef
             // After a drag reorders the buttons, the preview is redrawn so it shows them in the
             // new order.
             ctrlMessagePreview.UpdatePreview();
+            CurrentRowIsChangedCustom = true;
         }
 
         private void TaskBarMetaHint()
