@@ -360,8 +360,8 @@ namespace Regelneef
         {
             var crit = new UzkFietsRepoGetPlanlijstCriteria();
             // The hard casts throw if EditValue is null, so callers must validate first;
-            // BeforeShow sets both dates to today before its first call, and psbSearch_Click runs
-            // doValidate first.
+            // BeforeShow sets both dates to today before its first call, psbSearch_Click runs
+            // doValidate first, and a refresh skips the load while a date is empty.
             crit.Datum1 = (DateTime)sleStartDatum.EditValue;
             crit.Datum2 = (DateTime)sleEindDatum.EditValue;
             crit.FiliaalIds = CtrlFiliaal.CheckedValueList;
@@ -427,7 +427,8 @@ namespace Regelneef
 
         private async void grdMain_OurDataRefresh(object sender, EventArgs e)
         {
-            await GetData();
+            if (sleStartDatum.EditValue is DateTime && sleEindDatum.EditValue is DateTime)
+                await GetData();
         }
 
         private void CreateColumns()

@@ -29,7 +29,7 @@ namespace Regelneef
         
         public DateTime StartDatum { get; set; }
         public DateTime EindDatum { get; set; }
-        public bool CheckAllFiliaal { get; set; }
+        public bool CheckAllFiliaal { get { return checkAllFiliaal; } set { checkAllFiliaal = value; } }
         private bool checkAllFiliaal = false;
         private int filter_uk_id = -1;
         private int filter_kl_id = -1;
@@ -630,7 +630,8 @@ namespace Regelneef
             crit.FiliaalKlant = AppClass.Instance.AppSet.se_planlijstfiliaalklant;
             crit.FiliaalKlantPlusEigen = AppClass.Instance.AppSet.se_planlijstfiliaalklantpluseigen;
             // Casts EditValue straight to DateTime, so an empty date editor would throw here.
-            // Searches therefore go through doValidate first.
+            // Searches therefore go through doValidate first, and a refresh skips the load while
+            // a date is empty.
             crit.StartDat = (DateTime)this.sleStartDatum.EditValue;
             crit.EindDat = (DateTime)this.sleEindDatum.EditValue;
             crit.KlantNaam = this.sleKlantnaam.Text.Trim();
@@ -696,7 +697,8 @@ namespace Regelneef
 
         private async void grdMain_OurDataRefresh(object sender, EventArgs e)
         {
-            await GetData();
+            if (this.sleStartDatum.EditValue is DateTime && this.sleEindDatum.EditValue is DateTime)
+                await GetData();
         }
 
         private async void psbEditKlant_Click(object sender, EventArgs e)
