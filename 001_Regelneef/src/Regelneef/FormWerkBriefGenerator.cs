@@ -268,9 +268,9 @@ namespace Regelneef
         if ((werkBrief != null) && (werkBrief.pw_totaalurendec > 0))
         {
           this.werkBriefCopySource = werkBrief;
-          // Throws if the chosen source has no normal-hours line or more than one.
+          // Throws if the chosen source has more than one normal-hours line.
           this.lblUrenCopyInfo.Text = String.Format(RegelneefStrings.FormWerkBriefGenerator_WbInfo_0123,
-            werkBrief.Uren.Where(m => m.ut_id == 1).SingleOrDefault().wu_totaal,
+            (werkBrief.Uren.Where(m => m.ut_id == 1).SingleOrDefault()?.wu_totaal ?? 0),
             werkBrief.Uren.Where(m => m.ut_id == 2).Sum(x => x.wu_totaal),
             werkBrief.Uren.Where(m => m.ut_id == 3).Sum(x => x.wu_totaal),
             werkBrief.pw_tijdvoortijdres);
