@@ -146,6 +146,7 @@ namespace Regelneef
                     // ChangedProperties is reset so only the invoice number field is marked for
                     // saving.
                     var wb = await urenRepo.GetWerkBrief(pw_id);
+                    if (wb == null) continue;
                     wb.ChangedProperties = new HashSet<string>();
 
                     if (lblPw_factnrverkoop.ForeColor == colorChange)
