@@ -29,9 +29,9 @@ public class PlanlijstAutoActions
         {
             IFormBase form = OF.FindForm(grdMain);
             List<int> idList = list.Select(m => m.ut_id).ToList();
-            // The focused row is read here and used only when exactly one row is selected. In that
-            // case it is taken to be the selected row.
-            PlanlijstAutoModel model = grdMain.GetFocusedObject(grvMain) as PlanlijstAutoModel;
+            // The first selected row is read here and used only when exactly one row is selected.
+            // In that case it is the selected row.
+            PlanlijstAutoModel model = list[0];
 
             // The branch check runs on assignment ids (ut_id). The insert action checks ut_uk_id
             // through a different helper.
