@@ -68,21 +68,21 @@ namespace Regelneef
                                 {
                                     break;
                                 }
-                                x = x + width;
-                                // Tiles run left to right, then row by row; a tile that falls
-                                // outside the image makes Clone throw, and the empty catch skips
-                                // that tile.
-                                if (x >= icon.Width)
-                                {
-                                    x = 0;
-                                    y = y + height;
-                                    if (y >= icon.Height)
-                                        y = 0;
-                                }
                                 clone.Dispose();
                             }
                         }
                         catch { }
+                        x = x + width;
+                        // Tiles run left to right, then row by row; a tile that falls
+                        // outside the image makes Clone throw, and the empty catch skips
+                        // that tile.
+                        if (x >= icon.Width)
+                        {
+                            x = 0;
+                            y = y + height;
+                            if (y >= icon.Height)
+                                y = 0;
+                        }
                     }
                 }
 
@@ -122,10 +122,11 @@ namespace Regelneef
         public static QrInfoModel PdfQRecognize(string file)
         {
             QrInfoModel result = null;
+            PdfLoadedDocument document = null;
 
             try
             {
-                PdfLoadedDocument document = new PdfLoadedDocument(file);
+                document = new PdfLoadedDocument(file);
 
                 if (document.Pages.Count > 0)
                 {
@@ -161,6 +162,11 @@ namespace Regelneef
                 OF.ErrorBox(SoltaZaStrings.Foutmelding,
                     SoltaZaStrings.Bestand + ": " + file + "\r\n" +
                     SoltaZaStrings.Melding + ": " + ex.Message);
+            }
+            finally
+            {
+                if (document != null)
+                    document.Close(true);
             }
             return result;
         }
