@@ -25,6 +25,7 @@ namespace Regelneef
             {
                 var folderRepo = SoltaZa.AppRoot.Get<RegelneefShared.IFolderRepo>();
                 folder = await folderRepo.GetFolder(model.fo_id);
+                if (folder == null) return null;
                 var folders = await folderRepo.GetFolders(folder.fo_idroot);
                 if (folders.Count > 2)
                 {
@@ -135,6 +136,7 @@ namespace Regelneef
                                 // The document type is looked up by code; the link is then stored
                                 // against the root folder of the new doc.
                                 var docTypeObject = (await AppClass.Instance.AppLists.GetDocTypeList()).SingleOrDefault(m => m.dt_code == source.docTypeInfo.DocType);
+                                if (docTypeObject == null) continue;
 
                                 var folderLink = new FolderLinkModel
                                 {
