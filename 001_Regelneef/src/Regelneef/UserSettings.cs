@@ -42,7 +42,9 @@ namespace Regelneef
             model.PropertyChanged += PropertyChanged;
             // Deserializing a null or empty us_preferences yields null Preferences, so callers
             // must handle null.
-            preferences = JsonConvert.DeserializeObject<UserPreferences>(model.us_preferences);
+            preferences = string.IsNullOrEmpty(model.us_preferences)
+                ? null
+                : JsonConvert.DeserializeObject<UserPreferences>(model.us_preferences);
         }
 
         /// <summary>
@@ -54,8 +56,9 @@ namespace Regelneef
             // if json has changed, save it.
             string newPref = JsonConvert.SerializeObject(preferences);
 
-            // Compares serialized JSON, so only a textual change triggers the assignment.
-            if (!model.us_preferences.Equals(newPref))
+            // Compares serialized JSON, so only a textual change triggers the assignment; a null
+            // us_preferences counts as changed.
+            if (!string.Equals(model.us_preferences, newPref))
             {
                 // This assignment raises PropertyChanged, and the handler persists it through
                 // repo.Update.
