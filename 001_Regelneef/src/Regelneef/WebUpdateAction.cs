@@ -121,8 +121,8 @@ namespace Regelneef
         foreach (WebUpdateFileActionModel file in actionInfo.FileWriteList)
         {
           StringBuilder msg = new StringBuilder(String.Format("Write: {0} ", file.Name));
-          string sourceFile = Path.Combine(tempPath, file.Name);
-          string destFile = Path.Combine(appPath, file.Name);
+          string sourceFile = Path.Combine(tempPath, file.Name.Replace("#", "\\"));
+          string destFile = Path.Combine(appPath, file.Name.Replace("#", "\\"));
           if (!IsInsideFolder(tempPath, sourceFile) || !IsInsideFolder(appPath, destFile))
           {
             msg.Append(String.Format("ERROR: Invalid file name {0}", file.Name));
@@ -143,6 +143,7 @@ namespace Regelneef
           catch (Exception ex)
           {
             msg.Append(string.Format("ERROR: " + ex.Message));
+            result = false;
           }
           WriteToLog(msg.ToString());
         }
