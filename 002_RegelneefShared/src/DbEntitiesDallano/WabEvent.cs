@@ -5,10 +5,11 @@ using PetaPoco;
 namespace DbEntitiesRegelneef
 {
     /// <summary>
-    /// No PrimaryKey attribute, so PetaPoco falls back to its default key name, which is not we_id;
-    /// key-based Update and Delete need the key given explicitly.
+    /// The PrimaryKey attribute names we_id as the auto-increment key,
+    /// so key-based Insert, Update and Delete use it.
     /// </summary>
     [TableName("[dbo].[WabEvent]")]
+    [PrimaryKey("we_id")]
     [ExplicitColumns]
     public class WabEvent
     {
