@@ -142,7 +142,7 @@ namespace RegelneefShared
 
             };
 
-            acOpmerk.ac_us_idactie = acOpmerk.ac_us_idactie;
+            acOpmerk.ac_us_idactie = model.ac_us_idactie;
             // The user name fields are filled with the placeholder "dummy" rather than copied from
             // the source.
             acOpmerk.us_naam = "dummy";
