@@ -171,9 +171,12 @@ namespace RegelneefShared
                 var p = CreateImportFieldPolicy(profile);
                 // Each worker is assigned the same policy instance, so changing one worker's
                 // policy changes them all.
-                foreach (var uitzendkracht in rnImport.UitzendkrachtList)
+                if (!rnImport.UitzendkrachtList.IsNullOrEmpty())
                 {
-                    uitzendkracht.Policy = p;
+                    foreach (var uitzendkracht in rnImport.UitzendkrachtList)
+                    {
+                        uitzendkracht.Policy = p;
+                    }
                 }
 
                 if (!profile.CertList.IsNullOrEmpty())
@@ -182,8 +185,8 @@ namespace RegelneefShared
                     // cr_oms differ only in case, both with a non-blank pc_rename, make this fail.
                     var dictCertRenames = profile.CertList.Where(c => c.pc_rename.IsNotNullOrWhiteSpace())
                                                  .ToDictionary(c => c.cr_oms, c => c.pc_rename, StringComparer.OrdinalIgnoreCase);
-                    // The policy loop above already enumerated this list, so a null list has
-                    // thrown before reaching this check.
+                    // The policy loop above skips a null list as well, so a null list reaches
+                    // this check and is skipped here.
                     if (!rnImport.UitzendkrachtList.IsNullOrEmpty())
                     {
                         foreach (var uzk in rnImport.UitzendkrachtList)
