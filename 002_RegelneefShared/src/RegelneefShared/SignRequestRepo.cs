@@ -54,9 +54,9 @@ namespace RegelneefShared
         {
             if (httpClient != null)
             {
-                // Unlike the constructor, this uses the full settings.Url rather than its root and
-                // ignores whether a token is set.
-                httpClient.BaseUrl = settings.Url;
+                // Like the constructor, this uses the root of settings.Url only when a token is set.
+                baseUrl = settings.Token.IsNotNullOrWhiteSpace() ? new Url(settings.Url).Root : "";
+                httpClient.BaseUrl = baseUrl;
                 if (settings.AccessToken.IsNotNullOrWhiteSpace())
                 {
                     httpClient.SetBearerAuth(settings.AccessToken);
