@@ -57,8 +57,9 @@ namespace RegelneefShared
 		{
 			if (httpClient != null)
 			{
-				// This uses the full settings URL, while the constructor uses only its root.
-				httpClient.BaseUrl = settings.Url;
+				// Like the constructor, only the root of the settings URL is used.
+				baseUrl = new Flurl.Url(settings.Url).Root;
+				httpClient.BaseUrl = baseUrl;
 				if (settings.AccessToken.IsNotNullOrWhiteSpace())
 				{
 					httpClient.SetBearerAuth(settings.AccessToken);
