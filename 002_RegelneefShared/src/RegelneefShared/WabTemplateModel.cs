@@ -303,6 +303,7 @@ namespace RegelneefShared
                                          wt_headerParams = this.wt_headerParams, 
                                          wt_parameterFormat = this.wt_parameterFormat, 
                                          wt_headerFormat = this.wt_headerFormat, 
+                                         wt_headerHandle = this.wt_headerHandle, 
                                      }
                 ;
             // When a source list is null the clone keeps the empty list from its constructor
