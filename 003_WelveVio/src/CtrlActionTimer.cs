@@ -42,6 +42,7 @@ namespace WelveVio
         public void Start()
         {
             // The bar maximum equals MilliSeconds, so the bar is full when the countdown ends.
+            milliSecondsElapsed = 0;
             timer.Interval = interval;
             timer.Start();
             progressBarControl.Properties.Maximum = MilliSeconds;
