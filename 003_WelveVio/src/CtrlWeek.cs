@@ -247,7 +247,7 @@ namespace WelveVio
                 psbWeekViaDate.Visible = value;
                 // Positions change only when the button is hidden. Setting it visible again
                 // restores nothing, and each hide shifts the label another 24 pixels.
-                if (!psbWeekViaDate.Visible)
+                if (!value)
                 {
                     this.psbWeekNext.Location = this.psbWeekViaDate.Location;
                     this.txtWeeknr.Location = new Point(this.txtWeeknr.Location.X - 24, this.txtWeeknr.Location.Y);
