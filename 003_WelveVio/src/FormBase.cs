@@ -1212,10 +1212,9 @@ namespace WelveVio
 				{
 					foreach (DataColumn column in currentRow.Table.Columns)
 					{
-						// Every column is cast to Boolean from its "Updatable" extended property.
-						// A column that lacks this property will throw here, because unboxing null
-						// to bool fails.
-						if ((Boolean)column.ExtendedProperties["Updatable"])
+						// Every column is checked by its "Updatable" extended property. A column
+						// that lacks this property, such as the status column, is skipped.
+						if (column.ExtendedProperties["Updatable"] is bool && (Boolean)column.ExtendedProperties["Updatable"])
 						{
 							if (!currentRow[column, DataRowVersion.Current].Equals(currentRow[column, DataRowVersion.Original]))
 							{
