@@ -593,9 +593,8 @@ public class FormBase2 : XtraForm, IFormBase
                         }
                     }
 
-                    // BroadcastString must not be null here once a save succeeds; an empty string
-                    // means no refresh message is sent.
-                    if (isSuccess && this.BroadcastString.Length > 0) {
+                    // A null or empty BroadcastString means no refresh message is sent.
+                    if (isSuccess && !string.IsNullOrEmpty(this.BroadcastString)) {
                         MessengerHelper.SendOurRefreshMessage(this.BroadcastString);
                     }
 
