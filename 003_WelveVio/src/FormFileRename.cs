@@ -70,7 +70,8 @@ namespace WelveVio
                 sleNewName.Focus();
             }
 
-            if (res && File.Exists(OF.AddSlash(filePath) + FileName(sleNewName.Text, fileExt)))
+            if (res && !string.Equals(sleNewName.Text, fileName, StringComparison.OrdinalIgnoreCase)
+                && File.Exists(OF.AddSlash(filePath) + FileName(sleNewName.Text, fileExt)))
             {
                 string txt = string.Format(WelveVioStrings.FormFileRename_Naam_0_BestaatAl, FileName(sleNewName.Text, fileExt));
                 OF.InfoBox(this.Text, txt);
