@@ -963,14 +963,21 @@ namespace WelveVio
         /// Serialises the designer's report layout to XML and stores the bytes under
         /// idLayoutInDesigner.
         /// </summary>
-        private void SaveReportStreamToBlobEventHandler(object sender, EventArgs e)
+        private async void SaveReportStreamToBlobEventHandler(object sender, EventArgs e)
         {
             //save layout               
             XtraReport report = ((OurDesignForm)sender).Report;
             MemoryStream saveStream = new MemoryStream();
             report.SaveLayoutToXml(saveStream);
             Byte[] bytes = saveStream.ToArray();
-            repo.SaveLayoutBytes(idLayoutInDesigner, bytes);
+            try
+            {
+                await repo.SaveLayoutBytes(idLayoutInDesigner, bytes);
+            }
+            catch (Exception ex)
+            {
+                OF.ErrorBox(SoltaZaStrings.Foutmelding, ex.Message);
+            }
         }
 
         /// <summary>
