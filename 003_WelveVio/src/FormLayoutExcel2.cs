@@ -258,9 +258,10 @@ namespace WelveVio
                 if (proceed)
                 {
                     // The list is cleared and refilled in place, because the grid's BindingSource
-                    // holds this same list instance. Imported rows keep DisplayOrder at 0 until
-                    // they are edited.
+                    // holds this same list instance. Imported rows are numbered 1, 2, 3… in file
+                    // order.
                     layoutExcelCellList.Clear();
+                    decimal importCounter = 1;
                     foreach (var excelCell in model.Cells)
                     {
                         layoutExcelCellList.Add(new LayoutExcelCellModel()
@@ -270,6 +271,7 @@ namespace WelveVio
                             Sheet = excelCell.Sheet,
                             Table = excelCell.Table,
                             ListAction = (LayoutExcelListAction)excelCell.ListAction,
+                            DisplayOrder = importCounter++,
                         });
                     }
                     grdLayoutExcel.RefreshDataSource();
@@ -385,7 +387,7 @@ namespace WelveVio
             // report, so its Table is taken from the lookup list.
             if (e.Column == collc_field && grvLayoutExcel.GetRow(e.RowHandle) is LayoutExcelCellModel row)
             {
-                string newfield = (string)e.Value;
+                string newfield = (string)e.Value ?? string.Empty;
                 if (newfield.Contains("."))
                 {
                     var split = newfield.Split('.');
