@@ -360,7 +360,8 @@ public class FormRepFieldEdit : FormBase2
             Rf_width = OF.ConvertToInt32(sleRf_width.EditValue);
             Rf_caption = sleRf_caption.Text;
             Rf_caption2 = sleRf_caption2.Text;
-            Rf_custom = cmbRf_custom.Text;
+            if (!Bf_customLabel.IsNullOrWhiteSpace())
+                Rf_custom = cmbRf_custom.Text;
             Close();
         }
     }
