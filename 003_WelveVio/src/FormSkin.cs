@@ -295,9 +295,9 @@ namespace WelveVio
 		public static string ShowSkin(string nameAndPalette)
 		{
 			SkinPalettePair skinPair = new SkinPalettePair(nameAndPalette);
-			// The list is always built with dark themes hidden, so a saved dark skin name is not
-			// found here and falls back to "Office 2010 Blue" with no palette.
-			List<SkinModel> allSkins = GetSupportedSkins(hideDarkThemes: true);
+			// The list is always built with dark themes included, so a saved dark skin name is
+			// found here like any other supported skin.
+			List<SkinModel> allSkins = GetSupportedSkins(hideDarkThemes: false);
 			SkinModel skin = allSkins.FirstOrDefault((SkinModel m) => m.SkinName == skinPair.SkinName);
 			// An unknown or empty skin name is replaced by "Office 2010 Blue" and the palette is
 			// cleared, so SetSkinStyle never receives a name outside the supported list.
