@@ -310,12 +310,13 @@ namespace WelveVio
         {
             bool valid = true;
 
-            if(!allowUpdates)
+            bool allowQuery = allowUpdates;
+            if(!allowQuery)
             {
-                allowUpdates = sqlStat.Contains("--sb--");
+                allowQuery = sqlStat.Contains("--sb--");
             }
 
-            if(!allowUpdates)
+            if(!allowQuery)
             {
                 sqlStat = sqlStat.ToUpper();
                 string[] forbidden = { "EXEC", "DROP", "ALTER", "INSERT", "UPDATE", "SP_", "DELETE", "TRUNCATE" };
