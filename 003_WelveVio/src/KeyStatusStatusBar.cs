@@ -61,6 +61,7 @@ namespace WelveVio {
 		/// </summary>
 		protected override void Dispose( bool disposing ) {
 			if( disposing ) {
+				Application.Idle -= new EventHandler(OnIdle);
 				if( components != null )
 					components.Dispose();
 			}
