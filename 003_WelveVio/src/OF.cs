@@ -1236,8 +1236,12 @@ namespace WelveVio
             basePath = AddSlash(basePath);
             string uniqueFileName = fileName;
             // The counter goes before the last dot: "rapport.pdf" becomes "rapport (2).pdf". A
-            // name without a dot makes LastIndexOf return -1.
+            // name without a dot gets it at the end: "rapport" becomes "rapport (2)".
             int insertBeforePos = fileName.LastIndexOf(".");
+            if (insertBeforePos < 0)
+            {
+                insertBeforePos = fileName.Length;
+            }
             int attempts = 1;
             do
             {
