@@ -1133,9 +1133,10 @@ namespace WelveVio
             // Rows are inserted from the last group break back to the first, so inserting at a
             // later row index never shifts the positions of earlier breaks that are still waiting.
             // Looping forward would push every later break down by the rows already added.
-            for (int i = groupList_InsertRows.Count - 1; i > -1; i--)
+            var sortedInsertRows = groupList_InsertRows.OrderBy(x => x.RowIndex).ToList();
+            for (int i = sortedInsertRows.Count - 1; i > -1; i--)
             {
-                var item = groupList_InsertRows[i];
+                var item = sortedInsertRows[i];
                 if (item.RowCount > 0)
                 {
                     oSheet.InsertRow(item.RowIndex + 3, item.RowCount, ExcelInsertOptions.FormatDefault);
