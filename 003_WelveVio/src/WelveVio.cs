@@ -711,9 +711,9 @@ namespace WelveVio {
 
       var rowHandle = Int32.MinValue;
 
-      // Returns the first matching handle, or Int32.MinValue when nothing matches. Uses RowCount,
-      // which includes group rows; GetDataRow gives null for those and the indexer then throws.
-      for (int i = 0; i < gv.RowCount; i++)
+      // Returns the first matching handle, or Int32.MinValue when nothing matches. Uses
+      // DataRowCount, so only data row handles are searched and group rows are skipped.
+      for (int i = 0; i < gv.DataRowCount; i++)
         if (gv.GetDataRow(i)[fieldName].Equals(fieldValue))
           return i;
       return rowHandle;
@@ -779,11 +779,9 @@ namespace WelveVio {
     {
       DataView dv = null;
       if (gridView != null) {
-        // Either branch ends up reading gridView.ActiveFilter.Expression, so a null ActiveFilter
-        // throws here whatever ActiveFilterEnabled says. An enabled filter or any non-empty
-        // expression builds a fresh DataView over the whole table with the grid filter converted
-        // to a RowFilter.
-        if (gridView.ActiveFilter != null && gridView.ActiveFilterEnabled || gridView.ActiveFilter.Expression != "") {
+        // An existing, enabled filter with a non-empty expression builds a fresh DataView over the
+        // whole table with the grid filter converted to a RowFilter.
+        if (gridView.ActiveFilter != null && gridView.ActiveFilterEnabled && gridView.ActiveFilter.Expression != "") {
           // Precondition: the view's DataSource must be a DataView, otherwise this cast throws
           // InvalidCastException.
           dv = new DataView(((DataView)gridView.DataSource).Table);
