@@ -33,9 +33,9 @@ namespace SoltaZa
             sb.AppendLine("FROM layout ");
             sb.AppendLine("JOIN baselayout on bl_id = la_bl_id ");
             sb.AppendLine("JOIN layouttype on lt_id = la_lt_id ");
-            // Inner joins: a layout with a null la_lg_id or without a matching group, type or base
-            // layout is left out of every result.
-            sb.AppendLine("JOIN layoutgroep on lg_id = la_lg_id ");
+            // Inner joins on type and base layout: a layout without a matching type or base layout
+            // is left out of every result; the group is optional, so lg_naam is null without one.
+            sb.AppendLine("LEFT JOIN layoutgroep on lg_id = la_lg_id ");
             return sb.ToString();
         }
 
