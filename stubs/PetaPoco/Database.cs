@@ -124,10 +124,48 @@ namespace PetaPoco
 		}
 		#endregion
 
+		#region Transactions
+		IDbConnection _txConnection;
+		IDbTransaction _transaction;
+
+		/// <summary>Every command runs on one connection in one transaction until the transaction is disposed.</summary>
+		public ITransaction GetTransaction() => new Transaction(this);
+
+		sealed class Transaction : ITransaction
+		{
+			readonly Database _db;
+			bool _completed;
+
+			public Transaction(Database db)
+			{
+				_db = db;
+				db._txConnection = db.OpenConnection();
+				db._transaction = db._txConnection.BeginTransaction();
+			}
+
+			public void Complete()
+			{
+				_db._transaction.Commit();
+				_completed = true;
+			}
+
+			public void Dispose()
+			{
+				if (!_completed)
+					_db._transaction.Rollback();
+				_db._transaction.Dispose();
+				if (_db._sharedConnection == null)
+					_db._txConnection.Dispose();
+				_db._transaction = null;
+				_db._txConnection = null;
+			}
+		}
+		#endregion
+
 		#region ADO.NET plumbing
 		IDbConnection OpenConnection()
 		{
-			var connection = _sharedConnection;
+			var connection = _txConnection ?? _sharedConnection;
 			if (connection == null)
 			{
 				connection = _factory.CreateConnection();
@@ -141,6 +179,7 @@ namespace PetaPoco
 		IDbCommand CreateCommand(IDbConnection connection, string sql, object[] args, CommandType type)
 		{
 			var cmd = connection.CreateCommand();
+			cmd.Transaction = _transaction;
 			cmd.CommandText = sql;
 			cmd.CommandType = type;
 			for (int i = 0; i < args.Length; i++)
@@ -167,7 +206,7 @@ namespace PetaPoco
 			}
 			finally
 			{
-				if (_sharedConnection == null)
+				if (_sharedConnection == null && connection != _txConnection)
 					connection.Dispose();
 			}
 		}
@@ -182,7 +221,7 @@ namespace PetaPoco
 			}
 			finally
 			{
-				if (_sharedConnection == null)
+				if (_sharedConnection == null && connection != _txConnection)
 					connection.Dispose();
 			}
 		}

@@ -23,6 +23,13 @@ namespace PetaPoco
 		Task<object> InsertAsync(string tableName, string primaryKeyName, bool autoIncrement, object poco);
 		Task<int> UpdateAsync(string tableName, string primaryKeyName, object poco, IEnumerable<string> columns);
 		Task<int> DeleteAsync(string tableName, string primaryKeyName, object poco, object primaryKeyValue);
+		ITransaction GetTransaction();
+	}
+
+	/// <summary>One unit of work: Complete commits it; disposing it uncompleted rolls it back.</summary>
+	public interface ITransaction : System.IDisposable
+	{
+		void Complete();
 	}
 
 	/// <summary>Diagnostics side of a database; the callers use no member of it.</summary>

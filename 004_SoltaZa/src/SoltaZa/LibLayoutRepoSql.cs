@@ -233,6 +233,8 @@ namespace SoltaZa
             bool isSucces = true;
             try
             {
+                using (var tx = _DB.GetTransaction())
+                {
                 var sql = new Sql();
                 // Existing mappings are removed first so saving replaces the whole list.
                 await _DB.ExecuteAsync("delete from layoutexcelcell where lc_la_id = @0", la_id);
@@ -244,9 +246,11 @@ namespace SoltaZa
                     // The target layout id overrides the one in the item, which makes a copy
                     // attach to the new layout.
                     rec.lc_la_id = la_id;
-                    // Delete and inserts run without a transaction; an error part way returns
-                    // false and can leave only some rows saved.
+                    // Delete and inserts run in one transaction; an error part way returns
+                    // false and leaves the stored rows as they were.
                     await _DB.InsertAsync("layoutexcelcell", "lc_id", true, rec);
+                }
+                tx.Complete();
                 }
             }
             catch (System.Exception)

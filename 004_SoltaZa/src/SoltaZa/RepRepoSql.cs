@@ -107,6 +107,8 @@ join reptype on rt_id = re_rt_id ";
 
             try
             {
+                using (var tx = _DB.GetTransaction())
+                {
                 var dbRep = PocoFact.Create(model);
                 // Only the properties the model recorded as changed are written; with none, the
                 // header is left as is and the children are still rewritten.
@@ -141,9 +143,12 @@ join reptype on rt_id = re_rt_id ";
                         await InsertRepOrder(repOrder);
                     }
                 }
+                tx.Complete();
+                }
             }
             catch (Exception)
             {
+                isSucces = false;
             }
 
             return isSucces;
@@ -554,9 +559,10 @@ from BaseRepField ";
             {
                 foreach (var fieldGroup in fieldGroups)
                 {
-                    // Each ignored group is a LIKE pattern on bf_code; the group text is passed as
-                    // given, so any wildcards in it are used as written.
-                    sql.Append($@"AND not bf_code like @0 ESCAPE ''", fieldGroup);
+                    // Each ignored group is a LIKE pattern on bf_code, with backslash as the escape
+                    // character; otherwise the group text is passed as given, so any wildcards in it
+                    // are used as written.
+                    sql.Append($@"AND not bf_code like @0 ESCAPE '\'", fieldGroup);
                 }
             }
 
@@ -576,8 +582,7 @@ from BaseRepField ";
             {
                 foreach (var fieldGroup in fieldGroups)
                 {
-                    // Same filter as the overload above, but with backslash as the escape
-                    // character.
+                    // Same filter as the overload above.
                     sql.Append($@"AND not bf_code like @0 ESCAPE '\'", fieldGroup);
                 }
             }
