@@ -197,6 +197,24 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void ImportUzk_FromCsv_RowWithoutItsLastEmptyFields_IsRead()
+        {
+            string file = TempFile("import-uzk.csv");
+            File.WriteAllText(file, "BSN;Roepnaam;Achternaam;Geboortedatum;Email\n111222334;Piet;Kortrij\n");
+            SignedIn.RunUi(() =>
+            {
+                var form = SignedIn.OpenFromMenu<FormImportUzk>("Import en export", "Import uitzendkrachten");
+                form.Controls.Find("cmbImportFiliaal", true).OfType<DevExpress.XtraEditors.LookUpEdit>().Single().EditValue = 1; // Hoofdkantoor
+                var tk = (Task)Call(form, "ReadCsv", file); Await(tk);
+                Assert.True(tk.Exception == null, tk.Exception?.ToString());
+                var rows = (List<ImportUzkModel>)typeof(FormImportUzk).GetField("mainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Assert.Equal("Kortrij", Assert.Single(rows).im_naam);
+                Answer(DialogResult.Yes); // close without importing
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void ImportUzk_ImportedWithoutValidatingFirst_AddsTheRows()
         {
             string file = TempFile("import-uzk.csv");
@@ -313,6 +331,26 @@ namespace Regelneef.Tests
                 finally { form.Close(); }
                 var kept = Result(AppRoot.Get<IUzkPlaatsingRepo>().GetItem(pl));
                 Assert.Equal((16.5m, 27m), (kept.pl_uurloon, kept.pl_tarief));
+            });
+        }
+
+        [Fact]
+        public void ImportPlaatsingChange_Excel_OvertimeRateIsKeptInTheRowOfItsPercentage()
+        {
+            DateTime start = DateTime.Today.AddDays(-20);
+            string file = Excel("plaatsingwijzigingen.xlsx",
+                new object[] { "Debiteurnr", "Personeelsnr", "Aanvang", "Brutoloon", "Tarief", "TA O125" },
+                new object[] { "7045", "7045", start, 16.5, 27, 36 });
+            SignedIn.RunUi(() =>
+            {
+                int pl = NewPlaatsing("Wijzigperc", "7045", start);
+                var repo = AppRoot.Get<IUzkPlaatsingRepo>();
+                // the overtime row of 125% wage is charged at 130% of the rate
+                Assert.True(Result(repo.SavePlaatsingPercList(pl, new List<PlaatsingPercModel> { new PlaatsingPercModel { pp_pl_id = pl, pp_ut_id = 2, pp_uurloonperc = 125, pp_tariefperc = 130, pp_oms = "Overuren" } })));
+                var form = OpenNew<FormImportPlaatsingChange>("Import en export", "Import plaatsingwijzigingen");
+                try { ReadAndImport(form, file); }
+                finally { form.Close(); }
+                Assert.Equal(36m, Result(repo.GetPlaatsingPercList(pl)).Single().pp_tarief);
             });
         }
 
