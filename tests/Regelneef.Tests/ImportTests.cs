@@ -261,6 +261,52 @@ namespace Regelneef.Tests
             });
         }
 
+        [Fact]
+        public void ImportUzk_ExcelStartingInColumnB_ReadsTheRightmostColumnToo()
+        {
+            string xlsx = TempFile("import-uzk-b.xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Uitzendkrachten");
+                sheet.Cell(1, 2).Value = "Roepnaam"; sheet.Cell(1, 3).Value = "Achternaam"; sheet.Cell(1, 4).Value = "Plaats";
+                sheet.Cell(2, 2).Value = "Bert"; sheet.Cell(2, 3).Value = "Kolommans"; sheet.Cell(2, 4).Value = "Zwolle";
+                book.SaveAs(xlsx);
+            }
+            SignedIn.RunUi(() =>
+            {
+                var form = SignedIn.OpenFromMenu<FormImportUzk>("Import en export", "Import uitzendkrachten");
+                var rows = (List<ImportUzkModel>)typeof(FormImportUzk).GetField("mainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Await(Call(form, "ReadExcel", xlsx));
+                Assert.Equal(("Bert", "Kolommans", "Zwolle"), (Assert.Single(rows).im_voornaam, rows[0].im_naam, rows[0].im_plaats));
+                Answer(DialogResult.Yes); // close without importing
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void ImportUzk_CertificateTypeWithTrailingSpace_KeepsTheCertificateOfTheRow()
+        {
+            string xlsx = TempFile("import-uzk-cert.xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Uitzendkrachten");
+                sheet.Cell(1, 1).Value = "Roepnaam"; sheet.Cell(1, 2).Value = "Achternaam"; sheet.Cell(1, 3).Value = "Lasbewijs nr";
+                sheet.Cell(2, 1).Value = "Carla"; sheet.Cell(2, 2).Value = "Certman"; sheet.Cell(2, 3).Value = "L-123";
+                book.SaveAs(xlsx);
+            }
+            SignedIn.RunUi(() =>
+            {
+                int cr = Result(AppRoot.Get<ICertiRepo>().Insert(new CertiModel { cr_oms = "Lasbewijs ", cr_nr_active = true }));
+                var form = SignedIn.OpenFromMenu<FormImportUzk>("Import en export", "Import uitzendkrachten");
+                var rows = (List<ImportUzkModel>)typeof(FormImportUzk).GetField("mainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Await(Call(form, "ReadExcel", xlsx));
+                var cert = Assert.Single(Assert.Single(rows).Certificaten);
+                Assert.Equal((cr, "L-123"), (cert.cr_id, cert.nr));
+                Answer(DialogResult.Yes); // close without importing
+                form.Close();
+            });
+        }
+
         /// <summary>A worker (personnel number) placed at a client (debtor number) from the given day on.</summary>
         private static int NewPlaatsing(string naam, string nr, DateTime start)
         {
@@ -313,6 +359,27 @@ namespace Regelneef.Tests
                 var brief = Result(AppRoot.Get<IUrenRepo>().GetWerkBrief(pl, monday));
                 Assert.True(brief.pw_id > 0);
                 Assert.Equal((8m, 7.5m, 15.5m), (brief.Uren[0].wu_ma, brief.Uren[0].wu_di, brief.pw_totaaluren));
+            });
+        }
+
+        [Fact]
+        public void ImportWerkbrief_ExcelLayoutB_SurchargeColumnWithTwoDigitPercentageIsRead()
+        {
+            DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7) - 7);
+            string file = Excel("werkbrieven-b.xlsx",
+                new object[] { "Debiteurnr", "Personeelsnr", "Begindatum", "MA N100", "DI N100", "WO N100", "DO N100", "VR N100", "ZA N100", "ZO N100", "ZA T50" },
+                new object[] { "7050", "7050", monday, 8, 8, 8, 8, 8, 0, 0, 4 });
+            SignedIn.RunUi(() =>
+            {
+                var form = OpenNew<FormImportWerkbrief>("Import en export", "Import werkbrieven");
+                try
+                {
+                    Call(form, "ReadExcelB", file);
+                    var brief = Assert.Single((List<ImportWerkbriefModel>)typeof(FormImportWerkbrief).GetField("mainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+                    var toeslag = Assert.Single(brief.Uren, u => u.im_urenType == UrenType.Toeslaguren);
+                    Assert.Equal((50m, 4m), (toeslag.im_percentage, toeslag.im_uren_za));
+                }
+                finally { form.Close(); }
             });
         }
 
