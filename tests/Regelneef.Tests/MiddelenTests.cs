@@ -275,6 +275,23 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void PlanlijstGoed_SearchWithTheOtherDateEmpty_GivesTheRequiredMessage()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var lijst = SignedIn.OpenFromMenu<FormPlanlijstGoed>("Middelen", "Planlijst bruikleen");
+                Enter(lijst, "sleDatumOverig", null);
+                string seen = null;
+                SignedIn.WhenShown<Form>(box => { seen = string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text)); box.Close(); });
+                Field<Button>(lijst, "psbSearch").PerformClick();
+                SignedIn.WaitFor(() => seen);
+                Assert.Contains(Field<Label>(lijst, "labelControl1").Text, seen);
+                Assert.True(lijst.Visible);
+                lijst.Close();
+            });
+        }
+
+        [Fact]
         public void UzkGoed_LentItemLentAgain_GivesTheOverlapMessageAndIsNotKept()
         {
             SignedIn.RunUi(() =>
@@ -298,6 +315,31 @@ namespace Regelneef.Tests
                 Assert.DoesNotContain(Wait(AppRoot.Get<IUzkGoedRepo>().GetList()), ug => ug.ug_uk_id == uk_id);
                 SignedIn.WhenShown<Form>(ask => ask.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.Yes).PerformClick());
                 edit.Close();
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void UzkGoed_SameItemPickedTwice_IsKeptAsTwoLoans()
+        {
+            SignedIn.RunUi(() =>
+            {
+                Wait(AppRoot.Get<IGoedRepo>().Insert(new GoedModel { gd_oms = "Handschoen paar", gd_multiuse = true }));
+                int uk_id = NewUzk("Dubbellener");
+                var list = SignedIn.OpenFromMenu<FormUzk>("Uitzendkrachten", "Uitzendkrachten");
+                Field<Control>(list, "sleNaam").Text = "Dubbellener";
+                Field<Button>(list, "psbSearch").PerformClick();
+                Focus(list, "uk_id", uk_id.ToString());
+                Choose<FormGoed>("gd_oms", "Handschoen paar");
+                Field<MenuItem>(list, "mniPlaatsenGoed").PerformClick();
+                var edit = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormUzkGoedMultiEdit>().FirstOrDefault(f => f.Visible));
+                SignedIn.WaitFor(() => Field<System.Data.DataTable>(edit, "uzkgoed").Rows.Count == 1 ? "" : null);
+                Choose<FormGoed>("gd_oms", "Handschoen paar");
+                Field<Button>(edit, "psbInsert").PerformClick();
+                SignedIn.WaitFor(() => Field<System.Data.DataTable>(edit, "uzkgoed").Rows.Count == 2 ? "" : null);
+                Field<Button>(edit, "psbOk").PerformClick();
+                SignedIn.WaitFor(() => edit.Visible ? null : "");
+                Assert.Equal(2, Wait(AppRoot.Get<IUzkGoedRepo>().GetList()).Count(ug => ug.ug_uk_id == uk_id));
                 list.Close();
             });
         }
