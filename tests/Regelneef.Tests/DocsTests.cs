@@ -469,6 +469,29 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void SignRequest_ReceiverPlacesSignatureWithSms_IsKeptAsNeedingTheSignature()
+        {
+            Run(() =>
+            {
+                var list = SignedIn.OpenFromMenu<FormSignRequest>("Communicatie", "Ondertekening");
+                string pdf = TempFile("huurcontract.pdf", PdfWithQrPages((string)null));
+                SignedIn.WhenShown<FormSignRequestNew>(form =>
+                {
+                    form.SetFile(pdf);
+                    form.SetReceiver("bert@voorbeeld.test", "Bert Bewoner");
+                    Field<TextEdit>(form, "sleSubject").EditValue = "Huurcontract";
+                    Field<BaseEdit>(form, "cmbReceiverSignType").EditValue = 11;
+                    Field<Button>(form, "psbSendRequest").PerformClick();
+                });
+                Field<Button>(list, "psbNew").PerformClick();
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grvMain");
+                var shown = SignedIn.WaitFor(() => Enumerable.Range(0, grid.RowCount).Select(h => grid.GetRow(h)).OfType<SignRequestClientModel>().FirstOrDefault(m => m.sr_subject == "Huurcontract"));
+                Assert.True(shown.Signers.Single(s => s.si_email == "bert@voorbeeld.test").si_signneeded);
+                list.Close();
+            });
+        }
+
+        [Fact]
         public void SignRequestNew_SameSenderAndReceiver_GivesTheCodesMessage()
         {
             Run(() =>
