@@ -135,6 +135,30 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void UzkEdit_PersonnelNumberCheckedPerBranch_WorkerWithoutBranch_IsKept()
+        {
+            SignedIn.RunUi(() =>
+            {
+                AppClass.Instance.AppSet.se_persnrcheck = 1;
+                try
+                {
+                    var list = SignedIn.OpenFromMenu<FormUzk>("Uitzendkrachten", "Uitzendkrachten");
+                    Click(list, "psbNew");
+                    var edit = Shown<FormUzkEdit>();
+                    Type(edit, "sleUk_voornaam", "Els");
+                    Type(edit, "sleUk_naam", "Zonderfiliaal");
+                    Type(edit, "cmbUk_fi_id", null);
+                    Type(edit, "sleUk_persnr", "P-5581");
+                    Click(edit, "psbOk");
+                    SignedIn.WaitFor(() => edit.IsDisposed || !edit.Visible ? "" : null);
+                    Assert.Equal("P-5581", Wait(AppRoot.Get<IUzkRepo>().GetList()).Single(u => u.uk_naam == "Zonderfiliaal").uk_persnr);
+                    list.Close();
+                }
+                finally { AppClass.Instance.AppSet.se_persnrcheck = 0; }
+            });
+        }
+
+        [Fact]
         public void Uzk_SearchOnBirthDate_FindsOnlyTheWorkerBornThatDay()
         {
             SignedIn.RunUi(() =>
