@@ -146,6 +146,29 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void WabTemplate_ImageHeaderWithoutFile_GivesTheRequiredMessageAndIsNotKept()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var list = SignedIn.OpenFromMenu<FormWabTemplate>("Communicatie", "WhatsApp templates");
+                Field<Button>(list, "psbNew").PerformClick();
+                var edit = SignedIn.WaitFor(() => Application.OpenForms.OfType<FormWabTemplateEdit>().FirstOrDefault(f => f.Visible));
+                Type(Field<Control>(edit, "sleWt_name"), "ploeg_foto");
+                Field<Control>(edit, "mleWt_bodyText").Text = "Zo ziet uw ploeg eruit.";
+                Type(Field<Control>(edit, "cmbWt_headerformat"), "Image");
+                var seen = new List<string>();
+                Answer(DialogResult.OK, seen);
+                Field<Button>(edit, "psbOk").PerformClick();
+                Assert.Contains("Form base veld " + Field<Control>(edit, "lblHeader").Text + " verplicht", SignedIn.WaitFor(() => seen.FirstOrDefault()));
+                Assert.True(edit.Visible);
+                Assert.DoesNotContain(Field<System.Collections.IEnumerable>(list, "mainList").Cast<WabTemplateDisplayModel>(), m => m.Model.wt_name == "ploeg_foto");
+                Answer(DialogResult.Yes, seen);     // the question whether to close without saving
+                edit.Close();
+                list.Close();
+            });
+        }
+
+        [Fact]
         public void Wab_InboxChatAndNewMessage_KeptAndPushedToTheOpenScreens()
         {
             SignedIn.RunUi(() =>
