@@ -33,6 +33,19 @@ namespace WelveVio.Tests
             Assert.Equal(80, ownChanged.Table.Columns["ub_reden"].MaxLength);
         }
 
+        [Fact]
+        public void TheRowStatusColumnDoesNotStopTheChangeCheck()
+        {
+            DataRow row = SavedRow();
+            row.Table.Columns.Add(OurData.StatusColumn());
+            row.Table.AcceptChanges();
+            row["at_oms"] = "maand";
+
+            Assert.False(FormBase.UpdatableFieldsHaveChanged(row, new System.Data.SqlClient.SqlDataAdapter()));
+            row["ub_reden"] = "verlof";
+            Assert.True(FormBase.UpdatableFieldsHaveChanged(row, new System.Data.SqlClient.SqlDataAdapter()));
+        }
+
         private class Line
         {
             public int Id { get; set; }
