@@ -21,5 +21,16 @@ namespace Regelneef.Shared.Tests
 
 			Assert.Equal(new[] { "us_naam", "us_naam" }, seen);
 		}
+
+		[Fact]
+		public void A_template_copy_keeps_the_handle_of_its_header_media()
+		{
+			var template = new WabTemplateModel { wt_id = 3, wt_name = "ploeg_foto", wt_headerFormat = "Image", wt_headerHandle = "4::ploegfoto" };
+
+			WabTemplateModel copy = template.Clone();
+
+			Assert.Equal("Image", copy.wt_headerFormat);
+			Assert.Equal("4::ploegfoto", copy.wt_headerHandle);
+		}
 	}
 }
