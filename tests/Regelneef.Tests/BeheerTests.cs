@@ -38,6 +38,20 @@ namespace Regelneef.Tests
             });
         }
 
+        [Fact]
+        public void UserSettings_OfAUserWithoutStoredPreferences_LoadAndSaveWithoutPreferences()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var repo = AppRoot.Get<IUserRepo>();
+                int us_id = AsyncHelpers.RunSync(() => repo.Insert(new UserModel { us_login = "zondervoorkeur@regelneef.test", us_naam = "Zonder voorkeur", us_preferences = null }));
+                var settings = new UserSettings();
+                AsyncHelpers.RunSync(() => settings.Init(us_id));
+                Assert.Null(settings.Preferences);
+                AsyncHelpers.RunSync(() => settings.SavePreferences());
+            });
+        }
+
         private static T Shown<T>() where T : Form =>
             SignedIn.WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
 
