@@ -85,6 +85,27 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void ExcelLayoutDefinition_FieldEmptied_KeepsTheRowWithoutAField()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var ds = new System.Data.DataSet();
+                ds.Tables.Add("maintable").Columns.Add("uzk_naam");
+                var cells = new System.Collections.Generic.List<LayoutExcelCellModel> { new LayoutExcelCellModel { Sheet = 1, Cell = "B2", Field = "uzk_naam", Table = "maintable" } };
+                var form = new WelveVio.FormLayoutExcel2(cells, ds, "Urenlijst");
+                form.SetTarget(SignedIn.Shell(), null);
+                _ = form.Show();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, "grdLayoutExcel").MainView;
+                SignedIn.WaitFor(() => view.RowCount == 1 ? view : null);
+
+                view.SetRowCellValue(0, "Field", null);
+                Assert.Null(cells[0].Field);
+                Assert.Equal((1, "B2", "maintable"), (cells[0].Sheet, cells[0].Cell, cells[0].Table));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void FinDoc_OfATimesheet_GivesTheLayoutTheClientsRevenueAndVat()
         {
             SignedIn.RunUi(() =>
