@@ -83,6 +83,46 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void ExcelLayout_TwoGroupings_PutABlankRowBeforeEachNewGroup()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var orders = new System.Collections.Generic.List<RepOrderModel>
+                {
+                    new RepOrderModel { ro_order = 1, ro_ascending = true, ro_grouptype = 3, ro_rows = 1, bf_fieldname = "filiaal" },
+                    new RepOrderModel { ro_order = 2, ro_ascending = true, ro_grouptype = 3, ro_rows = 1, bf_fieldname = "functie" },
+                };
+                Wait(AppRoot.Get<IRepRepo>().Insert(new RepModel { re_br_id = 971, re_rt_id = (int)RepTypeEnum.Excel, re_naam = "Per filiaal", re_fontname = "Arial", re_fontsize = 10, re_rowheight = 20, RepOrderList = orders }));
+                var rep = new WelveVio.Rep(971, RepTypeEnum.Excel);
+
+                var table = new System.Data.DataTable();
+                table.Columns.Add("filiaal");
+                table.Columns.Add("functie");
+                table.Columns.Add("naam");
+                table.Rows.Add("Oost", "Lasser", "Ans");
+                table.Rows.Add("Oost", "Monteur", "Bert");
+                table.Rows.Add("West", "Monteur", "Cor");
+                table.Rows.Add("West", "Schilder", "Dirk");
+                rep.RegisterGrouping(table);
+
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groepen-" + Guid.NewGuid().ToString("N") + ".xlsx");
+                using (var book = new ClosedXML.Excel.XLWorkbook())
+                {
+                    var sheet = book.AddWorksheet("Blad1");
+                    sheet.Cell(2, 1).Value = "filiaal"; sheet.Cell(2, 2).Value = "functie"; sheet.Cell(2, 3).Value = "naam";
+                    for (int r = 0; r < table.Rows.Count; r++)
+                        for (int c = 0; c < 3; c++) sheet.Cell(r + 3, c + 1).Value = (string)table.Rows[r][c];
+                    book.SaveAs(file);
+                }
+                var oSheet = new Syncfusion.XlsIO.ExcelEngine().Excel.Workbooks.Open(file, Syncfusion.XlsIO.ExcelOpenType.Automatic).Worksheets[0];
+                rep.SetPageSettings(oSheet, rep.RepModel, "");
+
+                var names = Enumerable.Range(3, 7).Select(r => oSheet.Range[r, 3, r, 3].Text ?? "").ToArray();
+                Assert.Equal(new[] { "Ans", "", "Bert", "", "Cor", "", "Dirk" }, names);
+            });
+        }
+
+        [Fact]
         public void Uzk_AddedWorker_IsKeptFoundAndShownAgain()
         {
             SignedIn.RunUi(() =>
