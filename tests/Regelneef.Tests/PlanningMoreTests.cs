@@ -263,5 +263,52 @@ namespace Regelneef.Tests
                 finally { list.Close(); }
             });
         }
+
+        [Fact]
+        public void PlanningOverview_ChoosingAPlannedAndAnUnplannedDayTogether_TogglesEachDay()
+        {
+            SignedIn.RunUi(() =>
+            {
+                SignedIn.Shell();
+                int pl_id = NewPlaatsing("Wisselman");
+                var repo = AppRoot.Get<IUzkPlaatsingRepo>();
+                Await(repo.SaveDagPlanning(new List<PlaatsingModel>(), new List<PlaatsingDatModel> { new PlaatsingDatModel { pd_pl_id = pl_id, pd_dt_id = Monday.AddDays(1).DaysSince1900(), pd_code = 1 } }));
+                // Days after "plan until" lie outside the placement and are never toggled.
+                var plannenTot = AppClass.Instance.AppSet.se_plannentot;
+                AppClass.Instance.AppSet.se_plannentot = Monday.AddDays(70);
+
+                var list = SignedIn.OpenFromMenu<FormPlanlijst>("Uitzendkrachten", "Planlijst");
+                try
+                {
+                    Field<DevExpress.XtraTab.XtraTabControl>(list, "tabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(list, "tabPlanningOverview");
+                    var overview = Field<CtrlPlanningOverview>(list, "ctrlPlanningOverview");
+                    var days = (System.Collections.IDictionary)typeof(CtrlPlanningOverview).GetField("planningDict", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(overview);
+                    object P(object dag, string name) => dag.GetType().GetProperty(name).GetValue(dag);
+                    object Dag(DateTime d) => SignedIn.WaitFor(() => days.Values.Cast<object>().FirstOrDefault(x => (int)P(x, "Pl_id") == pl_id && (DateTime)P(x, "Datum") == d));
+                    bool Gepland(DateTime d) => (bool)P(Dag(d), "IsGepland");
+                    Assert.Equal((true, false), (Gepland(Monday.AddDays(1)), Gepland(Monday.AddDays(2))));
+
+                    // The user selects both day cells of the placement and chooses: each day turns to the other state.
+                    var gridControl = Field<DevExpress.XtraGrid.GridControl>(overview, "grdMain");
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)gridControl.MainView;
+                    int row = Enumerable.Range(0, view.RowCount).First(i => view.GetRow(i) is IDictionary<string, object> r && Convert.ToInt32(r["pl_id"]) == pl_id);
+                    string Col(DateTime d) => $"colDag{(int)P(Dag(d), "DagNr"):00}";
+                    view.FocusedRowHandle = row;
+                    view.FocusedColumn = view.Columns[Col(Monday.AddDays(2))];
+                    var shown = gridControl.Controls.OfType<DataGridView>().Single();
+                    foreach (var d in new[] { Monday.AddDays(1), Monday.AddDays(2) })
+                        shown[shown.Columns[Col(d)].Index, row].Selected = true;
+                    typeof(CtrlPlanningOverview).GetMethod("grdMain_OurChoose", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(overview, new object[] { gridControl, EventArgs.Empty });
+
+                    SignedIn.WaitFor(() => !Gepland(Monday.AddDays(1)) || Gepland(Monday.AddDays(2)) ? "" : null);
+                    Assert.Equal((false, true), (Gepland(Monday.AddDays(1)), Gepland(Monday.AddDays(2))));
+                }
+                finally
+                {
+                    list.Close();
+                    AppClass.Instance.AppSet.se_plannentot = plannenTot;
+                }
+            });
+        }
     }
 }
