@@ -362,5 +362,20 @@ namespace Regelneef.Tests
                 edit.Close();
             });
         }
+    
+        [Fact]
+        public void ContactOverview_SearchWithTheStartDateCleared_DoesNotFail()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var overzicht = SignedIn.OpenFromMenu<FormContact>("Relaties", "Contactmomenten");
+                var start = Find<DevExpress.XtraEditors.BaseEdit>(overzicht, "sleStartDatum");
+                SignedIn.WaitFor(() => start.EditValue is DateTime ? "" : null);
+                Type(overzicht, "sleStartDatum", null);
+                // What the search button runs.
+                Kept((Task)typeof(FormContact).GetMethod("GetData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(overzicht, null));
+                overzicht.Close();
+            });
+        }
     }
 }
