@@ -215,6 +215,30 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void ImportUzk_PersonnelNumberWithTrailingSpaces_MatchesTheKeptWorker()
+        {
+            string file = TempFile("import-uzk.csv");
+            File.WriteAllText(file, "Personeelsnr;Roepnaam;Achternaam;Geboortedatum\nP-4711  ;Kees;Spatiebalk;05-06-1991\n");
+            SignedIn.RunUi(() =>
+            {
+                int uk_id = Result(AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_fi_id = 1, uk_voornaam = "Kees", uk_naam = "Spatiebalk", uk_persnr = "P-4711" }));
+                var form = SignedIn.OpenFromMenu<FormImportUzk>("Import en export", "Import uitzendkrachten");
+                form.Controls.Find("cmbImportFiliaal", true).OfType<DevExpress.XtraEditors.LookUpEdit>().Single().EditValue = 1; // Hoofdkantoor
+                form.Controls.Find("cmbUzkImportKey", true).OfType<DevExpress.XtraEditors.ComboBoxEdit>().Single().SelectedIndex = 0; // Persnr
+                Await(Call(form, "ReadCsv", file));
+                var row = Assert.Single((List<ImportUzkModel>)typeof(FormImportUzk).GetField("mainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+                var summary = (StatusBarPanel)typeof(FormImportUzk).GetField("pnlSummary", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                summary.Text = "";
+                form.Controls.OfType<Button>().Single(b => b.Text == "Valideren").PerformClick();
+                SignedIn.WaitFor(() => summary.Text == "" ? null : summary.Text);
+                // The row updates the kept worker instead of adding him a second time.
+                Assert.Equal((ImportUzkStatusEnum.BSNKomtOvMetBestaande, (int?)uk_id), (row.im_importstatus, row.im_uk_id));
+                Answer(DialogResult.Yes); // close without importing
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void ImportUzk_ImportedWithoutValidatingFirst_AddsTheRows()
         {
             string file = TempFile("import-uzk.csv");
