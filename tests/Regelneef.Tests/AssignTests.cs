@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Regelneef.Tests
 {
-    /// <summary>Assigning through the pickers: workers proposed for a request (issue 11), drivers and occupants (issue 14).</summary>
+    /// <summary>Assigning through the pickers: workers proposed for a request, drivers and occupants.</summary>
     [Collection("Signed in")]
     public class AssignTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Regelneef.Tests
 {
-    /// <summary>Cars, housing, bicycles and loan goods (issue 14): kept through their screens, seen on their boards and lists.</summary>
+    /// <summary>Cars, housing, bicycles and loan goods: kept through their screens, seen on their boards and lists.</summary>
     [Collection("Signed in")]
     public class MiddelenTests
     {

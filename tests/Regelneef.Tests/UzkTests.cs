@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Regelneef.Tests
 {
-    /// <summary>The temp worker jobs (issue 9), from the main window's menu against the backend stand-in.</summary>
+    /// <summary>The temp worker jobs, from the main window's menu against the backend stand-in.</summary>
     [Collection("Signed in")]
     public class UzkTests
     {
