@@ -51,8 +51,9 @@ static partial class Routes
 	static partial void Relaties(RouteGroupBuilder api, Store store, IHubContext<RegelneefHub> hub)
 	{
 		// FormActie's list: the actions of the chosen taker (-1 or a negative id: all) and creator, open only unless
-		// asked, of the ticked object kinds (general actions always), optionally of one object (ObjectFilterId) of the
-		// kind ObjectFilterType (a client's actions, of its own or of its contacts, are not a car's with the same id).
+		// asked, of the ticked object kinds (general actions always), or of one object (ObjectFilterId) of the kind
+		// ObjectFilterType, whose list hides the kind boxes (a client's actions, of its own or of its contacts, are not
+		// a car's with the same id).
 		static bool Wanted(JsonObject c, JsonObject a)
 		{
 			int usId = ActieInt(c, "us_id"), usFrom = ActieInt(c, "us_idFrom"), filterType = ActieInt(c, "ObjectFilterType"), filterId = ActieInt(c, "ObjectFilterId");
@@ -62,7 +63,7 @@ static partial class Routes
 			return (usId <= 0 || ActieInt(a, "ac_us_idactie") == usId)
 				&& (usFrom <= 0 || ActieInt(a, "ac_us_id") == usFrom)
 				&& (ActieBool(Store.Get(c, "inclGereed")) || !ActieBool(Store.Get(a, "ac_gereed")))
-				&& (i < 0 || incl[i] == null || ActieBool(Store.Get(c, incl[i])))
+				&& (filterType > 0 || i < 0 || incl[i] == null || ActieBool(Store.Get(c, incl[i])))
 				&& (filterType <= 0 || i >= 0 && (ActieTypes[i].Type == filterType || ActieTypes[i].Pair == filterType)
 					&& ActieTypes[i].ObjRef != null && ActieInt(a, ActieTypes[i].ObjRef) == filterId);
 		}

@@ -272,6 +272,21 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void Actie_ListOpenedFromAClient_ShowsTheClientsActions()
+        {
+            SignedIn.RunUi(() =>
+            {
+                int kl_id = AsyncHelpers.RunSync(() => AppRoot.Get<IKlantRepo>().Insert(new KlantModel { kl_naam = "Tuinderij Actielijst", kl_fi_id = 1 }));
+                AsyncHelpers.RunSync(() => AppRoot.Get<IActieRepo>().Insert(new ActieModel { ct_at_id = (int)ActieTypeEnum.Klant, ac_rf_idklant = kl_id, ac_memo = "Contract verlengen", ac_us_idactie = AppClass.Instance.UserId, ac_datum = DateTime.Today.AddDays(7) }));
+                var edit = KlantTests.OpenKlant(kl_id);
+                var list = Ui.Open<FormActie>(edit, "psbActieLijst");
+                Assert.Contains(Ui.Rows<ActieSummaryModel>(list, "grvMain", r => r.Count > 0), a => a.memo == "Contract verlengen");
+                list.Close();
+                edit.Close();
+            });
+        }
+
+        [Fact]
         public void ActieReport_OfTheOpenActions_HoldsTheOpenActionsOnly()
         {
             SignedIn.RunUi(() =>
