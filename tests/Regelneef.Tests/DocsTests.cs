@@ -258,6 +258,10 @@ namespace Regelneef.Tests
                 AppClass.Instance.AppSet.se_uzkbasepath = Path.GetDirectoryName(map);   // the old archive's base folder
                 int ukId = Repo(() => AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_voornaam = "Fenna", uk_naam = "Map", uk_persnr = "P700", uk_map = Path.GetFileName(map) }));
                 int root = Repo(() => AppRoot.Get<IUzkRepo>().GetScanManUzkListByUzk(new List<int> { ukId })).Single().fo_id;
+                // A second worker's map holds 3 GB (a sparse file): its size is counted beyond what an int holds.
+                string bigFile = TempFile("scan.tif", new byte[0]);
+                using (var big = File.OpenWrite(bigFile)) big.SetLength(3L << 30);
+                int bigId = Repo(() => AppRoot.Get<IUzkRepo>().Insert(new UzkModel { uk_voornaam = "Gijs", uk_naam = "Groot", uk_persnr = "P701", uk_map = Path.GetFileName(Path.GetDirectoryName(bigFile)) }));
 
                 var settings = SignedIn.OpenFromMenu<FormSettings>("Beheer", "Instellingen");
                 var transfer = Field<Button>(settings, "psbDocTransfer");
@@ -272,6 +276,10 @@ namespace Regelneef.Tests
                 SignedIn.WaitFor(() => Field<Button>(ctrl, "psbUpload").Enabled ? ctrl : null);
                 var row = ctrl.List.Single(m => m.EntId == ukId);
                 Assert.Equal((1, 0), (row.FilesSource, row.FilesTarget));
+                var bigRow = ctrl.List.Single(m => m.EntId == bigId);
+                Assert.Equal((1, DocTransferStatus.TargetIsLeeg), (bigRow.FilesSource, bigRow.Status));
+                Assert.Equal(3L << 30, bigRow.FilesizeSource);
+                File.Delete(bigFile);
                 grid.ClearSelection();
                 grid.SelectRow(Enumerable.Range(0, grid.RowCount).Single(h => grid.GetRow(h) == row));
                 Field<Button>(ctrl, "psbUpload").PerformClick();

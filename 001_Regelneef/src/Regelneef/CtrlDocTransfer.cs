@@ -393,13 +393,13 @@ namespace Regelneef
                     // it the same way, so that after an upload the source and target figures can
                     // match.
                     model.FilesSource = files.Where(m => !m.Name.Equals("THUMBS.DB", StringComparison.InvariantCultureIgnoreCase)).Count();
-                    model.FilesizeSource = Convert.ToInt32(files.Where(m => !m.Name.Equals("THUMBS.DB", StringComparison.InvariantCultureIgnoreCase)).Sum(m => m.Length));
+                    model.FilesizeSource = files.Where(m => !m.Name.Equals("THUMBS.DB", StringComparison.InvariantCultureIgnoreCase)).Sum(m => m.Length);
 
                     // The bin is excluded, so documents binned through psbDelete no longer count
                     // as target files.
                     FolderAndDocListModel docs = await this.docRepo.GetAllFoldersAndDocsFromRoot(new GetAllFoldersAndDocsFromRootCriteria() { IdRoot = model.EntFolderId, IncludeBin = false });
                     model.FilesTarget = docs.DocList.Count;
-                    model.FilesizeTarget = docs.DocList.Sum(m => m.do_size);
+                    model.FilesizeTarget = docs.DocList.Sum(m => (long)m.do_size);
 
                     // A source folder whose files total zero bytes counts as correct, so rows like
                     // this never end up as needing an upload.

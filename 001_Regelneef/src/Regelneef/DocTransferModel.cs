@@ -19,8 +19,8 @@ namespace Regelneef
         public bool? EntMapExists { get; set; }
         public int? FilesSource { get; set; }
         public int? FilesTarget { get; set; }
-        public int FilesizeSource { get; set; }
-        public int FilesizeTarget { get; set; }
+        public long FilesizeSource { get; set; }
+        public long FilesizeTarget { get; set; }
         public DocTransferStatus Status { get; set; }
 
         /// <summary>
