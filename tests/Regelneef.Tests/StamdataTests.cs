@@ -39,6 +39,33 @@ namespace Regelneef.Tests
         }
 
         [Fact]
+        public void BankGiro_ViewOnlyRightOnBankAccounts_OpensItsEditScreenWithoutSaving()
+        {
+            SignedIn.RunUi(() =>
+            {
+                var repo = AppRoot.Get<IBankGiroRepo>();
+                int id = AsyncHelpers.RunSync(() => repo.Insert(new BankGiroModel { bg_oms = "Rabo zakelijk" }));
+                // The user's rights: bank accounts view only, the CAO screen's right stays full.
+                var right = AsyncHelpers.RunSync(() => AppClass.Instance.GetTableUserperm()).Select("af_code = 'FORMBANKGIRO'").Single();
+                right["up_view"] = true;
+                try
+                {
+                    var list = SignedIn.OpenFromMenu<FormBankGiro>("Tabellen", "BankGiro");
+                    Ui.Field<ColumnView>(list, "grvMain").FocusedRowHandle = Ui.Rows<BankGiroModel>(list, "grvMain", r => r.Any(b => b.bg_id == id)).FindIndex(b => b.bg_id == id);
+                    var edit = Ui.Open<FormBankGiroEdit>(list, "psbEdit");
+                    Ui.Field<OurTextEdit>(edit, "sleBg_oms").Text = "Rabo gewijzigd";
+                    Ui.Ok(edit);
+                    Assert.Equal("Rabo zakelijk", AsyncHelpers.RunSync(() => repo.GetItem(id)).bg_oms);
+                    list.Close();
+                }
+                finally
+                {
+                    right["up_view"] = false;
+                }
+            });
+        }
+
+        [Fact]
         public void Functie_MovedToAnotherGroup_ShowsItsNewGroupInTheListAndWhenReopened()
         {
             SignedIn.RunUi(() =>

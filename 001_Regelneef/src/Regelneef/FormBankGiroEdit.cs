@@ -29,8 +29,7 @@ namespace Regelneef {
 			InitializeComponent();
 			repo = AppRoot.Get<IBankGiroRepo>();
 			this.BroadcastString = "BANKGIRO";
-			// Access to this form is governed by the FORMCAO permission string.
-			this.UserPermString = nameof(PermString.FORMCAO);
+			this.UserPermString = nameof(PermString.FORMBANKGIRO);
 		}
 
 		protected override void Dispose( bool disposing ) {
