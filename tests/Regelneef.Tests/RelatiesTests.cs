@@ -237,6 +237,13 @@ namespace Regelneef.Tests
                 SignedIn.WaitFor(() => panel.Visible ? panel : null);
                 Assert.Contains(Ui.Rows<ActieAlertModel>(alert, "grvMain", r => r.Count > 0), a => a.actieid == row.actieid);
 
+                // The memo shortened to a part of itself: the next refresh shows the new memo.
+                var kept = AsyncHelpers.RunSync(() => repo.GetItem(row.actieid));
+                kept.ac_memo = "Klant terugbellen";
+                AsyncHelpers.RunSync(() => repo.Update(kept));
+                alert.GetData();
+                Ui.Rows<ActieAlertModel>(alert, "grvMain", r => r.Any(a => a.actieid == row.actieid && a.memo.EndsWith("<p>Klant terugbellen</p>")));
+
                 Ui.Field<ColumnView>(list, "grvMain").FocusedRowHandle = rows.IndexOf(row);
                 list.GetType().GetMethod("grdMain_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, new KeyEventArgs(Keys.G) });
                 SignedIn.WaitFor(() => AsyncHelpers.RunSync(() => repo.GetItem(row.actieid)).ac_gereed ? "" : null);

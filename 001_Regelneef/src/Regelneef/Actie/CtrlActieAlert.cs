@@ -145,9 +145,9 @@ namespace Regelneef.Actie
                         break;
                     }
                     // The old memo has already been rewritten into the formatted markup, which
-                    // embeds the raw memo. So a Contains check stands in for equality: an
-                    // unchanged memo is still found inside the markup.
-                    if (!newItem.datum.Equals(oldItem.datum) || !oldItem.memo.Contains(newItem.memo))
+                    // ends with the raw memo in its paragraph. So an unchanged memo is found at
+                    // the end of the markup; a null memo gives an empty paragraph, as it shows.
+                    if (!newItem.datum.Equals(oldItem.datum) || !oldItem.memo.EndsWith("<p>" + newItem.memo + "</p>", StringComparison.Ordinal))
                     {
                         listShouldRefresh = true;
                         break;
