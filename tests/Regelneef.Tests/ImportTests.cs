@@ -519,6 +519,12 @@ namespace Regelneef.Tests
                 form.Controls.Find("psbSearch", true).OfType<Button>().Single().PerformClick();
                 var uren = SignedIn.WaitFor(() => chart.Series.Cast<DevExpress.XtraCharts.Series>().FirstOrDefault(x => x.Name == "Statklant" && x != planning));
                 Assert.Equal(32d, Assert.Single(uren.Points).Values[0]);
+
+                // A date cleared, then a sector picked: the filter's refresh waits for both dates instead of failing.
+                Find<DevExpress.XtraEditors.BaseEdit>(form, "sleStartDatum").EditValue = null;
+                var refresh = (Task)Call(form, "DoRefresh");
+                Await(refresh);
+                Assert.Null(refresh.Exception);
                 form.Close();
             });
         }

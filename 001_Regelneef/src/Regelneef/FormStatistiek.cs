@@ -751,7 +751,8 @@ namespace Regelneef
 
         private bool doValidate()
         {
-            bool result = true;
+            // Every loader casts both dates to DateTime, so a refresh waits until both are set.
+            bool result = sleStartDatum.EditValue is DateTime && sleEindDatum.EditValue is DateTime;
             return result;
         }
 
@@ -780,7 +781,7 @@ namespace Regelneef
             {
                 await CheckFilterControls();
 
-                await GetData();
+                await DoRefresh();
             }
         }
 
@@ -831,7 +832,7 @@ namespace Regelneef
             cmbFilter1.Properties.DisplayMember = "br_oms";
             cmbFilter1.AddLookUpColumnInfo(true);
             // Setting EditValue raises cmbFilter1_EditValueChanged. When this runs from
-            // BeforeShow, that starts a refresh before the dates below are set.
+            // BeforeShow, the dates are not set yet and its refresh waits for them.
             cmbFilter1.EditValue = -1;
         }
 
