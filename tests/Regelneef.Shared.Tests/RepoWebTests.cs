@@ -65,5 +65,15 @@ namespace Regelneef.Shared.Tests
 				Assert.Equal("", settings.Token);
 			}
 		}
+
+		[Fact]
+		public async Task A_request_that_reaches_no_server_is_not_taken_for_a_success()
+		{
+			string url;
+			using (var server = new TestServer()) url = server.Url;	// stopped: nothing listens there any more
+			var repo = new SignRequestRepoWeb(new TestDialogs(), new TestSettings { Url = url, Token = "tok" });
+
+			Assert.False(await repo.RefreshItem(3));
+		}
 	}
 }

@@ -365,11 +365,11 @@ namespace SoltaZa
             }
             catch (Exception)
             {
-                // If the send itself failed, the wrapper gets a null message and keeps the base
-                // HttpResponseMessage defaults, including status 200.
+                // If the send itself failed (no connection, timeout), no server answered: the
+                // wrapper reports the service as unavailable, so callers do not read it as a 200.
                 if (sunResponse == null)
                 {
-                    sunResponse = new SunHttpResponse<T>(response);
+                    sunResponse = new SunHttpResponse<T>(response) { StatusCode = HttpStatusCode.ServiceUnavailable };
                 }
 
                 // Put some default values for T, because error occured was here.
@@ -427,7 +427,7 @@ namespace SoltaZa
             {
                 if (sunResponse == null)
                 {
-                    sunResponse = new SunHttpResponse<List<T>>(response);
+                    sunResponse = new SunHttpResponse<List<T>>(response) { StatusCode = HttpStatusCode.ServiceUnavailable };
                 }
 
                 // Put some default values for T, because error occured was here.
@@ -475,7 +475,7 @@ namespace SoltaZa
             {
                 if (sunResponse == null)
                 {
-                    sunResponse = new SunHttpResponse<byte[]>(response);
+                    sunResponse = new SunHttpResponse<byte[]>(response) { StatusCode = HttpStatusCode.ServiceUnavailable };
                 }
 
                 this.OnNoSuccess(request, response);
