@@ -239,6 +239,7 @@ namespace Regelneef
                 lblBusy.Visible = true;
                 // Lets the busy label paint before the awaited work begins.
                 Application.DoEvents();
+                int boekjaarOud = AppClass.Instance.AppSet.se_boekjaar;
                 try
                 {
                     // The year is set before the repository calls, which run afterwards.
@@ -247,14 +248,20 @@ namespace Regelneef
                     if (chbTransport.Checked) await repo.VerlofTransportSaldo();
                     await repo.VerlofVerbruikRefresh(boekjaarNieuw);
 
+                    // The done message and closing follow only when both repository calls ran.
+                    OF.InfoBox(this.Text, RegelneefStrings.FormBoekjaarEdit_JaarIsAangepast);
+                    this.Close();
+                }
+                catch (Exception ex)
+                {
+                    // A failed call leaves the form open with the old year, so the change can be
+                    // tried again.
+                    AppClass.Instance.AppSet.se_boekjaar = boekjaarOud;
+                    OF.ErrorBox(this.Text, ex.Message);
                 }
                 finally
                 {
-                    // The finally block shows the done message and closes even when a repository
-                    // call throws.
                     lblBusy.Visible = false;
-                    OF.InfoBox(this.Text, RegelneefStrings.FormBoekjaarEdit_JaarIsAangepast);
-                    this.Close();
                 }
             }
 
