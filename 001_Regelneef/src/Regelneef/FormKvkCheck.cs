@@ -42,17 +42,16 @@ namespace Regelneef
         {
             IDiversenRepo repo = AppRoot.Get<IDiversenRepo>();
 
-            KvkModel? kvkModel = await repo.GetKvkInfo(lblKvkNummer.Text);
-
-            // Only a result carrying a retrieve date counts as found; a null model and a model
-            // without that date both end up as not found.
-            bool kvkFound = kvkModel?.RetrieveDate != null;
-
-            // The lookup call above sits outside this try, so a failure while fetching propagates
-            // instead of showing the red status; only a failure while building the text lands in
-            // the catch.
+            // A failure while fetching or while building the text lands in the catch and shows
+            // the red status.
             try
             {
+                KvkModel? kvkModel = await repo.GetKvkInfo(lblKvkNummer.Text);
+
+                // Only a result carrying a retrieve date counts as found; a null model and a model
+                // without that date both end up as not found.
+                bool kvkFound = kvkModel?.RetrieveDate != null;
+
                 if (kvkFound)
                 {
                     SetHtml(kvkModel!);
