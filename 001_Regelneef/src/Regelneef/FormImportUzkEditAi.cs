@@ -317,9 +317,9 @@ public partial class FormImportUzkEdit : FormAppBase2
     {
         if (e.Column == colOpleidNaam && grvOpleid.GetRow(e.RowHandle) is ImportUzkOpleidModel uzkOpleid)
         {
-            // Typing a free education name sets the id to 1 instead of keeping the old lookup id,
-            // so the row no longer points at the previously chosen education.
-            uzkOpleid.OpleidId = 1;
+            // Typing a free education name clears the old lookup id, so the row no longer points
+            // at the previously chosen education.
+            uzkOpleid.OpleidId = null;
             grdOpleid.RefreshDataSource();
         }
     }
