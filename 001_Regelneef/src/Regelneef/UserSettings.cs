@@ -16,6 +16,7 @@ namespace Regelneef
         private IUserRepo repo;
         private UserPreferences? preferences;
         private UserModel? model;
+        private Task saving = Task.CompletedTask;
 
         public UserPreferences? Preferences
         {
@@ -64,8 +65,8 @@ namespace Regelneef
                 // repo.Update.
                 model.us_preferences = newPref;
                
-                // The delay gives the async-void save handler time to run before callers continue.
-                await Task.Delay(1300);
+                // Callers continue once that update has finished, and its errors reach them.
+                await saving;
             }
         }
 
@@ -82,7 +83,7 @@ namespace Regelneef
             // Each change is saved on its own: add the name, update, then clear. Changes that
             // overlap during the await share one list and can be cleared together.
             model.ChangedProperties.Add(e.PropertyName);
-            await repo.Update(model);
+            await (saving = repo.Update(model));
             model.ChangedProperties.Clear();
         }
 
