@@ -147,10 +147,6 @@ namespace RegelneefShared
         }
         private int? nationaliteitId;
 
-        /// <summary>
-        /// The length attribute sits on a date, where a string length check does not apply.
-        /// </summary>
-        [StringLength(100)]
         public DateTime? Geboortedatum
         {
             get { return geboortedatum; }
