@@ -58,7 +58,7 @@ namespace WelveVio
 
         /// <summary>
         /// Time is counted as ticks times interval, not wall clock. With 5000 ms and 50 ms, Action
-        /// first fires on tick 101 (5050 &gt; 5000).
+        /// fires on tick 101 (5050 &gt; 5000).
         /// </summary>
         private void timer_Tick(object sender, System.EventArgs e)
         {
@@ -66,6 +66,8 @@ namespace WelveVio
             progressBarControl.Position = milliSecondsElapsed;
             if (milliSecondsElapsed > milliSeconds)
             {
+                // The countdown ends here, so Action fires once.
+                timer.Stop();
                 OnAction();
             }
         }
