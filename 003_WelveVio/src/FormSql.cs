@@ -319,7 +319,7 @@ namespace WelveVio
             if(!allowQuery)
             {
                 sqlStat = sqlStat.ToUpper();
-                string[] forbidden = { "EXEC", "DROP", "ALTER", "INSERT", "UPDATE", "SP_", "DELETE", "TRUNCATE" };
+                string[] forbidden = { "EXEC", "DROP", "ALTER", "INSERT", "UPDATE", "SP_", "DELETE", "TRUNCATE", "CREATE", "MERGE", "GRANT" };
 
                 foreach(string s in forbidden)
                 {
